@@ -1,0 +1,26 @@
+namespace SOLRIFEN
+{
+	/// <summary>
+	///	BooleanDCNode implements the probability/belief distribution model for chance nodes.
+	/// Each BooleanDCNode has two discrete states denoted "True" and "False".
+	/// BooleanDCNode extends DiscreteChanceNode and DiscreteNode.
+	/// </summary>
+    public class BooleanDCNode : DiscreteChanceNode
+    {
+		/// <summary>
+		/// Create a node. 
+		/// @param belongsTo the network to which the node will belong.
+		/// </summary>
+        public BooleanDCNode(NetworkModel belongsTo)
+            : base(belongsTo, hhh9519.hhh12258.hhh10109.hhh11668)
+        {
+        }
+
+        /// <summary>
+        /// Used only by FromPointer, for the boolean subtype of discrete chance nodes.
+        /// </summary>
+        internal unsafe BooleanDCNode(void* pointer) : base(pointer)
+        {
+        }
+    }
+}

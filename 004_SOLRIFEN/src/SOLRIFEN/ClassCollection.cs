@@ -1,0 +1,309 @@
+namespace SOLRIFEN
+{
+    /**
+    * A collection of instances of class {@link Class}.
+    *
+    * <p>A class collection contains at least one instance of class {@link
+    * Class}. When the class collection is created the first instance of class
+    * {@link Class} is also created and named "Main". The class named "Main"
+    * cannot be deleted.
+    *
+    * <p>Instances of class {@link Class} in a class collection can be
+    * connected to each other through class nodes of kind {@link
+    * ObjectNode} or class nodes of kind {@link LabelledArcNode}. Each
+    * class in a class collection must be connected through such class
+    * nodes by reference to the class named "Main".
+    *
+    * @see Class
+    * @see ObjectNode
+    * @see LabelledArcNode
+    */
+    public class ClassCollection
+    {
+        /// <summary>
+        /// Wrapper around the native handle. Every public member reaches the native object only
+        /// through hhh10174, which checks liveness first.
+        /// </summary>
+        internal hhh9519.hhh7716 hhh7112;
+        /// <summary>
+        /// Returns the native handle, but only while the collection is alive; otherwise it throws
+        /// ExceptionObjectNotAlive instead of handing a stale pointer to the engine.
+        /// </summary>
+        internal unsafe void* hhh10174()
+        {
+            unsafe
+            {
+                void* pointer;
+                // The liveness check must come before the handle is read, so a deleted collection
+                // is never passed to the native side.
+                bool alive = this.hhh7112.hhh7028();
+                if (!alive)
+                {
+                    throw new ExceptionObjectNotAlive();
+                }
+                pointer = this.hhh7112.hhh6159();
+                return pointer;
+            }
+        }
+        /** Returns <code>true</code> if the class collection is alive, <code>false</code> otherwise.
+        *
+        * A class collection is alive if it is still available in the
+        * Ixsazo Decision Engine. A class collection is unavailable (not
+        * alive) after it has been deleted using method {@link
+        * #Delete() Delete()} or {@link Domain#DeleteClassCollection() Domain.DeleteClassCollection()}
+        * or after it has been included in a belief network class {@link
+        * Domain} using method {@link Class#CreateObjectNode(Domain)
+        * Class.CreateObjectNode(Domain)} or unmarked by using method {@link
+        * Class#UnmarkAsClassOfClassCollection() Class.UnmarkAsClassOfClassCollection()}.
+        *
+        * @return <code>true</code> if the class collection is alive, <code>false</code> otherwise.
+        * @see #Delete *
+        */
+        public bool IsAlive()
+        {
+            unsafe
+            {
+                bool alive = this.hhh7112.hhh7028();
+                return alive;
+            }
+        }
+        /**
+        * Constructs a class collection that contains the class named "Main".
+        */
+        public unsafe ClassCollection()
+        {
+            unsafe
+            {
+                // The native engine creates the collection; a null handle means creation failed
+                // and is turned into an exception before any wrapper state is set.
+                void* handle = hhh9094.hhh9208.hhh12324();
+                ExceptionIxsazo.ThrowIfNull(handle);
+                // The reference object is built before registration because hhh10174 reads it
+                // while registering.
+                this.hhh7112 = new hhh9519.hhh7716(this, handle);
+                // Registers this wrapper with the native object so Convert can later map the same
+                // handle back to this instance instead of creating a duplicate.
+                hhh9094.hhh9208.hhh13745(hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+            }
+        }
+        /// <summary>
+        /// Wraps a handle that already exists on the native side, for example one handed back
+        /// through a parse callback. Unlike the public constructor, it does no null check of its
+        /// own; Convert performs it.
+        /// </summary>
+        internal unsafe ClassCollection(void* handle)
+        {
+            unsafe
+            {
+                this.hhh7112 = new hhh9519.hhh7716(this, handle);
+                // Same registration as in the public constructor, so a later lookup of this handle
+                // finds this wrapper.
+                hhh9094.hhh9208.hhh13745(hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+            }
+        }
+        /** Deletes the class collection. The class collection can no longer be used if this method is called.
+        * @see #IsAlive *
+        */
+        public unsafe void Delete()
+        {
+            unsafe
+            {
+                bool notAlive;
+                // An alive collection is deleted through the native call, and any error code it
+                // returns is raised. Deleting a collection that is already dead throws rather than
+                // doing nothing.
+                notAlive = !this.IsAlive();
+                if (!notAlive)
+                {
+                    ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10128(hhh10174()));
+                }
+                else
+                {
+                    throw new ExceptionObjectNotAlive();
+                }
+            }
+        }
+        /// <summary>
+        /// Maps a native handle to its managed wrapper. A null handle raises the engine's pending
+        /// error; null is returned only if that call does not throw.
+        /// </summary>
+        internal static unsafe ClassCollection Convert(void* handle)
+        {
+            unsafe
+            {
+                ClassCollection collection;
+                bool isNull = handle == (void*)0;
+                if (isNull)
+                {
+                    ExceptionIxsazo.ThrowException();
+                    return null;
+                }
+                else
+                {
+                    collection = null;
+                    // An index of -1 means no wrapper is registered for this handle yet.
+                    int index = hhh9094.hhh9208.hhh10037(handle);
+                    bool notRegistered = index == -1;
+                    if (!notRegistered)
+                    {
+                        // Reuses the registered wrapper, so one native collection always maps to a
+                        // single managed object and reference equality holds.
+                        collection = (ClassCollection)hhh9519.hhh6113.hhh10665(index).hhh9248();
+                    }
+                    else
+                    {
+                        // The new wrapper registers itself in its constructor, so a second Convert
+                        // of the same handle takes the lookup branch.
+                        collection = new ClassCollection(handle);
+                    }
+                    return collection;
+                }
+            }
+        }
+        /** Finds a class in the class collection by name.
+        *
+        * @param name the name of the class to find.
+        *
+        * @return the {@link Class} with name <code>name</code> if this class collection contains such a class, otherwise <code>null</code> is returned.
+        *
+        * @exception ExceptionObjectNotAlive thrown if this class collection is no longer alive.
+        * @exception ExceptionArgumentIsNull thrown if the class name is
+        * <code>null</code>. *
+        */
+        public unsafe Class GetClassByName(string name)
+        {
+            // The name is checked before the handle, so a null name reports
+            // ExceptionArgumentIsNull even when the collection is dead.
+            ExceptionIxsazo.ThrowArgumentIsNull(name);
+            // The native lookup returns null when no class has that name; the Class conversion is
+            // relied on to map that null to a null result.
+            Class found = Class.hhh6379(hhh9094.hhh9208.hhh9602(hhh10174(), name));
+            return found;
+        }
+        /** Returns the members of this class collection.
+        *
+        * @return the set of instances of class {@link Class} which are the members of this class collection.
+        *
+        * @exception ExceptionObjectNotAlive thrown if this class collection is no longer alive. *
+        */
+        public unsafe ClassList GetMembers()
+        {
+            // The member list is copied into a new managed list on every call, so later changes to
+            // the collection do not show up in a list already returned.
+            ClassList members = new ClassList(hhh9094.hhh9208.hhh12543(hhh10174()));
+            return members;
+        }
+        /** Calls {@link #ParseClasses(String,
+        * ClassParseListener) ParseClasses(String,
+        * ClassParseListener)} with <code>fileName</code> as first argument
+        * and a default parse listener as second argument. The default
+        * parse listener calls {@link DefaultClassParseListener#ParseError(long,string)
+        * DefaultClassParseListener.ParseError} if a parse error is
+        * encountered and calls {@link DefaultClassParseListener#InsertClass(string,ClassCollection)
+        * DefaultClassParseListener.InsertClass} if a subclass is read.
+        *
+        * @param fileName the name of a <code>.net</code> file.
+        * @see #ParseClasses(String,ClassParseListener)
+        */
+        public void ParseClasses(string fileName)
+        {
+            // A new default listener is made per call, and it recursively parses each inserted
+            // subclass from "<name>.net".
+            DefaultClassParseListener listener = new DefaultClassParseListener();
+            this.ParseClasses(fileName, listener);
+        }
+        /** Parses a HKB file containing instances of class {@link
+        * Class}. The file shall have *.net extension. If the parsing
+        * process is successful a kind of model including the instances of
+        * class {@link Class} is built.
+        *
+        * The special class node of kind {@link ObjectNode}
+        * which appear in class "Main" are handled as follows. The
+        * specification of the subclass is either a filename, optionally
+        * preceded by a file path and optionally succeeded by a file
+        * extension, or simply a name. If it is a filename or a path and
+        * filename each is translated into a Ixsazo language filename, if it
+        * is not already one, adding ".net" as a file extension, if there is
+        * not already one. Method {@link
+        * ClassParseListener#InsertClass(string,ClassCollection) ClassParseListener.InsertClass} is
+        * called with the name of the object node as the first argument and the
+        * subclass as second argument.
+        *
+        * @param fileName the name of a <code>.net</code> file.
+        * @param parseListener the parse listener to handle syntax error
+        * messages and to handle the subtrees.
+        * @exception ExceptionSyntaxIllegalCharacter thrown if the input file contained an illegal character.
+        * @exception ExceptionSyntaxIllegalInteger thrown if the input file contained an illegal integer.
+        * @exception ExceptionSyntaxIllegalName thrown if the input file contained an illegal name.
+        * @exception ExceptionSyntaxIllegalString thrown if the input file contained an illegal string.
+        * @exception ExceptionSyntaxMissingLeftParenthesis thrown if the input file contained a missing left parenthesis.
+        * @exception ExceptionSyntaxMissingName thrown if the input file contained a missing name.
+        * @exception ExceptionSyntaxMissingPeriod thrown if the input file contained a missing period.
+        * @exception ExceptionSyntaxMissingRightParenthesis thrown if the input file contained a missing right parenthesis.
+        * @exception ExceptionSyntaxMissingSemicolon thrown if the input file contained a missing semicolon.
+        * @exception ExceptionSyntaxUnexpectedEOF thrown if the end of file occurred in an unexpected place.
+        * @exception ExceptionNoNetFile thrown if the file does not have
+        * extension "*.net".
+        * @exception ExceptionFileError thrown if a file system error was encountered.
+        * @exception ExceptionObjectNotAlive thrown if this class collection is no longer alive.
+        * @exception ExceptionArgumentIsNull thrown if any argument is <code>null</code>.
+        * @see #ParseClasses(string) *
+        */
+        public unsafe void ParseClasses(string fileName, ClassParseListener parseListener)
+        {
+            // Both arguments are tested together, so either one being null raises a single
+            // ExceptionArgumentIsNull.
+            bool argumentMissing;
+            if (fileName != null)
+            {
+                argumentMissing = parseListener == null;
+            }
+            else
+            {
+                argumentMissing = true;
+            }
+            ExceptionIxsazo.ThrowArgumentIsNull(argumentMissing);
+            hhh9519.hhh8149 insertCallback;
+            ClassInsertHandler insertHandler;
+            // The delegates hold the listener for the length of the native call; they are kept in
+            // locals so they stay reachable until the call returns.
+            hhh9519.hhh9506 errorCallback = new hhh9519.hhh9506(parseListener.ParseError);
+            // The native callback passes a raw collection handle; ClassInsertHandler converts it
+            // to a managed ClassCollection before calling the listener.
+            insertHandler = new ClassInsertHandler(parseListener);
+            insertCallback = new hhh9519.hhh8149(insertHandler.InsertClass);
+            // Parsing runs synchronously, and both callbacks may fire during this call. A
+            // non-success result is raised as an exception afterwards.
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh8791(fileName, hhh10174(), insertCallback, errorCallback));
+        }
+        /** Get a string representation of the class collection.
+        *
+        * @return a string representation of this class collection.
+        * @see #ParseClasses *
+        */
+        public string ToString()
+        {
+            // Builds the text from the member list, formatted as "{ name1 name2 }". It throws
+            // ExceptionObjectNotAlive when the collection is dead, because GetMembers reads the
+            // handle.
+            string text = GetMembers().ToString();
+            return text;
+        }
+        /** Saves the class collection as a .NET file.
+        *
+        * @param fileName a string with the name of the file in which to
+        * save the collection.
+        * @exception ExceptionFileError thrown in case of a file system
+        * error.
+        * @exception ExceptionObjectNotAlive thrown if this class collection is no longer alive.
+        * @exception ExceptionArgumentIsNull thrown if any argument is <code>null</code>. *
+        */
+        public unsafe void SaveAsNet(string fileName)
+        {
+            // The name is checked before the handle, so a null name reports
+            // ExceptionArgumentIsNull even when the collection is dead.
+            ExceptionIxsazo.ThrowArgumentIsNull(fileName);
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh8301(hhh10174(), fileName));
+        }
+    }
+}

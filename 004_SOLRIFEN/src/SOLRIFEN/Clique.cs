@@ -1,0 +1,131 @@
+namespace SOLRIFEN
+{
+    /** A clique in a triangulated graph with junction tree belonging to
+    * an inference engine.
+    *
+    * <p>A clique in a triangulated graph is a complete subgraph that is
+    * maximum. An inference engine converts a belief network domain into
+    * a triangulated undirected graph and then finds the clique of the
+    * graph and finally these cliques are organized into a junction
+    * tree. The nodes of the graph are the only objects that are in the
+    * cliques.
+    *
+    * @see JunctionTree
+    * @see Node *
+    */
+    public class Clique
+    {
+        /// <summary>
+        /// Wrapper around the native clique handle; every member except IsAlive checks liveness
+        /// before using it.
+        /// </summary>
+        internal hhh9519.hhh7716 hhh7112;
+        /// <summary>
+        /// Throws ExceptionObjectNotAlive instead of returning the handle of a clique that is no
+        /// longer alive.
+        /// </summary>
+        internal unsafe void* hhh10174()
+        {
+            unsafe
+            {
+                void* pointer;
+                bool alive = this.hhh7112.hhh7028();
+                if (!alive)
+                {
+                    throw new ExceptionObjectNotAlive();
+                }
+                pointer = this.hhh7112.hhh6159();
+                return pointer;
+            }
+        }
+        /** Returns <code>true</code> if this clique is alive, <code>false</code> otherwise.
+        * @return <code>true</code> if this clique is alive, <code>false</code> otherwise.
+        */
+        public bool IsAlive()
+        {
+            unsafe
+            {
+                bool alive = this.hhh7112.hhh7028();
+                return alive;
+            }
+        }
+        internal unsafe Clique(void* handle)
+        {
+            unsafe
+            {
+                this.hhh7112 = new hhh9519.hhh7716(this, handle);
+                // Registers the wrapper so hhh6379 returns this same instance for the same handle.
+                hhh9094.hhh9208.hhh9396(hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+            }
+        }
+        /// <summary>
+        /// Maps a native clique handle to a single shared wrapper. A null handle raises the
+        /// engine's pending error.
+        /// </summary>
+        internal static unsafe Clique hhh6379(void* handle)
+        {
+            unsafe
+            {
+                Clique clique;
+                bool isNull = handle == (void*)0;
+                if (isNull)
+                {
+                    ExceptionIxsazo.ThrowException();
+                    return null;
+                }
+                else
+                {
+                    clique = null;
+                    // An index of -1 means no wrapper exists yet, and a new one is created and
+                    // registered.
+                    int index = hhh9094.hhh9208.hhh10023(handle);
+                    bool registered = index != -1;
+                    if (!registered)
+                    {
+                        clique = new Clique(handle);
+                    }
+                    else
+                    {
+                        clique = (Clique)hhh9519.hhh6113.hhh10665(index).hhh9248();
+                    }
+                    return clique;
+                }
+            }
+        }
+        /** Returns the junction tree with which this clique is associated.
+        *
+        * @return the junction tree with which this clique is associated.
+        * @exception ExceptionObjectNotAlive thrown if this clique is no longer alive. *
+        */
+        public unsafe JunctionTree GetJunctionTree()
+        {
+            JunctionTree tree = JunctionTree.hhh6379(hhh9094.hhh9208.hhh8628(hhh10174()));
+            return tree;
+        }
+        /** Returns the members of this clique.
+        *
+        * @return the set of nodes which are the members of this clique.
+        *
+        * @exception ExceptionObjectNotAlive thrown if this clique is no longer alive. *
+        */
+        public unsafe NodeList GetMembers()
+        {
+            // A fresh copy of the member nodes is made on each call.
+            NodeList members = new NodeList(hhh9094.hhh9208.hhh6242(hhh10174()));
+            return members;
+        }
+        /** Returns the neighbors of this clique in the junction tree.
+        *
+        * @return the set neighboring cliques.
+        *
+        * @exception ExceptionObjectNotAlive thrown if this clique is no longer alive. *
+        */
+        public unsafe CliqueList GetNeighbors()
+        {
+            // A fresh copy is made on each call, and each neighbor goes through the shared wrapper
+            // lookup.
+            CliqueList neighbors = new CliqueList(hhh9094.hhh9208.hhh6216(hhh10174()));
+            return neighbors;
+        }
+    }
+}

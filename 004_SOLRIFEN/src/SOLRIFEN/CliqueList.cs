@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+
+namespace SOLRIFEN
+{
+    /**
+    * A list of instances of class {@link Clique}.
+    * @see Clique *
+    */
+    /** Creates a list of instances of class {@link Clique}.
+    *
+    * The list is initially empty. *
+    */
+    public class CliqueList : List<Clique>
+    {
+        public CliqueList()
+        {
+        }
+        /// <summary>
+        /// Reads a null-terminated native list by index until the first null element; an empty
+        /// native list gives an empty list.
+        /// </summary>
+        internal unsafe CliqueList(void* listHandle)
+        {
+            unsafe
+            {
+                ExceptionIxsazo.ThrowIfNull(listHandle);
+                int index;
+                void* element = hhh9094.hhh9208.hhh11279(listHandle, 0);
+                index = 1;
+                while (element != (void*)0)
+                {
+                    base.Add(Clique.hhh6379(element));
+                    element = hhh9094.hhh9208.hhh11279(listHandle, index);
+                    index++;
+                }
+            }
+        }
+        /// <summary>
+        /// Collects the reference objects of all the cliques, in list order, one entry per element,
+        /// duplicates included.
+        /// </summary>
+        internal List<hhh9519.hhh7716> hhh9954()
+        {
+            List<hhh9519.hhh7716> references = new List<hhh9519.hhh7716>();
+            foreach (Clique clique in this)
+            {
+                references.Add(clique.hhh7112);
+            }
+            return references;
+        }
+    }
+}

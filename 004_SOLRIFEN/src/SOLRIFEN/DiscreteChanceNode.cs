@@ -1,0 +1,137 @@
+namespace SOLRIFEN
+{
+	/// <summary>
+	///	DiscreteChanceNode serves as an abstract base class for discrete chance nodes.
+	///	DiscreteChanceNode defines the connection between the case data base and the conditional 
+	/// probability tables. Cases are set in discrete chance nodes.
+	/// DiscreteChanceNode extends the DiscreteNode interface.
+	/// </summary>
+	public abstract class DiscreteChanceNode : DiscreteNode
+    {
+		/// <summary>
+		/// Returns the node's category.
+		/// </summary>
+		///
+		public override Node.Category GetCategory()
+        {
+            return Node.Category.H_CATEGORY_CHANCE;
+        }
+
+        /// <summary>
+        /// Fixes the category to chance; subclasses supply only the subtype.
+        /// </summary>
+        internal DiscreteChanceNode(NetworkModel model, hhh9519.hhh12258.hhh10109 subtype) : base(model, hhh9519.hhh12258.hhh11318.hhh6740, subtype)
+        {
+        }
+
+        internal unsafe DiscreteChanceNode(void* pointer) : base(pointer)
+        {
+        }
+
+        #region Parameter learning
+
+		/// <summary>
+		/// Returns true iff the probability is set in the c'th case. 
+		/// @param c the case. 
+		/// @see SetCaseState
+		/// </summary>
+		///
+		public unsafe bool CaseIsSet(uint c)
+        {
+            bool result = hhh9094.hhh9208.hhh7781(GetPointer(), c);
+            return result;
+        }
+
+		/// <summary>
+		/// Returns the case state of the c'th case. 
+		/// @param c the case. 
+		/// @see SetCaseState
+		/// </summary>
+		///
+		public unsafe uint GetCaseState(uint c)
+        {
+            // A negative value means the case is unset or an error, so it is rejected before the
+            // cast to uint.
+            int state = hhh9094.hhh9208.hhh11259(GetPointer(), c);
+            ExceptionIxsazo.ThrowIfUnderZero(state);
+            uint result = (uint)state;
+            return result;
+        }
+
+		/// <summary>
+		/// Returns the experience table. 
+		/// @see GetFadingTable
+		/// </summary>
+		///
+		public unsafe Table GetExperienceTable()
+        {
+            Table result = Table.FromPointer(hhh9094.hhh9208.hhh8699(GetPointer()));
+            return result;
+        }
+
+		/// <summary>
+		/// Returns the table of fading factors. 
+		/// @see GetExperienceTable
+		/// </summary>
+		///
+		public unsafe Table GetFadingTable()
+        {
+            Table result = Table.FromPointer(hhh9094.hhh9208.hhh6616(GetPointer()));
+            return result;
+        }
+
+		/// <summary>
+		/// Returns true iff the node has an experience table.
+		/// </summary>
+		///
+		public unsafe bool HasExperienceTable()
+        {
+            bool result = hhh9094.hhh9208.hhh5620(GetPointer());
+            return result;
+        }
+
+		/// <summary>
+		/// Returns true iff the node has a fading table.
+		/// </summary>
+		///
+		public unsafe bool HasFadingTable()
+        {
+            bool result = hhh9094.hhh9208.hhh10730(GetPointer());
+            return result;
+        }
+
+		/// <summary>
+		/// Set the state of the c'th case to be the given state. 
+		/// @param c the case. 
+		/// @param state the state. 
+		/// @see GetCaseState
+		/// </summary>
+		///
+		public unsafe void SetCaseState(uint c, uint state)
+        {
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13167(GetPointer(), c, state));
+        }
+
+		/// <summary>
+		/// Unset the c'th case
+		/// @param c the case. 
+		/// @see SetCaseState
+		/// </summary>
+		///
+		public unsafe void UnsetCase(uint c)
+        {
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13877(GetPointer(), c));
+        }
+
+		/// <summary>
+		/// Compute data related to sensitivity analysis..
+		/// @param state the targeted state of the node
+		/// </summary>
+		///
+		public unsafe void ComputeSensitivityData(uint state)
+        {
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12597(GetPointer(), state));
+        }
+        #endregion // Parameter learning
+    }
+}

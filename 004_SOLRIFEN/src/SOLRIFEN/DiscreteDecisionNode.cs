@@ -1,0 +1,31 @@
+namespace SOLRIFEN
+{
+	/// <summary>
+	///	DiscreteDecisionNode serves as an abstract base class for discrete decision nodes.
+	/// DiscreteDecisionNode extends the DiscreteNode interface.
+	/// </summary>
+	public abstract class DiscreteDecisionNode : DiscreteNode
+    {
+		/// <summary>
+		/// Returns the node's category.
+		/// </summary>
+		///
+		public override Node.Category GetCategory()
+        {
+            return Node.Category.H_CATEGORY_DECISION;
+        }
+
+        /// <summary>
+        /// Fixes the category to decision; subclasses supply only the subtype.
+        /// </summary>
+        internal DiscreteDecisionNode(NetworkModel model, hhh9519.hhh12258.hhh10109 subtype) : base(model, hhh9519.hhh12258.hhh11318.hhh10063, subtype)
+        {
+        }
+
+        internal unsafe DiscreteDecisionNode(void* pointer) : base(pointer)
+        {
+        }
+
+    } // class DiscreteDecisionNode
+
+} // namespace SOLRIFEN

@@ -1,0 +1,43 @@
+namespace SOLRIFEN {
+    using System.Collections.Generic;
+    using System.Diagnostics.CodeAnalysis;
+    using Internal;
+
+    /// <summary>
+    /// This class represents a list of nodes.
+    /// </summary>
+    public class NodeList : List<Node> {
+        public NodeList() {}
+
+        /// <summary>
+        /// Create a NodeList object from a given "C" NodeList opaque object.
+        /// </summary>
+        internal unsafe NodeList(void* nodeList) {
+            ExceptionIxsazo.ThrowIfNull(nodeList);
+
+            void* hnlItemResult = Ixsazo.h_nl_get_item(nodeList, 0);
+            int index = 1;
+
+            while (hnlItemResult != null) {
+                // Node.GetNode reuses the managed wrapper already registered for a handle, so no
+                // second wrapper is made for the same native node.
+                Add(Node.GetNode(hnlItemResult));
+                hnlItemResult = Ixsazo.h_nl_get_item(nodeList, index);
+                index = index + 1;
+            }
+        }
+
+        /// <summary>
+        /// The handles of the nodes.
+        /// </summary>
+        internal List<SOLRIFENDispose> FillHBehavior() {
+            List<SOLRIFENDispose> result = new List<SOLRIFENDispose>();
+
+            foreach (Node node in this) {
+                node.Ctor();
+                result.Add(node.dispose);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace SOLRIFEN {
+    using System.Diagnostics.CodeAnalysis;
+    using Internal;
+
+    /// <summary>
+    /// This class represents a numbered chance node in a Bayesian network.
+    /// Regarding the concept of numbered nodes, please consult the user manual.
+    /// </summary>
+    public class NumberedDCNode : DiscreteChanceNode, NumericDiscreteNode {
+        public NumberedDCNode(NetworkModel belongsTo) : base(belongsTo, SolrifenEnums.h_node_subtype_e.H_SUBTYPE_NUMBER) {
+        }
+
+        internal unsafe NumberedDCNode(void* opaqueHandle) : base(opaqueHandle) {
+        }
+
+        /// <summary>
+        /// Get the state index of a given valued state of this node.
+        /// This method is deprecated. From IXSAZO API version 7 this functionality is provided by <see cref = "SOLRIFEN.NumberedDiscreteNode.GetStateIndex"/>.
+        /// </summary>
+        /// <param name = "value">The state value</param>
+        /// <returns>The state index</returns>
+        /// <seealso cref = "GetStateValue"/>
+        public unsafe uint GetStateIndex(double value) {
+            // A negative native result signals failure and becomes an exception, so the cast to
+            // uint never receives a negative value.
+            int output = Ixsazo.h_state_value_to_index(Ctor(), value);
+
+            ExceptionIxsazo.ThrowIfUnderZero(output);
+
+            return (uint)output;
+        }
+
+        /// <summary>
+        /// Get the value of the given state in this node.
+        /// The state is given by its index, which must be in range.
+        /// This method is deprecated. From IXSAZO API version 7 this functionality is provided by <see cref = "SOLRIFEN.NumberedDiscreteNode.GetStateValue"/>.
+        /// </summary>
+        /// <param name = "s">The state index (in range)</param>
+        /// <returns>The state value</returns>
+        /// <seealso cref = "SetStateValue"/>
+        public unsafe double GetStateValue(uint s) {
+            double output = Ixsazo.h_state_index_to_value(Ctor(), s);
+
+            // Every negative state value is treated as an error, so a state whose value is
+            // legitimately negative also throws here.
+            ExceptionIxsazo.ThrowIfUnderZero(output);
+
+            return output;
+        }
+
+        /// <summary>
+        /// Set the value of the given state in this node.
+        /// The state is given by its index, which must be in range.
+        /// This method is deprecated. From IXSAZO API version 7 this functionality is provided by <see cref = "SOLRIFEN.NumberedDiscreteNode.SetStateValue"/>.
+        /// </summary>
+        /// <param name = "s">The state index (in range)</param>
+        /// <param name = "v">The state value</param>
+        /// <seealso cref = "GetStateValue"/>
+        public unsafe void SetStateValue(uint s, double v) {
+            // The native status code is checked and raises an exception when it reports an error.
+            ExceptionIxsazo.ThrowException(Ixsazo.h_state_index_set_value(Ctor(), s, v));
+        }
+    }
+}

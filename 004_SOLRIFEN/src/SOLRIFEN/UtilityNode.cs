@@ -1,0 +1,53 @@
+namespace SOLRIFEN {
+    using System.Diagnostics.CodeAnalysis;
+    using Internal;
+
+    /// <summary>
+    /// This class represents a node that defines a utility function in an
+    /// influence diagram domain.
+    /// </summary>
+    public class UtilityNode : Node {
+        /// <summary>
+        /// A utility node is created with kind none and subtype label.
+        /// </summary>
+        public UtilityNode(NetworkModel belongsTo) : base(belongsTo, SolrifenEnums.h_node_category_e.H_CATEGORY_UTILITY, SolrifenEnums.h_node_kind_e.H_KIND_NONE, SolrifenEnums.h_node_subtype_e.H_SUBTYPE_LABEL) {
+        }
+
+        internal unsafe UtilityNode(void* opaqueHandle) : base(opaqueHandle) {
+        }
+
+        public override Category GetCategory() {
+            Category output;
+            output = Category.H_CATEGORY_UTILITY;
+            return output;
+        }
+
+        /// <summary>
+        /// Reports the discrete kind, while the constructor passes kind none; both values are 0 in
+        /// the enum.
+        /// </summary>
+        public override Kind GetKind() {
+            Kind output;
+            output = Kind.H_KIND_DISCRETE;
+            return output;
+        }
+
+        /// <summary>
+        /// Generate a table holding a discrete distribution from the function which has been assigned to the node.
+        /// The function will typically represent a continuous distribution.
+        /// Each previous discrete distribution is discarded during the transformation.
+        /// </summary>
+        public unsafe void GenerateTable() {
+            // Any earlier discrete table is replaced by the generated one.
+            ExceptionIxsazo.ThrowException(Ixsazo.hconsole_generate_table(Ctor()));
+        }
+
+        public unsafe double GetExpectedUtility() {
+            // Every negative value is treated as an error, so a negative expected utility also
+            // throws.
+            double output = Ixsazo.hconsole_get_number(Ctor(), 0);
+            ExceptionIxsazo.ThrowIfUnderZero(output);
+            return output;
+        }
+    }
+}

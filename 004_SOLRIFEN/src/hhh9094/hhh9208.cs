@@ -1,0 +1,1268 @@
+using System.Collections.Generic;
+using hhh9519.hhh12258;
+
+namespace hhh9094
+{
+    /// <summary>
+    /// Static pass-through layer over Module1: each method casts opaque void* handles to the native
+    /// pointer type that Module1 expects and casts native status and enum results back to managed
+    /// enums. It holds no state and never checks a handle for null, so callers must pass a live
+    /// handle of the right kind.
+    /// </summary>
+    class hhh9208
+    {
+        public unsafe static void* hhh11081()
+        {
+            return (Module1.hhh11081());
+        }
+        public unsafe static hhh9519.hhh12258.hhh9826 hhh11909()
+        {
+            return (hhh9519.hhh12258.hhh9826)(Module1.hhh11909());
+        }
+        public unsafe static string hhh13273(hhh9519.hhh12258.hhh9826 a)
+        {
+            return Module1.dim(Module1.hhh13273((hhh9826)a));
+        }
+        public unsafe static string hhh6408(hhh9519.hhh12258.hhh9826 a)
+        {
+            return Module1.dim(Module1.hhh6408((hhh9826)a));
+        }
+        public unsafe static hhh6535 hhh8245(void* a)
+        {
+            return ((hhh6535)Module1.hhh8245((hhh11647*)a));
+        }
+        public unsafe static void* hhh12324()
+        {
+            return (Module1.hhh12324());
+        }
+        public unsafe static hhh6535 hhh10128(void* a)
+        {
+            return ((hhh6535)Module1.hhh10128((hhh11786*)a));
+        }
+        public unsafe static void* hhh12788(void* a)
+        {
+            return (Module1.hhh12788((hhh11786*)a));
+        }
+        public unsafe static hhh6535 hhh8002(void* a)
+        {
+            return ((hhh6535)Module1.hhh8002((hhh10299*)a));
+        }
+        public unsafe static void* hhh6996(void* a)
+        {
+            return (Module1.hhh6996((hhh10299*)a));
+        }
+        public unsafe static hhh6535 hhh6939(void* a)
+        {
+            return ((hhh6535)Module1.hhh6939((hhh8272*)a));
+        }
+        public unsafe static hhh6535 hhh6984(void* a, string b)
+        {
+            // Strings are marshalled to a native buffer with dio and released with dip after the
+            // call. This only works if the native side does not keep the buffer pointer beyond the
+            // call.
+            var c = Module1.dio(b);
+            var d = Module1.hhh6984((hhh8272*)a, c);
+            Module1.dip(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static string hhh10780(void* a)
+        {
+            // Builds a managed string straight from the returned char pointer without using dim or
+            // freeing it. The native side keeps ownership of that buffer.
+            return (new string(Module1.hhh10780((hhh8272*)(a))));
+        }
+        public unsafe static void* hhh13574(void* a, hhh9519.hhh12258.hhh11318 b, hhh9519.hhh12258.hhh7356 c, hhh9519.hhh12258.hhh10109 d, bool e)
+        {
+            // The bool is passed as an int, 1 for true and 0 for false, because the native
+            // signature takes an int flag.
+            return (Module1.hhh13574((hhh11647*)a, (hhh11318)b, (hhh7356)c, (hhh10109)d, (int)(e ? 1 : 0)));
+        }
+        public unsafe static void* hhh13849(void* a)
+        {
+            return (Module1.hhh13849((hhh11647*)a));
+        }
+        public unsafe static void* hhh8319(void* a)
+        {
+            return (Module1.hhh8319((hhh8272*)a));
+        }
+        public unsafe static hhh9519.hhh12258.hhh11318 hhh7896(void* a)
+        {
+            return ((hhh9519.hhh12258.hhh11318)Module1.hhh7896((hhh8272*)a));
+        }
+        public unsafe static hhh9519.hhh12258.hhh7356 hhh8367(void* a)
+        {
+            return ((hhh9519.hhh12258.hhh7356)Module1.hhh8367((hhh8272*)a));
+        }
+        public unsafe static hhh9519.hhh12258.hhh10109 hhh10336(void* a)
+        {
+            return ((hhh9519.hhh12258.hhh10109)Module1.hhh10336((hhh8272*)a));
+        }
+        public unsafe static hhh6535 hhh10964(void* a, void* b)
+        {
+            return ((hhh6535)Module1.hhh10964((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh10111(void* a, void* b)
+        {
+            return ((hhh6535)Module1.hhh10111((hhh11786*)a, b));
+        }
+        public unsafe static void* hhh10774(void* a)
+        {
+            return (Module1.hhh10774((hhh11647*)a));
+        }
+        public unsafe static void* hhh13011(void* a)
+        {
+            return (Module1.hhh13011((hhh11786*)a));
+        }
+        public unsafe static void* hhh6654(void* a)
+        {
+            return (Module1.hhh6654((hhh10299*)a));
+        }
+        public unsafe static hhh6535 hhh7724(void* a, void* b)
+        {
+            return ((hhh6535)Module1.hhh7724((hhh10299*)a, b));
+        }
+        public unsafe static void hhh5845(void* dom, int index)
+        {
+            Module1.hhh5845((hhh11647*)dom, index);
+        }
+        public unsafe static int hhh10425(void* dom)
+        {
+            return (Module1.hhh10425((hhh11647*)dom));
+        }
+        public unsafe static void hhh13745(void* a, int b)
+        {
+            Module1.hhh13745((hhh11786*)a, b);
+        }
+        public unsafe static int hhh10037(void* a)
+        {
+            return (Module1.hhh10037((hhh11786*)a));
+        }
+        public unsafe static void hhh11155(void* a, int b)
+        {
+            Module1.hhh11155((hhh8272*)a, b);
+        }
+        public unsafe static int hhh13452(void* a)
+        {
+            return (Module1.hhh13452((hhh8272*)a));
+        }
+        public unsafe static void* hhh7911(void* a, void* b)
+        {
+            return (Module1.hhh7911((hhh10299*)a, (hhh10299*)b));
+        }
+        public unsafe static hhh6535 hhh9588(void* child, void* parent)
+        {
+            return ((hhh6535)Module1.hhh9588((hhh8272*)child, (hhh8272*)parent));
+        }
+        public unsafe static hhh6535 hhh7402(void* a)
+        {
+            return ((hhh6535)Module1.hhh7402((hhh8272*)a));
+        }
+        public unsafe static hhh6535 hhh8195(void* a)
+        {
+            return ((hhh6535)Module1.hhh8195((hhh8272*)a));
+        }
+        public unsafe static void* hhh7805(void* node)
+        {
+            return (Module1.hhh7805((hhh8272*)node));
+        }
+        public unsafe static bool hhh11176(void* a)
+        {
+            // A nonzero native int maps to true and zero maps to false. All the bool wrappers in
+            // this class convert results the same way.
+            return ((0 != Module1.hhh11176((hhh8272*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh12385(void* a)
+        {
+            return ((0 != Module1.hhh12385((hhh8272*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh10307(void* node)
+        {
+            return ((0 != Module1.hhh10307((hhh8272*)node) ? 1 : 0) != 0);
+        }
+        public unsafe static string hhh7532(void* attribute)
+        {
+            return Module1.dim(Module1.hhh7532((hhh8868*)attribute));
+        }
+        public unsafe static string hhh6887(void* attribute)
+        {
+            return Module1.dim(Module1.hhh6887((hhh8868*)attribute));
+        }
+        public unsafe static void* hhh9138(void* attribute)
+        {
+            return (Module1.hhh9138((hhh8868*)attribute));
+        }
+        public unsafe static void* hhh11498(void* node)
+        {
+            return (Module1.hhh11498((hhh8272*)node));
+        }
+        public unsafe static string hhh10167(void* node, string key)
+        {
+            var a = Module1.dio(key);
+            var b = Module1.hhh10167((hhh8272*)node, a);
+            Module1.dip(a);
+            return Module1.dim(b);
+        }
+        public unsafe static string hhh5907(void* node, string key)
+        {
+            var a = Module1.dio(key);
+            var b = Module1.hhh5907((hhh11647*)node, a);
+            Module1.dip(a);
+            return Module1.dim(b);
+        }
+        public unsafe static void* hhh13157(void* a)
+        {
+            return (Module1.hhh13157((hhh8272*)a));
+        }
+        public unsafe static void* hhh8277(void* a, int b)
+        {
+            // Reads element b of a native pointer array. The index is not checked against any
+            // count, so b must be below the length reported for that array.
+            return ((void**)a)[b];
+        }
+        public unsafe static void* hhh8008(void* a, int b)
+        {
+            // Same unchecked indexed read as hhh8277; b must stay below the array's length.
+            return ((void**)a)[b];
+        }
+        public unsafe static hhh9519.hhh12258.hhh6103 hhh13752(void* node_a, void* node_b)
+        {
+            return ((hhh9519.hhh12258.hhh6103)Module1.hhh13752((hhh8272*)node_a, (hhh8272*)node_b));
+        }
+        public unsafe static void* hhh9120(void* a)
+        {
+            return (Module1.hhh9120((hhh8272*)a));
+        }
+        public unsafe static void* hhh10593(void* node)
+        {
+            return (Module1.hhh10593((hhh8272*)node));
+        }
+        public unsafe static void* hhh5862(void* a)
+        {
+            return (Module1.hhh5862((hhh8272*)a));
+        }
+        public unsafe static void hhh7211(void* dom, int index)
+        {
+            Module1.hhh7211((hhh11605*)dom, index);
+        }
+        public unsafe static int hhh11315(void* dom)
+        {
+            return (Module1.hhh11315((hhh11605*)dom));
+        }
+        public unsafe static void* hhh10653(void* node)
+        {
+            return (Module1.hhh10653((hhh8272*)node));
+        }
+        public unsafe static string hhh11554(void* node)
+        {
+            return Module1.dim(Module1.hhh11554((hhh8272*)node));
+        }
+        public unsafe static void* hhh8975(void* node)
+        {
+            return (Module1.hhh8975((hhh8272*)node));
+        }
+        public unsafe static void* hhh12956(void* a)
+        {
+            return (Module1.hhh12956((hhh8272*)a));
+        }
+        public unsafe static hhh6535 hhh8619(void* a, int* b, int* c)
+        {
+            return ((hhh6535)Module1.hhh8619((hhh8272*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh12737(void* a, int b, int c)
+        {
+            return ((hhh6535)Module1.hhh12737((hhh8272*)a, b, c));
+        }
+        public unsafe static void* hhh9092(void* a)
+        {
+            return (Module1.hhh9092((hhh8272*)a));
+        }
+        public unsafe static bool hhh11993(void* a)
+        {
+            return ((0 != Module1.hhh11993((hhh8272*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh13461(void* a)
+        {
+            return ((0 != Module1.hhh13461((hhh8272*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static hhh6535 hhh12136(void* a)
+        {
+            return ((hhh6535)Module1.hhh12136((hhh8272*)a));
+        }
+        public unsafe static hhh6535 hhh5696(void* a)
+        {
+            return ((hhh6535)Module1.hhh5696((hhh8272*)a));
+        }
+        public unsafe static hhh6535 hhh10825(void* a, void* b)
+        {
+            return ((hhh6535)Module1.hhh10825((hhh8272*)a, (hhh8272*)b));
+        }
+        public unsafe static hhh6535 hhh8341(void* a, void* b)
+        {
+            return ((hhh6535)Module1.hhh8341((hhh8272*)a, (hhh8272*)b));
+        }
+        public unsafe static hhh6535 hhh13472(void* a, string b, string c)
+        {
+            var d = Module1.dio(b);
+            var e = Module1.dio(c);
+            var f = Module1.hhh13472((hhh8272*)a, d, e);
+            Module1.dip(e);
+            Module1.dip(d);
+            return ((hhh6535)f);
+        }
+        public unsafe static hhh6535 hhh13669(void* a, void* b, hhh9519.hhh12258.hhh6103 c)
+        {
+            return ((hhh6535)Module1.hhh13669((hhh8272*)a, (hhh8272*)b, (hhh6103)c));
+        }
+        public unsafe static hhh6535 hhh7466(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh7466((hhh8272*)a, c);
+            Module1.dip(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static hhh6535 hhh6691(void* a, void* b, void* c)
+        {
+            return ((hhh6535)Module1.hhh6691((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
+        }
+        public unsafe static bool hhh7781(void* a, uint b)
+        {
+            return ((0 != Module1.hhh7781((hhh8272*)a, b) ? 1 : 0) != 0);
+        }
+        public unsafe static hhh6535 hhh10369(void* a, uint b, double c)
+        {
+            return ((hhh6535)Module1.hhh10369((hhh8272*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh12558(void* a)
+        {
+            return ((hhh6535)Module1.hhh12558((hhh8272*)a));
+        }
+        public unsafe static double hhh10451(void* a, uint b)
+        {
+            return (Module1.hhh10451((hhh8272*)a, b));
+        }
+        public unsafe static int hhh11259(void* a, uint b)
+        {
+            return (Module1.hhh11259((hhh8272*)a, b));
+        }
+        public unsafe static double hhh11939(void* a, uint b)
+        {
+            return (Module1.hhh11939((hhh8272*)a, b));
+        }
+        public unsafe static double hhh6240(void* a)
+        {
+            return (Module1.hhh6240((hhh8272*)a));
+        }
+        public unsafe static void hhh8213(void* table, int index)
+        {
+            Module1.hhh8213((hhh7417*)table, index);
+        }
+        public unsafe static int hhh8897(void* table)
+        {
+            return (Module1.hhh8897((hhh7417*)table));
+        }
+        public unsafe static void* hhh8699(void* a)
+        {
+            return (Module1.hhh8699((hhh8272*)a));
+        }
+        public unsafe static void* hhh6616(void* a)
+        {
+            return (Module1.hhh6616((hhh8272*)a));
+        }
+        public unsafe static double hhh11429(void* a, void* b)
+        {
+            return (Module1.hhh11429((hhh8272*)a, (hhh8272*)b));
+        }
+        public unsafe static int hhh6054(void* a)
+        {
+            return (Module1.hhh6054((hhh8272*)a));
+        }
+        public unsafe static double hhh10366(void* a, uint b)
+        {
+            return (Module1.hhh10366((hhh8272*)a, b));
+        }
+        public unsafe static int hhh8169(void* node)
+        {
+            return Module1.hhh8169((hhh8272*)node);
+        }
+        public unsafe static int hhh7812(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh7812((hhh8272*)a, c);
+            Module1.dip(c);
+            return d;
+        }
+        public unsafe static string hhh11186(void* a, uint b)
+        {
+            return Module1.dim(Module1.hhh11186((hhh8272*)a, b));
+        }
+        public unsafe static void* hhh7133(void* a)
+        {
+            return (Module1.hhh7133((hhh8272*)a));
+        }
+        public unsafe static bool hhh5620(void* a)
+        {
+            return ((0 != Module1.hhh5620((hhh8272*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh10730(void* a)
+        {
+            return ((0 != Module1.hhh10730((hhh8272*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static hhh6535 hhh13686(void* a)
+        {
+            return ((hhh6535)Module1.hhh13686((hhh8272*)a));
+        }
+        public unsafe static hhh6535 hhh13706(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh13706((hhh8272*)a, b));
+        }
+        public unsafe static hhh6535 hhh13167(void* a, uint b, uint c)
+        {
+            return ((hhh6535)Module1.hhh13167((hhh8272*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh13024(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh13024((hhh8272*)a, b));
+        }
+        public unsafe static hhh6535 hhh10413(void* a, uint b, string c)
+        {
+            var d = Module1.dio(c);
+            var e = Module1.hhh10413((hhh8272*)a, b, d);
+            Module1.dip(d);
+            return ((hhh6535)e);
+        }
+        public unsafe static hhh6535 hhh13877(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh13877((hhh8272*)a, b));
+        }
+        public unsafe static double hhh9696(void* a, uint b)
+        {
+            return (Module1.hhh9696((hhh8272*)a, b));
+        }
+        public unsafe static double hhh12985(void* a, uint b)
+        {
+            return (Module1.hhh12985((hhh8272*)a, b));
+        }
+        public unsafe static int hhh11271(void* a, double b)
+        {
+            return (Module1.hhh11271((hhh8272*)a, b));
+        }
+        public unsafe static hhh6535 hhh10549(void* a, uint b, double c)
+        {
+            return ((hhh6535)Module1.hhh10549((hhh8272*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh8859(void* a, double b)
+        {
+            return ((hhh6535)Module1.hhh8859((hhh8272*)a, b));
+        }
+        public unsafe static double hhh10527(void* a, uint b)
+        {
+            return (Module1.hhh10527((hhh8272*)a, b));
+        }
+        public unsafe static double hhh11984(void* a, void* b, uint c)
+        {
+            return (Module1.hhh11984((hhh8272*)a, (hhh8272*)b, c));
+        }
+        public unsafe static double hhh5992(void* a, uint b)
+        {
+            return (Module1.hhh5992((hhh8272*)a, b));
+        }
+        public unsafe static double hhh5922(void* a)
+        {
+            return (Module1.hhh5922((hhh8272*)a));
+        }
+        public unsafe static double hhh12755(void* a, uint b)
+        {
+            return (Module1.hhh12755((hhh8272*)a, b));
+        }
+        public unsafe static hhh6535 hhh10526(void* a, uint b, double c)
+        {
+            return ((hhh6535)Module1.hhh10526((hhh8272*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh6012(void* a, double b, uint c)
+        {
+            return ((hhh6535)Module1.hhh6012((hhh8272*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh12382(void* a, double b, void* c, uint d)
+        {
+            return ((hhh6535)Module1.hhh12382((hhh8272*)a, b, (hhh8272*)c, d));
+        }
+        public unsafe static hhh6535 hhh10897(void* a, double b, uint c)
+        {
+            return ((hhh6535)Module1.hhh10897((hhh8272*)a, b, c));
+        }
+        public unsafe static void* hhh6312(void* a)
+        {
+            return (Module1.hhh6312((hhh8272*)a));
+        }
+        public unsafe static double hhh11922(void* a)
+        {
+            return (Module1.hhh11922((hhh8272*)a));
+        }
+        public unsafe static double hhh9159(void* a)
+        {
+            return (Module1.hhh9159((hhh8272*)a));
+        }
+        public unsafe static double hhh12667(void* a)
+        {
+            return (Module1.hhh12667((hhh8272*)a));
+        }
+        public unsafe static double hhh13209(void* a)
+        {
+            return (Module1.hhh13209((hhh8272*)a));
+        }
+        public unsafe static void* hhh7232(void* instance, void* input)
+        {
+            return (Module1.hhh7232((hhh8272*)instance, (hhh8272*)input));
+        }
+        public unsafe static void* hhh11961(void* instance)
+        {
+            return (Module1.hhh11961((hhh8272*)instance));
+        }
+        public unsafe static void* hhh6944(void* a, void* b)
+        {
+            return (Module1.hhh6944((hhh8272*)a, (hhh8272*)b));
+        }
+        public unsafe static void* hhh8347(void* a)
+        {
+            return (Module1.hhh8347((hhh10299*)a));
+        }
+        public unsafe static hhh6535 hhh11756(void* a, void* b, void* c)
+        {
+            return ((hhh6535)Module1.hhh11756((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
+        }
+        public unsafe static hhh6535 hhh10424(void* a, void* b)
+        {
+            return ((hhh6535)Module1.hhh10424((hhh8272*)a, (hhh10299*)b));
+        }
+        public unsafe static hhh6535 hhh12496(void* a, void* b)
+        {
+            return ((hhh6535)Module1.hhh12496((hhh8272*)a, (hhh8272*)b));
+        }
+        public unsafe static void* hhh9672(void* a)
+        {
+            return (Module1.hhh9672((hhh10299*)a));
+        }
+        public unsafe static void* hhh8393(void* a)
+        {
+            return (Module1.hhh8393((hhh10299*)a));
+        }
+        public unsafe static void* hhh9881(void* a)
+        {
+            return (Module1.hhh9881((hhh10299*)a));
+        }
+        public unsafe static string hhh6349(void* a)
+        {
+            // Copies from a native char pointer that stays owned by the native side; nothing is
+            // freed here.
+            return (new string(Module1.hhh6349((hhh10299*)(a))));
+        }
+        public unsafe static hhh6535 hhh5701(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh5701((hhh10299*)a, c);
+            Module1.dip(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static void hhh13404(void* a)
+        {
+            Module1.hhh13404((hhh11647*)a);
+        }
+        public unsafe static hhh6535 hhh6507(void* a)
+        {
+            return ((hhh6535)Module1.hhh6507((hhh11647*)a));
+        }
+        public unsafe static void* hhh12841(void* a)
+        {
+            return (Module1.hhh12841((hhh11647*)a));
+        }
+        public unsafe static string hhh12161(void* a)
+        {
+            return Module1.dim(Module1.hhh12161((hhh11647*)a));
+        }
+        public unsafe static void* hhh8508(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh8508((hhh11647*)a, c);
+            Module1.dip(c);
+            return (d);
+        }
+        public unsafe static hhh6535 hhh13036(void* a, uint* b, uint* c)
+        {
+            return ((hhh6535)Module1.hhh13036((hhh11647*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh12038(void* a, uint width, uint height)
+        {
+            return ((hhh6535)Module1.hhh12038((hhh11647*)a, width, height));
+        }
+        /// <summary>
+        /// Returns double.MaxValue as a constant, with no call into the native side.
+        /// </summary>
+        public static double hhh10581()
+        {
+            return (double.MaxValue);
+        }
+        public unsafe static hhh6535 hhh6076(void* a, string b, string c)
+        {
+            var d = Module1.dio(b);
+            var e = Module1.dio(c);
+            var f = Module1.hhh6076((hhh11647*)a, d, e);
+            Module1.dip(e);
+            Module1.dip(d);
+            return ((hhh6535)f);
+        }
+        public unsafe static hhh6535 hhh9967(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh9967((hhh11647*)a, c);
+            Module1.dip(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static void* hhh9602(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh9602((hhh11786*)a, c);
+            Module1.dip(c);
+            return (d);
+        }
+        public unsafe static void* hhh12543(void* a)
+        {
+            return (Module1.hhh12543((hhh11786*)a));
+        }
+        public unsafe static hhh6535 hhh8301(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh8301((hhh11786*)a, c);
+            Module1.dip(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static hhh6535 hhh13288(void* a)
+        {
+            return ((hhh6535)Module1.hhh13288((hhh11647*)a));
+        }
+        public unsafe static double hhh12150(void* a, double b)
+        {
+            return (Module1.hhh12150((hhh11647*)a, b));
+        }
+        public unsafe static bool hhh7510(void* a)
+        {
+            return ((0 != Module1.hhh7510((hhh11647*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static void* hhh13174(void* a)
+        {
+            return (Module1.hhh13174((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh6708(void* a)
+        {
+            return ((hhh6535)Module1.hhh6708((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh6277(void* a, hhh9519.hhh12258.hhh6716 b)
+        {
+            return ((hhh6535)Module1.hhh6277((hhh11647*)a, (hhh6716)b));
+        }
+        public unsafe static hhh6535 hhh9279(void* a, List<hhh9519.hhh7716> b)
+        {
+            var c = Module1.din(b);
+            var d = Module1.hhh9279((hhh11647*)a, c);
+            Module1.free(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static double hhh8754(void* a)
+        {
+            return (Module1.hhh8754((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh6444(void* a, uint case_index)
+        {
+            return ((hhh6535)Module1.hhh6444((hhh11647*)a, case_index));
+        }
+        public unsafe static bool hhh6317(void* a, int equilibrium)
+        {
+            // The int is cast to the native hhh13503 enum without a range check, so it must be a
+            // value that enum defines.
+            return ((0 != Module1.hhh6317((hhh11647*)a, (hhh13503)equilibrium) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh13716(void* domain)
+        {
+            return ((0 != Module1.hhh13716((hhh11647*)domain) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh13627(void* a, int b)
+        {
+            // The int is cast to hhh8156 without validation; callers must pass a defined value.
+            return ((0 != Module1.hhh13627((hhh11647*)a, (hhh8156)b) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh6750(void* a)
+        {
+            return ((0 != Module1.hhh6750((hhh11647*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static double hhh12179(void* a)
+        {
+            return (Module1.hhh12179((hhh11647*)a));
+        }
+        public unsafe static double hhh6981(void* a)
+        {
+            return (Module1.hhh6981((hhh11647*)a));
+        }
+        public unsafe static double hhh7531(void* a)
+        {
+            return (Module1.hhh7531((hhh11647*)a));
+        }
+        public unsafe static double hhh7116(void* a, uint b)
+        {
+            return (Module1.hhh7116((hhh11647*)a, b));
+        }
+        public unsafe static int hhh10933(void* a)
+        {
+            return (Module1.hhh10933((hhh11647*)a));
+        }
+        public unsafe static double hhh11382(void* a)
+        {
+            return (Module1.hhh11382((hhh11647*)a));
+        }
+        public unsafe static void* hhh7073(void* a, List<hhh9519.hhh7716> b, List<hhh9519.hhh7716> c, List<hhh9519.hhh7716> d)
+        {
+            var e = Module1.din(b);
+            var f = Module1.din(c);
+            var g = Module1.din(d);
+            var h = Module1.hhh7073((hhh11647*)a, e, f, g);
+            Module1.free(g);
+            Module1.free(f);
+            Module1.free(e);
+            return (h);
+        }
+        public unsafe static void* hhh10408(void* a, List<hhh9519.hhh7716> b, List<hhh9519.hhh7716> c, List<hhh9519.hhh7716> d)
+        {
+            var e = Module1.din(b);
+            var f = Module1.din(c);
+            var g = Module1.din(d);
+            var h = Module1.hhh10408((hhh11647*)a, e, f, g);
+            Module1.free(g);
+            Module1.free(f);
+            Module1.free(e);
+            return (h);
+        }
+        public unsafe static void* hhh5811(void* a)
+        {
+            return (Module1.hhh5811((hhh11647*)a));
+        }
+        public unsafe static int hhh6457(void* a)
+        {
+            return (Module1.hhh6457((hhh11647*)a));
+        }
+        public unsafe static void* hhh6585(void* a)
+        {
+            return (Module1.hhh6585((hhh11647*)a));
+        }
+        public unsafe static void* hhh5710(void* a)
+        {
+            return (Module1.hhh5710((hhh11605*)a));
+        }
+        public unsafe static double hhh7196(void* a)
+        {
+            return (Module1.hhh7196((hhh11647*)a));
+        }
+        public unsafe static double hhh11672(void* a)
+        {
+            return (Module1.hhh11672((hhh11647*)a));
+        }
+        public unsafe static double hhh12054(void* a)
+        {
+            return (Module1.hhh12054((hhh11647*)a));
+        }
+        public unsafe static void* hhh7451(void* a, List<hhh9519.hhh7716> b)
+        {
+            var c = Module1.din(b);
+            var d = Module1.hhh7451((hhh11647*)a, c);
+            Module1.free(c);
+            return (d);
+        }
+        public unsafe static int hhh7774(void* a)
+        {
+            return (Module1.hhh7774((hhh11647*)a));
+        }
+        public unsafe static int hhh11822(void* a)
+        {
+            return (Module1.hhh11822((hhh11647*)a));
+        }
+        public unsafe static double hhh6078(void* a, double b, double c)
+        {
+            return (Module1.hhh6078((hhh11647*)a, b, c));
+        }
+        public unsafe static double hhh6145(void* a)
+        {
+            return (Module1.hhh6145((hhh11647*)a));
+        }
+        public unsafe static int hhh7049(void* a)
+        {
+            return (Module1.hhh7049((hhh11647*)a));
+        }
+        public unsafe static double hhh8716(void* a)
+        {
+            return (Module1.hhh8716((hhh11647*)a));
+        }
+        public unsafe static double hhh12797(void* a)
+        {
+            return (Module1.hhh12797((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh9440(void* a)
+        {
+            return ((hhh6535)Module1.hhh9440((hhh11647*)a));
+        }
+        public unsafe static bool hhh5717(void* a)
+        {
+            return ((0 != Module1.hhh5717((hhh11647*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh7594(void* a)
+        {
+            return ((0 != Module1.hhh7594((hhh11647*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static hhh6535 hhh11680(void* a)
+        {
+            return ((hhh6535)Module1.hhh11680((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh9782(void* a)
+        {
+            return ((hhh6535)Module1.hhh9782((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh11001(void* a)
+        {
+            return ((hhh6535)Module1.hhh11001((hhh11647*)a));
+        }
+        public unsafe static bool hhh13359(void* a)
+        {
+            return ((0 != Module1.hhh13359((hhh11647*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static int hhh8480(void* a)
+        {
+            return (Module1.hhh8480((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh7380(void* a, int b, int c)
+        {
+            // Both ints are cast to native enums unchecked and must match defined members.
+            return ((hhh6535)Module1.hhh7380((hhh11647*)a, (hhh13503)b, (hhh8156)c));
+        }
+        public unsafe static hhh6535 hhh13482(void* a)
+        {
+            return ((hhh6535)Module1.hhh13482((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh11937(void* a)
+        {
+            return ((hhh6535)Module1.hhh11937((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh7268(void* a, string b, string c, bool d)
+        {
+            const bool _true = true;
+            var e = Module1.dio(b);
+            var f = Module1.dio(c);
+            hhh9826 g;
+            if (d == _true)
+            {
+                g = Module1.hhh7268((hhh11647*)a, e, f);
+            }
+            else
+            {
+                g = Module1.hhh7268((hhh11647*)a, e, null);
+            }
+            Module1.dip(f);
+            Module1.dip(e);
+            return ((hhh6535)g);
+        }
+        public unsafe static hhh6535 hhh8957(void* a, string b)
+        {
+            var c = Module1.dio(b);
+            var d = Module1.hhh8957((hhh11647*)a, c);
+            Module1.dip(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static hhh6535 hhh6644(void* a, string b, List<hhh9519.hhh7716> c, int* d, bool e, string f, string g)
+        {
+            var h = Module1.dio(b);
+            var i = Module1.dio(f);
+            var j = Module1.dio(g);
+            var k = Module1.din(c);
+            var l = Module1.hhh6644((hhh11647*)a, h, k, d, (int)(e ? 1 : 0), i, j);
+            Module1.free(k);
+            Module1.dip(j);
+            Module1.dip(i);
+            Module1.dip(h);
+            return ((hhh6535)l);
+        }
+        public unsafe static hhh6535 hhh12122(void* a)
+        {
+            return ((hhh6535)Module1.hhh12122((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh11931(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh11931((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh12057(void* a, uint b, double c)
+        {
+            return ((hhh6535)Module1.hhh12057((hhh11647*)a, b, c));
+        }
+        public unsafe static hhh6535 hhh5971(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh5971((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh6206(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh6206((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh13594(void* a, double b)
+        {
+            return ((hhh6535)Module1.hhh13594((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh5739(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh5739((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh10058(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh10058((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh13555(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh13555((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh11340(void* a, double b)
+        {
+            return ((hhh6535)Module1.hhh11340((hhh11647*)a, b));
+        }
+        public unsafe static hhh6535 hhh13188(void* a)
+        {
+            return ((hhh6535)Module1.hhh13188((hhh11647*)a));
+        }
+        public unsafe static bool hhh6963(void* a)
+        {
+            return ((0 != Module1.hhh6963((hhh11647*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static hhh6535 hhh9856(void* a)
+        {
+            return ((hhh6535)Module1.hhh9856((hhh11647*)a));
+        }
+        public unsafe static bool hhh9762(void* a)
+        {
+            return ((0 != Module1.hhh9762((hhh11605*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh9870(void* a, int b)
+        {
+            return ((0 != Module1.hhh9870((hhh11605*)a, (hhh13503)b) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh11567(void* a)
+        {
+            return ((0 != Module1.hhh11567((hhh11605*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh8050(void* a, int b)
+        {
+            return ((0 != Module1.hhh8050((hhh11605*)a, (hhh8156)b) ? 1 : 0) != 0);
+        }
+        public unsafe static bool hhh6430(void* a)
+        {
+            return ((0 != Module1.hhh6430((hhh11605*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static void hhh9396(void* clique, int index)
+        {
+            Module1.hhh9396((hhh12248*)clique, index);
+        }
+        public unsafe static int hhh10023(void* clique)
+        {
+            return (Module1.hhh10023((hhh12248*)clique));
+        }
+        public unsafe static void* hhh8628(void* a)
+        {
+            return (Module1.hhh8628((hhh12248*)a));
+        }
+        public unsafe static void* hhh6242(void* a)
+        {
+            return (Module1.hhh6242((hhh12248*)a));
+        }
+        public unsafe static void* hhh11279(void* a, int b)
+        {
+            // Unchecked read of pointer slot b; the caller keeps b within the array's size.
+            return ((void**)a)[b];
+        }
+        public unsafe static void* hhh6216(void* a)
+        {
+            return (Module1.hhh6216((hhh12248*)a));
+        }
+        public unsafe static void* hhh9644(void* a)
+        {
+            return (Module1.hhh9644((hhh11605*)a));
+        }
+        public unsafe static double hhh5726(void* a)
+        {
+            return (Module1.hhh5726((hhh11605*)a));
+        }
+        public unsafe static void* hhh12648(void* a)
+        {
+            return (Module1.hhh12648((hhh11605*)a));
+        }
+        public unsafe static bool hhh11211(void* a)
+        {
+            return ((0 != Module1.hhh11211((hhh11605*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static hhh6535 hhh11169(void* a, int b, int c)
+        {
+            // Both ints are cast to native enums unchecked and must match defined members.
+            return ((hhh6535)Module1.hhh11169((hhh11605*)a, (hhh13503)b, (hhh8156)c));
+        }
+        public unsafe static bool hhh8594(void* a)
+        {
+            return ((0 != Module1.hhh8594((hhh11605*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static void* hhh12315(string a, string b)
+        {
+            var c = Module1.dio(a);
+            var d = Module1.dio(b);
+            var e = Module1.hhh12315(c, d);
+            Module1.dip(d);
+            Module1.dip(c);
+            return (e);
+        }
+        public unsafe static hhh6535 hhh11462(void* a)
+        {
+            return ((hhh6535)Module1.hhh11462((hhh7417*)a));
+        }
+        public unsafe static double hhh9908(void* a, uint b, void* c, void* d)
+        {
+            return (Module1.hhh9908((hhh7417*)a, b, (hhh8272*)c, (hhh8272*)d));
+        }
+        public unsafe static double* hhh8196(void* a)
+        {
+            return (Module1.hhh8196((hhh7417*)a));
+        }
+        public unsafe static uint hhh10339(void* a)
+        {
+            return (Module1.hhh10339((hhh7417*)a));
+        }
+        public unsafe static double hhh5741(void* a, uint b, void* c)
+        {
+            return (Module1.hhh5741((hhh7417*)a, b, (hhh8272*)c));
+        }
+        public unsafe static void* hhh5977(void* a)
+        {
+            return (Module1.hhh5977((hhh7417*)a));
+        }
+        public unsafe static double hhh6595(void* a, uint b, void* c)
+        {
+            return (Module1.hhh6595((hhh7417*)a, b, (hhh8272*)c));
+        }
+        public unsafe static hhh6535 hhh11380(void* a, List<hhh9519.hhh7716> b)
+        {
+            var c = Module1.din(b);
+            var d = Module1.hhh11380((hhh7417*)a, c);
+            Module1.free(c);
+            return ((hhh6535)d);
+        }
+        public unsafe static void hhh8614(void* a, int b)
+        {
+            Module1.hhh8614((hhh12440*)a, b);
+        }
+        public unsafe static int hhh13868(void* a)
+        {
+            return (Module1.hhh13868((hhh12440*)a));
+        }
+        public unsafe static void* hhh10755(void* a, List<hhh9519.hhh7716> b)
+        {
+            var c = Module1.din(b);
+            var d = Module1.hhh10755((hhh8272*)a, c);
+            Module1.free(c);
+            return (d);
+        }
+        public unsafe static hhh6535 hhh13232(void* a)
+        {
+            return ((hhh6535)Module1.hhh13232((hhh12440*)a));
+        }
+        public unsafe static void* hhh11889(void* a)
+        {
+            return (Module1.hhh11889((hhh12440*)a));
+        }
+        public unsafe static void* hhh8238(void* a)
+        {
+            return (Module1.hhh8238((hhh8272*)a));
+        }
+        public unsafe static uint hhh7850(void* a)
+        {
+            return (Module1.hhh7850((hhh12440*)a));
+        }
+        public unsafe static hhh6535 hhh6710(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh6710((hhh12440*)a, b));
+        }
+        public unsafe static int hhh7744(void* a)
+        {
+            return Module1.hhh7744((hhh12440*)a);
+        }
+        public unsafe static string hhh13434(void* a)
+        {
+            // The native string comes back as an owned allocation. It is copied into a managed
+            // string first and only then freed, because freeing first would leave dim reading
+            // released memory.
+            var b = Module1.hhh13434((hhh10793*)a);
+            var c = Module1.dim(b);
+            Module1.free(b);
+            return (c);
+        }
+        public unsafe static void* hhh13712(void* a)
+        {
+            return (Module1.hhh13712((hhh8272*)a));
+        }
+        public unsafe static hhh9519.hhh12258.hhh13749 hhh13212(void* a)
+        {
+            return ((hhh9519.hhh12258.hhh13749)Module1.hhh13212((hhh10793*)a));
+        }
+        public unsafe static bool hhh6501(void* a)
+        {
+            return ((0 != Module1.hhh6501((hhh10793*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static void* hhh6915(void* a)
+        {
+            return (Module1.hhh6915((hhh10793*)a));
+        }
+        public unsafe static void* hhh11405(void* a, int b)
+        {
+            // Unchecked read of pointer slot b; the caller keeps b within the array's size.
+            return ((void**)a)[b];
+        }
+        public unsafe static void* hhh6249(void* a)
+        {
+            return (Module1.hhh6249((hhh10793*)a));
+        }
+        public unsafe static void* hhh11781(bool a)
+        {
+            return (Module1.hhh11781((int)(a ? 1 : 0)));
+        }
+        public unsafe static bool hhh10154(void* a)
+        {
+            return ((0 != Module1.hhh10154((hhh10793*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static void* hhh12847(string a)
+        {
+            var b = Module1.dio(a);
+            var c = Module1.hhh12847(b);
+            Module1.dip(b);
+            return (c);
+        }
+        public unsafe static void* hhh9717(double a)
+        {
+            return (Module1.hhh9717((double)a));
+        }
+        public unsafe static void* hhh11009(int a)
+        {
+            // Allocates room for a elements of 4 bytes each; for example, a = 10 asks for 40
+            // bytes. A negative a turns into a huge uint before the size is computed, so callers
+            // must pass a count of zero or more.
+            return (Module1.hhh10560(Module1.hhh9284(4, (uint)a)));
+        }
+        /// <summary>
+        /// Releases a block with Module1.free, so it must only be handed memory that came from the
+        /// matching allocator, such as the array returned by hhh11009.
+        /// </summary>
+        public unsafe static void hhh13234(void* a)
+        {
+            Module1.free(a);
+        }
+        /// <summary>
+        /// Writes slot b of a pointer array with no bounds check; b must be below the length the
+        /// array was allocated with.
+        /// </summary>
+        public unsafe static void hhh12457(void* a, int b, void* c)
+        {
+            ((void**)a)[b] = c;
+        }
+        public unsafe static void* hhh9986(hhh9519.hhh12258.hhh13749 a, void* b)
+        {
+            // b must point to a native array of hhh10793 pointers, because it is reinterpreted as
+            // hhh10793**.
+            return (Module1.hhh9986((hhh13749)a, (hhh10793**)b));
+        }
+        public unsafe static hhh6535 hhh6494(void* a)
+        {
+            return ((hhh6535)Module1.hhh6494((hhh10793*)a));
+        }
+        public unsafe static void* hhh8344(void* a, uint b)
+        {
+            return (Module1.hhh8344((hhh12440*)a, b));
+        }
+        public unsafe static hhh6535 hhh13717(void* a, uint b, void* c)
+        {
+            return ((hhh6535)Module1.hhh13717((hhh12440*)a, b, (hhh10793*)c));
+        }
+        public unsafe static string hhh7590(void* a)
+        {
+            return Module1.dim(Module1.hhh7590((hhh10793*)a));
+        }
+        public unsafe static double hhh12817(void* a)
+        {
+            return (Module1.hhh12817((hhh10793*)a));
+        }
+        public unsafe static hhh6535 hhh12412(void* a, uint* b, uint index)
+        {
+            // b is a caller-owned uint buffer that the native routine reads or fills. It must be
+            // large enough for the table's configuration.
+            return ((hhh6535)Module1.hhh12412((hhh7417*)a, b, index));
+        }
+        public unsafe static uint hhh6150(void* a, uint* b)
+        {
+            return (Module1.hhh6150((hhh7417*)a, b));
+        }
+        public unsafe static uint hhh10456(void* a)
+        {
+            // Reads a 32-bit int at byte offset 24 of the native struct directly, without going
+            // through Module1, so it depends on that struct's memory layout. The int is cast to
+            // uint, so a negative value comes back as a large unsigned count.
+            return ((uint)(*(int*)((byte*)a + 24)));
+        }
+        public unsafe static bool hhh5929(void* a)
+        {
+            return ((0 != Module1.hhh5929((hhh11647*)a) ? 1 : 0) != 0);
+        }
+        public unsafe static uint hhh11673(void* a)
+        {
+            return (Module1.hhh11673((hhh11605*)a));
+        }
+        public unsafe static uint hhh6598(void* a)
+        {
+            return (Module1.hhh6598((hhh11605*)a));
+        }
+        public unsafe static uint hhh7545(void* a)
+        {
+            return (Module1.hhh7545((hhh7417*)a));
+        }
+        public unsafe static hhh6535 hhh12597(void* a, uint b)
+        {
+            return ((hhh6535)Module1.hhh12597((hhh8272*)a, b));
+        }
+        public unsafe static hhh6535 hhh12625(void* a, uint b, double* c, double* d, double* e, double* f)
+        {
+            // The four double pointers point to caller-owned storage that receives output values.
+            return ((hhh6535)Module1.hhh12625((hhh8272*)a, b, c, d, e, f));
+        }
+        public unsafe static void* hhh10881(void* a)
+        {
+            return (Module1.hhh10881((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh6201(void* domain, List<hhh9519.hhh7716> nodes, uint* states)
+        {
+            // states is a caller-owned uint array that is passed alongside the marshalled node
+            // list. Its length should correspond to the number of nodes.
+            var a = Module1.din(nodes);
+            var b = Module1.hhh6201((hhh11647*)domain, a, states);
+            Module1.free(a);
+            return ((hhh6535)b);
+        }
+        public unsafe static hhh6535 hhh5854(void* a, uint b, uint c, double* d, double* e, double* f, double* g)
+        {
+            return ((hhh6535)Module1.hhh5854((hhh8272*)a, b, c, d, e, f, g));
+        }
+        public unsafe static void* hhh6605(void* a, uint b)
+        {
+            return (Module1.hhh6605((hhh11647*)a, b));
+        }
+        public unsafe static double hhh11525(void* a)
+        {
+            return (Module1.hhh11525((hhh11647*)a));
+        }
+        public unsafe static hhh6535 hhh8518(void* a)
+        {
+            return ((hhh6535)Module1.hhh8518((hhh11647*)a));
+        }
+    }
+} // namespace hhh9094
