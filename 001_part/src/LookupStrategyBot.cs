@@ -11,12 +11,11 @@ public class LookupStrategyBot : IPokerAgent
     {
         string directory =
              Assembly.GetExecutingAssembly().Location;
-        // Keeps everything up to and including the last backslash, so the result ends in a
-        // separator and "strategy.txt" can be appended directly. With no backslash, LastIndexOf
-        // gives -1 and the directory becomes empty.
+        // Keeps everything up to and including the last directory separator, so the result ends
+        // in a separator and "strategy.txt" can be appended directly.
         directory =
           directory.Substring(0,
-          directory.LastIndexOf('\\') + 1);
+          directory.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
         // The table is loaded once per bot instance, not per game.
         lookupStrategy = new LookupStrategy(
           directory + "strategy.txt");

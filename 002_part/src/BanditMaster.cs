@@ -28,10 +28,9 @@ public class BanditMaster
 
         lookupStrategyInfos = new List<LookupStrategyInfo>();
 
-        // Files are looked up next to the executing assembly, cut at the last backslash, so this
-        // expects a Windows-style path.
+        // Files are looked up next to the executing assembly, cut at the last directory separator.
         String path = Assembly.GetExecutingAssembly().Location;
-        path = path.Substring(0, path.LastIndexOf('\\') + 1);
+        path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
         lookupStrategyInfos.Add(new LookupStrategyInfo(
             new LookupStrategy(path + "/agents/Agent1BR.txt"), 0, "Agent1BR"));
@@ -58,7 +57,7 @@ public class BanditMaster
 
         // Opening with append set to false empties log.txt, so each run starts a fresh log.
         using (StreamWriter sw = new StreamWriter(Assembly.GetExecutingAssembly().Location.Substring(0,
-            Assembly.GetExecutingAssembly().Location.LastIndexOf('\\') + 1) + "log.txt", false))
+            Assembly.GetExecutingAssembly().Location.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "log.txt", false))
         {
         }
     }
@@ -76,7 +75,7 @@ public class BanditMaster
         if (twoPhased && currentGame == 200)
         {
             using (StreamWriter sw = new StreamWriter(Assembly.GetExecutingAssembly().Location.Substring(0,
-                Assembly.GetExecutingAssembly().Location.LastIndexOf('\\') + 1) + "log.txt", true))
+                Assembly.GetExecutingAssembly().Location.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "log.txt", true))
             {
                 sw.WriteLine("Results of exploration phase:");
                 sw.WriteLine("Strategy   \tProbability\tScore\tSelections");
@@ -109,7 +108,7 @@ public class BanditMaster
             lookupStrategyInfos = new List<LookupStrategyInfo>();
 
             String path = Assembly.GetExecutingAssembly().Location;
-            path = path.Substring(0, path.LastIndexOf('\\') + 1);
+            path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
             if (bestAI == "Agent1BR") lookupStrategyInfos.Add(new LookupStrategyInfo(
                 new LookupStrategy(path + "/agents/Agent1BR.txt"), 0, "Agent1BR"));
@@ -292,7 +291,7 @@ public class BanditMaster
     public void BattleOver()
     {
         using (StreamWriter sw = new StreamWriter(Assembly.GetExecutingAssembly().Location.Substring(0,
-            Assembly.GetExecutingAssembly().Location.LastIndexOf('\\') + 1) + "log.txt", true))
+            Assembly.GetExecutingAssembly().Location.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "log.txt", true))
         {
             // The heading depends on whether the exploration phase ran, and the table shows the
             // strategies still in use.

@@ -12,8 +12,8 @@ public class Human : IPokerAgent
 	public Human()
 	{
 		// Cards are loaded from the folder holding this assembly; the path is cut after its last
-		// backslash, so the trailing separator is kept.
-		gameForm = new GameForm(Assembly.GetExecutingAssembly().Location.Substring(0,Assembly.GetExecutingAssembly().Location.LastIndexOf('\\') + 1));
+		// directory separator, so the trailing separator is kept.
+		gameForm = new GameForm(Assembly.GetExecutingAssembly().Location.Substring(0,Assembly.GetExecutingAssembly().Location.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1));
 		gameForm.Show();
 	}
 

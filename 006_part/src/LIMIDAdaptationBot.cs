@@ -82,10 +82,9 @@ public class LIMIDAdaptationBot : IPokerAgent{
 	//Saves the LIMIDs to files, then deletes them.
     public void BattleOver(){
 		string path = Assembly.GetExecutingAssembly ().Location;
-		// The directory is taken up to and including the last backslash, so the saved files land
-		// beside the assembly; on a path with no backslash LastIndexOf gives -1 and the prefix is
-		// empty.
-		path = path.Substring(0,path.LastIndexOf('\\')+1);
+		// The directory is taken up to and including the last directory separator, so the saved
+		// files land beside the assembly.
+		path = path.Substring(0,path.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 		LIMID.Save (path + "LIMID_FIRST_TO_ACT.net", path + "LIMID_SECOND_TO_ACT.net");
 		// Delete runs only after Save, since the learned models must be written out before they
 		// are released.

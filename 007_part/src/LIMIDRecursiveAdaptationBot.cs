@@ -30,8 +30,8 @@ public class LIMIDRecursiveAdaptationBot : IPokerAgent
         // the inverted seat.
         LIMIDRecursive.NewGame(!isDealer);
         string directoryPath = Assembly.GetExecutingAssembly().Location;
-        // Keeps the trailing backslash so file names can be appended directly.
-        directoryPath = directoryPath.Substring(0, directoryPath.LastIndexOf('\\') + 1);
+        // Keeps the trailing separator so file names can be appended directly.
+        directoryPath = directoryPath.Substring(0, directoryPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
         LIMIDRecursive.Save(directoryPath+"LIMID_FIRST_TO_ACT.net",directoryPath+"LIMID_SECOND_TO_ACT.net");
         LIMIDUtilities.ExtractOpponentStrategyToFile(LIMIDRecursive.DomainPlayerFirst, LIMIDRecursive.DomainPlayerSecond, directoryPath + "strategy1.txt");
         // construct new domains
