@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using PokerData;
 using PokerUtilities;
 using SOLRIFEN;
 

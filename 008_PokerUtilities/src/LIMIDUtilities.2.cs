@@ -1,7 +1,6 @@
 using System;
 using SOLRIFEN;
 using System.Drawing;
-using IPokerAgent;
 
 using Boolean = System.Boolean;
 using Double  = System.Double;

@@ -53,7 +53,7 @@ public static partial class LIMIDUtilities {
         // The order matters: the tables must be reset before Propagate, and UpdatePolicies must
         // run before the copy step further down, which reads these tables back as the solved
         // policy.
-        playerFirstLIMID.Propagate(Domain.Equilibrium.MAX, Domain.EvidenceMode.UNNORMALIZED);
+        playerFirstLIMID.Propagate(Domain.Equilibrium.H_EQUILIBRIUM_MAX, Domain.EvidenceMode.H_EVIDENCE_MODE_NORMAL);
         // After this call the PA1..PA4 tables of the first model hold its updated policy, and the
         // copy below depends on that.
         playerFirstLIMID.UpdatePolicies();
@@ -79,7 +79,7 @@ public static partial class LIMIDUtilities {
         for (int i = 0; i < tableData.Length; ++i) tableData[i] = 1;
         playerSecondLIMIDActionNodeA4.GetTable().SetData(tableData);
 
-        playerSecondLIMID.Propagate(Domain.Equilibrium.MAX, Domain.EvidenceMode.UNNORMALIZED);
+        playerSecondLIMID.Propagate(Domain.Equilibrium.H_EQUILIBRIUM_MAX, Domain.EvidenceMode.H_EVIDENCE_MODE_NORMAL);
         playerSecondLIMID.UpdatePolicies();
 
 

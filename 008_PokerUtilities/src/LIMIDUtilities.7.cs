@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SOLRIFEN;
-using IPokerAgent;
 using System.IO;
 
 public static partial class LIMIDUtilities

@@ -1,5 +1,4 @@
 using System.Linq;
-using Controller;
 using GraphMaker;
 using SOLRIFEN;
 

@@ -40,7 +40,7 @@ namespace SOLRIFEN
         }
 
 
-        internal override unsafe void* ToNative()
+        internal override unsafe void* hhh6229()
         {
             // Each call builds a new native expression from the stored value; a null result
             // throws.

@@ -16,7 +16,7 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(cc);
             // Creates the native class inside the collection and registers this wrapper with it.
-            void* pointer = hhh9094.hhh9208.hhh12788(cc.GetPointer());
+            void* pointer = hhh9094.hhh9208.hhh12788(cc.hhh10174());
             ExceptionIxsazo.ThrowIfNull(pointer);
             handle = new hhh9519.hhh7716(this, pointer);
             hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));

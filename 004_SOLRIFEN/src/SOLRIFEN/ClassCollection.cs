@@ -177,7 +177,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(name);
             // The native lookup returns null when no class has that name; the Class conversion is
             // relied on to map that null to a null result.
-            Class found = Class.hhh6379(hhh9094.hhh9208.hhh9602(hhh10174(), name));
+            Class found = Class.FromPointer(hhh9094.hhh9208.hhh9602(hhh10174(), name));
             return found;
         }
         /** Returns the members of this class collection.

@@ -29,7 +29,7 @@ namespace SOLRIFEN
                 index = 1;
                 while (element != (void*)0)
                 {
-                    base.Add(Class.hhh6379(element));
+                    base.Add(Class.FromPointer(element));
                     element = hhh9094.hhh9208.hhh8008(listHandle, index);
                     index++;
                 }

@@ -65,7 +65,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetExperienceTable()
         {
-            Table result = Table.FromPointer(hhh9094.hhh9208.hhh8699(GetPointer()));
+            Table result = Table.GetTable(hhh9094.hhh9208.hhh8699(GetPointer()));
             return result;
         }
 
@@ -76,7 +76,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetFadingTable()
         {
-            Table result = Table.FromPointer(hhh9094.hhh9208.hhh6616(GetPointer()));
+            Table result = Table.GetTable(hhh9094.hhh9208.hhh6616(GetPointer()));
             return result;
         }
 

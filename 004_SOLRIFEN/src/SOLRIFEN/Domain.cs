@@ -65,13 +65,12 @@ public class Domain : NetworkModel, ICloneable {
         // error code into a typed exception before any handle is created.
         void *domainPtr = h_domain_new();
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        // The handle is created before user data is set, because h_ptr() reads the native pointer
-        // through nativeHandle.
-        nativeHandle = new NativeHandle(this, domainPtr);
+        // The handle is created before user data is set, because GetPointer() reads the native pointer
+        // through handle.
+        handle = new hhh9519.hhh7716(this, domainPtr);
         // The native domain stores the managed handle as user data so that native callbacks and
         // lookups can get back to this wrapper object.
-        h_domain_set_user_data(h_ptr(),
-                               h_opaque_pt.cast_from_object(nativeHandle));
+        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
     }
 
     /// <summary>
@@ -84,11 +83,10 @@ public class Domain : NetworkModel, ICloneable {
         // the native instance call would reference freed native memory.
         ExceptionIxsazo.ThrowArgumentIsNull(cls);
         ExceptionIxsazo.ThrowArgumentNotAlive(!cls.IsAlive());
-        void *domainPtr = h_domain_new_instance(cls.h_ptr());
+        void *domainPtr = h_domain_new_instance(cls.GetPointer());
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        nativeHandle = new NativeHandle(this, domainPtr);
-        h_domain_set_user_data(h_ptr(),
-                               h_opaque_pt.cast_from_object(nativeHandle));
+        handle = new hhh9519.hhh7716(this, domainPtr);
+        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
     }
 
     /// <summary>
@@ -106,9 +104,8 @@ public class Domain : NetworkModel, ICloneable {
         }
         void *domainPtr = h_domain_new_kb(hkbFileName, password);
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        nativeHandle = new NativeHandle(this, domainPtr);
-        h_domain_set_user_data(h_ptr(),
-                               h_opaque_pt.cast_from_object(nativeHandle));
+        handle = new hhh9519.hhh7716(this, domainPtr);
+        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
     }
     /// <summary>
     /// Constructs a domain from the HKB file specified by the
@@ -135,9 +132,8 @@ public class Domain : NetworkModel, ICloneable {
             new h_domain_parse_error_routine_t(parseListener.ParseError);
         void *domainPtr = h_domain_new_net(netFileName, temporary_1);
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        nativeHandle = new NativeHandle(this, domainPtr);
-        h_domain_set_user_data(h_ptr(),
-                               h_opaque_pt.cast_from_object(nativeHandle));
+        handle = new hhh9519.hhh7716(this, domainPtr);
+        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
     }
 
     /// <summary>
@@ -147,10 +143,10 @@ public class Domain : NetworkModel, ICloneable {
         // Deleting a domain that is no longer alive throws ExceptionObjectNotAlive instead of
         // passing a stale pointer to the engine.
         if (IsAlive()) {
-            // The returned count is not used; failure is detected only through the domain error
-            // code checked on the next line.
-            int count = h_domain_delete(h_ptr());
-            ExceptionIxsazo.ThrowException(h_domain_get_error(h_ptr()));
+            // A negative count means the engine could not delete the domain; its error code tells
+            // why. Afterwards the domain is no longer alive, so nothing reads it again.
+            int count = h_domain_delete(GetPointer());
+            ExceptionIxsazo.ThrowIfUnderZero(count);
         }
         else {
             throw new ExceptionObjectNotAlive();
@@ -161,7 +157,7 @@ public class Domain : NetworkModel, ICloneable {
     /// Adapts the tables of this domain.
     /// </summary>
     public unsafe void Adapt() {
-        ExceptionIxsazo.ThrowException(h_domain_adapt(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_adapt(GetPointer()));
     }
 
     /// <summary>
@@ -169,17 +165,15 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns>The created duplicate.</returns>
     public unsafe object Clone() {
-        // MemberwiseClone copies the fields, including the old nativeHandle, so the clone is given
+        // MemberwiseClone copies the fields, including the old handle, so the clone is given
         // a new handle to the duplicated native domain before it is returned.
         Domain result = (Domain) MemberwiseClone();
-        void *domainPtr = h_domain_duplicate(h_ptr());
+        void *domainPtr = h_domain_duplicate(GetPointer());
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        result.nativeHandle = new NativeHandle(result, domainPtr);
+        result.handle = new hhh9519.hhh7716(result, domainPtr);
         // The clone's user data must point at its own handle; otherwise native lookups from the
         // duplicate would resolve to the original wrapper.
-        h_domain_set_user_data(result.h_ptr(),
-                               h_opaque_pt.cast_from_object(
-                                   result.nativeHandle));
+        hhh9094.hhh9208.hhh5845(result.GetPointer(), hhh9519.hhh6113.hhh12974(result.handle));
         return result;
     }
 
@@ -187,7 +181,7 @@ public class Domain : NetworkModel, ICloneable {
     /// Compiles this domain.
     /// </summary>
     public unsafe void Compile() {
-        ExceptionIxsazo.ThrowException(h_domain_compile(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_compile(GetPointer()));
     }
 
     /// <summary>
@@ -200,7 +194,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="method">The triangulation method to be used.</param>
     public unsafe void Triangulate(TriangulationMethod method) {
         ExceptionIxsazo.ThrowException(
-            h_domain_triangulate(h_ptr(), (h_triangulation_method_t) method));
+            h_domain_triangulate(GetPointer(), (h_triangulation_method_t) method));
     }
 
     /// <summary>
@@ -215,7 +209,7 @@ public class Domain : NetworkModel, ICloneable {
         // A null order throws NullReferenceException here rather than the usage exception that the
         // other overloads raise.
         ExceptionIxsazo.ThrowException(
-            h_domain_triangulate_order(h_ptr(), order.h_get_ptr()));
+            h_domain_triangulate_order(GetPointer(), order.FillHBehavior()));
     }
 
     /// <summary>
@@ -253,7 +247,7 @@ public class Domain : NetworkModel, ICloneable {
     public unsafe double Approximate(double epsilon) {
         // The native call signals failure with a negative result, so a negative value means an
         // engine error and is converted to an exception.
-        double result = h_domain_approximate(h_ptr(), epsilon);
+        double result = h_domain_approximate(GetPointer(), epsilon);
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -268,7 +262,7 @@ public class Domain : NetworkModel, ICloneable {
         bool result;
         // The boolean result cannot carry a failure signal, so the global error code is checked
         // after the call; the value is kept in a temporary until that check passes.
-        bool temporary_1 = h_domain_cg_evidence_is_propagated(h_ptr());
+        bool temporary_1 = h_domain_cg_evidence_is_propagated(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -282,7 +276,7 @@ public class Domain : NetworkModel, ICloneable {
     public unsafe double Compress() {
         // A negative return is the failure signal; an error estimate of zero or more is passed
         // through unchanged.
-        double result = h_domain_compress(h_ptr());
+        double result = h_domain_compress(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -295,7 +289,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="caseIndex">Index of the case in the set connected to
     /// this domain.</param>
     public unsafe void EnterCase(uint caseIndex) {
-        ExceptionIxsazo.ThrowException(h_domain_enter_case(h_ptr(), caseIndex));
+        ExceptionIxsazo.ThrowException(h_domain_enter_case(GetPointer(), caseIndex));
     }
 
     /// <summary>
@@ -309,7 +303,7 @@ public class Domain : NetworkModel, ICloneable {
         bool result;
         bool temporary_1 =
             h_domain_equilibrium_is(
-                h_ptr(),
+                GetPointer(),
                 (int) equilibrium);
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
@@ -324,7 +318,7 @@ public class Domain : NetworkModel, ICloneable {
     /// propagated, and otherwise <TT>false</TT>.</returns>
     public unsafe bool EvidenceIsPropagated() {
         bool result;
-        bool temporary_1 = h_domain_evidence_is_propagated(h_ptr());
+        bool temporary_1 = h_domain_evidence_is_propagated(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -341,7 +335,7 @@ public class Domain : NetworkModel, ICloneable {
         bool result;
         bool temporary_1 =
             h_domain_evidence_mode_is(
-                h_ptr(),
+                GetPointer(),
                 (int) evidenceMode);
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
@@ -357,7 +351,7 @@ public class Domain : NetworkModel, ICloneable {
     /// otherwise <TT>false</TT>.</returns>
     public unsafe bool EvidenceToPropagate() {
         bool result;
-        bool temporary_1 = h_domain_evidence_to_propagate(h_ptr());
+        bool temporary_1 = h_domain_evidence_to_propagate(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -369,7 +363,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> AIC.</returns>
     public unsafe double GetAIC() {
         double result;
-        double temporary_1 = h_domain_get_AIC(h_ptr());
+        double temporary_1 = h_domain_get_AIC(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -381,7 +375,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> BIC.</returns>
     public unsafe double GetBIC() {
         double result;
-        double temporary_1 = h_domain_get_BIC(h_ptr());
+        double temporary_1 = h_domain_get_BIC(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -393,7 +387,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> approximation constant.</returns>
     public unsafe double GetApproximationConstant() {
         double result;
-        double temporary_1 = h_domain_get_approximation_constant(h_ptr());
+        double temporary_1 = h_domain_get_approximation_constant(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -408,7 +402,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> case count.</returns>
     public unsafe double GetCaseCount(uint caseIndex) {
         // Counts are never negative, so a negative value is read as an error signal.
-        double result = h_domain_get_case_count(h_ptr(), caseIndex);
+        double result = h_domain_get_case_count(GetPointer(), caseIndex);
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -420,7 +414,7 @@ public class Domain : NetworkModel, ICloneable {
     public unsafe uint GetConcurrencyLevel() {
         // The native function returns int and uses negative values for errors; only after the
         // check is the cast to uint free of wraparound.
-        int result = h_domain_get_concurrency_level(h_ptr());
+        int result = h_domain_get_concurrency_level(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return (uint) result;
     }
@@ -431,7 +425,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> conflict.</returns>
     public unsafe double GetConflict() {
         // A negative conflict value is treated as an engine error rather than as a valid result.
-        double result = h_domain_get_conflict(h_ptr());
+        double result = h_domain_get_conflict(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -456,10 +450,10 @@ public class Domain : NetworkModel, ICloneable {
         NodeList result =
             new NodeList(
                 h_domain_get_d_connected_nodes(
-                    h_ptr(),
-                    source.h_get_ptr(),
-                    hard.h_get_ptr(),
-                    soft.h_get_ptr()));
+                    GetPointer(),
+                    source.FillHBehavior(),
+                    hard.FillHBehavior(),
+                    soft.FillHBehavior()));
         return result;
     }
 
@@ -481,10 +475,10 @@ public class Domain : NetworkModel, ICloneable {
         NodeList result =
             new NodeList(
                 h_domain_get_d_connected_nodes(
-                    h_ptr(),
-                    source.h_get_ptr(),
-                    hard.h_get_ptr(),
-                    new List<NativeHandle>()));
+                    GetPointer(),
+                    source.FillHBehavior(),
+                    hard.FillHBehavior(),
+                    new List<hhh9519.hhh7716>()));
         return result;
     }
 
@@ -506,10 +500,10 @@ public class Domain : NetworkModel, ICloneable {
         NodeList result =
             new NodeList(
                 h_domain_get_d_separated_nodes(
-                    h_ptr(),
-                    source.h_get_ptr(),
-                    hard.h_get_ptr(),
-                    soft.h_get_ptr()));
+                    GetPointer(),
+                    source.FillHBehavior(),
+                    hard.FillHBehavior(),
+                    soft.FillHBehavior()));
         return result;
     }
 
@@ -529,10 +523,10 @@ public class Domain : NetworkModel, ICloneable {
         NodeList result =
             new NodeList(
                 h_domain_get_d_separated_nodes(
-                    h_ptr(),
-                    source.h_get_ptr(),
-                    hard.h_get_ptr(),
-                    new List<NativeHandle>()));
+                    GetPointer(),
+                    source.FillHBehavior(),
+                    hard.FillHBehavior(),
+                    new List<hhh9519.hhh7716>()));
         return result;
     }
 
@@ -543,7 +537,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> elimination order.</returns>
     public unsafe NodeList GetEliminationOrder() {
         NodeList result =
-            new NodeList(h_domain_get_elimination_order(h_ptr()));
+            new NodeList(h_domain_get_elimination_order(GetPointer()));
         return result;
     }
 
@@ -553,7 +547,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> grain size.</returns>
     public unsafe uint GetGrainSize() {
-        int result = h_domain_get_grain_size(h_ptr());
+        int result = h_domain_get_grain_size(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return (uint) result;
     }
@@ -567,7 +561,7 @@ public class Domain : NetworkModel, ICloneable {
         JunctionTreeList result;
         // The native pointer is wrapped without a null check, so any failure is left to
         // JunctionTreeList.
-        void *list_ptr = h_domain_get_junction_trees(h_ptr());
+        void *list_ptr = h_domain_get_junction_trees(GetPointer());
         result = new JunctionTreeList(list_ptr);
         return result;
     }
@@ -578,7 +572,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> log-likelihood.</returns>
     public unsafe double GetLogLikelihood() {
         double result;
-        double temporary_1 = h_domain_get_log_likelihood(h_ptr());
+        double temporary_1 = h_domain_get_log_likelihood(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -590,7 +584,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> log-likelihood tolerance threshold.</returns>
     public unsafe double GetLogLikelihoodTolerance() {
         double result;
-        double temporary_1 = h_domain_get_log_likelihood_tolerance(h_ptr());
+        double temporary_1 = h_domain_get_log_likelihood_tolerance(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -602,7 +596,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> log<SUB>e</SUB> of P(e).</returns>
     public unsafe double GetLogNormalizationConstant() {
         double result;
-        double temporary_1 = h_domain_get_log_normalization(h_ptr());
+        double temporary_1 = h_domain_get_log_normalization(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -618,8 +612,8 @@ public class Domain : NetworkModel, ICloneable {
         // Only the list reference itself is checked for null; the marginal is built from the
         // native pointer by Table.h_get_Table.
         ExceptionIxsazo.ThrowArgumentIsNull(nodes);
-        Table result = Table.h_get_Table(
-            h_domain_get_marginal(h_ptr(), nodes.h_get_ptr()));
+        Table result = Table.GetTable(
+            h_domain_get_marginal(GetPointer(), nodes.FillHBehavior()));
         return result;
     }
 
@@ -629,7 +623,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> maximal number of EM iterations.</returns>
     public unsafe uint GetMaxNumberOfEMIterations() {
-        int result = h_domain_get_max_number_of_EM_iterations(h_ptr());
+        int result = h_domain_get_max_number_of_EM_iterations(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return (uint) result;
     }
@@ -640,7 +634,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> maximal number of separators.</returns>
     public unsafe uint GetMaxNumberOfSeparators() {
-        int result = h_domain_get_max_number_of_separators(h_ptr());
+        int result = h_domain_get_max_number_of_separators(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return (uint) result;
     }
@@ -654,7 +648,7 @@ public class Domain : NetworkModel, ICloneable {
     public unsafe double GetNormalDeviate(double mean, double variance) {
         // Any negative deviate, even a legitimate one drawn from a distribution with a negative
         // mean, is treated here as an error and triggers the error check.
-        double result = h_domain_get_normal_deviate(h_ptr(), mean, variance);
+        double result = h_domain_get_normal_deviate(GetPointer(), mean, variance);
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -665,7 +659,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> requested scale factor.</returns>
     public unsafe double GetNormalizationConstant() {
-        double result = h_domain_get_normalization(h_ptr());
+        double result = h_domain_get_normalization(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -675,7 +669,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> number of cases.</returns>
     public unsafe uint GetNumberOfCases() {
-        int result = h_domain_get_number_of_cases(h_ptr());
+        int result = h_domain_get_number_of_cases(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return (uint) result;
     }
@@ -685,7 +679,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> significance level.</returns>
     public unsafe double GetSignificanceLevel() {
-        double result = h_domain_get_significance_level(h_ptr());
+        double result = h_domain_get_significance_level(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -697,7 +691,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> sampled value.</returns> 
     public unsafe double GetUniformDeviate() {
         // A negative result is read as an error, since a uniform deviate never falls below zero.
-        double result = h_domain_get_uniform_deviate(h_ptr());
+        double result = h_domain_get_uniform_deviate(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;
     }
@@ -706,7 +700,7 @@ public class Domain : NetworkModel, ICloneable {
     /// Initializes the inference engine.
     /// </summary>
     public unsafe void Initialize() {
-        ExceptionIxsazo.ThrowException(h_domain_initialize(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_initialize(GetPointer()));
     }
 
     /// <summary>
@@ -716,7 +710,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <TT>false</TT>.</returns> 
     public unsafe bool IsCompiled() {
         bool result;
-        bool temporary_1 = h_domain_is_compiled(h_ptr());
+        bool temporary_1 = h_domain_is_compiled(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -728,7 +722,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if compressed, otherwise <TT>false</TT>.</returns>
     public unsafe bool IsCompressed() {
         bool result;
-        bool temporary_1 = h_domain_is_compressed(h_ptr());
+        bool temporary_1 = h_domain_is_compressed(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -738,7 +732,7 @@ public class Domain : NetworkModel, ICloneable {
     /// Learns CPTs for class variables using the attached cases.
     /// </summary>
     public unsafe void LearnClassTables() {
-        ExceptionIxsazo.ThrowException(h_domain_learn_class_tables(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_learn_class_tables(GetPointer()));
     }
 
     /// <summary>
@@ -746,7 +740,7 @@ public class Domain : NetworkModel, ICloneable {
     /// structural constraints.
     /// </summary>
     public unsafe void LearnStructure() {
-        ExceptionIxsazo.ThrowException(h_domain_learn_structure(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_learn_structure(GetPointer()));
     }
 
     /// <summary>
@@ -754,7 +748,7 @@ public class Domain : NetworkModel, ICloneable {
     /// employed.
     /// </summary>
     public unsafe void LearnTables() {
-        ExceptionIxsazo.ThrowException(h_domain_learn_tables(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_learn_tables(GetPointer()));
     }
 
     /// <summary>
@@ -766,7 +760,7 @@ public class Domain : NetworkModel, ICloneable {
     private unsafe bool LikelihoodIsPropagated() {
         // This is private, so static-finding propagation status is not part of the public API.
         bool result;
-        bool temporary_1 = h_domain_likelihood_is_propagated(h_ptr());
+        bool temporary_1 = h_domain_likelihood_is_propagated(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -780,7 +774,7 @@ public class Domain : NetworkModel, ICloneable {
     public unsafe uint NewCase() {
         // The native call returns the new case index, or a negative value on failure; the index is
         // cast to uint only after that check.
-        int result = h_domain_new_case(h_ptr());
+        int result = h_domain_new_case(GetPointer());
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return (uint) result;
     }
@@ -800,7 +794,7 @@ public class Domain : NetworkModel, ICloneable {
         h_domain_parse_error_routine_t temporary_1 =
             new h_domain_parse_error_routine_t(parseListener.ParseError);
         ExceptionIxsazo.ThrowException(
-            h_domain_parse_case(h_ptr(), fileName, temporary_1));
+            h_domain_parse_case(GetPointer(), fileName, temporary_1));
     }
 
     /// <summary>
@@ -818,7 +812,7 @@ public class Domain : NetworkModel, ICloneable {
         h_domain_parse_error_routine_t temporary_1 =
             new h_domain_parse_error_routine_t(parseListener.ParseError);
         ExceptionIxsazo.ThrowException(
-            h_domain_parse_cases(h_ptr(), fileName, temporary_1));
+            h_domain_parse_cases(GetPointer(), fileName, temporary_1));
     }
 
     /// <summary>
@@ -832,7 +826,7 @@ public class Domain : NetworkModel, ICloneable {
         // engine expects.
         ExceptionIxsazo.ThrowException(
             h_domain_propagate(
-                h_ptr(),
+                GetPointer(),
                 (int) equilibrium,
                 (int) evidenceMode));
     }
@@ -844,14 +838,14 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     public unsafe void ResetInferenceEngine() {
         ExceptionIxsazo.ThrowException(
-            h_domain_reset_inference_engine(h_ptr()));
+            h_domain_reset_inference_engine(GetPointer()));
     }
 
     /// <summary>
     /// Retracts findings for all discrete nodes.
     /// </summary>
     public unsafe void RetractFindings() {
-        ExceptionIxsazo.ThrowException(h_domain_retract_findings(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_retract_findings(GetPointer()));
     }
 
     /// <summary>
@@ -863,7 +857,7 @@ public class Domain : NetworkModel, ICloneable {
         ExceptionIxsazo.ThrowArgumentIsNull(fileName);
         // This overload always saves without encryption and with an empty password.
         ExceptionIxsazo.ThrowException(
-            h_domain_save_as_kb(h_ptr(), fileName, "", false));
+            h_domain_save_as_kb(GetPointer(), fileName, "", false));
     }
 
     /// <summary>
@@ -877,7 +871,7 @@ public class Domain : NetworkModel, ICloneable {
         // Encryption is always requested here; a null password is not checked before the native
         // call.
         ExceptionIxsazo.ThrowException(
-            h_domain_save_as_kb(h_ptr(), fileName, password, true));
+            h_domain_save_as_kb(GetPointer(), fileName, password, true));
     }
 
     /// <summary>
@@ -889,14 +883,14 @@ public class Domain : NetworkModel, ICloneable {
     public unsafe void SaveCase(string fileName) {
         ExceptionIxsazo.ThrowArgumentIsNull(fileName);
         ExceptionIxsazo.ThrowException(
-            h_domain_save_case(h_ptr(), fileName));
+            h_domain_save_case(GetPointer(), fileName));
     }
 
     /// <summary>
     /// Saves this domain in memory.
     /// </summary>
     public unsafe void SaveToMemory() {
-        ExceptionIxsazo.ThrowException(h_domain_save_to_memory(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_save_to_memory(GetPointer()));
     }
 
     /// <summary>
@@ -905,7 +899,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <param name="seed">Random number generator seed.</param>
     public unsafe void SeedRandom(uint seed) {
-        ExceptionIxsazo.ThrowException(h_domain_seed_random(h_ptr(), seed));
+        ExceptionIxsazo.ThrowException(h_domain_seed_random(GetPointer(), seed));
     }
 
     /// <summary>
@@ -917,7 +911,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="caseCount">Case count.</param>
     public unsafe void SetCaseCount(uint caseIndex, double caseCount) {
         ExceptionIxsazo.ThrowException(
-            h_domain_set_case_count(h_ptr(), caseIndex, caseCount));
+            h_domain_set_case_count(GetPointer(), caseIndex, caseCount));
     }
 
     /// <summary>
@@ -927,7 +921,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="level"> concurrency level.</param>
     public unsafe void SetConcurrencyLevel(uint level) {
         ExceptionIxsazo.ThrowException(
-            h_domain_set_concurrency_level(h_ptr(), level));
+            h_domain_set_concurrency_level(GetPointer(), level));
     }
 
     /// <summary>
@@ -936,7 +930,7 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <param name="size"> grain size.</param>
     public unsafe void SetGrainSize(uint size) {
-        ExceptionIxsazo.ThrowException(h_domain_set_grain_size(h_ptr(), size));
+        ExceptionIxsazo.ThrowException(h_domain_set_grain_size(GetPointer(), size));
     }
 
     /// <summary>
@@ -945,7 +939,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="tolerance"> log-likelihood tolerance threshold.</param>
     public unsafe void SetLogLikelihoodTolerance(double tolerance) {
         ExceptionIxsazo.ThrowException(
-            h_domain_set_log_likelihood_tolerance(h_ptr(), tolerance));
+            h_domain_set_log_likelihood_tolerance(GetPointer(), tolerance));
     }
 
     /// <summary>
@@ -955,7 +949,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="count"> maximal number of EM iterations.</param>
     public unsafe void SetMaxNumberOfEMIterations(uint count) {
         ExceptionIxsazo.ThrowException(
-            h_domain_set_max_number_of_EM_iterations(h_ptr(), count));
+            h_domain_set_max_number_of_EM_iterations(GetPointer(), count));
     }
 
     /// <summary>
@@ -965,7 +959,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="count"> maximal number of separators.</param>
     public unsafe void SetMaxNumberOfSeparators(uint count) {
         ExceptionIxsazo.ThrowException(
-            h_domain_set_max_number_of_separators(h_ptr(), count));
+            h_domain_set_max_number_of_separators(GetPointer(), count));
     }
 
     /// <summary>
@@ -974,7 +968,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="count"> number of cases.</param>
     public unsafe void SetNumberOfCases(uint count) {
         ExceptionIxsazo.ThrowException(
-            h_domain_set_number_of_cases(h_ptr(), count));
+            h_domain_set_number_of_cases(GetPointer(), count));
     }
 
     /// <summary>
@@ -983,14 +977,14 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="probability"> significance level.</param>
     public unsafe void SetSignificanceLevel(double probability) {
         ExceptionIxsazo.ThrowException(
-            h_domain_set_significance_level(h_ptr(), probability));
+            h_domain_set_significance_level(GetPointer(), probability));
     }
 
     /// <summary>
     /// Simulates a joint case for the domain.
     /// </summary>
     public unsafe void Simulate() {
-        ExceptionIxsazo.ThrowException(h_domain_simulate(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_simulate(GetPointer()));
     }
 
     /// <summary>
@@ -1001,7 +995,7 @@ public class Domain : NetworkModel, ICloneable {
     /// incorporated by the inference engine, otherwise <TT>false</TT>.</returns>
     public unsafe bool TablesToPropagate() {
         bool result;
-        bool temporary_1 = h_domain_tables_to_propagate(h_ptr());
+        bool temporary_1 = h_domain_tables_to_propagate(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -1011,7 +1005,7 @@ public class Domain : NetworkModel, ICloneable {
     /// Uncompiles the domain.
     /// </summary>
     public unsafe void Uncompile() {
-        ExceptionIxsazo.ThrowException(h_domain_uncompile(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_uncompile(GetPointer()));
     }
 
     /// <summary>
@@ -1020,7 +1014,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if triangulated, otherwise <TT>false</TT>.</returns>
     public unsafe bool IsTriangulated() {
         bool result;
-        bool temporary_1 = h_domain_is_triangulated(h_ptr());
+        bool temporary_1 = h_domain_is_triangulated(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -1033,7 +1027,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> sensitivity set.</returns>
     public unsafe NodeList GetSensitivitySet() {
         // The list wrapper is built from the returned pointer without an error check.
-        NodeList result = new NodeList(h_domain_get_sensitivity_set(h_ptr()));
+        NodeList result = new NodeList(h_domain_get_sensitivity_set(GetPointer()));
         return result;
     }
 
@@ -1045,7 +1039,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> sensitivity set.</returns>
     public unsafe NodeList GetSensitivitySet(uint output) {
         NodeList result =
-            new NodeList(h_domain_get_sensitivity_set_output(h_ptr(), output));
+            new NodeList(h_domain_get_sensitivity_set_output(GetPointer(), output));
         return result;
     }
 
@@ -1055,7 +1049,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> expected utility.</returns>
     public unsafe double GetExpectedUtility() {
         double result;
-        double temporary_1 = h_domain_get_expected_utility(h_ptr());
+        double temporary_1 = h_domain_get_expected_utility(GetPointer());
         ExceptionIxsazo.ThrowException();
         result = temporary_1;
         return result;
@@ -1066,7 +1060,7 @@ public class Domain : NetworkModel, ICloneable {
     /// based on this domain and its implied model.
     /// </summary>
     public unsafe void UpdatePolicies() {
-        ExceptionIxsazo.ThrowException(h_domain_update_policies(h_ptr()));
+        ExceptionIxsazo.ThrowException(h_domain_update_policies(GetPointer()));
     }
 }
 }

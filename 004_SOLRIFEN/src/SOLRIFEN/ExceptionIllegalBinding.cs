@@ -865,7 +865,7 @@ namespace SOLRIFEN
             // The native model is built from belongsTo's pointer and a native form of the node
             // list. That node order fixes the expression indices used by GetExpression and
             // SetExpression.
-            void* native = hhh9094.hhh9208.hhh10755(belongsTo.hhh10174(), modelNodes.hhh12480());
+            void* native = hhh9094.hhh9208.hhh10755(belongsTo.GetPointer(), modelNodes.FillHBehavior());
             // A null result means the native side failed. The wrapper is never built around a null
             // pointer.
             ExceptionIxsazo.ThrowIfNull(native);
@@ -1540,13 +1540,13 @@ namespace SOLRIFEN
 
             // The native instance node is created inside home as an instance of instanceOf. A null
             // result means the engine rejected the combination.
-            native = hhh9094.hhh9208.hhh7911(home.hhh10174(), instanceOf.hhh10174());
+            native = hhh9094.hhh9208.hhh7911(home.GetPointer(), instanceOf.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             // The handle is assigned before hhh10174 is called on the next line.
-            this.hhh7112 = new hhh9519.hhh7716(this, native);
+            this.handle = new hhh9519.hhh7716(this, native);
             // Registers this wrapper with the native node, so later lookups of the same node
             // return this object.
-            hhh9094.hhh9208.hhh11155(this.hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+            hhh9094.hhh9208.hhh11155(this.GetPointer(), hhh9519.hhh6113.hhh12974(this.handle));
         }
 
         /// <summary>
@@ -1608,11 +1608,11 @@ namespace SOLRIFEN
             void* native;
             // A null result means formalInput has no connected actual node in this instance, or
             // the call failed.
-            native = hhh9094.hhh9208.hhh7232(this.hhh10174(), formalInput.hhh10174());
+            native = hhh9094.hhh9208.hhh7232(this.GetPointer(), formalInput.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             // Goes through the registry lookup, so an existing wrapper for the actual node is
             // reused.
-            node = Node.hhh6379(native);
+            node = Node.FromPointer(native);
             return node;
         }
 
@@ -1630,9 +1630,9 @@ namespace SOLRIFEN
 
             // The instance class is read from the native node. A null result raises the pending
             // error.
-            native = hhh9094.hhh9208.hhh11961(this.hhh10174());
+            native = hhh9094.hhh9208.hhh11961(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
-            Class result = Class.hhh6379(native);
+            Class result = Class.FromPointer(native);
             return result;
         }
 
@@ -1654,7 +1654,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!output.IsAlive());
             // The result is wrapped through the registry lookup, so a node that already has a
             // wrapper keeps the same managed object.
-            node = Node.hhh6379(hhh9094.hhh9208.hhh6944(this.hhh10174(), output.hhh10174()));
+            node = Node.FromPointer(hhh9094.hhh9208.hhh6944(this.GetPointer(), output.GetPointer()));
             return node;
         }
 
@@ -1673,7 +1673,7 @@ namespace SOLRIFEN
             NodeList list;
             // The outputs are taken from the instance class, not from the node directly, so this
             // also fails if the class cannot be retrieved.
-            native = hhh9094.hhh9208.hhh11961(this.hhh10174());
+            native = hhh9094.hhh9208.hhh11961(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             ptr2 = hhh9094.hhh9208.hhh8347(native);
             // The list is built from the native output list of the instance class.
@@ -1734,7 +1734,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(flag2);
             // The engine performs the kind, output and cycle checks listed in the summary. A
             // rejection comes back as a status code and is thrown here.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh11756(this.hhh10174(), formalInput.hhh10174(), actualInput.hhh10174()));
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh11756(this.GetPointer(), formalInput.GetPointer(), actualInput.GetPointer()));
         }
 
         /// <summary>
@@ -1762,7 +1762,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(newClass);
             // The engine checks the subclass requirement and replaces the instance class. A
             // failure status becomes an exception.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10424(this.hhh10174(), newClass.hhh10174()));
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10424(this.GetPointer(), newClass.GetPointer()));
         }
 
         /// <summary>
@@ -1791,7 +1791,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!formalInput.IsAlive());
             // If formalInput has no connection the engine does nothing, and its status is still
             // checked.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12496(this.hhh10174(), formalInput.hhh10174()));
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12496(this.GetPointer(), formalInput.GetPointer()));
         }
     }
 
@@ -1834,7 +1834,7 @@ namespace SOLRIFEN
         {
             // The native call returns a negative value when value falls in no state or the call
             // fails.
-            int @int = hhh9094.hhh9208.hhh11271(this.hhh10174(), value);
+            int @int = hhh9094.hhh9208.hhh11271(this.GetPointer(), value);
             // This check comes before the cast, so an error result is not turned into a very large
             // uint index.
             ExceptionIxsazo.ThrowIfUnderZero(@int);
@@ -1860,7 +1860,7 @@ namespace SOLRIFEN
         {
             // The state value is read from the native node. A missing value is reported through
             // the check on the next line.
-            double value = hhh9094.hhh9208.hhh12985(this.hhh10174(), s);
+            double value = hhh9094.hhh9208.hhh12985(this.GetPointer(), s);
             ExceptionIxsazo.ThrowIfUnderZero(value);
             double v = value;
             return v;
@@ -1887,7 +1887,7 @@ namespace SOLRIFEN
            
             // The engine validates that v is in the required range relative to the neighbouring
             // states. A rejection comes back as a status code and becomes an exception.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10549(this.hhh10174(), s, v));
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10549(this.GetPointer(), s, v));
         }
     }
 
@@ -1927,7 +1927,7 @@ namespace SOLRIFEN
         {
             // A negative result means no matching state or an error. It is checked before the cast
             // to uint.
-            int @int = hhh9094.hhh9208.hhh11271(this.hhh10174(), value);
+            int @int = hhh9094.hhh9208.hhh11271(this.GetPointer(), value);
             ExceptionIxsazo.ThrowIfUnderZero(@int);
             uint result = (uint)@int;
             return result;
@@ -1949,7 +1949,7 @@ namespace SOLRIFEN
         /// </exception>
         public unsafe double GetStateValue(uint s)
         {
-            double value = hhh9094.hhh9208.hhh12985(this.hhh10174(), s);
+            double value = hhh9094.hhh9208.hhh12985(this.GetPointer(), s);
             // A negative value is turned into an exception by this check.
             ExceptionIxsazo.ThrowIfUnderZero(value);
             double v = value;
@@ -1972,7 +1972,7 @@ namespace SOLRIFEN
         {
             // The engine validates the state index and the range. A failure status becomes an
             // exception.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10549(this.hhh10174(), s, v));
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10549(this.GetPointer(), s, v));
         }
     }
 

@@ -334,7 +334,7 @@ namespace SOLRIFEN
                     case Operator.H_OPERATOR_NODE:
                         // Node.hhh6379 maps the native node to its managed wrapper. No error check
                         // follows here, unlike the other leaf cases.
-                        return new NodeExpression(Node.hhh6379(hhh9094.hhh9208.hhh6249(nativeExpression)));
+                        return new NodeExpression(Node.FromPointer(hhh9094.hhh9208.hhh6249(nativeExpression)));
 
                     case Operator.H_OPERATOR_BOOLEAN:
                         bool booleanValue = hhh9094.hhh9208.hhh10154(nativeExpression);
@@ -511,7 +511,7 @@ namespace SOLRIFEN
                     hhh9094.hhh9208.hhh12457(nativeOperands, index, null);
                 }
 
-                void* nativeExpression = hhh9094.hhh9208.hhh9986((hhh12258.hhh13749)GetOperator(), nativeOperands);
+                void* nativeExpression = hhh9094.hhh9208.hhh9986((hhh9519.hhh12258.hhh13749)GetOperator(), nativeOperands);
                 ExceptionIxsazo.ThrowIfNull(nativeExpression);
 
                 return nativeExpression;

@@ -521,7 +521,7 @@ namespace SOLRIFEN
 		///
 		public unsafe JunctionTree GetJunctionTree()
         {
-            JunctionTree result = JunctionTree.FromPointer(hhh9094.hhh9208.hhh10653(GetPointer()));
+            JunctionTree result = JunctionTree.hhh6379(hhh9094.hhh9208.hhh10653(GetPointer()));
             return result;
         }
 
@@ -774,7 +774,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowException();
             if (pointer != null)
             {
-                result = Model.FromPointer(pointer);
+                result = Model.hhh6379(pointer);
             }
             else
             {
@@ -789,7 +789,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetTable()
         {
-            Table result = Table.FromPointer(hhh9094.hhh9208.hhh7133(GetPointer()));
+            Table result = Table.GetTable(hhh9094.hhh9208.hhh7133(GetPointer()));
             return result;
         }
 	}

@@ -36,9 +36,9 @@ namespace SOLRIFEN {
         /// Builds the native node expression from the node's own handle, so a deleted node fails
         /// here before the native call.
         /// </summary>
-        internal override unsafe void* Ctor() {
+        internal override unsafe void* hhh6229() {
             void* output;
-            output = Ixsazo.hconsole_node_expression_ctor(n.Ctor());
+            output = Ixsazo.hconsole_node_expression_ctor(n.GetPointer());
             // A null native result is turned into an exception instead of being returned.
             ExceptionIxsazo.ThrowIfNull(output);
             return output;

@@ -21,7 +21,7 @@ namespace SOLRIFEN {
             while (hnlItemResult != null) {
                 // Node.GetNode reuses the managed wrapper already registered for a handle, so no
                 // second wrapper is made for the same native node.
-                Add(Node.GetNode(hnlItemResult));
+                Add(Node.FromPointer(hnlItemResult));
                 hnlItemResult = Ixsazo.h_nl_get_item(nodeList, index);
                 index = index + 1;
             }
@@ -30,12 +30,12 @@ namespace SOLRIFEN {
         /// <summary>
         /// The handles of the nodes.
         /// </summary>
-        internal List<SOLRIFENDispose> FillHBehavior() {
-            List<SOLRIFENDispose> result = new List<SOLRIFENDispose>();
+        internal unsafe List<hhh9519.hhh7716> FillHBehavior() {
+            List<hhh9519.hhh7716> result = new List<hhh9519.hhh7716>();
 
             foreach (Node node in this) {
-                node.Ctor();
-                result.Add(node.dispose);
+                node.GetPointer();
+                result.Add(node.handle);
             }
             return result;
         }

@@ -11,7 +11,7 @@ namespace SOLRIFEN {
         /// Links this wrapper to its native handle and is used to test whether that handle is still
         /// alive.
         /// </summary>
-        internal SOLRIFENDispose dispose;
+        internal hhh9519.hhh7716 dispose;
 
 
         /// <summary>
@@ -21,11 +21,11 @@ namespace SOLRIFEN {
         internal unsafe void* Ctor() {
             void* output;
 
-            bool test = this.dispose.IsAlive();
+            bool test = this.dispose.hhh7028();
 
             if (!test) throw new ExceptionObjectNotAlive();
 
-            output = dispose.value();
+            output = dispose.hhh6159();
 
             return output;
         }
@@ -39,7 +39,7 @@ namespace SOLRIFEN {
         public bool IsAlive() {
             bool output;
 
-            output = this.dispose.IsAlive();
+            output = this.dispose.hhh7028();
 
             return output;
         }
@@ -50,8 +50,8 @@ namespace SOLRIFEN {
         private unsafe Table(void* opaqueHandle) {
             // Registers the wrapper, then stores its registry position as the native user data, so
             // a later GetTable on the same handle finds this same wrapper.
-            this.dispose = new SOLRIFENDispose(this, opaqueHandle);
-            Ixsazo.h_table_set_user_data(Ctor(), SOLRIFENDisposeRegistry.getIDPositionInStaticArray(this.dispose));
+            this.dispose = new hhh9519.hhh7716(this, opaqueHandle);
+            Ixsazo.h_table_set_user_data(Ctor(), hhh9519.hhh6113.hhh12974(this.dispose));
         }
 
         internal static unsafe Table GetTable(void* opaqueHandle) {
@@ -68,7 +68,7 @@ namespace SOLRIFEN {
             } else {
                 // Returns the wrapper already registered for this handle instead of creating a
                 // second one.
-                output = (Table)(SOLRIFENDisposeRegistry.getValue(pos).GetTarget());
+                output = (Table)(hhh9519.hhh6113.hhh10665(pos).hhh9248());
             }
 
             return output;
@@ -100,7 +100,7 @@ namespace SOLRIFEN {
             // Both nodes are checked before either is dereferenced.
             ExceptionIxsazo.ThrowArgumentIsNull(node1 == null || node2 == null);
 
-            double output = Ixsazo.h_table_get_covariance(Ctor(), i, node1.Ctor(), node2.Ctor());
+            double output = Ixsazo.h_table_get_covariance(Ctor(), i, node1.GetPointer(), node2.GetPointer());
 
             // The double result has no reserved error value, so the error state is checked
             // separately after the call.
@@ -132,7 +132,7 @@ namespace SOLRIFEN {
 
             bool test = index < size;
 
-            if (!test) throw new ExceptionUsage(Usage.U_INDEX);
+            if (!test) throw new ExceptionUsage(hhh11475.hhh13052);
 
             double* tableData = Ixsazo.h_table_get_data(Ctor());
 
@@ -145,6 +145,40 @@ namespace SOLRIFEN {
         }
 
         /// <summary>
+        /// Get all data items of the table, in table order.
+        /// </summary>
+        /// <returns>A copy of the table's data</returns>
+        public unsafe double[] GetData() {
+            uint size = GetSize();
+
+            double* tableData = Ixsazo.h_table_get_data(Ctor());
+
+            ExceptionIxsazo.ThrowException();
+
+            double[] output = new double[size];
+            for (uint index = 0; index < size; index++) output[index] = *(tableData + index);
+
+            return output;
+        }
+
+        /// <summary>
+        /// Set all data items of the table, in table order.
+        /// </summary>
+        /// <param name = "data">The new data; its length must be the table size</param>
+        public unsafe void SetData(double[] data) {
+            ExceptionIxsazo.ThrowArgumentIsNull(data);
+            uint size = GetSize();
+
+            if (data.Length != size) throw new ExceptionUsage(hhh11475.hhh6799);
+
+            double* tableData = Ixsazo.h_table_get_data(Ctor());
+
+            ExceptionIxsazo.ThrowException();
+
+            for (uint index = 0; index < size; index++) *(tableData + index) = data[index];
+        }
+
+        /// <summary>
         /// Get the mean for a continuous node for a sampling table.
         /// </summary>
         /// <param name = "i">Table row
@@ -154,7 +188,7 @@ namespace SOLRIFEN {
         public unsafe double GetMean(uint i, ContinuousChanceNode node) {
             ExceptionIxsazo.ThrowArgumentIsNull(node);
 
-            double output = Ixsazo.h_table_get_mean(Ctor(), i, node.Ctor());
+            double output = Ixsazo.h_table_get_mean(Ctor(), i, node.GetPointer());
 
             ExceptionIxsazo.ThrowException();
 
@@ -190,7 +224,7 @@ namespace SOLRIFEN {
         public unsafe double GetVariance(uint i, ContinuousChanceNode node) {
             ExceptionIxsazo.ThrowArgumentIsNull(node);
 
-            double output = Ixsazo.h_table_get_variance(Ctor(), i, node.Ctor());
+            double output = Ixsazo.h_table_get_variance(Ctor(), i, node.GetPointer());
 
             ExceptionIxsazo.ThrowException();
 
@@ -226,7 +260,7 @@ namespace SOLRIFEN {
             uint size = GetSize();
             bool test = index < size;
 
-            if (!test) throw new ExceptionUsage(Usage.U_INDEX);
+            if (!test) throw new ExceptionUsage(hhh11475.hhh13052);
 
             double* tableData = Ixsazo.h_table_get_data(Ctor());
 

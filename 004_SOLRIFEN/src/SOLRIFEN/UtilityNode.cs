@@ -10,7 +10,7 @@ namespace SOLRIFEN {
         /// <summary>
         /// A utility node is created with kind none and subtype label.
         /// </summary>
-        public UtilityNode(NetworkModel belongsTo) : base(belongsTo, SolrifenEnums.h_node_category_e.H_CATEGORY_UTILITY, SolrifenEnums.h_node_kind_e.H_KIND_NONE, SolrifenEnums.h_node_subtype_e.H_SUBTYPE_LABEL) {
+        public UtilityNode(NetworkModel belongsTo) : base(belongsTo, hhh9519.hhh12258.hhh11318.hhh7440, hhh9519.hhh12258.hhh7356.hhh12720, hhh9519.hhh12258.hhh10109.hhh10861) {
         }
 
         internal unsafe UtilityNode(void* opaqueHandle) : base(opaqueHandle) {
@@ -39,13 +39,13 @@ namespace SOLRIFEN {
         /// </summary>
         public unsafe void GenerateTable() {
             // Any earlier discrete table is replaced by the generated one.
-            ExceptionIxsazo.ThrowException(Ixsazo.hconsole_generate_table(Ctor()));
+            ExceptionIxsazo.ThrowException(Ixsazo.hconsole_generate_table(GetPointer()));
         }
 
         public unsafe double GetExpectedUtility() {
             // Every negative value is treated as an error, so a negative expected utility also
             // throws.
-            double output = Ixsazo.hconsole_get_number(Ctor(), 0);
+            double output = Ixsazo.hconsole_get_number(GetPointer(), 0);
             ExceptionIxsazo.ThrowIfUnderZero(output);
             return output;
         }

@@ -1264,5 +1264,21 @@ namespace hhh9094
         {
             return ((hhh6535)Module1.hhh8518((hhh11647*)a));
         }
+        public unsafe static hhh6535 hhh6635(void* model, string fileName, bool append)
+        {
+            return ((hhh6535)Module1.hhh6635(model, fileName, append));
+        }
+        public unsafe static hhh6535 hhh8791(string fileName, void* collection, hhh9519.hhh8149 insertClass, hhh9519.hhh9506 parseError)
+        {
+            return ((hhh6535)Module1.hhh8791(fileName, collection, insertClass, parseError));
+        }
+        public unsafe static void* hhh11905(void* model, string fileName, hhh9519.hhh9506 parseError)
+        {
+            return (Module1.hhh11905(model, fileName, parseError));
+        }
+        public unsafe static void* hhh11037(string expression, void* model, hhh9519.hhh9506 parseError)
+        {
+            return (Module1.hhh11037(expression, model, parseError));
+        }
     }
 } // namespace hhh9094

@@ -1,7 +1,6 @@
 using System.Drawing;
 using SOLRIFEN;
 
-namespace PokerUtilities {
     public static partial class LIMIDUtilities {
         #region opponentFirst
 		#region three rounds
@@ -815,4 +814,3 @@ namespace PokerUtilities {
 		#endregion
 		#endregion
     }
-}

@@ -1,0 +1,132 @@
+// STAND-IN for the IXSAZO engine's own types (not in the repo): the engine's enums under the names
+// the wrapper uses, and its native structures as opaque structs that the wrapper only points to.
+global using h_error_t = hhh9519.hhh12258.hhh9826;
+global using h_ex_error_t = hhh9519.hhh12258.hhh6535;
+global using h_triangulation_method_t = hhh9519.hhh12258.hhh6716;
+global using IxsazoInterop.Types;
+global using h_domain_parse_error_routine_t = hhh9519.hhh9506;
+global using Ixsazo = IxsazoNative.NativeMethods;
+
+namespace hhh9519
+{
+    /// <summary>The engine's parse-error callback: ParseListener.ParseError. h_domain_parse_error_routine_t is the same type.</summary>
+    public delegate void hhh9506(uint position, string message);
+
+    /// <summary>The engine's class-insertion callback: ClassInsertHandler.InsertClass.</summary>
+    public unsafe delegate void hhh8149(string className, void* collection);
+}
+
+namespace hhh9519.hhh12258
+{
+    /// <summary>Error codes: 0 is no error. h_error_t is the same type.</summary>
+    public enum hhh9826
+    {
+        h_no_error = 0,
+        h_error_usage = 1,
+        h_error_IO = 2,
+        h_error_memory = 3,
+        h_error_CG_LIMID = 4,
+        h_error_twice = 5,
+        h_error_name = 6,
+        h_error_cycle_1 = 7,
+        h_error_size = 8,
+        h_error_fast_retraction = 9,
+        h_error_rounding = 10,
+        h_error_KB_password = 11,
+        h_error_KB_version = 12,
+        h_error_KB_format = 13,
+        h_error_uncompiled = 14,
+        h_error_conditional = 15,
+        h_error_chain = 16,
+        h_error_enumeration = 17,
+        h_error_equilibrium = 18,
+        h_error_density = 19,
+        h_error_variance = 20,
+        h_error_inconsistency = 21,
+        h_error_overflow = 22,
+        h_error_evidence = 23,
+        h_error_normalization = 24,
+        h_error_compress = 25,
+        h_error_table_too_large = 26,
+        h_error_case_state_count = 27,
+        h_error_novalue = 28,
+        h_error_parse = 29,
+        h_error_locale = 30,
+        h_error_expression = 31,
+        h_error_syntax = 32,
+        h_error_division_by_zero = 33,
+        h_error_inappropriate = 34,
+        h_error_computation_failed = 35,
+        h_error_insufficient_state_range = 36,
+        h_error_invalid_state_values = 37,
+        h_error_cycle_2 = 38,
+        h_error_illegal_binding = 39,
+        h_error_invalid_license = 40,
+        h_error_expired_license = 41,
+        h_error_demo = 42,
+        h_error_bug = 43,
+        // Invalid evidence, which the wrapper names only under its engine name.
+        hhh10387 = 44,
+        hhh8197 = h_error_illegal_binding,
+        hhh7472 = h_error_inappropriate,
+        hhh6550 = h_error_inconsistency,
+        hhh6028 = h_error_insufficient_state_range,
+        hhh7321 = h_error_expression,
+        hhh13182 = h_error_invalid_license,
+        hhh12137 = h_error_name,
+        hhh13046 = h_error_conditional,
+        hhh6510 = h_error_invalid_state_values,
+        hhh11480 = h_error_locale,
+        hhh8428 = h_error_density,
+        hhh9864 = h_error_memory,
+        hhh6200 = h_error_equilibrium,
+        hhh11488 = h_error_normalization,
+        hhh10048 = h_error_uncompiled,
+        hhh11327 = h_error_novalue,
+        hhh13418 = h_error_overflow,
+        hhh12396 = h_error_parse,
+        hhh7876 = h_error_rounding,
+        hhh10733 = h_error_size,
+        hhh8702 = h_error_syntax,
+        hhh6934 = h_error_table_too_large,
+        hhh9666 = h_error_twice,
+        hhh7084 = h_error_usage,
+        hhh7738 = h_error_variance,
+    }
+
+    /// <summary>Status of an engine call: an error code, 0 for success. h_ex_error_t is the same type.</summary>
+    public enum hhh6535 { }
+
+    /// <summary>Node category, numbered as Node.Category.</summary>
+    public enum hhh11318 { hhh9985 = 6, hhh6740 = 7, hhh10063 = 8, hhh7440 = 9 }
+
+    /// <summary>Node kind: discrete or continuous.</summary>
+    public enum hhh7356 { hhh12720 = 0, hhh9906 = 1 }
+
+    /// <summary>Node subtype: labelled, boolean, numbered, interval; each is named twice by the wrapper.</summary>
+    public enum hhh10109 { hhh10861 = 30, hhh11130 = 30, hhh11668 = 31, hhh9977 = 32, hhh9823 = 33, hhh13591 = 33 }
+
+    /// <summary>Constraint (NetworkModel.Constraint), operator (Expression.Operator), triangulation
+    /// method (Domain.TriangulationMethod), evidence mode and equilibrium: the wrapper casts its own
+    /// numbers to these.</summary>
+    public enum hhh6103 { }
+    public enum hhh13749 { }
+    public enum hhh6716 { }
+    public enum hhh8156 { }
+    public enum hhh13503 { }
+}
+
+namespace IxsazoInterop.Types
+{
+    // Native structures: the wrapper and the stand-in only pass pointers to them.
+    public struct hhh8272 { }
+    public struct hhh11647 { }
+    public struct hhh11605 { }
+    public struct hhh7417 { }
+    public struct hhh10299 { }
+    public struct hhh10793 { }
+    public struct hhh12440 { }
+    public struct hhh11786 { }
+    public struct hhh12248 { }
+    public struct hhh8868 { }
+}

@@ -1,0 +1,303 @@
+// STAND-IN for the IXSAZO engine's native entry points that hhh9094.hhh9208 forwards to (the engine
+// is not in the repo; 004's Module1*.cs is an incomplete decompiled copy of it and is not built).
+// An entry point that no job of this program reaches sets the engine's error code to a usage error
+// and returns its failure value, so that the wrapper throws its own exception.
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using hhh9519.hhh12258;
+
+internal static unsafe partial class Module1
+{
+    /// <summary>The engine's last error code, read back by hhh11909.</summary>
+    internal static hhh6535 Fail()
+    {
+        hhh9519.hhh6113.hhh6610 = (int)hhh9826.h_error_usage;
+        return (hhh6535)hhh9826.h_error_usage;
+    }
+
+    // Strings and node lists as the engine takes them: native copies that the caller frees.
+    internal static sbyte* dio(string text) { return (sbyte*)Marshal.StringToHGlobalAnsi(text); }
+    internal static void dip(sbyte* text) { Marshal.FreeHGlobal((System.IntPtr)text); }
+    internal static string dim(sbyte* text) { return text == null ? null : new string(text); }
+    internal static void free(void* block) { Marshal.FreeHGlobal((System.IntPtr)block); }
+    internal static hhh8272** din(List<hhh9519.hhh7716> nodes)
+    {
+        hhh8272** array = (hhh8272**)Marshal.AllocHGlobal(sizeof(void*) * (nodes.Count + 1));
+        for (int i = 0; i < nodes.Count; i++)
+            array[i] = (hhh8272*)nodes[i].hhh6159();
+        array[nodes.Count] = null;
+        return array;
+    }
+
+    internal static int hhh5620(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh5696(hhh8272* a) { return Fail(); }
+    internal static hhh6535 hhh5701(hhh10299* a, sbyte* b) { return Fail(); }
+    internal static void* hhh5710(hhh11605* a) { Fail(); return null; }
+    internal static int hhh5717(hhh11647* a) { Fail(); return -1; }
+    internal static double hhh5726(hhh11605* a) { Fail(); return -1; }
+    internal static hhh6535 hhh5739(hhh11647* a, uint b) { return Fail(); }
+    internal static double hhh5741(hhh7417* a, uint b, hhh8272* c) { Fail(); return -1; }
+    internal static void* hhh5811(hhh11647* a) { Fail(); return null; }
+    internal static void hhh5845(hhh11647* a, int b) { Fail(); }
+    internal static hhh6535 hhh5854(hhh8272* a, uint b, uint c, double* d, double* e, double* f, double* g) { return Fail(); }
+    internal static void* hhh5862(hhh8272* a) { Fail(); return null; }
+    internal static sbyte* hhh5907(hhh11647* a, sbyte* b) { Fail(); return null; }
+    internal static double hhh5922(hhh8272* a) { Fail(); return -1; }
+    internal static int hhh5929(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh5971(hhh11647* a, uint b) { return Fail(); }
+    internal static void* hhh5977(hhh7417* a) { Fail(); return null; }
+    internal static double hhh5992(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static hhh6535 hhh6012(hhh8272* a, double b, uint c) { return Fail(); }
+    internal static int hhh6054(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh6076(hhh11647* a, sbyte* b, sbyte* c) { return Fail(); }
+    internal static double hhh6078(hhh11647* a, double b, double c) { Fail(); return -1; }
+    internal static double hhh6145(hhh11647* a) { Fail(); return -1; }
+    internal static uint hhh6150(hhh7417* a, uint* b) { Fail(); return 0; }
+    internal static hhh6535 hhh6201(hhh11647* a, hhh8272** b, uint* c) { return Fail(); }
+    internal static hhh6535 hhh6206(hhh11647* a, uint b) { return Fail(); }
+    internal static void* hhh6216(hhh12248* a) { Fail(); return null; }
+    internal static double hhh6240(hhh8272* a) { Fail(); return -1; }
+    internal static void* hhh6242(hhh12248* a) { Fail(); return null; }
+    internal static void* hhh6249(hhh10793* a) { Fail(); return null; }
+    internal static hhh6535 hhh6277(hhh11647* a, hhh6716 b) { return Fail(); }
+    internal static void* hhh6312(hhh8272* a) { Fail(); return null; }
+    internal static int hhh6317(hhh11647* a, hhh13503 b) { Fail(); return -1; }
+    internal static sbyte* hhh6349(hhh10299* a) { Fail(); return null; }
+    internal static sbyte* hhh6408(hhh9826 a) { Fail(); return null; }
+    internal static int hhh6430(hhh11605* a) { Fail(); return -1; }
+    internal static hhh6535 hhh6444(hhh11647* a, uint b) { return Fail(); }
+    internal static int hhh6457(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh6494(hhh10793* a) { return Fail(); }
+    internal static int hhh6501(hhh10793* a) { Fail(); return -1; }
+    internal static hhh6535 hhh6507(hhh11647* a) { return Fail(); }
+    internal static void* hhh6585(hhh11647* a) { Fail(); return null; }
+    internal static double hhh6595(hhh7417* a, uint b, hhh8272* c) { Fail(); return -1; }
+    internal static uint hhh6598(hhh11605* a) { Fail(); return 0; }
+    internal static void* hhh6605(hhh11647* a, uint b) { Fail(); return null; }
+    internal static void* hhh6616(hhh8272* a) { Fail(); return null; }
+    internal static hhh6535 hhh6635(void* a, string b, bool c) { return Fail(); }
+    internal static hhh6535 hhh6644(hhh11647* a, sbyte* b, hhh8272** c, int* d, int e, sbyte* f, sbyte* g) { return Fail(); }
+    internal static void* hhh6654(hhh10299* a) { Fail(); return null; }
+    internal static hhh6535 hhh6691(hhh8272* a, hhh8272* b, hhh8272* c) { return Fail(); }
+    internal static hhh6535 hhh6708(hhh11647* a) { return Fail(); }
+    internal static hhh6535 hhh6710(hhh12440* a, uint b) { return Fail(); }
+    internal static int hhh6750(hhh11647* a) { Fail(); return -1; }
+    internal static sbyte* hhh6887(hhh8868* a) { Fail(); return null; }
+    internal static void* hhh6915(hhh10793* a) { Fail(); return null; }
+    internal static hhh6535 hhh6939(hhh8272* a) { return Fail(); }
+    internal static void* hhh6944(hhh8272* a, hhh8272* b) { Fail(); return null; }
+    internal static int hhh6963(hhh11647* a) { Fail(); return -1; }
+    internal static double hhh6981(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh6984(hhh8272* a, sbyte* b) { return Fail(); }
+    internal static void* hhh6996(hhh10299* a) { Fail(); return null; }
+    internal static int hhh7049(hhh11647* a) { Fail(); return -1; }
+    internal static void* hhh7073(hhh11647* a, hhh8272** b, hhh8272** c, hhh8272** d) { Fail(); return null; }
+    internal static double hhh7116(hhh11647* a, uint b) { Fail(); return -1; }
+    internal static void* hhh7133(hhh8272* a) { Fail(); return null; }
+    internal static double hhh7196(hhh11647* a) { Fail(); return -1; }
+    internal static void hhh7211(hhh11605* a, int b) { Fail(); }
+    internal static void* hhh7232(hhh8272* a, hhh8272* b) { Fail(); return null; }
+    internal static hhh9826 hhh7268(hhh11647* a, sbyte* b, sbyte* c) { return (hhh9826)Fail(); }
+    internal static hhh6535 hhh7380(hhh11647* a, hhh13503 b, hhh8156 c) { return Fail(); }
+    internal static hhh6535 hhh7402(hhh8272* a) { return Fail(); }
+    internal static void* hhh7451(hhh11647* a, hhh8272** b) { Fail(); return null; }
+    internal static hhh6535 hhh7466(hhh8272* a, sbyte* b) { return Fail(); }
+    internal static int hhh7510(hhh11647* a) { Fail(); return -1; }
+    internal static double hhh7531(hhh11647* a) { Fail(); return -1; }
+    internal static sbyte* hhh7532(hhh8868* a) { Fail(); return null; }
+    internal static uint hhh7545(hhh7417* a) { Fail(); return 0; }
+    internal static sbyte* hhh7590(hhh10793* a) { Fail(); return null; }
+    internal static int hhh7594(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh7724(hhh10299* a, void* b) { return Fail(); }
+    internal static int hhh7744(hhh12440* a) { Fail(); return -1; }
+    internal static int hhh7774(hhh11647* a) { Fail(); return -1; }
+    internal static int hhh7781(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static void* hhh7805(hhh8272* a) { Fail(); return null; }
+    internal static int hhh7812(hhh8272* a, sbyte* b) { Fail(); return -1; }
+    internal static uint hhh7850(hhh12440* a) { Fail(); return 0; }
+    internal static hhh11318 hhh7896(hhh8272* a) { Fail(); return (hhh11318)(-1); }
+    internal static void* hhh7911(hhh10299* a, hhh10299* b) { Fail(); return null; }
+    internal static hhh6535 hhh8002(hhh10299* a) { return Fail(); }
+    internal static int hhh8050(hhh11605* a, hhh8156 b) { Fail(); return -1; }
+    internal static int hhh8169(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh8195(hhh8272* a) { return Fail(); }
+    internal static double* hhh8196(hhh7417* a) { Fail(); return null; }
+    internal static void hhh8213(hhh7417* a, int b) { Fail(); }
+    internal static void* hhh8238(hhh8272* a) { Fail(); return null; }
+    internal static hhh6535 hhh8245(hhh11647* a) { return Fail(); }
+    internal static hhh6535 hhh8301(hhh11786* a, sbyte* b) { return Fail(); }
+    internal static void* hhh8319(hhh8272* a) { Fail(); return null; }
+    internal static hhh6535 hhh8341(hhh8272* a, hhh8272* b) { return Fail(); }
+    internal static void* hhh8344(hhh12440* a, uint b) { Fail(); return null; }
+    internal static void* hhh8347(hhh10299* a) { Fail(); return null; }
+    internal static hhh7356 hhh8367(hhh8272* a) { Fail(); return (hhh7356)(-1); }
+    internal static void* hhh8393(hhh10299* a) { Fail(); return null; }
+    internal static int hhh8480(hhh11647* a) { Fail(); return -1; }
+    internal static void* hhh8508(hhh11647* a, sbyte* b) { Fail(); return null; }
+    internal static hhh6535 hhh8518(hhh11647* a) { return Fail(); }
+    internal static int hhh8594(hhh11605* a) { Fail(); return -1; }
+    internal static void hhh8614(hhh12440* a, int b) { Fail(); }
+    internal static hhh6535 hhh8619(hhh8272* a, int* b, int* c) { return Fail(); }
+    internal static void* hhh8628(hhh12248* a) { Fail(); return null; }
+    internal static void* hhh8699(hhh8272* a) { Fail(); return null; }
+    internal static double hhh8716(hhh11647* a) { Fail(); return -1; }
+    internal static double hhh8754(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh8791(string a, void* b, hhh9519.hhh8149 c, hhh9519.hhh9506 d) { return Fail(); }
+    internal static hhh6535 hhh8859(hhh8272* a, double b) { return Fail(); }
+    internal static int hhh8897(hhh7417* a) { Fail(); return -1; }
+    internal static hhh6535 hhh8957(hhh11647* a, sbyte* b) { return Fail(); }
+    internal static void* hhh8975(hhh8272* a) { Fail(); return null; }
+    internal static void* hhh9092(hhh8272* a) { Fail(); return null; }
+    internal static void* hhh9120(hhh8272* a) { Fail(); return null; }
+    internal static void* hhh9138(hhh8868* a) { Fail(); return null; }
+    internal static double hhh9159(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh9279(hhh11647* a, hhh8272** b) { return Fail(); }
+    internal static uint hhh9284(int a, uint b) { Fail(); return 0; }
+    internal static void hhh9396(hhh12248* a, int b) { Fail(); }
+    internal static hhh6535 hhh9440(hhh11647* a) { return Fail(); }
+    internal static hhh6535 hhh9588(hhh8272* a, hhh8272* b) { return Fail(); }
+    internal static void* hhh9602(hhh11786* a, sbyte* b) { Fail(); return null; }
+    internal static void* hhh9644(hhh11605* a) { Fail(); return null; }
+    internal static void* hhh9672(hhh10299* a) { Fail(); return null; }
+    internal static double hhh9696(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static void* hhh9717(double a) { Fail(); return null; }
+    internal static int hhh9762(hhh11605* a) { Fail(); return -1; }
+    internal static hhh6535 hhh9782(hhh11647* a) { return Fail(); }
+    internal static hhh6535 hhh9856(hhh11647* a) { return Fail(); }
+    internal static int hhh9870(hhh11605* a, hhh13503 b) { Fail(); return -1; }
+    internal static void* hhh9881(hhh10299* a) { Fail(); return null; }
+    internal static double hhh9908(hhh7417* a, uint b, hhh8272* c, hhh8272* d) { Fail(); return -1; }
+    internal static hhh6535 hhh9967(hhh11647* a, sbyte* b) { return Fail(); }
+    internal static void* hhh9986(hhh13749 a, hhh10793** b) { Fail(); return null; }
+    internal static int hhh10023(hhh12248* a) { Fail(); return -1; }
+    internal static int hhh10037(hhh11786* a) { Fail(); return -1; }
+    internal static hhh6535 hhh10058(hhh11647* a, uint b) { return Fail(); }
+    internal static hhh6535 hhh10111(hhh11786* a, void* b) { return Fail(); }
+    internal static hhh6535 hhh10128(hhh11786* a) { return Fail(); }
+    internal static int hhh10154(hhh10793* a) { Fail(); return -1; }
+    internal static sbyte* hhh10167(hhh8272* a, sbyte* b) { Fail(); return null; }
+    internal static int hhh10307(hhh8272* a) { Fail(); return -1; }
+    internal static hhh10109 hhh10336(hhh8272* a) { Fail(); return (hhh10109)(-1); }
+    internal static uint hhh10339(hhh7417* a) { Fail(); return 0; }
+    internal static double hhh10366(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static hhh6535 hhh10369(hhh8272* a, uint b, double c) { return Fail(); }
+    internal static void* hhh10408(hhh11647* a, hhh8272** b, hhh8272** c, hhh8272** d) { Fail(); return null; }
+    internal static hhh6535 hhh10413(hhh8272* a, uint b, sbyte* c) { return Fail(); }
+    internal static hhh6535 hhh10424(hhh8272* a, hhh10299* b) { return Fail(); }
+    internal static int hhh10425(hhh11647* a) { Fail(); return -1; }
+    internal static double hhh10451(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static hhh6535 hhh10526(hhh8272* a, uint b, double c) { return Fail(); }
+    internal static double hhh10527(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static hhh6535 hhh10549(hhh8272* a, uint b, double c) { return Fail(); }
+    internal static void* hhh10560(uint a) { Fail(); return null; }
+    internal static void* hhh10593(hhh8272* a) { Fail(); return null; }
+    internal static void* hhh10653(hhh8272* a) { Fail(); return null; }
+    internal static int hhh10730(hhh8272* a) { Fail(); return -1; }
+    internal static void* hhh10755(hhh8272* a, hhh8272** b) { Fail(); return null; }
+    internal static void* hhh10774(hhh11647* a) { Fail(); return null; }
+    internal static sbyte* hhh10780(hhh8272* a) { Fail(); return null; }
+    internal static hhh6535 hhh10825(hhh8272* a, hhh8272* b) { return Fail(); }
+    internal static void* hhh10881(hhh11647* a) { Fail(); return null; }
+    internal static hhh6535 hhh10897(hhh8272* a, double b, uint c) { return Fail(); }
+    internal static int hhh10933(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh10964(hhh11647* a, void* b) { return Fail(); }
+    internal static hhh6535 hhh11001(hhh11647* a) { return Fail(); }
+    internal static void* hhh11037(string a, void* b, hhh9519.hhh9506 c) { Fail(); return null; }
+    internal static void* hhh11081() { Fail(); return null; }
+    internal static void hhh11155(hhh8272* a, int b) { Fail(); }
+    internal static hhh6535 hhh11169(hhh11605* a, hhh13503 b, hhh8156 c) { return Fail(); }
+    internal static int hhh11176(hhh8272* a) { Fail(); return -1; }
+    internal static sbyte* hhh11186(hhh8272* a, uint b) { Fail(); return null; }
+    internal static int hhh11211(hhh11605* a) { Fail(); return -1; }
+    internal static int hhh11259(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static int hhh11271(hhh8272* a, double b) { Fail(); return -1; }
+    internal static int hhh11315(hhh11605* a) { Fail(); return -1; }
+    internal static hhh6535 hhh11340(hhh11647* a, double b) { return Fail(); }
+    internal static hhh6535 hhh11380(hhh7417* a, hhh8272** b) { return Fail(); }
+    internal static double hhh11382(hhh11647* a) { Fail(); return -1; }
+    internal static double hhh11429(hhh8272* a, hhh8272* b) { Fail(); return -1; }
+    internal static hhh6535 hhh11462(hhh7417* a) { return Fail(); }
+    internal static void* hhh11498(hhh8272* a) { Fail(); return null; }
+    internal static double hhh11525(hhh11647* a) { Fail(); return -1; }
+    internal static sbyte* hhh11554(hhh8272* a) { Fail(); return null; }
+    internal static int hhh11567(hhh11605* a) { Fail(); return -1; }
+    internal static double hhh11672(hhh11647* a) { Fail(); return -1; }
+    internal static uint hhh11673(hhh11605* a) { Fail(); return 0; }
+    internal static hhh6535 hhh11680(hhh11647* a) { return Fail(); }
+    internal static hhh6535 hhh11756(hhh8272* a, hhh8272* b, hhh8272* c) { return Fail(); }
+    internal static void* hhh11781(int a) { Fail(); return null; }
+    internal static int hhh11822(hhh11647* a) { Fail(); return -1; }
+    internal static void* hhh11889(hhh12440* a) { Fail(); return null; }
+    internal static void* hhh11905(void* a, string b, hhh9519.hhh9506 c) { Fail(); return null; }
+    internal static hhh9826 hhh11909() { return (hhh9826)Fail(); }
+    internal static double hhh11922(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh11931(hhh11647* a, uint b) { return Fail(); }
+    internal static hhh6535 hhh11937(hhh11647* a) { return Fail(); }
+    internal static double hhh11939(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static void* hhh11961(hhh8272* a) { Fail(); return null; }
+    internal static double hhh11984(hhh8272* a, hhh8272* b, uint c) { Fail(); return -1; }
+    internal static int hhh11993(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh12038(hhh11647* a, uint b, uint c) { return Fail(); }
+    internal static double hhh12054(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh12057(hhh11647* a, uint b, double c) { return Fail(); }
+    internal static hhh6535 hhh12122(hhh11647* a) { return Fail(); }
+    internal static hhh6535 hhh12136(hhh8272* a) { return Fail(); }
+    internal static double hhh12150(hhh11647* a, double b) { Fail(); return -1; }
+    internal static sbyte* hhh12161(hhh11647* a) { Fail(); return null; }
+    internal static double hhh12179(hhh11647* a) { Fail(); return -1; }
+    internal static void* hhh12315(sbyte* a, sbyte* b) { Fail(); return null; }
+    internal static void* hhh12324() { Fail(); return null; }
+    internal static hhh6535 hhh12382(hhh8272* a, double b, hhh8272* c, uint d) { return Fail(); }
+    internal static int hhh12385(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh12412(hhh7417* a, uint* b, uint c) { return Fail(); }
+    internal static hhh6535 hhh12496(hhh8272* a, hhh8272* b) { return Fail(); }
+    internal static void* hhh12543(hhh11786* a) { Fail(); return null; }
+    internal static hhh6535 hhh12558(hhh8272* a) { return Fail(); }
+    internal static hhh6535 hhh12597(hhh8272* a, uint b) { return Fail(); }
+    internal static hhh6535 hhh12625(hhh8272* a, uint b, double* c, double* d, double* e, double* f) { return Fail(); }
+    internal static void* hhh12648(hhh11605* a) { Fail(); return null; }
+    internal static double hhh12667(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh12737(hhh8272* a, int b, int c) { return Fail(); }
+    internal static double hhh12755(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static void* hhh12788(hhh11786* a) { Fail(); return null; }
+    internal static double hhh12797(hhh11647* a) { Fail(); return -1; }
+    internal static double hhh12817(hhh10793* a) { Fail(); return -1; }
+    internal static void* hhh12841(hhh11647* a) { Fail(); return null; }
+    internal static void* hhh12847(sbyte* a) { Fail(); return null; }
+    internal static void* hhh12956(hhh8272* a) { Fail(); return null; }
+    internal static double hhh12985(hhh8272* a, uint b) { Fail(); return -1; }
+    internal static void* hhh13011(hhh11786* a) { Fail(); return null; }
+    internal static hhh6535 hhh13024(hhh8272* a, uint b) { return Fail(); }
+    internal static hhh6535 hhh13036(hhh11647* a, uint* b, uint* c) { return Fail(); }
+    internal static void* hhh13157(hhh8272* a) { Fail(); return null; }
+    internal static hhh6535 hhh13167(hhh8272* a, uint b, uint c) { return Fail(); }
+    internal static void* hhh13174(hhh11647* a) { Fail(); return null; }
+    internal static hhh6535 hhh13188(hhh11647* a) { return Fail(); }
+    internal static double hhh13209(hhh8272* a) { Fail(); return -1; }
+    internal static hhh13749 hhh13212(hhh10793* a) { Fail(); return (hhh13749)(-1); }
+    internal static hhh6535 hhh13232(hhh12440* a) { return Fail(); }
+    internal static sbyte* hhh13273(hhh9826 a) { Fail(); return null; }
+    internal static hhh6535 hhh13288(hhh11647* a) { return Fail(); }
+    internal static int hhh13359(hhh11647* a) { Fail(); return -1; }
+    internal static void hhh13404(hhh11647* a) { Fail(); }
+    internal static sbyte* hhh13434(hhh10793* a) { Fail(); return null; }
+    internal static int hhh13452(hhh8272* a) { Fail(); return -1; }
+    internal static int hhh13461(hhh8272* a) { Fail(); return -1; }
+    internal static hhh6535 hhh13472(hhh8272* a, sbyte* b, sbyte* c) { return Fail(); }
+    internal static hhh6535 hhh13482(hhh11647* a) { return Fail(); }
+    internal static hhh6535 hhh13555(hhh11647* a, uint b) { return Fail(); }
+    internal static void* hhh13574(hhh11647* a, hhh11318 b, hhh7356 c, hhh10109 d, int e) { Fail(); return null; }
+    internal static hhh6535 hhh13594(hhh11647* a, double b) { return Fail(); }
+    internal static int hhh13627(hhh11647* a, hhh8156 b) { Fail(); return -1; }
+    internal static hhh6535 hhh13669(hhh8272* a, hhh8272* b, hhh6103 c) { return Fail(); }
+    internal static hhh6535 hhh13686(hhh8272* a) { return Fail(); }
+    internal static hhh6535 hhh13706(hhh8272* a, uint b) { return Fail(); }
+    internal static void* hhh13712(hhh8272* a) { Fail(); return null; }
+    internal static int hhh13716(hhh11647* a) { Fail(); return -1; }
+    internal static hhh6535 hhh13717(hhh12440* a, uint b, hhh10793* c) { return Fail(); }
+    internal static void hhh13745(hhh11786* a, int b) { Fail(); }
+    internal static hhh6103 hhh13752(hhh8272* a, hhh8272* b) { Fail(); return (hhh6103)(-1); }
+    internal static void* hhh13849(hhh11647* a) { Fail(); return null; }
+    internal static int hhh13868(hhh12440* a) { Fail(); return -1; }
+    internal static hhh6535 hhh13877(hhh8272* a, uint b) { return Fail(); }
+}
