@@ -38,7 +38,6 @@ internal static unsafe partial class Module1
     internal static hhh6535 hhh5739(hhh11647* a, uint b) { return Fail(); }
     internal static double hhh5741(hhh7417* a, uint b, hhh8272* c) { Fail(); return -1; }
     internal static void* hhh5811(hhh11647* a) { Fail(); return null; }
-    internal static void hhh5845(hhh11647* a, int b) { Fail(); }
     internal static hhh6535 hhh5854(hhh8272* a, uint b, uint c, double* d, double* e, double* f, double* g) { return Fail(); }
     internal static void* hhh5862(hhh8272* a) { Fail(); return null; }
     internal static sbyte* hhh5907(hhh11647* a, sbyte* b) { Fail(); return null; }
@@ -74,7 +73,6 @@ internal static unsafe partial class Module1
     internal static double hhh6595(hhh7417* a, uint b, hhh8272* c) { Fail(); return -1; }
     internal static uint hhh6598(hhh11605* a) { Fail(); return 0; }
     internal static void* hhh6605(hhh11647* a, uint b) { Fail(); return null; }
-    internal static void* hhh6616(hhh8272* a) { Fail(); return null; }
     internal static hhh6535 hhh6635(void* a, string b, bool c) { return Fail(); }
     internal static hhh6535 hhh6644(hhh11647* a, sbyte* b, hhh8272** c, int* d, int e, sbyte* f, sbyte* g) { return Fail(); }
     internal static void* hhh6654(hhh10299* a) { Fail(); return null; }
@@ -88,12 +86,10 @@ internal static unsafe partial class Module1
     internal static void* hhh6944(hhh8272* a, hhh8272* b) { Fail(); return null; }
     internal static int hhh6963(hhh11647* a) { Fail(); return -1; }
     internal static double hhh6981(hhh11647* a) { Fail(); return -1; }
-    internal static hhh6535 hhh6984(hhh8272* a, sbyte* b) { return Fail(); }
     internal static void* hhh6996(hhh10299* a) { Fail(); return null; }
     internal static int hhh7049(hhh11647* a) { Fail(); return -1; }
     internal static void* hhh7073(hhh11647* a, hhh8272** b, hhh8272** c, hhh8272** d) { Fail(); return null; }
     internal static double hhh7116(hhh11647* a, uint b) { Fail(); return -1; }
-    internal static void* hhh7133(hhh8272* a) { Fail(); return null; }
     internal static double hhh7196(hhh11647* a) { Fail(); return -1; }
     internal static void hhh7211(hhh11605* a, int b) { Fail(); }
     internal static void* hhh7232(hhh8272* a, hhh8272* b) { Fail(); return null; }
@@ -101,7 +97,6 @@ internal static unsafe partial class Module1
     internal static hhh6535 hhh7380(hhh11647* a, hhh13503 b, hhh8156 c) { return Fail(); }
     internal static hhh6535 hhh7402(hhh8272* a) { return Fail(); }
     internal static void* hhh7451(hhh11647* a, hhh8272** b) { Fail(); return null; }
-    internal static hhh6535 hhh7466(hhh8272* a, sbyte* b) { return Fail(); }
     internal static int hhh7510(hhh11647* a) { Fail(); return -1; }
     internal static double hhh7531(hhh11647* a) { Fail(); return -1; }
     internal static sbyte* hhh7532(hhh8868* a) { Fail(); return null; }
@@ -115,7 +110,6 @@ internal static unsafe partial class Module1
     internal static void* hhh7805(hhh8272* a) { Fail(); return null; }
     internal static int hhh7812(hhh8272* a, sbyte* b) { Fail(); return -1; }
     internal static uint hhh7850(hhh12440* a) { Fail(); return 0; }
-    internal static hhh11318 hhh7896(hhh8272* a) { Fail(); return (hhh11318)(-1); }
     internal static void* hhh7911(hhh10299* a, hhh10299* b) { Fail(); return null; }
     internal static hhh6535 hhh8002(hhh10299* a) { return Fail(); }
     internal static int hhh8050(hhh11605* a, hhh8156 b) { Fail(); return -1; }
@@ -130,16 +124,13 @@ internal static unsafe partial class Module1
     internal static hhh6535 hhh8341(hhh8272* a, hhh8272* b) { return Fail(); }
     internal static void* hhh8344(hhh12440* a, uint b) { Fail(); return null; }
     internal static void* hhh8347(hhh10299* a) { Fail(); return null; }
-    internal static hhh7356 hhh8367(hhh8272* a) { Fail(); return (hhh7356)(-1); }
     internal static void* hhh8393(hhh10299* a) { Fail(); return null; }
     internal static int hhh8480(hhh11647* a) { Fail(); return -1; }
-    internal static void* hhh8508(hhh11647* a, sbyte* b) { Fail(); return null; }
     internal static hhh6535 hhh8518(hhh11647* a) { return Fail(); }
     internal static int hhh8594(hhh11605* a) { Fail(); return -1; }
     internal static void hhh8614(hhh12440* a, int b) { Fail(); }
     internal static hhh6535 hhh8619(hhh8272* a, int* b, int* c) { return Fail(); }
     internal static void* hhh8628(hhh12248* a) { Fail(); return null; }
-    internal static void* hhh8699(hhh8272* a) { Fail(); return null; }
     internal static double hhh8716(hhh11647* a) { Fail(); return -1; }
     internal static double hhh8754(hhh11647* a) { Fail(); return -1; }
     internal static hhh6535 hhh8791(string a, void* b, hhh9519.hhh8149 c, hhh9519.hhh9506 d) { return Fail(); }
@@ -155,7 +146,6 @@ internal static unsafe partial class Module1
     internal static uint hhh9284(int a, uint b) { Fail(); return 0; }
     internal static void hhh9396(hhh12248* a, int b) { Fail(); }
     internal static hhh6535 hhh9440(hhh11647* a) { return Fail(); }
-    internal static hhh6535 hhh9588(hhh8272* a, hhh8272* b) { return Fail(); }
     internal static void* hhh9602(hhh11786* a, sbyte* b) { Fail(); return null; }
     internal static void* hhh9644(hhh11605* a) { Fail(); return null; }
     internal static void* hhh9672(hhh10299* a) { Fail(); return null; }
@@ -167,7 +157,6 @@ internal static unsafe partial class Module1
     internal static int hhh9870(hhh11605* a, hhh13503 b) { Fail(); return -1; }
     internal static void* hhh9881(hhh10299* a) { Fail(); return null; }
     internal static double hhh9908(hhh7417* a, uint b, hhh8272* c, hhh8272* d) { Fail(); return -1; }
-    internal static hhh6535 hhh9967(hhh11647* a, sbyte* b) { return Fail(); }
     internal static void* hhh9986(hhh13749 a, hhh10793** b) { Fail(); return null; }
     internal static int hhh10023(hhh12248* a) { Fail(); return -1; }
     internal static int hhh10037(hhh11786* a) { Fail(); return -1; }
@@ -177,14 +166,11 @@ internal static unsafe partial class Module1
     internal static int hhh10154(hhh10793* a) { Fail(); return -1; }
     internal static sbyte* hhh10167(hhh8272* a, sbyte* b) { Fail(); return null; }
     internal static int hhh10307(hhh8272* a) { Fail(); return -1; }
-    internal static hhh10109 hhh10336(hhh8272* a) { Fail(); return (hhh10109)(-1); }
     internal static uint hhh10339(hhh7417* a) { Fail(); return 0; }
     internal static double hhh10366(hhh8272* a, uint b) { Fail(); return -1; }
     internal static hhh6535 hhh10369(hhh8272* a, uint b, double c) { return Fail(); }
     internal static void* hhh10408(hhh11647* a, hhh8272** b, hhh8272** c, hhh8272** d) { Fail(); return null; }
-    internal static hhh6535 hhh10413(hhh8272* a, uint b, sbyte* c) { return Fail(); }
     internal static hhh6535 hhh10424(hhh8272* a, hhh10299* b) { return Fail(); }
-    internal static int hhh10425(hhh11647* a) { Fail(); return -1; }
     internal static double hhh10451(hhh8272* a, uint b) { Fail(); return -1; }
     internal static hhh6535 hhh10526(hhh8272* a, uint b, double c) { return Fail(); }
     internal static double hhh10527(hhh8272* a, uint b) { Fail(); return -1; }
@@ -204,7 +190,6 @@ internal static unsafe partial class Module1
     internal static hhh6535 hhh11001(hhh11647* a) { return Fail(); }
     internal static void* hhh11037(string a, void* b, hhh9519.hhh9506 c) { Fail(); return null; }
     internal static void* hhh11081() { Fail(); return null; }
-    internal static void hhh11155(hhh8272* a, int b) { Fail(); }
     internal static hhh6535 hhh11169(hhh11605* a, hhh13503 b, hhh8156 c) { return Fail(); }
     internal static int hhh11176(hhh8272* a) { Fail(); return -1; }
     internal static sbyte* hhh11186(hhh8272* a, uint b) { Fail(); return null; }
@@ -229,7 +214,6 @@ internal static unsafe partial class Module1
     internal static int hhh11822(hhh11647* a) { Fail(); return -1; }
     internal static void* hhh11889(hhh12440* a) { Fail(); return null; }
     internal static void* hhh11905(void* a, string b, hhh9519.hhh9506 c) { Fail(); return null; }
-    internal static hhh9826 hhh11909() { return (hhh9826)Fail(); }
     internal static double hhh11922(hhh8272* a) { Fail(); return -1; }
     internal static hhh6535 hhh11931(hhh11647* a, uint b) { return Fail(); }
     internal static hhh6535 hhh11937(hhh11647* a) { return Fail(); }
@@ -237,7 +221,6 @@ internal static unsafe partial class Module1
     internal static void* hhh11961(hhh8272* a) { Fail(); return null; }
     internal static double hhh11984(hhh8272* a, hhh8272* b, uint c) { Fail(); return -1; }
     internal static int hhh11993(hhh8272* a) { Fail(); return -1; }
-    internal static hhh6535 hhh12038(hhh11647* a, uint b, uint c) { return Fail(); }
     internal static double hhh12054(hhh11647* a) { Fail(); return -1; }
     internal static hhh6535 hhh12057(hhh11647* a, uint b, double c) { return Fail(); }
     internal static hhh6535 hhh12122(hhh11647* a) { return Fail(); }
@@ -257,7 +240,6 @@ internal static unsafe partial class Module1
     internal static hhh6535 hhh12625(hhh8272* a, uint b, double* c, double* d, double* e, double* f) { return Fail(); }
     internal static void* hhh12648(hhh11605* a) { Fail(); return null; }
     internal static double hhh12667(hhh8272* a) { Fail(); return -1; }
-    internal static hhh6535 hhh12737(hhh8272* a, int b, int c) { return Fail(); }
     internal static double hhh12755(hhh8272* a, uint b) { Fail(); return -1; }
     internal static void* hhh12788(hhh11786* a) { Fail(); return null; }
     internal static double hhh12797(hhh11647* a) { Fail(); return -1; }
@@ -267,7 +249,6 @@ internal static unsafe partial class Module1
     internal static void* hhh12956(hhh8272* a) { Fail(); return null; }
     internal static double hhh12985(hhh8272* a, uint b) { Fail(); return -1; }
     internal static void* hhh13011(hhh11786* a) { Fail(); return null; }
-    internal static hhh6535 hhh13024(hhh8272* a, uint b) { return Fail(); }
     internal static hhh6535 hhh13036(hhh11647* a, uint* b, uint* c) { return Fail(); }
     internal static void* hhh13157(hhh8272* a) { Fail(); return null; }
     internal static hhh6535 hhh13167(hhh8272* a, uint b, uint c) { return Fail(); }
@@ -281,17 +262,13 @@ internal static unsafe partial class Module1
     internal static int hhh13359(hhh11647* a) { Fail(); return -1; }
     internal static void hhh13404(hhh11647* a) { Fail(); }
     internal static sbyte* hhh13434(hhh10793* a) { Fail(); return null; }
-    internal static int hhh13452(hhh8272* a) { Fail(); return -1; }
     internal static int hhh13461(hhh8272* a) { Fail(); return -1; }
     internal static hhh6535 hhh13472(hhh8272* a, sbyte* b, sbyte* c) { return Fail(); }
     internal static hhh6535 hhh13482(hhh11647* a) { return Fail(); }
     internal static hhh6535 hhh13555(hhh11647* a, uint b) { return Fail(); }
-    internal static void* hhh13574(hhh11647* a, hhh11318 b, hhh7356 c, hhh10109 d, int e) { Fail(); return null; }
     internal static hhh6535 hhh13594(hhh11647* a, double b) { return Fail(); }
     internal static int hhh13627(hhh11647* a, hhh8156 b) { Fail(); return -1; }
     internal static hhh6535 hhh13669(hhh8272* a, hhh8272* b, hhh6103 c) { return Fail(); }
-    internal static hhh6535 hhh13686(hhh8272* a) { return Fail(); }
-    internal static hhh6535 hhh13706(hhh8272* a, uint b) { return Fail(); }
     internal static void* hhh13712(hhh8272* a) { Fail(); return null; }
     internal static int hhh13716(hhh11647* a) { Fail(); return -1; }
     internal static hhh6535 hhh13717(hhh12440* a, uint b, hhh10793* c) { return Fail(); }

@@ -6,16 +6,13 @@ using System.Collections.Generic;
 
 namespace IxsazoNative
 {
-    internal static unsafe class NativeMethods
+    internal static unsafe partial class NativeMethods
     {
         private static h_ex_error_t Fail() { return Module1.Fail(); }
 
-        internal static h_ex_error_t h_domain_adapt(void* a) { return Fail(); }
         internal static double h_domain_approximate(void* a, double b) { Fail(); return -1; }
         internal static bool h_domain_cg_evidence_is_propagated(void* a) { Fail(); return false; }
-        internal static h_ex_error_t h_domain_compile(void* a) { return Fail(); }
         internal static double h_domain_compress(void* a) { Fail(); return -1; }
-        internal static int h_domain_delete(void* a) { Fail(); return -1; }
         internal static void* h_domain_duplicate(void* a) { Fail(); return null; }
         internal static h_ex_error_t h_domain_enter_case(void* a, uint b) { return Fail(); }
         internal static bool h_domain_equilibrium_is(void* a, int b) { Fail(); return false; }
@@ -55,14 +52,11 @@ namespace IxsazoNative
         internal static h_ex_error_t h_domain_learn_structure(void* a) { return Fail(); }
         internal static h_ex_error_t h_domain_learn_tables(void* a) { return Fail(); }
         internal static bool h_domain_likelihood_is_propagated(void* a) { Fail(); return false; }
-        internal static void* h_domain_new() { Fail(); return null; }
         internal static int h_domain_new_case(void* a) { Fail(); return -1; }
         internal static void* h_domain_new_instance(void* a) { Fail(); return null; }
         internal static void* h_domain_new_kb(string a, string b) { Fail(); return null; }
-        internal static void* h_domain_new_net(string a, h_domain_parse_error_routine_t b) { Fail(); return null; }
         internal static h_ex_error_t h_domain_parse_case(void* a, string b, h_domain_parse_error_routine_t c) { return Fail(); }
         internal static h_ex_error_t h_domain_parse_cases(void* a, string b, h_domain_parse_error_routine_t c) { return Fail(); }
-        internal static h_ex_error_t h_domain_propagate(void* a, int b, int c) { return Fail(); }
         internal static h_ex_error_t h_domain_reset_inference_engine(void* a) { return Fail(); }
         internal static h_ex_error_t h_domain_retract_findings(void* a) { return Fail(); }
         internal static h_ex_error_t h_domain_save_as_kb(void* a, string b, string c, bool d) { return Fail(); }
@@ -82,22 +76,14 @@ namespace IxsazoNative
         internal static h_ex_error_t h_domain_triangulate(void* a, h_triangulation_method_t b) { return Fail(); }
         internal static h_ex_error_t h_domain_triangulate_order(void* a, List<hhh9519.hhh7716> b) { return Fail(); }
         internal static h_ex_error_t h_domain_uncompile(void* a) { return Fail(); }
-        internal static h_ex_error_t h_domain_update_policies(void* a) { return Fail(); }
-        internal static h_error_t h_error_code() { return (h_error_t)Fail(); }
-        internal static string h_error_string(h_error_t a) { Fail(); return null; }
-        internal static string h_message(h_error_t a) { Fail(); return null; }
         internal static void* h_nl_get_item(void* a, int b) { Fail(); return null; }
         internal static h_ex_error_t h_table_delete(void* a) { return Fail(); }
         internal static uint h_table_get_cg_size(void* a) { Fail(); return 0; }
         internal static double h_table_get_covariance(void* a, uint b, void* c, void* d) { Fail(); return -1; }
-        internal static double* h_table_get_data(void* a) { Fail(); return null; }
         internal static double h_table_get_mean(void* a, uint b, void* c) { Fail(); return -1; }
         internal static void* h_table_get_nodelist(void* a) { Fail(); return null; }
-        internal static uint h_table_get_size(void* a) { Fail(); return 0; }
-        internal static int h_table_get_user_id(void* a) { Fail(); return -1; }
         internal static double h_table_get_variance(void* a, uint b, void* c) { Fail(); return -1; }
         internal static h_ex_error_t h_table_reorder_nodes(void* a, List<hhh9519.hhh7716> b) { return Fail(); }
-        internal static void h_table_set_user_data(void* a, int b) { Fail(); }
         internal static h_ex_error_t hconsole_generate_table(void* a) { return Fail(); }
         internal static double hconsole_get_number(void* a, int b) { Fail(); return -1; }
         internal static void* hconsole_node_expression_ctor(void* a) { Fail(); return null; }

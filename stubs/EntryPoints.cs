@@ -1,0 +1,194 @@
+// STAND-IN for the IXSAZO engine (not in the repo): the entry points that the program's jobs reach,
+// working on the domains of Engine.cs. Each sets the engine's error code (0 on success) that
+// h_error_code reads back.
+using System.Collections.Generic;
+using System.Globalization;
+using hhh9519.hhh12258;
+using IxsazoStandIn;
+
+internal static unsafe partial class Module1
+{
+    internal static hhh6535 Status(hhh9826 error)
+    {
+        hhh9519.hhh6113.hhh6610 = (int)error;
+        return (hhh6535)error;
+    }
+
+    internal static hhh6535 Ok()
+    {
+        return Status(hhh9826.h_no_error);
+    }
+
+    private static EngineDomain D(hhh11647* domain) { Ok(); return EngineObject.From<EngineDomain>(domain); }
+    private static EngineNode N(hhh8272* node) { Ok(); return EngineObject.From<EngineNode>(node); }
+
+    internal static hhh9826 hhh11909() { return (hhh9826)hhh9519.hhh6113.hhh6610; }
+
+    // Registry slots of the wrappers, stored with the engine's objects.
+    internal static void hhh5845(hhh11647* a, int b) { D(a).Slot = b; }
+    internal static int hhh10425(hhh11647* a) { return D(a).Slot; }
+    internal static void hhh11155(hhh8272* a, int b) { N(a).Slot = b; }
+    internal static int hhh13452(hhh8272* a) { return N(a).Slot; }
+
+    internal static void* hhh13574(hhh11647* a, hhh11318 b, hhh7356 c, hhh10109 d, int e)
+    {
+        return D(a).CreateNode((int)b, (int)c, (int)d).Pointer;
+    }
+
+    internal static hhh11318 hhh7896(hhh8272* a) { return (hhh11318)N(a).Category; }
+    internal static hhh7356 hhh8367(hhh8272* a) { return (hhh7356)N(a).Kind; }
+    internal static hhh10109 hhh10336(hhh8272* a) { return (hhh10109)N(a).Subtype; }
+
+    internal static hhh6535 hhh6984(hhh8272* a, sbyte* b)
+    {
+        EngineNode node = N(a), other = node.Domain.FindNode(dim(b));
+        if (other != null && other != node) return Status(hhh9826.h_error_name);
+        node.Name = dim(b);
+        return Ok();
+    }
+
+    internal static hhh6535 hhh7466(hhh8272* a, sbyte* b) { N(a).Label = dim(b); return Ok(); }
+
+    internal static hhh6535 hhh12737(hhh8272* a, int b, int c)
+    {
+        EngineNode node = N(a);
+        node.X = b;
+        node.Y = c;
+        return Ok();
+    }
+
+    internal static hhh6535 hhh12038(hhh11647* a, uint b, uint c)
+    {
+        EngineDomain domain = D(a);
+        domain.NodeWidth = b;
+        domain.NodeHeight = c;
+        return Ok();
+    }
+
+    internal static hhh6535 hhh13024(hhh8272* a, uint b)
+    {
+        EngineNode node = N(a);
+        if (node.Category == EngineNode.Utility) return Status(hhh9826.h_error_usage);
+        while (node.States.Count > b) node.States.RemoveAt(node.States.Count - 1);
+        while (node.States.Count < b) node.States.Add("");
+        node.Rebuild();
+        foreach (EngineNode child in node.Domain.Nodes)
+            if (child.Parents.Contains(node)) child.Rebuild();
+        return Ok();
+    }
+
+    internal static hhh6535 hhh10413(hhh8272* a, uint b, sbyte* c)
+    {
+        EngineNode node = N(a);
+        if (b >= node.States.Count) return Status(hhh9826.h_error_usage);
+        node.States[(int)b] = dim(c);
+        return Ok();
+    }
+
+    internal static hhh6535 hhh13706(hhh8272* a, uint b)
+    {
+        EngineNode node = N(a);
+        if (b >= node.States.Count || node.Category == EngineNode.Utility) return Status(hhh9826.h_error_usage);
+        node.Evidence = (int)b;
+        return Ok();
+    }
+
+    internal static hhh6535 hhh13686(hhh8272* a) { N(a).Evidence = -1; return Ok(); }
+
+    internal static hhh6535 hhh9588(hhh8272* a, hhh8272* b)
+    {
+        EngineNode child = N(a), parent = N(b);
+        if (parent.Domain != child.Domain || parent == child || parent.Category == EngineNode.Utility)
+            return Status(hhh9826.h_error_usage);
+        if (child.Parents.Contains(parent)) return Status(hhh9826.h_error_twice);
+        child.Parents.Add(parent);
+        child.Rebuild();
+        return Ok();
+    }
+
+    internal static void* hhh7133(hhh8272* a) { return N(a).Table.Pointer; }
+
+    internal static void* hhh8699(hhh8272* a)
+    {
+        EngineNode node = N(a);
+        if (node.Category != EngineNode.Chance) { Status(hhh9826.h_error_usage); return null; }
+        if (node.Experience == null) node.Experience = new EngineTable(node.ParentConfigurations, 0);
+        return node.Experience.Pointer;
+    }
+
+    internal static void* hhh6616(hhh8272* a)
+    {
+        EngineNode node = N(a);
+        if (node.Category != EngineNode.Chance) { Status(hhh9826.h_error_usage); return null; }
+        if (node.Fading == null) node.Fading = new EngineTable(node.ParentConfigurations, 1);
+        return node.Fading.Pointer;
+    }
+
+    internal static void* hhh8508(hhh11647* a, sbyte* b)
+    {
+        EngineNode node = D(a).FindNode(dim(b));
+        return node == null ? null : node.Pointer;
+    }
+
+    internal static hhh6535 hhh9967(hhh11647* a, sbyte* b)
+    {
+        return Status(NetFile.Save(D(a), dim(b)));
+    }
+}
+
+namespace IxsazoNative
+{
+    internal static unsafe partial class NativeMethods
+    {
+        private static EngineDomain D(void* domain) { Module1.Ok(); return EngineObject.From<EngineDomain>(domain); }
+        private static EngineTable T(void* table) { Module1.Ok(); return EngineObject.From<EngineTable>(table); }
+
+        internal static void* h_domain_new() { Module1.Ok(); return new EngineDomain().Pointer; }
+
+        internal static void* h_domain_new_net(string a, h_domain_parse_error_routine_t b)
+        {
+            hhh9826 error;
+            EngineDomain domain = NetFile.Load(a, b, out error);
+            Module1.Status(error);
+            return domain == null ? null : domain.Pointer;
+        }
+
+        internal static h_ex_error_t h_domain_compile(void* a) { return Module1.Status(Inference.Compile(D(a))); }
+
+        internal static h_ex_error_t h_domain_propagate(void* a, int b, int c)
+        {
+            EngineDomain domain = D(a);
+            // Sum (11) or max (12) equilibrium; normal (20) or fast-retraction (21) evidence mode.
+            if ((b != 11 && b != 12) || (c != 20 && c != 21)) return Module1.Status(hhh9826.h_error_usage);
+            if (!domain.Compiled) return Module1.Status(hhh9826.h_error_uncompiled);
+            if (Inference.ProbabilityOfEvidence(domain) <= 0) return Module1.Status(hhh9826.h_error_inconsistency);
+            return Module1.Ok();
+        }
+
+        internal static h_ex_error_t h_domain_update_policies(void* a)
+        {
+            EngineDomain domain = D(a);
+            if (!domain.Compiled) return Module1.Status(hhh9826.h_error_uncompiled);
+            Inference.UpdatePolicies(domain);
+            return Module1.Ok();
+        }
+
+        internal static h_ex_error_t h_domain_adapt(void* a)
+        {
+            EngineDomain domain = D(a);
+            if (!domain.Compiled) return Module1.Status(hhh9826.h_error_uncompiled);
+            return Module1.Status(Inference.Adapt(domain));
+        }
+
+        internal static int h_domain_delete(void* a) { D(a).Release(); return 0; }
+
+        internal static h_error_t h_error_code() { return Module1.hhh11909(); }
+        internal static string h_message(h_error_t a) { return "IXSAZO error " + ((int)a).ToString(CultureInfo.InvariantCulture); }
+        internal static string h_error_string(h_error_t a) { return a.ToString(); }
+
+        internal static int h_table_get_user_id(void* a) { return T(a).Slot; }
+        internal static void h_table_set_user_data(void* a, int b) { T(a).Slot = b; }
+        internal static uint h_table_get_size(void* a) { return (uint)T(a).Data.Length; }
+        internal static double* h_table_get_data(void* a) { return T(a).DataPointer; }
+    }
+}
