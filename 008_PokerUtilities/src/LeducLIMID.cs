@@ -1157,8 +1157,8 @@ public class LeducLIMID{
     }
 
     /// <summary>
-    /// Recomputes the policies of the given instance, then copies this instance's decision tables
-    /// of one seat into the opponent-action tables of the other seat, element by element over the
+    /// Recomputes the policies of the given instance, then copies its decision tables of one seat
+    /// into this instance's opponent-action tables of the other seat, element by element over the
     /// target length. The tables must have at least as many entries as the target for the copy to
     /// succeed.
     /// </summary>
@@ -1167,35 +1167,35 @@ public class LeducLIMID{
         LIMID.UpdatePolicies(LIMID.domainPlayerSecond);
         double[] cpt = opponentAction1NodePlayerFirst.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction1NodePlayerSecond.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction1NodePlayerSecond.GetTable().GetData()[i];
         opponentAction1NodePlayerFirst.GetTable().SetData(cpt);
         cpt = opponentAction2NodePlayerFirst.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction2NodePlayerSecond.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction2NodePlayerSecond.GetTable().GetData()[i];
         opponentAction2NodePlayerFirst.GetTable().SetData(cpt);
         cpt = opponentAction3NodePlayerFirst.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction3NodePlayerSecond.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction3NodePlayerSecond.GetTable().GetData()[i];
         opponentAction3NodePlayerFirst.GetTable().SetData(cpt);
         cpt = opponentAction4NodePlayerFirst.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction4NodePlayerSecond.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction4NodePlayerSecond.GetTable().GetData()[i];
         opponentAction4NodePlayerFirst.GetTable().SetData(cpt);
         cpt = opponentAction1NodePlayerSecond.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction1NodePlayerFirst.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction1NodePlayerFirst.GetTable().GetData()[i];
         opponentAction1NodePlayerSecond.GetTable().SetData(cpt);
         cpt = opponentAction2NodePlayerSecond.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction2NodePlayerFirst.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction2NodePlayerFirst.GetTable().GetData()[i];
         opponentAction2NodePlayerSecond.GetTable().SetData(cpt);
         cpt = opponentAction3NodePlayerSecond.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction3NodePlayerFirst.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction3NodePlayerFirst.GetTable().GetData()[i];
         opponentAction3NodePlayerSecond.GetTable().SetData(cpt);
         cpt = opponentAction4NodePlayerSecond.GetTable().GetData();
         for(int i = 0; i < cpt.Length; i++)
-            cpt[i] = playerAction4NodePlayerFirst.GetTable().GetData()[i];
+            cpt[i] = LIMID.playerAction4NodePlayerFirst.GetTable().GetData()[i];
         opponentAction4NodePlayerSecond.GetTable().SetData(cpt);
     }
 
