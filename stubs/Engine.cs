@@ -71,9 +71,10 @@ namespace IxsazoStandIn
 
     internal sealed class EngineNode : EngineObject
     {
-        internal const int Instance = 6, Chance = 7, Decision = 8, Utility = 9;
+        // Categories as Node.Category numbers them (6 is an instance node, which the program never makes).
+        internal const int Chance = 7, Decision = 8, Utility = 9;
         internal EngineDomain Domain;
-        internal int Category, Kind, Subtype, Index;
+        internal int Category, Kind, Subtype;
         internal string Name, Label = "";
         internal int X, Y;
         internal List<string> States = new List<string>();
@@ -143,7 +144,6 @@ namespace IxsazoStandIn
             node.Category = category;
             node.Kind = kind;
             node.Subtype = subtype;
-            node.Index = Nodes.Count;
             int number = Nodes.Count + 1;
             while (FindNode("N" + number) != null) number++;
             node.Name = "N" + number;

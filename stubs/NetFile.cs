@@ -116,8 +116,8 @@ namespace IxsazoStandIn
                     node.Rebuild();
                     return null;
             }
-            if (fields.Length < 2 || domain.FindNode(fields[1]) == null) return "unknown node in " + fields[0];
-            EngineNode target = domain.FindNode(fields[1]);
+            EngineNode target = fields.Length < 2 ? null : domain.FindNode(fields[1]);
+            if (target == null) return "unknown node in " + fields[0];
             if (fields[0] == "parents")
             {
                 for (int i = 2; i < fields.Length; i++)

@@ -11,7 +11,7 @@ public class LIMIDBattleTests
         string folder = Path.Combine(Host.Dir, "agents", "LIMIDAdaptationBot") + Path.DirectorySeparatorChar;
         LeducLIMID limid = new LeducLIMID(folder + "LIMID_FIRST_TO_ACT.net", folder + "LIMID_SECOND_TO_ACT.net", true, true, 1, 0.8);
         // The loaded opponent model carries the experience it was saved with.
-        Assert.Contains(limid.DomainPlayerFirst.GetNodeByName("OA1") is SOLRIFEN.LabelledDCNode node ? node.GetExperienceTable().GetData() : null, value => value != 1);
+        Assert.Contains(((SOLRIFEN.LabelledDCNode)limid.DomainPlayerFirst.GetNodeByName("OA1")).GetExperienceTable().GetData(), value => value != 1);
         limid.NewGame(true);
         limid.DealHoleCard("qs");
         limid.PostOpponentAction(2);
