@@ -211,7 +211,7 @@ namespace IxsazoStandIn
                 {
                     double experience = node.Experience.Data[configuration];
                     if (experience <= 0) continue;
-                    double faded = node.Fading.Data[configuration] * experience, seen = 0;
+                    double faded = (node.Fading == null ? 1 : node.Fading.Data[configuration]) * experience, seen = 0;
                     for (int i = 0; i < states; i++) seen += family[configuration * states + i] / evidence;
                     double updated = faded + seen;
                     for (int i = 0; i < states; i++)
