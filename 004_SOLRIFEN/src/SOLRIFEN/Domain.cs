@@ -610,7 +610,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> requested table.</returns>
     public unsafe Table GetMarginal(NodeList nodes) {
         // Only the list reference itself is checked for null; the marginal is built from the
-        // native pointer by Table.h_get_Table.
+        // native pointer by Table.GetTable.
         ExceptionIxsazo.ThrowArgumentIsNull(nodes);
         Table result = Table.GetTable(
             h_domain_get_marginal(GetPointer(), nodes.FillHBehavior()));
