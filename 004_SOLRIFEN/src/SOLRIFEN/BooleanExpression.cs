@@ -7,7 +7,7 @@ namespace SOLRIFEN
 	public class BooleanExpression : ConstantExpression
     {
         /// <summary>
-        /// The value is held in managed memory and only reaches the engine when ToNative builds a
+        /// The value is held in managed memory and only reaches the engine when hhh6229 builds a
         /// native expression.
         /// </summary>
         internal bool value;

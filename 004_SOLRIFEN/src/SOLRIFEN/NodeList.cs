@@ -19,7 +19,7 @@ namespace SOLRIFEN {
             int index = 1;
 
             while (hnlItemResult != null) {
-                // Node.GetNode reuses the managed wrapper already registered for a handle, so no
+                // Node.FromPointer reuses the managed wrapper already registered for a handle, so no
                 // second wrapper is made for the same native node.
                 Add(Node.FromPointer(hnlItemResult));
                 hnlItemResult = Ixsazo.h_nl_get_item(nodeList, index);
