@@ -820,47 +820,48 @@ internal partial class Module1
         }
         if (Module1.cla(node, copy) != 0)
         {
-            hhh11647* owner = (hhh11647*)(*(int*)node);
-            Module1.hhh7136(*(int*)((nint)node + 52));
-            *(int*)((nint)node + 52) = 0;
-            Module1.hhh9765(*(int*)((nint)node + 160));
-            Module1.hhh7136(*(int*)((nint)node + 144));
-            *(int*)((nint)node + 144) = 0;
-            Module1.hhh7136(*(int*)((nint)node + 148));
-            *(int*)((nint)node + 148) = 0;
-            *(int*)((nint)owner + 568) += 1;
-            uint number = (uint)(*(int*)((nint)owner + 568));
-            *(int*)((nint)copy + 12) = (int)number;
-            // Keeps the owner's per-kind node counters in step with the node being registered.
-            switch (*(int*)((nint)copy + 4))
-            {
-                case 6:
-                    *(int*)((nint)owner + 592) += 1;
-                    break;
-                case 7:
-                    *(int*)((nint)owner + 580) += 1;
-                    break;
-                case 8:
-                    *(int*)((nint)owner + 584) += 1;
-                    break;
-                case 9:
-                    *(int*)((nint)owner + 588) += 1;
-                    break;
-            }
-            switch (*(int*)((nint)copy + 8))
-            {
-                case 0:
-                    *(int*)((nint)owner + 572) += 1;
-                    break;
-                case 1:
-                    *(int*)((nint)owner + 576) += 1;
-                    break;
-            }
-            *(int*)((nint)copy + 256) = *(int*)((nint)owner + 564);
-            *(int*)((nint)owner + 564) = (int)copy;
-            Module1.hhh13583(copy);
+            Module1.hhh7136(*(int*)((nint)copy + 52));
+            *(int*)((nint)copy + 52) = 0;
+            Module1.hhh9765(*(int*)((nint)copy + 160));
+            Module1.hhh7136(*(int*)((nint)copy + 144));
+            *(int*)((nint)copy + 144) = 0;
+            Module1.hhh7136(*(int*)((nint)copy + 148));
+            *(int*)((nint)copy + 148) = 0;
+            free((void*)copy);
             return null;
         }
+        hhh11647* owner = (hhh11647*)(*(int*)node);
+        *(int*)((nint)owner + 568) += 1;
+        uint number = (uint)(*(int*)((nint)owner + 568));
+        *(int*)((nint)copy + 12) = (int)number;
+        // Keeps the owner's per-kind node counters in step with the node being registered.
+        switch (*(int*)((nint)copy + 4))
+        {
+            case 6:
+                *(int*)((nint)owner + 592) += 1;
+                break;
+            case 7:
+                *(int*)((nint)owner + 580) += 1;
+                break;
+            case 8:
+                *(int*)((nint)owner + 584) += 1;
+                break;
+            case 9:
+                *(int*)((nint)owner + 588) += 1;
+                break;
+        }
+        switch (*(int*)((nint)copy + 8))
+        {
+            case 0:
+                *(int*)((nint)owner + 572) += 1;
+                break;
+            case 1:
+                *(int*)((nint)owner + 576) += 1;
+                break;
+        }
+        *(int*)((nint)copy + 256) = *(int*)((nint)owner + 564);
+        *(int*)((nint)owner + 564) = (int)copy;
+        Module1.hhh13583(copy);
         return copy;
     }
 
