@@ -238,9 +238,8 @@ namespace SOLRIFEN
 		public unsafe double GetExpectedUtility(uint state)
         {
             double utility = hhh9094.hhh9208.hhh9696(GetPointer(), state);
-            // Any negative result is treated as an error, so a negative expected utility cannot be
-            // returned from here.
-            ExceptionIxsazo.ThrowIfUnderZero(utility);
+            // Expected utilities may be negative, so only a pending native error throws.
+            ExceptionIxsazo.ThrowException();
             double result = utility;
             return result;
         }

@@ -43,10 +43,9 @@ namespace SOLRIFEN {
         }
 
         public unsafe double GetExpectedUtility() {
-            // Every negative value is treated as an error, so a negative expected utility also
-            // throws.
+            // Expected utilities may be negative, so only a pending native error throws.
             double output = Ixsazo.hconsole_get_number(GetPointer(), 0);
-            ExceptionIxsazo.ThrowIfUnderZero(output);
+            ExceptionIxsazo.ThrowException();
             return output;
         }
     }
