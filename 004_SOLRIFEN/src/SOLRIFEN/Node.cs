@@ -277,9 +277,9 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(newParent);
             ExceptionIxsazo.ThrowArgumentNotAlive(!newParent.IsAlive());
-            // Unlike the other edge methods, the native status of this call is not passed to
+            // As with the other edge methods, the native status of this call is passed to
             // ThrowException.
-            hhh9094.hhh9208.hhh9588(GetPointer(), newParent.GetPointer());
+            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh9588(GetPointer(), newParent.GetPointer()));
         }
 
 		/// <summary>
