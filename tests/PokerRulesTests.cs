@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using GraphMaker;
 using Xunit;
@@ -65,6 +66,25 @@ public class PokerRulesTests
         Assert.Equal(table["2:kbrc_k:kh:qs:"], lookup.GetActionProbabilityTriple());
         Assert.Equal(2, lookup.GetAction());
         File.Delete(file);
+    }
+
+    [Fact]
+    public void LookupStrategyReadsTheAgentsTableUnderACommaDecimalCulture()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            LookupStrategy lookup = new LookupStrategy(Path.Combine(Host.Dir, "agents", "LookupStrategyBot", "strategy.txt"));
+            lookup.NewGame(true);
+            lookup.DealHoleCard("kh");
+            lookup.PostOpponentAction(1);
+            Assert.Equal(new[] { 0.0, 0.0, 1.0 }, lookup.GetActionProbabilityTriple());
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

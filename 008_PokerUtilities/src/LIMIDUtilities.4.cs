@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using SOLRIFEN;
 
 public static partial class LIMIDUtilities {
@@ -242,11 +243,11 @@ public static partial class LIMIDUtilities {
                 // from the array access, and the whole load stops.
                 string[] distributionParts = distribution.Split(':');
                 int actionNodeNumber = int.Parse(actionNode);
-                // double.Parse uses the current culture, so the decimal separator in the file must
-                // match it.
-                double first = double.Parse(distributionParts[0]);
-                double second = double.Parse(distributionParts[1]);
-                double third = double.Parse(distributionParts[2]);
+                // double.Parse uses the invariant culture, so the decimal separator in the file must
+                // be '.'.
+                double first = double.Parse(distributionParts[0], CultureInfo.InvariantCulture);
+                double second = double.Parse(distributionParts[1], CultureInfo.InvariantCulture);
+                double third = double.Parse(distributionParts[2], CultureInfo.InvariantCulture);
                 // Action node 2 goes to the first player's opponent table set, and every other
                 // digit goes to the second. A repeated information set in the same set makes
                 // Dictionary.Add throw ArgumentException.

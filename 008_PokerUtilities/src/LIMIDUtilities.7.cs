@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using SOLRIFEN;
 using System.IO;
 
@@ -238,8 +239,8 @@ public static partial class LIMIDUtilities
     public static string FormatDouble(double number)
     {
         // This always gives twelve decimal places, for example 0.5 becomes "0.500000000000". The
-        // decimal separator follows the current culture.
-        return string.Format("{0:0.000000000000}", Math.Round(number, 12));
+        // decimal separator is always '.', as the strategy files are read with the invariant culture.
+        return string.Format(CultureInfo.InvariantCulture, "{0:0.000000000000}", Math.Round(number, 12));
     }
 
     /// <summary>
@@ -276,12 +277,12 @@ public static partial class LIMIDUtilities
                 // throws. Any values after the third are ignored.
                 string[] valuesDouble = values.Split(':');
 
-                // double.Parse and int.Parse use the current culture, so the file's decimal
-                // separator must match it.
+                // double.Parse uses the invariant culture, so the file's decimal separator must be
+                // '.'.
                 int roleInt = int.Parse(role);
-                double one = double.Parse(valuesDouble[0]);
-                double two = double.Parse(valuesDouble[1]);
-                double three = double.Parse(valuesDouble[2]);
+                double one = double.Parse(valuesDouble[0], CultureInfo.InvariantCulture);
+                double two = double.Parse(valuesDouble[1], CultureInfo.InvariantCulture);
+                double three = double.Parse(valuesDouble[2], CultureInfo.InvariantCulture);
 
                 // Role 2 rows fill the dictionary that is written into playerSecondLIMID. Every
                 // other role fills the one written into playerFirstLIMID. Add throws on a repeated

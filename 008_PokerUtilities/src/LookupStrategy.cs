@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 
 /// <summary>
@@ -47,9 +48,9 @@ public class LookupStrategy
                 node = line.Substring(nodeBracketStart, line.Length - nodeBracketStart - 1);
                 distributionInfo = node.Split(':');
                 playerNumber = int.Parse(playerID);
-                raiseProb = double.Parse(distributionInfo[0]);
-                callProb = double.Parse(distributionInfo[1]);
-                foldProb = double.Parse(distributionInfo[2]);
+                raiseProb = double.Parse(distributionInfo[0], CultureInfo.InvariantCulture);
+                callProb = double.Parse(distributionInfo[1], CultureInfo.InvariantCulture);
+                foldProb = double.Parse(distributionInfo[2], CultureInfo.InvariantCulture);
                 // Player 2 entries are used when this side is dealer, and every other player
                 // number is used when it is not. A duplicate node id throws ArgumentException.
                 if (playerNumber == 2)
