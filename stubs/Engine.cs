@@ -5,14 +5,14 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using hhh9519.hhh12258;
+using IxsazoInterop.Enums;
 
 namespace IxsazoStandIn
 {
     internal abstract unsafe class EngineObject
     {
         private GCHandle self;
-        /// <summary>The wrapper's registry slot (hhh9519.hhh6113), -1 while none is stored.</summary>
+        /// <summary>The wrapper's registry slot (IxsazoInterop.ObjectStore), -1 while none is stored.</summary>
         internal int Slot = -1;
 
         internal void* Pointer
@@ -32,7 +32,7 @@ namespace IxsazoStandIn
         /// <summary>Ends the object: its wrapper is no longer alive and its pointer is freed.</summary>
         internal virtual void Release()
         {
-            if (Slot >= 0) hhh9519.hhh6113.hhh9479(Slot);
+            if (Slot >= 0) IxsazoInterop.ObjectStore.Release(Slot);
             Slot = -1;
             if (self.IsAllocated) self.Free();
         }

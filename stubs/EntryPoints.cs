@@ -3,14 +3,14 @@
 // h_error_code reads back.
 using System.Collections.Generic;
 using System.Globalization;
-using hhh9519.hhh12258;
+using IxsazoInterop.Enums;
 using IxsazoStandIn;
 
 internal static unsafe partial class Module1
 {
     internal static hhh6535 Status(hhh9826 error)
     {
-        hhh9519.hhh6113.hhh6610 = (int)error;
+        IxsazoInterop.ObjectStore.LastError = (int)error;
         return (hhh6535)error;
     }
 
@@ -22,7 +22,7 @@ internal static unsafe partial class Module1
     private static EngineDomain D(hhh11647* domain) { Ok(); return EngineObject.From<EngineDomain>(domain); }
     private static EngineNode N(hhh8272* node) { Ok(); return EngineObject.From<EngineNode>(node); }
 
-    internal static hhh9826 hhh11909() { return (hhh9826)hhh9519.hhh6113.hhh6610; }
+    internal static hhh9826 hhh11909() { return (hhh9826)IxsazoInterop.ObjectStore.LastError; }
 
     // Registry slots of the wrappers, stored with the engine's objects.
     internal static void hhh5845(hhh11647* a, int b) { D(a).Slot = b; }

@@ -5,7 +5,7 @@
 // one.
 using System;
 using System.Collections.Generic;
-using hhh9519.hhh12258;
+using IxsazoInterop.Enums;
 
 namespace IxsazoStandIn
 {

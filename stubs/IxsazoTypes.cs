@@ -1,13 +1,13 @@
 // STAND-IN for the IXSAZO engine's own types (not in the repo): the engine's enums under the names
 // the wrapper uses, and its native structures as opaque structs that the wrapper only points to.
-global using h_error_t = hhh9519.hhh12258.hhh9826;
-global using h_ex_error_t = hhh9519.hhh12258.hhh6535;
-global using h_triangulation_method_t = hhh9519.hhh12258.hhh6716;
+global using h_error_t = IxsazoInterop.Enums.hhh9826;
+global using h_ex_error_t = IxsazoInterop.Enums.hhh6535;
+global using h_triangulation_method_t = IxsazoInterop.Enums.hhh6716;
 global using IxsazoInterop.Types;
-global using h_domain_parse_error_routine_t = hhh9519.hhh9506;
+global using h_domain_parse_error_routine_t = IxsazoInterop.hhh9506;
 global using Ixsazo = IxsazoNative.NativeMethods;
 
-namespace hhh9519
+namespace IxsazoInterop
 {
     /// <summary>The engine's parse-error callback: ParseListener.ParseError. h_domain_parse_error_routine_t is the same type.</summary>
     public delegate void hhh9506(uint position, string message);
@@ -16,7 +16,7 @@ namespace hhh9519
     public unsafe delegate void hhh8149(string className, void* collection);
 }
 
-namespace hhh9519.hhh12258
+namespace IxsazoInterop.Enums
 {
     /// <summary>Error codes: 0 is no error. h_error_t is the same type.</summary>
     public enum hhh9826

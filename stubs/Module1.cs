@@ -1,17 +1,17 @@
-// STAND-IN for the IXSAZO engine's native entry points that hhh9094.hhh9208 forwards to (the engine
+// STAND-IN for the IXSAZO engine's native entry points that IxsazoNative.PassThrough forwards to (the engine
 // is not in the repo; 004's Module1*.cs is an incomplete decompiled copy of it and is not built).
 // An entry point that no job of this program reaches sets the engine's error code to a usage error
 // and returns its failure value, so that the wrapper throws its own exception.
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using hhh9519.hhh12258;
+using IxsazoInterop.Enums;
 
 internal static unsafe partial class Module1
 {
     /// <summary>The engine's last error code, read back by hhh11909.</summary>
     internal static hhh6535 Fail()
     {
-        hhh9519.hhh6113.hhh6610 = (int)hhh9826.h_error_usage;
+        IxsazoInterop.ObjectStore.LastError = (int)hhh9826.h_error_usage;
         return (hhh6535)hhh9826.h_error_usage;
     }
 
@@ -20,11 +20,11 @@ internal static unsafe partial class Module1
     internal static void dip(sbyte* text) { Marshal.FreeHGlobal((System.IntPtr)text); }
     internal static string dim(sbyte* text) { return text == null ? null : new string(text); }
     internal static void free(void* block) { Marshal.FreeHGlobal((System.IntPtr)block); }
-    internal static hhh8272** din(List<hhh9519.hhh7716> nodes)
+    internal static hhh8272** din(List<IxsazoInterop.ObjectHandle> nodes)
     {
         hhh8272** array = (hhh8272**)Marshal.AllocHGlobal(sizeof(void*) * (nodes.Count + 1));
         for (int i = 0; i < nodes.Count; i++)
-            array[i] = (hhh8272*)nodes[i].hhh6159();
+            array[i] = (hhh8272*)nodes[i].GetNativeObject();
         array[nodes.Count] = null;
         return array;
     }
@@ -133,7 +133,7 @@ internal static unsafe partial class Module1
     internal static void* hhh8628(hhh12248* a) { Fail(); return null; }
     internal static double hhh8716(hhh11647* a) { Fail(); return -1; }
     internal static double hhh8754(hhh11647* a) { Fail(); return -1; }
-    internal static hhh6535 hhh8791(string a, void* b, hhh9519.hhh8149 c, hhh9519.hhh9506 d) { return Fail(); }
+    internal static hhh6535 hhh8791(string a, void* b, IxsazoInterop.hhh8149 c, IxsazoInterop.hhh9506 d) { return Fail(); }
     internal static hhh6535 hhh8859(hhh8272* a, double b) { return Fail(); }
     internal static int hhh8897(hhh7417* a) { Fail(); return -1; }
     internal static hhh6535 hhh8957(hhh11647* a, sbyte* b) { return Fail(); }
@@ -188,7 +188,7 @@ internal static unsafe partial class Module1
     internal static int hhh10933(hhh11647* a) { Fail(); return -1; }
     internal static hhh6535 hhh10964(hhh11647* a, void* b) { return Fail(); }
     internal static hhh6535 hhh11001(hhh11647* a) { return Fail(); }
-    internal static void* hhh11037(string a, void* b, hhh9519.hhh9506 c) { Fail(); return null; }
+    internal static void* hhh11037(string a, void* b, IxsazoInterop.hhh9506 c) { Fail(); return null; }
     internal static void* hhh11081() { Fail(); return null; }
     internal static hhh6535 hhh11169(hhh11605* a, hhh13503 b, hhh8156 c) { return Fail(); }
     internal static int hhh11176(hhh8272* a) { Fail(); return -1; }
@@ -213,7 +213,7 @@ internal static unsafe partial class Module1
     internal static void* hhh11781(int a) { Fail(); return null; }
     internal static int hhh11822(hhh11647* a) { Fail(); return -1; }
     internal static void* hhh11889(hhh12440* a) { Fail(); return null; }
-    internal static void* hhh11905(void* a, string b, hhh9519.hhh9506 c) { Fail(); return null; }
+    internal static void* hhh11905(void* a, string b, IxsazoInterop.hhh9506 c) { Fail(); return null; }
     internal static double hhh11922(hhh8272* a) { Fail(); return -1; }
     internal static hhh6535 hhh11931(hhh11647* a, uint b) { return Fail(); }
     internal static hhh6535 hhh11937(hhh11647* a) { return Fail(); }

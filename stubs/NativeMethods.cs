@@ -25,8 +25,8 @@ namespace IxsazoNative
         internal static double h_domain_get_case_count(void* a, uint b) { Fail(); return -1; }
         internal static int h_domain_get_concurrency_level(void* a) { Fail(); return -1; }
         internal static double h_domain_get_conflict(void* a) { Fail(); return -1; }
-        internal static void* h_domain_get_d_connected_nodes(void* a, List<hhh9519.hhh7716> b, List<hhh9519.hhh7716> c, List<hhh9519.hhh7716> d) { Fail(); return null; }
-        internal static void* h_domain_get_d_separated_nodes(void* a, List<hhh9519.hhh7716> b, List<hhh9519.hhh7716> c, List<hhh9519.hhh7716> d) { Fail(); return null; }
+        internal static void* h_domain_get_d_connected_nodes(void* a, List<IxsazoInterop.ObjectHandle> b, List<IxsazoInterop.ObjectHandle> c, List<IxsazoInterop.ObjectHandle> d) { Fail(); return null; }
+        internal static void* h_domain_get_d_separated_nodes(void* a, List<IxsazoInterop.ObjectHandle> b, List<IxsazoInterop.ObjectHandle> c, List<IxsazoInterop.ObjectHandle> d) { Fail(); return null; }
         internal static void* h_domain_get_elimination_order(void* a) { Fail(); return null; }
         internal static double h_domain_get_expected_utility(void* a) { Fail(); return -1; }
         internal static int h_domain_get_grain_size(void* a) { Fail(); return -1; }
@@ -34,7 +34,7 @@ namespace IxsazoNative
         internal static double h_domain_get_log_likelihood(void* a) { Fail(); return -1; }
         internal static double h_domain_get_log_likelihood_tolerance(void* a) { Fail(); return -1; }
         internal static double h_domain_get_log_normalization(void* a) { Fail(); return -1; }
-        internal static void* h_domain_get_marginal(void* a, List<hhh9519.hhh7716> b) { Fail(); return null; }
+        internal static void* h_domain_get_marginal(void* a, List<IxsazoInterop.ObjectHandle> b) { Fail(); return null; }
         internal static int h_domain_get_max_number_of_EM_iterations(void* a) { Fail(); return -1; }
         internal static int h_domain_get_max_number_of_separators(void* a) { Fail(); return -1; }
         internal static double h_domain_get_normal_deviate(void* a, double b, double c) { Fail(); return -1; }
@@ -74,7 +74,7 @@ namespace IxsazoNative
         internal static h_ex_error_t h_domain_simulate(void* a) { return Fail(); }
         internal static bool h_domain_tables_to_propagate(void* a) { Fail(); return false; }
         internal static h_ex_error_t h_domain_triangulate(void* a, h_triangulation_method_t b) { return Fail(); }
-        internal static h_ex_error_t h_domain_triangulate_order(void* a, List<hhh9519.hhh7716> b) { return Fail(); }
+        internal static h_ex_error_t h_domain_triangulate_order(void* a, List<IxsazoInterop.ObjectHandle> b) { return Fail(); }
         internal static h_ex_error_t h_domain_uncompile(void* a) { return Fail(); }
         internal static void* h_nl_get_item(void* a, int b) { Fail(); return null; }
         internal static h_ex_error_t h_table_delete(void* a) { return Fail(); }
@@ -83,7 +83,7 @@ namespace IxsazoNative
         internal static double h_table_get_mean(void* a, uint b, void* c) { Fail(); return -1; }
         internal static void* h_table_get_nodelist(void* a) { Fail(); return null; }
         internal static double h_table_get_variance(void* a, uint b, void* c) { Fail(); return -1; }
-        internal static h_ex_error_t h_table_reorder_nodes(void* a, List<hhh9519.hhh7716> b) { return Fail(); }
+        internal static h_ex_error_t h_table_reorder_nodes(void* a, List<IxsazoInterop.ObjectHandle> b) { return Fail(); }
         internal static h_ex_error_t hconsole_generate_table(void* a) { return Fail(); }
         internal static double hconsole_get_number(void* a, int b) { Fail(); return -1; }
         internal static void* hconsole_node_expression_ctor(void* a) { Fail(); return null; }

@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using hhh9519.hhh12258;
+using IxsazoInterop.Enums;
 
 namespace IxsazoStandIn
 {
@@ -63,7 +63,7 @@ namespace IxsazoStandIn
         }
 
         /// <summary>Reads a domain; a parse error goes to the listener with its line number.</summary>
-        internal static EngineDomain Load(string fileName, hhh9519.hhh9506 listener, out hhh9826 error)
+        internal static EngineDomain Load(string fileName, IxsazoInterop.hhh9506 listener, out hhh9826 error)
         {
             string[] lines;
             try

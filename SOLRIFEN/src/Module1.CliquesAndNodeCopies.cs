@@ -1002,13 +1002,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static hhh9826 hhh9075(hhh9826 e)
     {
-        hhh9519.hhh6113.hhh6610 = (int)e;
+        IxsazoInterop.ObjectStore.LastError = (int)e;
         return e;
     }
 
     internal unsafe static hhh9826 hhh11909()
     {
-        return (hhh9826)hhh9519.hhh6113.hhh6610;
+        return (hhh9826)IxsazoInterop.ObjectStore.LastError;
     }
 
     internal unsafe static void cln()

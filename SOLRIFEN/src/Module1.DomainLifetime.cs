@@ -649,10 +649,10 @@ internal partial class Module1
         free(*(int*)((nint)domain + 1588));
         free(*(int*)((nint)domain + 1592));
         b = *(int*)((nint)domain + 1600);
-        // A stored index of -1 means there is no entry to release through hhh9479.
+        // A stored index of -1 means there is no entry to release through Release.
         if (b != -1)
         {
-            hhh9519.hhh6113.hhh9479(b);
+            IxsazoInterop.ObjectStore.Release(b);
             *(int*)((nint)domain + 1600) = -1;
         }
         a = *(uint*)((nint)domain + 560);
@@ -735,7 +735,7 @@ internal partial class Module1
                 y = *(int*)((nint)c + 52);
                 if (y != -1)
                 {
-                    hhh9519.hhh6113.hhh9479(y);
+                    IxsazoInterop.ObjectStore.Release(y);
                     *(int*)((nint)c + 52) = -1;
                 }
                 free((void*)c);
@@ -757,7 +757,7 @@ internal partial class Module1
                 w = *(int*)((nint)b + 124);
                 if (w != -1)
                 {
-                    hhh9519.hhh6113.hhh9479(w);
+                    IxsazoInterop.ObjectStore.Release(w);
                     *(int*)((nint)b + 124) = -1;
                 }
                 free((void*)b);

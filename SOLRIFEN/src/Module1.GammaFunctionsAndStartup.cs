@@ -529,7 +529,7 @@ internal unsafe partial class Module1
             // released id.
             if (resourceId != -1)
             {
-                hhh9519.hhh6113.hhh9479(resourceId);
+                IxsazoInterop.ObjectStore.Release(resourceId);
                 *(int*)((byte*)table + 60) = -1;
             }
 

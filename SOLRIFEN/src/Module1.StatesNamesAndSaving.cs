@@ -803,14 +803,14 @@ internal partial class Module1
 		return new string(str, 0, length, Encoding.UTF8);
 	}
 
-	internal static unsafe hhh8272** ToNodeArray(List<hhh9519.hhh7716> nodes)
+	internal static unsafe hhh8272** ToNodeArray(List<IxsazoInterop.ObjectHandle> nodes)
 	{
 		// Holds one extra slot for the null terminator. It is 4-byte pointers, matching a 32-bit
 		// layout.
 		hhh8272** array = (hhh8272**)hhh10560(hhh9284(4u, (uint)(nodes.Count + 1)));
 		for (int i = 0; i < nodes.Count; i++)
 		{
-			array[i] = nodes[i].hhh6159();
+			array[i] = nodes[i].GetNativeObject();
 		}
 		array[nodes.Count] = null;
 		return array;

@@ -44,7 +44,7 @@ namespace SOLRIFEN
         {
             // Each call builds a new native expression from the stored value; a null result
             // throws.
-            void* pointer = hhh9094.hhh9208.hhh11781(value);
+            void* pointer = IxsazoNative.PassThrough.hhh11781(value);
             ExceptionIxsazo.ThrowIfNull(pointer);
             return pointer;
         }

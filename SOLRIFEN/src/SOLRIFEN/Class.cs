@@ -16,10 +16,10 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(cc);
             // Creates the native class inside the collection and registers this wrapper with it.
-            void* pointer = hhh9094.hhh9208.hhh12788(cc.hhh10174());
+            void* pointer = IxsazoNative.PassThrough.hhh12788(cc.hhh10174());
             ExceptionIxsazo.ThrowIfNull(pointer);
-            handle = new hhh9519.hhh7716(this, pointer);
-            hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+            handle = new IxsazoInterop.ObjectHandle(this, pointer);
+            IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
 		/// <summary>
@@ -46,8 +46,8 @@ namespace SOLRIFEN
 
         internal unsafe Class(void* pointer)
         {
-            handle = new hhh9519.hhh7716(this, pointer);
-            hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+            handle = new IxsazoInterop.ObjectHandle(this, pointer);
+            IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
 		/// <summary>
@@ -65,7 +65,7 @@ namespace SOLRIFEN
             bool notAlive = !IsAlive();
             if (!notAlive)
             {
-                ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh8002(GetPointer()));
+                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8002(GetPointer()));
             }
             else
             {
@@ -86,10 +86,10 @@ namespace SOLRIFEN
                 Class existing = null;
                 // Reuses the registered wrapper when there is one and otherwise wraps and
                 // registers the pointer.
-                int index = hhh9094.hhh9208.hhh10425(pointer);
+                int index = IxsazoNative.PassThrough.hhh10425(pointer);
                 if (index != -1)
                 {
-                    existing = (Class)hhh9519.hhh6113.hhh10665(index).hhh9248();
+                    existing = (Class)IxsazoInterop.ObjectStore.Get(index).GetData();
                 }
                 else
                 {
@@ -116,11 +116,11 @@ namespace SOLRIFEN
 		///
 		public unsafe ClassCollection GetClassCollection()
         {
-            void* pointer = hhh9094.hhh9208.hhh9672(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh9672(GetPointer());
             ExceptionIxsazo.ThrowIfNull(pointer);
             // The collection is assumed to be registered already; the lookup does not create a
             // wrapper.
-            ClassCollection result = (ClassCollection)hhh9519.hhh6113.hhh10665(hhh9094.hhh9208.hhh10037(pointer)).hhh9248();
+            ClassCollection result = (ClassCollection)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10037(pointer)).GetData();
             return result;
         }
 
@@ -131,7 +131,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetInputs()
         {
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh8393(GetPointer()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh8393(GetPointer()));
             return result;
         }
 
@@ -141,7 +141,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetInstances()
         {
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh9881(GetPointer()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh9881(GetPointer()));
             return result;
         }
 
@@ -152,7 +152,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetOutputs()
         {
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh8347(GetPointer()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh8347(GetPointer()));
             return result;
         }
 
@@ -162,7 +162,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetName()
         {
-            string result = hhh9094.hhh9208.hhh6349(GetPointer());
+            string result = IxsazoNative.PassThrough.hhh6349(GetPointer());
             ExceptionIxsazo.ThrowException();
             return result;
         }
@@ -175,7 +175,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetName(string name)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh5701(GetPointer(), name));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh5701(GetPointer(), name));
         }
 
         /// <summary>

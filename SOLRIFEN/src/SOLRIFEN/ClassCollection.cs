@@ -24,7 +24,7 @@ namespace SOLRIFEN
         /// Wrapper around the native handle. Every public member reaches the native object only
         /// through hhh10174, which checks liveness first.
         /// </summary>
-        internal hhh9519.hhh7716 hhh7112;
+        internal IxsazoInterop.ObjectHandle hhh7112;
         /// <summary>
         /// Returns the native handle, but only while the collection is alive; otherwise it throws
         /// ExceptionObjectNotAlive instead of handing a stale pointer to the engine.
@@ -36,12 +36,12 @@ namespace SOLRIFEN
                 void* pointer;
                 // The liveness check must come before the handle is read, so a deleted collection
                 // is never passed to the native side.
-                bool alive = this.hhh7112.hhh7028();
+                bool alive = this.hhh7112.IsAlive();
                 if (!alive)
                 {
                     throw new ExceptionObjectNotAlive();
                 }
-                pointer = this.hhh7112.hhh6159();
+                pointer = this.hhh7112.GetNativeObject();
                 return pointer;
             }
         }
@@ -63,7 +63,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                bool alive = this.hhh7112.hhh7028();
+                bool alive = this.hhh7112.IsAlive();
                 return alive;
             }
         }
@@ -76,14 +76,14 @@ namespace SOLRIFEN
             {
                 // The native engine creates the collection; a null handle means creation failed
                 // and is turned into an exception before any wrapper state is set.
-                void* handle = hhh9094.hhh9208.hhh12324();
+                void* handle = IxsazoNative.PassThrough.hhh12324();
                 ExceptionIxsazo.ThrowIfNull(handle);
                 // The reference object is built before registration because hhh10174 reads it
                 // while registering.
-                this.hhh7112 = new hhh9519.hhh7716(this, handle);
+                this.hhh7112 = new IxsazoInterop.ObjectHandle(this, handle);
                 // Registers this wrapper with the native object so Convert can later map the same
                 // handle back to this instance instead of creating a duplicate.
-                hhh9094.hhh9208.hhh13745(hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+                IxsazoNative.PassThrough.hhh13745(hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
             }
         }
         /// <summary>
@@ -95,10 +95,10 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                this.hhh7112 = new hhh9519.hhh7716(this, handle);
+                this.hhh7112 = new IxsazoInterop.ObjectHandle(this, handle);
                 // Same registration as in the public constructor, so a later lookup of this handle
                 // finds this wrapper.
-                hhh9094.hhh9208.hhh13745(hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+                IxsazoNative.PassThrough.hhh13745(hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
             }
         }
         /** Deletes the class collection. The class collection can no longer be used if this method is called.
@@ -115,7 +115,7 @@ namespace SOLRIFEN
                 notAlive = !this.IsAlive();
                 if (!notAlive)
                 {
-                    ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10128(hhh10174()));
+                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10128(hhh10174()));
                 }
                 else
                 {
@@ -142,13 +142,13 @@ namespace SOLRIFEN
                 {
                     collection = null;
                     // An index of -1 means no wrapper is registered for this handle yet.
-                    int index = hhh9094.hhh9208.hhh10037(handle);
+                    int index = IxsazoNative.PassThrough.hhh10037(handle);
                     bool notRegistered = index == -1;
                     if (!notRegistered)
                     {
                         // Reuses the registered wrapper, so one native collection always maps to a
                         // single managed object and reference equality holds.
-                        collection = (ClassCollection)hhh9519.hhh6113.hhh10665(index).hhh9248();
+                        collection = (ClassCollection)IxsazoInterop.ObjectStore.Get(index).GetData();
                     }
                     else
                     {
@@ -177,7 +177,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(name);
             // The native lookup returns null when no class has that name; the Class conversion is
             // relied on to map that null to a null result.
-            Class found = Class.FromPointer(hhh9094.hhh9208.hhh9602(hhh10174(), name));
+            Class found = Class.FromPointer(IxsazoNative.PassThrough.hhh9602(hhh10174(), name));
             return found;
         }
         /** Returns the members of this class collection.
@@ -190,7 +190,7 @@ namespace SOLRIFEN
         {
             // The member list is copied into a new managed list on every call, so later changes to
             // the collection do not show up in a list already returned.
-            ClassList members = new ClassList(hhh9094.hhh9208.hhh12543(hhh10174()));
+            ClassList members = new ClassList(IxsazoNative.PassThrough.hhh12543(hhh10174()));
             return members;
         }
         /** Calls {@link #ParseClasses(String,
@@ -263,18 +263,18 @@ namespace SOLRIFEN
                 argumentMissing = true;
             }
             ExceptionIxsazo.ThrowArgumentIsNull(argumentMissing);
-            hhh9519.hhh8149 insertCallback;
+            IxsazoInterop.hhh8149 insertCallback;
             ClassInsertHandler insertHandler;
             // The delegates hold the listener for the length of the native call; they are kept in
             // locals so they stay reachable until the call returns.
-            hhh9519.hhh9506 errorCallback = new hhh9519.hhh9506(parseListener.ParseError);
+            IxsazoInterop.hhh9506 errorCallback = new IxsazoInterop.hhh9506(parseListener.ParseError);
             // The native callback passes a raw collection handle; ClassInsertHandler converts it
             // to a managed ClassCollection before calling the listener.
             insertHandler = new ClassInsertHandler(parseListener);
-            insertCallback = new hhh9519.hhh8149(insertHandler.InsertClass);
+            insertCallback = new IxsazoInterop.hhh8149(insertHandler.InsertClass);
             // Parsing runs synchronously, and both callbacks may fire during this call. A
             // non-success result is raised as an exception afterwards.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh8791(fileName, hhh10174(), insertCallback, errorCallback));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8791(fileName, hhh10174(), insertCallback, errorCallback));
         }
         /** Get a string representation of the class collection.
         *
@@ -303,7 +303,7 @@ namespace SOLRIFEN
             // The name is checked before the handle, so a null name reports
             // ExceptionArgumentIsNull even when the collection is dead.
             ExceptionIxsazo.ThrowArgumentIsNull(fileName);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh8301(hhh10174(), fileName));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8301(hhh10174(), fileName));
         }
     }
 }

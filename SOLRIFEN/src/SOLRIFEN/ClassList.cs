@@ -25,12 +25,12 @@ namespace SOLRIFEN
                 int index;
                 // The first element is fetched before the loop, so the index starts at 1 for the
                 // next fetch.
-                void* element = hhh9094.hhh9208.hhh8008(listHandle, 0);
+                void* element = IxsazoNative.PassThrough.hhh8008(listHandle, 0);
                 index = 1;
                 while (element != (void*)0)
                 {
                     base.Add(Class.FromPointer(element));
-                    element = hhh9094.hhh9208.hhh8008(listHandle, index);
+                    element = IxsazoNative.PassThrough.hhh8008(listHandle, index);
                     index++;
                 }
             }

@@ -19,7 +19,7 @@ namespace SOLRIFEN
         /// Wrapper around the native clique handle; every member except IsAlive checks liveness
         /// before using it.
         /// </summary>
-        internal hhh9519.hhh7716 hhh7112;
+        internal IxsazoInterop.ObjectHandle hhh7112;
         /// <summary>
         /// Throws ExceptionObjectNotAlive instead of returning the handle of a clique that is no
         /// longer alive.
@@ -29,12 +29,12 @@ namespace SOLRIFEN
             unsafe
             {
                 void* pointer;
-                bool alive = this.hhh7112.hhh7028();
+                bool alive = this.hhh7112.IsAlive();
                 if (!alive)
                 {
                     throw new ExceptionObjectNotAlive();
                 }
-                pointer = this.hhh7112.hhh6159();
+                pointer = this.hhh7112.GetNativeObject();
                 return pointer;
             }
         }
@@ -45,7 +45,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                bool alive = this.hhh7112.hhh7028();
+                bool alive = this.hhh7112.IsAlive();
                 return alive;
             }
         }
@@ -53,9 +53,9 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                this.hhh7112 = new hhh9519.hhh7716(this, handle);
+                this.hhh7112 = new IxsazoInterop.ObjectHandle(this, handle);
                 // Registers the wrapper so hhh6379 returns this same instance for the same handle.
-                hhh9094.hhh9208.hhh9396(hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+                IxsazoNative.PassThrough.hhh9396(hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
             }
         }
         /// <summary>
@@ -78,7 +78,7 @@ namespace SOLRIFEN
                     clique = null;
                     // An index of -1 means no wrapper exists yet, and a new one is created and
                     // registered.
-                    int index = hhh9094.hhh9208.hhh10023(handle);
+                    int index = IxsazoNative.PassThrough.hhh10023(handle);
                     bool registered = index != -1;
                     if (!registered)
                     {
@@ -86,7 +86,7 @@ namespace SOLRIFEN
                     }
                     else
                     {
-                        clique = (Clique)hhh9519.hhh6113.hhh10665(index).hhh9248();
+                        clique = (Clique)IxsazoInterop.ObjectStore.Get(index).GetData();
                     }
                     return clique;
                 }
@@ -99,7 +99,7 @@ namespace SOLRIFEN
         */
         public unsafe JunctionTree GetJunctionTree()
         {
-            JunctionTree tree = JunctionTree.hhh6379(hhh9094.hhh9208.hhh8628(hhh10174()));
+            JunctionTree tree = JunctionTree.hhh6379(IxsazoNative.PassThrough.hhh8628(hhh10174()));
             return tree;
         }
         /** Returns the members of this clique.
@@ -111,7 +111,7 @@ namespace SOLRIFEN
         public unsafe NodeList GetMembers()
         {
             // A fresh copy of the member nodes is made on each call.
-            NodeList members = new NodeList(hhh9094.hhh9208.hhh6242(hhh10174()));
+            NodeList members = new NodeList(IxsazoNative.PassThrough.hhh6242(hhh10174()));
             return members;
         }
         /** Returns the neighbors of this clique in the junction tree.
@@ -124,7 +124,7 @@ namespace SOLRIFEN
         {
             // A fresh copy is made on each call, and each neighbor goes through the shared wrapper
             // lookup.
-            CliqueList neighbors = new CliqueList(hhh9094.hhh9208.hhh6216(hhh10174()));
+            CliqueList neighbors = new CliqueList(IxsazoNative.PassThrough.hhh6216(hhh10174()));
             return neighbors;
         }
     }

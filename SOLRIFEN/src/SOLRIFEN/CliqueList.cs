@@ -25,12 +25,12 @@ namespace SOLRIFEN
             {
                 ExceptionIxsazo.ThrowIfNull(listHandle);
                 int index;
-                void* element = hhh9094.hhh9208.hhh11279(listHandle, 0);
+                void* element = IxsazoNative.PassThrough.hhh11279(listHandle, 0);
                 index = 1;
                 while (element != (void*)0)
                 {
                     base.Add(Clique.hhh6379(element));
-                    element = hhh9094.hhh9208.hhh11279(listHandle, index);
+                    element = IxsazoNative.PassThrough.hhh11279(listHandle, index);
                     index++;
                 }
             }
@@ -39,9 +39,9 @@ namespace SOLRIFEN
         /// Collects the reference objects of all the cliques, in list order, one entry per element,
         /// duplicates included.
         /// </summary>
-        internal List<hhh9519.hhh7716> hhh9954()
+        internal List<IxsazoInterop.ObjectHandle> hhh9954()
         {
-            List<hhh9519.hhh7716> references = new List<hhh9519.hhh7716>();
+            List<IxsazoInterop.ObjectHandle> references = new List<IxsazoInterop.ObjectHandle>();
             foreach (Clique clique in this)
             {
                 references.Add(clique.hhh7112);

@@ -59,7 +59,7 @@ namespace SOLRIFEN
         * created.
         * @exception ExceptionObjectNotAlive thrown if no domain is specified.
         */
-        public ContinuousChanceNode(NetworkModel belongsTo) : base(belongsTo, hhh9519.hhh12258.hhh11318.hhh6740, hhh9519.hhh12258.hhh7356.hhh9906, hhh9519.hhh12258.hhh10109.hhh11130)
+        public ContinuousChanceNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh11318.hhh6740, IxsazoInterop.Enums.hhh7356.hhh9906, IxsazoInterop.Enums.hhh10109.hhh11130)
         {
         }
         /// <summary>
@@ -93,7 +93,7 @@ namespace SOLRIFEN
         {
             // An index outside the node's cases is reported by the native layer as
             // ExceptionIllegalIndex.
-            bool isSet = hhh9094.hhh9208.hhh7781(GetPointer(), c);
+            bool isSet = IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
             return isSet;
         }
         /** Enters a value for the node.
@@ -127,7 +127,7 @@ namespace SOLRIFEN
             // Every native call in this class returns a status that ThrowException turns into the
             // matching exception. A nonzero status must be checked this way, or errors are lost
             // silently.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh8859(GetPointer(), value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8859(GetPointer(), value));
         } }
         /** Unsets a case.
         *
@@ -139,7 +139,7 @@ namespace SOLRIFEN
         public unsafe void UnsetCase(uint c)
         {unsafe
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13877(GetPointer(), c));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13877(GetPointer(), c));
         } }
         /** Retracts findings from the node.
         *
@@ -171,7 +171,7 @@ namespace SOLRIFEN
         public unsafe void RetractFindings()
         {unsafe
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13686(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13686(GetPointer()));
         } }
         /** Returns the value of the alpha parameter array for this
         * node. The value of the alpha parameter of each case of the node
@@ -192,7 +192,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = hhh9094.hhh9208.hhh10527(GetPointer(), i);
+                double value = IxsazoNative.PassThrough.hhh10527(GetPointer(), i);
                 // A negative value signals a native error, so negative alpha values can never be
                 // read through this method.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
@@ -239,7 +239,7 @@ namespace SOLRIFEN
                 // the parent take precedence.
                 ExceptionIxsazo.ThrowArgumentIsNull(parent);
                 ExceptionIxsazo.ThrowArgumentNotAlive(!parent.IsAlive());
-                double value = hhh9094.hhh9208.hhh11984(GetPointer(), parent.GetPointer(), i);
+                double value = IxsazoNative.PassThrough.hhh11984(GetPointer(), parent.GetPointer(), i);
                 // A negative beta is treated as an error, so negative slopes are not returned.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 double result = value;
@@ -259,7 +259,7 @@ namespace SOLRIFEN
             unsafe
             {
                 double result;
-                double value = hhh9094.hhh9208.hhh12755(GetPointer(), c);
+                double value = IxsazoNative.PassThrough.hhh12755(GetPointer(), c);
                 // Raises any pending engine error, because the returned double alone cannot signal
                 // failure.
                 ExceptionIxsazo.ThrowException();
@@ -325,7 +325,7 @@ namespace SOLRIFEN
         {
             // The table handle is wrapped through the shared lookup, so repeated calls may return
             // the same Table object.
-            Table table = Table.GetTable(hhh9094.hhh9208.hhh6312(GetPointer()));
+            Table table = Table.GetTable(IxsazoNative.PassThrough.hhh6312(GetPointer()));
             return table;
         }
         /** Returns the entered value of the node.
@@ -343,7 +343,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = hhh9094.hhh9208.hhh11922(GetPointer());
+                double value = IxsazoNative.PassThrough.hhh11922(GetPointer());
                 // A negative result is treated as an error code, so negative entered values cannot
                 // be read back through this method.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
@@ -369,7 +369,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = hhh9094.hhh9208.hhh5992(GetPointer(), i);
+                double value = IxsazoNative.PassThrough.hhh5992(GetPointer(), i);
                 // A negative gamma is treated as an error, which is consistent with SetGamma
                 // rejecting negative variances.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
@@ -391,7 +391,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = hhh9094.hhh9208.hhh5922(GetPointer());
+                double value = IxsazoNative.PassThrough.hhh5922(GetPointer());
                 // A negative result is treated as an error, so negative means cannot be returned.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 double result = value;
@@ -410,7 +410,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = hhh9094.hhh9208.hhh9159(GetPointer());
+                double value = IxsazoNative.PassThrough.hhh9159(GetPointer());
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 double result = value;
                 return result;
@@ -428,7 +428,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = hhh9094.hhh9208.hhh12667(GetPointer());
+                double value = IxsazoNative.PassThrough.hhh12667(GetPointer());
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 double result = value;
                 return result;
@@ -448,7 +448,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = hhh9094.hhh9208.hhh13209(GetPointer());
+                double value = IxsazoNative.PassThrough.hhh13209(GetPointer());
                 // Variance is never negative, so a negative return value can only mean an error.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 double result = value;
@@ -471,7 +471,7 @@ namespace SOLRIFEN
         public unsafe void SetAlpha(double alpha, uint i)
         {unsafe
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6012(GetPointer(), alpha, i));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6012(GetPointer(), alpha, i));
         } }
         /** Sets the value of a given element in the beta parameter matrix for
         * the node and given parent. The element given in the argument
@@ -504,7 +504,7 @@ namespace SOLRIFEN
         {
             // Unlike GetBeta, a null parent is not checked here and fails when its handle is
             // dereferenced.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12382(GetPointer(), beta, parent.GetPointer(), i));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12382(GetPointer(), beta, parent.GetPointer(), i));
         } }
         /** Sets the nominal value of a given case of the node.
         *
@@ -520,7 +520,7 @@ namespace SOLRIFEN
         public unsafe void SetCaseValue(uint c, double value){unsafe
         {
             // Changing case values is rejected while the domain is in run mode.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10526(GetPointer(), c, value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10526(GetPointer(), c, value));
         } }
         /** Sets the value for the i'th element in the gamma parameter array
         * for the node. The gamma parameter of each case of the node denotes
@@ -543,7 +543,7 @@ namespace SOLRIFEN
         {
             // Negative gamma values are rejected by the native layer with
             // ExceptionParameterOutOfRange.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10897(GetPointer(), gamma, i));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10897(GetPointer(), gamma, i));
         } }
     }
 }

@@ -20,7 +20,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Fixes the category to chance; subclasses supply only the subtype.
         /// </summary>
-        internal DiscreteChanceNode(NetworkModel model, hhh9519.hhh12258.hhh10109 subtype) : base(model, hhh9519.hhh12258.hhh11318.hhh6740, subtype)
+        internal DiscreteChanceNode(NetworkModel model, IxsazoInterop.Enums.hhh10109 subtype) : base(model, IxsazoInterop.Enums.hhh11318.hhh6740, subtype)
         {
         }
 
@@ -38,7 +38,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool CaseIsSet(uint c)
         {
-            bool result = hhh9094.hhh9208.hhh7781(GetPointer(), c);
+            bool result = IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
             return result;
         }
 
@@ -52,7 +52,7 @@ namespace SOLRIFEN
         {
             // A negative value means the case is unset or an error, so it is rejected before the
             // cast to uint.
-            int state = hhh9094.hhh9208.hhh11259(GetPointer(), c);
+            int state = IxsazoNative.PassThrough.hhh11259(GetPointer(), c);
             ExceptionIxsazo.ThrowIfUnderZero(state);
             uint result = (uint)state;
             return result;
@@ -65,7 +65,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetExperienceTable()
         {
-            Table result = Table.GetTable(hhh9094.hhh9208.hhh8699(GetPointer()));
+            Table result = Table.GetTable(IxsazoNative.PassThrough.hhh8699(GetPointer()));
             return result;
         }
 
@@ -76,7 +76,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetFadingTable()
         {
-            Table result = Table.GetTable(hhh9094.hhh9208.hhh6616(GetPointer()));
+            Table result = Table.GetTable(IxsazoNative.PassThrough.hhh6616(GetPointer()));
             return result;
         }
 
@@ -86,7 +86,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool HasExperienceTable()
         {
-            bool result = hhh9094.hhh9208.hhh5620(GetPointer());
+            bool result = IxsazoNative.PassThrough.hhh5620(GetPointer());
             return result;
         }
 
@@ -96,7 +96,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool HasFadingTable()
         {
-            bool result = hhh9094.hhh9208.hhh10730(GetPointer());
+            bool result = IxsazoNative.PassThrough.hhh10730(GetPointer());
             return result;
         }
 
@@ -109,7 +109,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetCaseState(uint c, uint state)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13167(GetPointer(), c, state));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13167(GetPointer(), c, state));
         }
 
 		/// <summary>
@@ -120,7 +120,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void UnsetCase(uint c)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13877(GetPointer(), c));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13877(GetPointer(), c));
         }
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void ComputeSensitivityData(uint state)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12597(GetPointer(), state));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12597(GetPointer(), state));
         }
         #endregion // Parameter learning
     }

@@ -35,7 +35,7 @@ namespace SOLRIFEN
         /// Every DiscreteNode is created with the discrete kind; only the category and subtype
         /// vary.
         /// </summary>
-        internal DiscreteNode(NetworkModel model, hhh9519.hhh12258.hhh11318 category, hhh9519.hhh12258.hhh10109 subtype) : base(model, category, hhh9519.hhh12258.hhh7356.hhh12720, subtype)
+        internal DiscreteNode(NetworkModel model, IxsazoInterop.Enums.hhh11318 category, IxsazoInterop.Enums.hhh10109 subtype) : base(model, category, IxsazoInterop.Enums.hhh7356.hhh12720, subtype)
         {
         }
 
@@ -62,7 +62,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void EnterFinding(uint state, double finding)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10369(GetPointer(), state, finding));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10369(GetPointer(), state, finding));
         }
 
 		/// <summary>
@@ -75,7 +75,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetEnteredFinding(uint state)
         {
-            double finding = hhh9094.hhh9208.hhh11939(GetPointer(), state);
+            double finding = IxsazoNative.PassThrough.hhh11939(GetPointer(), state);
             // Findings are never negative, so a negative return value is taken as the native error
             // signal.
             ExceptionIxsazo.ThrowIfUnderZero(finding);
@@ -93,7 +93,7 @@ namespace SOLRIFEN
         {
             // The native count is signed; a negative value signals an error and is rejected before
             // the cast to uint.
-            int count = hhh9094.hhh9208.hhh6054(GetPointer());
+            int count = IxsazoNative.PassThrough.hhh6054(GetPointer());
             ExceptionIxsazo.ThrowIfUnderZero(count);
             uint result = (uint)count;
             return result;
@@ -108,7 +108,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetPropagatedFinding(uint state)
         {
-            double finding = hhh9094.hhh9208.hhh10366(GetPointer(), state);
+            double finding = IxsazoNative.PassThrough.hhh10366(GetPointer(), state);
             ExceptionIxsazo.ThrowIfUnderZero(finding);
             double result = finding;
             return result;
@@ -121,7 +121,7 @@ namespace SOLRIFEN
 		///
 		public unsafe uint GetSampledState()
         {
-            int state = hhh9094.hhh9208.hhh8169(GetPointer());
+            int state = IxsazoNative.PassThrough.hhh8169(GetPointer());
             // A negative state means no sample or an error, so it is rejected before the cast to
             // uint.
             ExceptionIxsazo.ThrowIfUnderZero(state);
@@ -140,7 +140,7 @@ namespace SOLRIFEN
 		public unsafe int GetStateIndex(string label)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(label);
-            int index = hhh9094.hhh9208.hhh7812(GetPointer(), label);
+            int index = IxsazoNative.PassThrough.hhh7812(GetPointer(), label);
             // An unknown label returns a negative index and throws here; the result is therefore
             // always 0 or more.
             ExceptionIxsazo.ThrowIfUnderZero(index);
@@ -159,7 +159,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetStateLabel(uint state)
         {
-            string label = hhh9094.hhh9208.hhh11186(GetPointer(), state);
+            string label = IxsazoNative.PassThrough.hhh11186(GetPointer(), state);
             // A null label is not treated as failure by itself; only a pending native error
             // throws.
             ExceptionIxsazo.ThrowException();
@@ -174,7 +174,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void RetractFindings()
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13686(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13686(GetPointer()));
         }
 
 		/// <summary>
@@ -185,7 +185,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SelectState(uint state)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13706(GetPointer(), state));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13706(GetPointer(), state));
         }
 
 		/// <summary>
@@ -196,7 +196,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetNumberOfStates(uint newNumber)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13024(GetPointer(), newNumber));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13024(GetPointer(), newNumber));
         }
 
 		/// <summary>
@@ -209,7 +209,7 @@ namespace SOLRIFEN
 		public unsafe void SetStateLabel(uint state, string newLabel)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(newLabel);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10413(GetPointer(), state, newLabel));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10413(GetPointer(), state, newLabel));
         }
 
 		/// <summary>
@@ -221,7 +221,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetBelief(uint state)
         {
-            double belief = hhh9094.hhh9208.hhh10451(GetPointer(), state);
+            double belief = IxsazoNative.PassThrough.hhh10451(GetPointer(), state);
             // Beliefs are probabilities in the range 0 to 1, so a negative value signals an error.
             ExceptionIxsazo.ThrowIfUnderZero(belief);
             double result = belief;
@@ -237,7 +237,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetExpectedUtility(uint state)
         {
-            double utility = hhh9094.hhh9208.hhh9696(GetPointer(), state);
+            double utility = IxsazoNative.PassThrough.hhh9696(GetPointer(), state);
             // Expected utilities may be negative, so only a pending native error throws.
             ExceptionIxsazo.ThrowException();
             double result = utility;
@@ -252,7 +252,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetEntropy()
         {
-            double entropy = hhh9094.hhh9208.hhh6240(GetPointer());
+            double entropy = IxsazoNative.PassThrough.hhh6240(GetPointer());
             // Entropy is never negative, so a negative value means the native call failed.
             ExceptionIxsazo.ThrowIfUnderZero(entropy);
             double result = entropy;
@@ -271,7 +271,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(node);
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // Mutual information is never negative, so a negative value signals failure.
-            double information = hhh9094.hhh9208.hhh11429(GetPointer(), node.GetPointer());
+            double information = IxsazoNative.PassThrough.hhh11429(GetPointer(), node.GetPointer());
             ExceptionIxsazo.ThrowIfUnderZero(information);
             double result = information;
             return result;
@@ -284,7 +284,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void GenerateTable()
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12558(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12558(GetPointer()));
         }
         #endregion // Evidence inserting and retracting
 

@@ -67,10 +67,10 @@ public class Domain : NetworkModel, ICloneable {
         ExceptionIxsazo.ThrowIfNull(domainPtr);
         // The handle is created before user data is set, because GetPointer() reads the native pointer
         // through handle.
-        handle = new hhh9519.hhh7716(this, domainPtr);
+        handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
         // The native domain stores the managed handle as user data so that native callbacks and
         // lookups can get back to this wrapper object.
-        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
 
     /// <summary>
@@ -85,8 +85,8 @@ public class Domain : NetworkModel, ICloneable {
         ExceptionIxsazo.ThrowArgumentNotAlive(!cls.IsAlive());
         void *domainPtr = h_domain_new_instance(cls.GetPointer());
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        handle = new hhh9519.hhh7716(this, domainPtr);
-        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+        handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
+        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
 
     /// <summary>
@@ -104,8 +104,8 @@ public class Domain : NetworkModel, ICloneable {
         }
         void *domainPtr = h_domain_new_kb(hkbFileName, password);
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        handle = new hhh9519.hhh7716(this, domainPtr);
-        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+        handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
+        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
     /// <summary>
     /// Constructs a domain from the HKB file specified by the
@@ -132,8 +132,8 @@ public class Domain : NetworkModel, ICloneable {
             new h_domain_parse_error_routine_t(parseListener.ParseError);
         void *domainPtr = h_domain_new_net(netFileName, temporary_1);
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        handle = new hhh9519.hhh7716(this, domainPtr);
-        hhh9094.hhh9208.hhh5845(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+        handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
+        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
 
     /// <summary>
@@ -170,10 +170,10 @@ public class Domain : NetworkModel, ICloneable {
         Domain result = (Domain) MemberwiseClone();
         void *domainPtr = h_domain_duplicate(GetPointer());
         ExceptionIxsazo.ThrowIfNull(domainPtr);
-        result.handle = new hhh9519.hhh7716(result, domainPtr);
+        result.handle = new IxsazoInterop.ObjectHandle(result, domainPtr);
         // The clone's user data must point at its own handle; otherwise native lookups from the
         // duplicate would resolve to the original wrapper.
-        hhh9094.hhh9208.hhh5845(result.GetPointer(), hhh9519.hhh6113.hhh12974(result.handle));
+        IxsazoNative.PassThrough.hhh5845(result.GetPointer(), IxsazoInterop.ObjectStore.Add(result.handle));
         return result;
     }
 
@@ -478,7 +478,7 @@ public class Domain : NetworkModel, ICloneable {
                     GetPointer(),
                     source.FillHBehavior(),
                     hard.FillHBehavior(),
-                    new List<hhh9519.hhh7716>()));
+                    new List<IxsazoInterop.ObjectHandle>()));
         return result;
     }
 
@@ -526,7 +526,7 @@ public class Domain : NetworkModel, ICloneable {
                     GetPointer(),
                     source.FillHBehavior(),
                     hard.FillHBehavior(),
-                    new List<hhh9519.hhh7716>()));
+                    new List<IxsazoInterop.ObjectHandle>()));
         return result;
     }
 

@@ -17,7 +17,7 @@ namespace SOLRIFEN
     /// 
     /// </summary>
     ///
-    internal ExceptionIllegalBinding() :base(hhh9519.hhh12258.hhh9826.hhh8197)
+    internal ExceptionIllegalBinding() :base(IxsazoInterop.Enums.hhh9826.hhh8197)
     {
     }
 
@@ -43,7 +43,7 @@ namespace SOLRIFEN
      /// <summary>
      /// Constructs an exception of type 'Inappropriate Arguments'.
      /// </summary>
-     internal ExceptionInappropriateArguments() :base(hhh9519.hhh12258.hhh9826.hhh7472)
+     internal ExceptionInappropriateArguments() :base(IxsazoInterop.Enums.hhh9826.hhh7472)
      {
      }
 
@@ -67,7 +67,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Inconsistency or underflow'.
         /// </summary>
-        internal ExceptionInconsistencyOrUnderflow() : base(hhh9519.hhh12258.hhh9826.hhh6550)
+        internal ExceptionInconsistencyOrUnderflow() : base(IxsazoInterop.Enums.hhh9826.hhh6550)
         {
         }
 
@@ -91,7 +91,7 @@ namespace SOLRIFEN
        /// <summary>
        /// Constructs an exception of type 'Insufficient State Range'.
        /// </summary>
-       internal ExceptionInsufficientStateRange():base(hhh9519.hhh12258.hhh9826.hhh6028)
+       internal ExceptionInsufficientStateRange():base(IxsazoInterop.Enums.hhh9826.hhh6028)
        {
        }
 
@@ -112,7 +112,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Invalid evidence'.
         /// </summary>
-        internal ExceptionInvalidEvidence() :base(hhh9519.hhh12258.hhh9826.hhh10387)
+        internal ExceptionInvalidEvidence() :base(IxsazoInterop.Enums.hhh9826.hhh10387)
         {
         }
 
@@ -136,7 +136,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Invalid expression'.
         /// </summary>
-        internal ExceptionInvalidExpression() : base(hhh9519.hhh12258.hhh9826.hhh7321)
+        internal ExceptionInvalidExpression() : base(IxsazoInterop.Enums.hhh9826.hhh7321)
         {
         }
 
@@ -166,7 +166,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid license'.
         /// 
         /// </summary>
-        internal ExceptionInvalidLicense() : base(hhh9519.hhh12258.hhh9826.hhh13182)
+        internal ExceptionInvalidLicense() : base(IxsazoInterop.Enums.hhh9826.hhh13182)
         {
         }
 
@@ -191,7 +191,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid Name'.
         /// 
         /// </summary>
-        internal ExceptionInvalidName() :base(hhh9519.hhh12258.hhh9826.hhh12137)
+        internal ExceptionInvalidName() :base(IxsazoInterop.Enums.hhh9826.hhh12137)
         {
         }
 
@@ -216,7 +216,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid Probability Potential'.
         /// 
         /// </summary>
-        internal ExceptionInvalidProbabilityPotential():base(hhh9519.hhh12258.hhh9826.hhh13046)
+        internal ExceptionInvalidProbabilityPotential():base(IxsazoInterop.Enums.hhh9826.hhh13046)
         {
         }
 
@@ -242,7 +242,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid state values'.
         /// 
         /// </summary>
-        internal ExceptionInvalidStateValues() :base(hhh9519.hhh12258.hhh9826.hhh6510)
+        internal ExceptionInvalidStateValues() :base(IxsazoInterop.Enums.hhh9826.hhh6510)
         {
         }
 
@@ -268,7 +268,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'locale'.
         /// 
         /// </summary>
-        internal ExceptionLocale():base(hhh9519.hhh12258.hhh9826.hhh11480)
+        internal ExceptionLocale():base(IxsazoInterop.Enums.hhh9826.hhh11480)
         {
         }
 
@@ -294,7 +294,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Low Density'.
         /// 
         /// </summary>
-        internal ExceptionLowDensity() : base(hhh9519.hhh12258.hhh9826.hhh8428)
+        internal ExceptionLowDensity() : base(IxsazoInterop.Enums.hhh9826.hhh8428)
         {
         }
 
@@ -318,7 +318,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Memory'.
         /// 
         /// </summary>
-        internal ExceptionMemory() : base(hhh9519.hhh12258.hhh9826.hhh9864)
+        internal ExceptionMemory() : base(IxsazoInterop.Enums.hhh9826.hhh9864)
         {
         }
 
@@ -379,7 +379,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'No Equilibrium'.
         /// </summary>
-        internal ExceptionNoEquilibrium() : base(hhh9519.hhh12258.hhh9826.hhh6200)
+        internal ExceptionNoEquilibrium() : base(IxsazoInterop.Enums.hhh9826.hhh6200)
         {
         }
 
@@ -404,7 +404,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Normalization'.
         /// 
         /// </summary>
-        internal ExceptionNormalization() : base(hhh9519.hhh12258.hhh9826.hhh11488)
+        internal ExceptionNormalization() : base(IxsazoInterop.Enums.hhh9826.hhh11488)
         {
         }
 
@@ -430,7 +430,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Not compiled'.
         /// 
         /// </summary>
-        internal ExceptionNotCompiled() : base(hhh9519.hhh12258.hhh9826.hhh10048)
+        internal ExceptionNotCompiled() : base(IxsazoInterop.Enums.hhh9826.hhh10048)
         {
         }
 
@@ -456,7 +456,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'No value'.
         /// 
         /// </summary>
-        internal ExceptionNoValue() : base(hhh9519.hhh12258.hhh9826.hhh11327)
+        internal ExceptionNoValue() : base(IxsazoInterop.Enums.hhh9826.hhh11327)
         {
         }
 
@@ -506,7 +506,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Overflow'.
         /// 
         /// </summary>
-        internal ExceptionOverflow() : base(hhh9519.hhh12258.hhh9826.hhh13418)
+        internal ExceptionOverflow() : base(IxsazoInterop.Enums.hhh9826.hhh13418)
         {
         }
 
@@ -527,7 +527,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Parse'.
         /// </summary>
-        internal ExceptionParse() : base(hhh9519.hhh12258.hhh9826.hhh12396)
+        internal ExceptionParse() : base(IxsazoInterop.Enums.hhh9826.hhh12396)
         {
         }
 
@@ -555,7 +555,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Rounding'.
         /// </summary>
-        internal ExceptionRounding() : base(hhh9519.hhh12258.hhh9826.hhh7876)
+        internal ExceptionRounding() : base(IxsazoInterop.Enums.hhh9826.hhh7876)
         {
         }
 
@@ -580,7 +580,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Size too large'.
         /// 
         /// </summary>
-        internal ExceptionSizeTooLarge() : base(hhh9519.hhh12258.hhh9826.hhh10733)
+        internal ExceptionSizeTooLarge() : base(IxsazoInterop.Enums.hhh9826.hhh10733)
         {
         }
 
@@ -602,7 +602,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Syntax'.
         /// </summary>
-        internal ExceptionSyntax() : base(hhh9519.hhh12258.hhh9826.hhh8702)
+        internal ExceptionSyntax() : base(IxsazoInterop.Enums.hhh9826.hhh8702)
         {
         }
 
@@ -630,7 +630,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Table too large'.
         /// 
         /// </summary>
-        internal ExceptionTableTooLarge() : base(hhh9519.hhh12258.hhh9826.hhh6934)
+        internal ExceptionTableTooLarge() : base(IxsazoInterop.Enums.hhh9826.hhh6934)
         {
         }
 
@@ -651,7 +651,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Twice'.
         /// </summary>
-        internal ExceptionTwice() : base(hhh9519.hhh12258.hhh9826.hhh9666)
+        internal ExceptionTwice() : base(IxsazoInterop.Enums.hhh9826.hhh9666)
         {
         }
 
@@ -677,7 +677,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Usage'.
         /// 
         /// </summary>
-        internal ExceptionUsage() : base(hhh9519.hhh12258.hhh9826.hhh7084)
+        internal ExceptionUsage() : base(IxsazoInterop.Enums.hhh9826.hhh7084)
         {
         }
 
@@ -701,7 +701,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Zero variance'.
         /// 
         /// </summary>
-        internal ExceptionZeroVariance() : base(hhh9519.hhh12258.hhh9826.hhh7738)
+        internal ExceptionZeroVariance() : base(IxsazoInterop.Enums.hhh9826.hhh7738)
         {
         }
 
@@ -775,7 +775,7 @@ namespace SOLRIFEN
 
     public class Model
     {
-        internal hhh9519.hhh7716 hhh7112;
+        internal IxsazoInterop.ObjectHandle hhh7112;
 
         /// <summary>
         /// Returns the native pointer behind this model. Every native call in this class goes
@@ -787,12 +787,12 @@ namespace SOLRIFEN
             void* RuntimeObject;
             // The liveness check has to come before the pointer is read; after deletion the handle
             // may still hold a pointer that must not be passed on.
-            bool flag = this.hhh7112.hhh7028();
+            bool flag = this.hhh7112.IsAlive();
             if (!flag)
             {
                 throw new ExceptionObjectNotAlive();
             }
-            RuntimeObject = this.hhh7112.hhh6159();
+            RuntimeObject = this.hhh7112.GetNativeObject();
             return RuntimeObject;
         }
 
@@ -814,7 +814,7 @@ namespace SOLRIFEN
         /// </returns>
         public bool IsAlive()
         {
-            bool result = this.hhh7112.hhh7028();
+            bool result = this.hhh7112.IsAlive();
             return result;
         }
 
@@ -826,10 +826,10 @@ namespace SOLRIFEN
         {
             // The handle must be assigned before hhh10174 is called on the next line, because
             // hhh10174 reads it.
-            this.hhh7112 = new hhh9519.hhh7716(this, native);
+            this.hhh7112 = new IxsazoInterop.ObjectHandle(this, native);
             // Registers this wrapper's handle with the native model. A later lookup through
             // hhh6379 then returns this same managed object instead of a second wrapper.
-            hhh9094.hhh9208.hhh8614(this.hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+            IxsazoNative.PassThrough.hhh8614(this.hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
         }
 
         /// <summary>
@@ -865,14 +865,14 @@ namespace SOLRIFEN
             // The native model is built from belongsTo's pointer and a native form of the node
             // list. That node order fixes the expression indices used by GetExpression and
             // SetExpression.
-            void* native = hhh9094.hhh9208.hhh10755(belongsTo.GetPointer(), modelNodes.FillHBehavior());
+            void* native = IxsazoNative.PassThrough.hhh10755(belongsTo.GetPointer(), modelNodes.FillHBehavior());
             // A null result means the native side failed. The wrapper is never built around a null
             // pointer.
             ExceptionIxsazo.ThrowIfNull(native);
-            this.hhh7112 = new hhh9519.hhh7716(this, native);
+            this.hhh7112 = new IxsazoInterop.ObjectHandle(this, native);
             // Same registration as in the native-pointer constructor, so both ways of getting a
             // Model end up findable by hhh6379.
-            hhh9094.hhh9208.hhh8614(this.hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+            IxsazoNative.PassThrough.hhh8614(this.hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
         }
 
         /// <summary>
@@ -893,10 +893,10 @@ namespace SOLRIFEN
             bool flag = !this.IsAlive();
             if (!flag)
             {
-                int @int = hhh9094.hhh9208.hhh8897(this.hhh10174());
+                int @int = IxsazoNative.PassThrough.hhh8897(this.hhh10174());
                 // The native status is checked right after the delete, so any engine error
                 // surfaces as an ExceptionIxsazo subclass.
-                ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13232(this.hhh10174()));
+                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13232(this.hhh10174()));
                 return;
             }
             throw new ExceptionObjectNotAlive();
@@ -917,7 +917,7 @@ namespace SOLRIFEN
           
             // The returned NodeList is built from a fresh native list. Its order matches the
             // expression indices of this model.
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh11889(this.hhh10174()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh11889(this.hhh10174()));
             return result;
         }
 
@@ -943,7 +943,7 @@ namespace SOLRIFEN
             {
                 Model = null;
                 // -1 means no managed wrapper has been registered for this native model yet.
-                int @int = hhh9094.hhh9208.hhh13868(native);
+                int @int = IxsazoNative.PassThrough.hhh13868(native);
                 flag = !(@int == -1);
                 if (!flag)
                 {
@@ -955,7 +955,7 @@ namespace SOLRIFEN
                 {
                      // Reuses the wrapper already registered under this index. This keeps object
                      // identity stable across repeated lookups.
-                     Model = (Model)hhh9519.hhh6113.hhh10665(@int).hhh9248();
+                     Model = (Model)IxsazoInterop.ObjectStore.Get(@int).GetData();
                 }
                 result = Model;
             }
@@ -979,7 +979,7 @@ namespace SOLRIFEN
             uint result;
             // A uint return value cannot carry an error code, so the pending native error is
             // checked separately on the next line.
-            uint uInt32 = hhh9094.hhh9208.hhh7850(this.hhh10174());
+            uint uInt32 = IxsazoNative.PassThrough.hhh7850(this.hhh10174());
             // Called with no argument, this checks the engine's pending error state. It must run
             // before the value is trusted.
             ExceptionIxsazo.ThrowException();
@@ -1013,7 +1013,7 @@ namespace SOLRIFEN
         {
               // The native status code is turned into an exception. This is where an invalid count
               // comes back as ExceptionInappropriateArguments.
-              ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6710(this.hhh10174(), count));
+              ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6710(this.hhh10174(), count));
         }
 
         /// <summary>
@@ -1030,7 +1030,7 @@ namespace SOLRIFEN
         public unsafe uint GetNumberOfSamplesPerInterval()
         {
             // The native call uses a negative result to signal an error.
-            int @int = hhh9094.hhh9208.hhh7744(this.hhh10174());
+            int @int = IxsazoNative.PassThrough.hhh7744(this.hhh10174());
             // This check comes before the cast below. Casting a negative int to uint would
             // otherwise wrap to a large count, for example -1 becoming 4294967295.
             ExceptionIxsazo.ThrowIfUnderZero(@int);
@@ -1057,7 +1057,7 @@ namespace SOLRIFEN
         {
               // index is not range-checked here. Bounds are left to the native side, which returns
               // null when the index is invalid.
-              void* native = hhh9094.hhh9208.hhh8344(this.hhh10174(), index);
+              void* native = IxsazoNative.PassThrough.hhh8344(this.hhh10174(), index);
               ExceptionIxsazo.ThrowIfNull(native);
               // Goes through Expression.hhh8691 so the native expression is turned into the
               // matching managed Expression subclass.
@@ -1093,13 +1093,13 @@ namespace SOLRIFEN
               {
                     // On success the native expression is not released here; from this point it
                     // belongs to the model.
-                    ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13717(this.hhh10174(), index, native));
+                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13717(this.hhh10174(), index, native));
               }
               catch (ExceptionIxsazo e)
               {
                     // Attaching failed, so the model never took the native expression. It is
                     // released here before the exception is rethrown, so it is not left behind.
-                    hhh9094.hhh9208.hhh6494(native);
+                    IxsazoNative.PassThrough.hhh6494(native);
                     throw e;
               }
 
@@ -1540,13 +1540,13 @@ namespace SOLRIFEN
 
             // The native instance node is created inside home as an instance of instanceOf. A null
             // result means the engine rejected the combination.
-            native = hhh9094.hhh9208.hhh7911(home.GetPointer(), instanceOf.GetPointer());
+            native = IxsazoNative.PassThrough.hhh7911(home.GetPointer(), instanceOf.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             // The handle is assigned before hhh10174 is called on the next line.
-            this.handle = new hhh9519.hhh7716(this, native);
+            this.handle = new IxsazoInterop.ObjectHandle(this, native);
             // Registers this wrapper with the native node, so later lookups of the same node
             // return this object.
-            hhh9094.hhh9208.hhh11155(this.GetPointer(), hhh9519.hhh6113.hhh12974(this.handle));
+            IxsazoNative.PassThrough.hhh11155(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>
@@ -1608,7 +1608,7 @@ namespace SOLRIFEN
             void* native;
             // A null result means formalInput has no connected actual node in this instance, or
             // the call failed.
-            native = hhh9094.hhh9208.hhh7232(this.GetPointer(), formalInput.GetPointer());
+            native = IxsazoNative.PassThrough.hhh7232(this.GetPointer(), formalInput.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             // Goes through the registry lookup, so an existing wrapper for the actual node is
             // reused.
@@ -1630,7 +1630,7 @@ namespace SOLRIFEN
 
             // The instance class is read from the native node. A null result raises the pending
             // error.
-            native = hhh9094.hhh9208.hhh11961(this.GetPointer());
+            native = IxsazoNative.PassThrough.hhh11961(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             Class result = Class.FromPointer(native);
             return result;
@@ -1654,7 +1654,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!output.IsAlive());
             // The result is wrapped through the registry lookup, so a node that already has a
             // wrapper keeps the same managed object.
-            node = Node.FromPointer(hhh9094.hhh9208.hhh6944(this.GetPointer(), output.GetPointer()));
+            node = Node.FromPointer(IxsazoNative.PassThrough.hhh6944(this.GetPointer(), output.GetPointer()));
             return node;
         }
 
@@ -1673,9 +1673,9 @@ namespace SOLRIFEN
             NodeList list;
             // The outputs are taken from the instance class, not from the node directly, so this
             // also fails if the class cannot be retrieved.
-            native = hhh9094.hhh9208.hhh11961(this.GetPointer());
+            native = IxsazoNative.PassThrough.hhh11961(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
-            ptr2 = hhh9094.hhh9208.hhh8347(native);
+            ptr2 = IxsazoNative.PassThrough.hhh8347(native);
             // The list is built from the native output list of the instance class.
             list = new NodeList(ptr2);
             return list;
@@ -1734,7 +1734,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(flag2);
             // The engine performs the kind, output and cycle checks listed in the summary. A
             // rejection comes back as a status code and is thrown here.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh11756(this.GetPointer(), formalInput.GetPointer(), actualInput.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh11756(this.GetPointer(), formalInput.GetPointer(), actualInput.GetPointer()));
         }
 
         /// <summary>
@@ -1762,7 +1762,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(newClass);
             // The engine checks the subclass requirement and replaces the instance class. A
             // failure status becomes an exception.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10424(this.GetPointer(), newClass.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10424(this.GetPointer(), newClass.GetPointer()));
         }
 
         /// <summary>
@@ -1791,7 +1791,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!formalInput.IsAlive());
             // If formalInput has no connection the engine does nothing, and its status is still
             // checked.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12496(this.GetPointer(), formalInput.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12496(this.GetPointer(), formalInput.GetPointer()));
         }
     }
 
@@ -1806,7 +1806,7 @@ namespace SOLRIFEN
         /// <param name="belongsTo">
         /// The intended belonging network model.
         /// </param>
-        public IntervalDCNode(NetworkModel belongsTo) : base(belongsTo, hhh9519.hhh12258.hhh10109.hhh13591)
+        public IntervalDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh13591)
         {
 
         }
@@ -1834,7 +1834,7 @@ namespace SOLRIFEN
         {
             // The native call returns a negative value when value falls in no state or the call
             // fails.
-            int @int = hhh9094.hhh9208.hhh11271(this.GetPointer(), value);
+            int @int = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
             // This check comes before the cast, so an error result is not turned into a very large
             // uint index.
             ExceptionIxsazo.ThrowIfUnderZero(@int);
@@ -1860,7 +1860,7 @@ namespace SOLRIFEN
         {
             // The state value is read from the native node. A missing value is reported through
             // the check on the next line.
-            double value = hhh9094.hhh9208.hhh12985(this.GetPointer(), s);
+            double value = IxsazoNative.PassThrough.hhh12985(this.GetPointer(), s);
             ExceptionIxsazo.ThrowIfUnderZero(value);
             double v = value;
             return v;
@@ -1887,7 +1887,7 @@ namespace SOLRIFEN
            
             // The engine validates that v is in the required range relative to the neighbouring
             // states. A rejection comes back as a status code and becomes an exception.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10549(this.GetPointer(), s, v));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10549(this.GetPointer(), s, v));
         }
     }
 
@@ -1901,7 +1901,7 @@ namespace SOLRIFEN
         /// Created with the same subtype code as IntervalDCNode, which makes it a numeric interval
         /// node and not a labelled one.
         /// </summary>
-        public IntervalDDNode(NetworkModel belongsTo) : base(belongsTo, hhh9519.hhh12258.hhh10109.hhh13591)
+        public IntervalDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh13591)
         {
         }
 
@@ -1927,7 +1927,7 @@ namespace SOLRIFEN
         {
             // A negative result means no matching state or an error. It is checked before the cast
             // to uint.
-            int @int = hhh9094.hhh9208.hhh11271(this.GetPointer(), value);
+            int @int = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
             ExceptionIxsazo.ThrowIfUnderZero(@int);
             uint result = (uint)@int;
             return result;
@@ -1949,7 +1949,7 @@ namespace SOLRIFEN
         /// </exception>
         public unsafe double GetStateValue(uint s)
         {
-            double value = hhh9094.hhh9208.hhh12985(this.GetPointer(), s);
+            double value = IxsazoNative.PassThrough.hhh12985(this.GetPointer(), s);
             // A negative value is turned into an exception by this check.
             ExceptionIxsazo.ThrowIfUnderZero(value);
             double v = value;
@@ -1972,7 +1972,7 @@ namespace SOLRIFEN
         {
             // The engine validates the state index and the range. A failure status becomes an
             // exception.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10549(this.GetPointer(), s, v));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10549(this.GetPointer(), s, v));
         }
     }
 
@@ -2003,7 +2003,7 @@ namespace SOLRIFEN
         /// Handle linking this wrapper to its native junction tree. Its liveness decides whether
         /// any method can reach native code.
         /// </summary>
-        internal hhh9519.hhh7716 hhh7112;
+        internal IxsazoInterop.ObjectHandle hhh7112;
         /// <summary>
         /// Returns the native pointer only while the tree is alive, so a deleted tree throws
         /// ExceptionObjectNotAlive before any native call.
@@ -2011,12 +2011,12 @@ namespace SOLRIFEN
         internal unsafe void* hhh10174()
         {
             void* RuntimeObject;
-            bool flag = this.hhh7112.hhh7028();
+            bool flag = this.hhh7112.IsAlive();
             if (!flag)
             {
                 throw new ExceptionObjectNotAlive();
             }
-            RuntimeObject = this.hhh7112.hhh6159();
+            RuntimeObject = this.hhh7112.GetNativeObject();
             return RuntimeObject;
         }
 
@@ -2037,7 +2037,7 @@ namespace SOLRIFEN
         /// </returns>
         public bool IsAlive()
         {
-            bool result = this.hhh7112.hhh7028();
+            bool result = this.hhh7112.IsAlive();
             return result;
         }
 
@@ -2046,10 +2046,10 @@ namespace SOLRIFEN
             // Unlike Model, this constructor rejects a null pointer itself, so no JunctionTree is
             // ever built around null.
             ExceptionIxsazo.ThrowIfNull(native);
-            this.hhh7112 = new hhh9519.hhh7716(this, native);
+            this.hhh7112 = new IxsazoInterop.ObjectHandle(this, native);
               // Registers this wrapper, so repeated lookups of the same native tree return one
               // managed object.
-              hhh9094.hhh9208.hhh7211(this.hhh10174(), hhh9519.hhh6113.hhh12974(this.hhh7112));
+              IxsazoNative.PassThrough.hhh7211(this.hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
         }
 
         /// <summary>
@@ -2070,7 +2070,7 @@ namespace SOLRIFEN
             {
                 JunctionTree = null;
                 // A value of -1 means this native tree has never been wrapped.
-                int @int = hhh9094.hhh9208.hhh11315(native);
+                int @int = IxsazoNative.PassThrough.hhh11315(native);
                 flag = !(@int == -1);
                 if (!flag)
                 {
@@ -2080,7 +2080,7 @@ namespace SOLRIFEN
                 {
                         // Reuses the wrapper registered under this index, so object identity is
                         // preserved.
-                        JunctionTree = (JunctionTree)hhh9519.hhh6113.hhh10665(@int).hhh9248();
+                        JunctionTree = (JunctionTree)IxsazoInterop.ObjectStore.Get(@int).GetData();
                 }
                 result = JunctionTree;
             }
@@ -2105,7 +2105,7 @@ namespace SOLRIFEN
             bool result;
             // A bool result cannot signal failure by itself, so the pending error is checked on
             // the next line.
-            bool value = hhh9094.hhh9208.hhh9762(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh9762(this.hhh10174());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2131,7 +2131,7 @@ namespace SOLRIFEN
             bool result;
             // The enum is passed to native code as its integer value, so the managed enum values
             // must match the engine's codes.
-            bool value = hhh9094.hhh9208.hhh9870(this.hhh10174(), (int)equilibrium);
+            bool value = IxsazoNative.PassThrough.hhh9870(this.hhh10174(), (int)equilibrium);
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2152,7 +2152,7 @@ namespace SOLRIFEN
         public unsafe bool EvidenceIsPropagated()
         {
             bool result;
-            bool value = hhh9094.hhh9208.hhh11567(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh11567(this.hhh10174());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2177,7 +2177,7 @@ namespace SOLRIFEN
             bool result;
             // The mode is passed as its integer value, so the managed enum values must match the
             // engine's codes.
-            bool value = hhh9094.hhh9208.hhh8050(this.hhh10174(), (int)mode);
+            bool value = IxsazoNative.PassThrough.hhh8050(this.hhh10174(), (int)mode);
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2199,7 +2199,7 @@ namespace SOLRIFEN
         public unsafe bool EvidenceToPropagate()
         {
             bool result;
-            bool value = hhh9094.hhh9208.hhh6430(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh6430(this.hhh10174());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2218,7 +2218,7 @@ namespace SOLRIFEN
         {
             CliqueList result;
             // The native clique list is turned into a managed CliqueList.
-            void* native = hhh9094.hhh9208.hhh9644(this.hhh10174());
+            void* native = IxsazoNative.PassThrough.hhh9644(this.hhh10174());
             result = new CliqueList(native);
             return result;
         }
@@ -2238,7 +2238,7 @@ namespace SOLRIFEN
         {
             // The conflict is never negative, so the native call uses a negative value to signal
             // an error.
-            double value = hhh9094.hhh9208.hhh5726(this.hhh10174());
+            double value = IxsazoNative.PassThrough.hhh5726(this.hhh10174());
             // Turns a negative conflict value into the pending exception.
             ExceptionIxsazo.ThrowIfUnderZero(value);
             double result = value;
@@ -2261,7 +2261,7 @@ namespace SOLRIFEN
         {
             // The native root pointer is mapped through the clique registry, so the same Clique
             // object is returned on repeated calls.
-            Clique result = Clique.hhh6379(hhh9094.hhh9208.hhh12648(this.hhh10174()));
+            Clique result = Clique.hhh6379(IxsazoNative.PassThrough.hhh12648(this.hhh10174()));
             return result;
         }
         /// <summary>
@@ -2280,7 +2280,7 @@ namespace SOLRIFEN
         {
             
             bool result;
-            bool value = hhh9094.hhh9208.hhh11211(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh11211(this.hhh10174());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2333,7 +2333,7 @@ namespace SOLRIFEN
              // Both enums are passed as their integer codes. Any propagation failure, such as zero
              // variance, memory, rounding or normalization, comes back as a status code and is
              // thrown as the matching exception.
-             ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh11169(this.hhh10174(), (int)equilibrium, (int)evidenceMode));
+             ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh11169(this.hhh10174(), (int)equilibrium, (int)evidenceMode));
         }
 
         /// <summary>
@@ -2351,7 +2351,7 @@ namespace SOLRIFEN
         public unsafe bool TablesToPropagate()
         {
             bool result;
-            bool value = hhh9094.hhh9208.hhh8594(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh8594(this.hhh10174());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2381,7 +2381,7 @@ namespace SOLRIFEN
             uint result;
             // A uint result cannot carry an error, so the pending native error is checked right
             // after.
-            uint uInt = hhh9094.hhh9208.hhh11673(this.hhh10174());
+            uint uInt = IxsazoNative.PassThrough.hhh11673(this.hhh10174());
             ExceptionIxsazo.ThrowException();
             result = uInt;
             return result;
@@ -2407,7 +2407,7 @@ namespace SOLRIFEN
         {
             uint result;
             // The same pattern as GetTotalCGSize: read the value, then check for a pending error.
-            uint uInt = hhh9094.hhh9208.hhh6598(this.hhh10174());
+            uint uInt = IxsazoNative.PassThrough.hhh6598(this.hhh10174());
             ExceptionIxsazo.ThrowException();
             result = uInt;
             return result;
@@ -2443,16 +2443,16 @@ namespace SOLRIFEN
                 // same objects.
                 base.Add(JunctionTree.hhh6379(ptr));
                 // Moves to the next tree in the native chain.
-                ptr = hhh9094.hhh9208.hhh5710(ptr);
+                ptr = IxsazoNative.PassThrough.hhh5710(ptr);
             }
         }
 
         /// <summary>
         /// Collects the native handles of the listed trees, in list order.
         /// </summary>
-        internal System.Collections.Generic.List<hhh9519.hhh7716> hhh7262()
+        internal System.Collections.Generic.List<IxsazoInterop.ObjectHandle> hhh7262()
         {
-            System.Collections.Generic.List<hhh9519.hhh7716> list = new System.Collections.Generic.List<hhh9519.hhh7716>();
+            System.Collections.Generic.List<IxsazoInterop.ObjectHandle> list = new System.Collections.Generic.List<IxsazoInterop.ObjectHandle>();
             System.Collections.Generic.List<JunctionTree>.Enumerator enumerator = this.GetEnumerator();
             try
             {
@@ -2467,7 +2467,7 @@ namespace SOLRIFEN
                 // The enumerator is disposed even if reading a handle throws.
                 enumerator.Dispose();
             }
-            System.Collections.Generic.List<hhh9519.hhh7716> result = list;
+            System.Collections.Generic.List<IxsazoInterop.ObjectHandle> result = list;
             return result;
         }
     }
@@ -2535,7 +2535,7 @@ namespace SOLRIFEN
             void* native;
 
             // The native call copies the label from the managed string.
-            native = hhh9094.hhh9208.hhh12847(this.value);
+            native = IxsazoNative.PassThrough.hhh12847(this.value);
             // A null result means the native side could not create the label expression, and the
             // pending error is raised.
             ExceptionIxsazo.ThrowIfNull(native);
@@ -2556,7 +2556,7 @@ namespace SOLRIFEN
         /// <param name="belongsTo">
         /// The intended belonging network model.
         /// </param>
-        public LabelledDCNode(NetworkModel belongsTo) : base(belongsTo, hhh9519.hhh12258.hhh10109.hhh11130)
+        public LabelledDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh11130)
         {
         }
         
@@ -2580,7 +2580,7 @@ namespace SOLRIFEN
         /// <param name="belongsTo">
         /// The intended belonging network model.
         /// </param>
-        public LabelledDDNode(NetworkModel belongsTo) : base(belongsTo, hhh9519.hhh12258.hhh10109.hhh11130)
+        public LabelledDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh11130)
         {
         }
 

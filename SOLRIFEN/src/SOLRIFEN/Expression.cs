@@ -1,4 +1,4 @@
-using hhh9519;
+using IxsazoInterop;
 using System.Collections.Generic;
 
 namespace SOLRIFEN
@@ -139,7 +139,7 @@ namespace SOLRIFEN
                 return null;
             }
 
-            Operator op = (Operator)hhh9094.hhh9208.hhh13212(nativeExpression);
+            Operator op = (Operator)IxsazoNative.PassThrough.hhh13212(nativeExpression);
             // The native side reports failure as an error operator, so its pending error is raised
             // here before any type is chosen.
             if (op == Operator.H_OPERATOR_ERROR)
@@ -149,13 +149,13 @@ namespace SOLRIFEN
 
             // Composite nodes (distributions, math, logic and arithmetic) carry an operand list.
             // Leaf nodes (number, label, node, boolean) carry a single value instead.
-            bool isDistribution = hhh9094.hhh9208.hhh6501(nativeExpression);
+            bool isDistribution = IxsazoNative.PassThrough.hhh6501(nativeExpression);
             ExceptionIxsazo.ThrowException();
 
             if (isDistribution)
             {
                 // This is a distribution. Handle all operands in operand list.
-                void* nativeOperands = hhh9094.hhh9208.hhh6915(nativeExpression);
+                void* nativeOperands = IxsazoNative.PassThrough.hhh6915(nativeExpression);
                 ExceptionIxsazo.ThrowIfNull(nativeOperands);
                 // Operands are converted recursively, so a whole native tree becomes a managed
                 // tree sharing no native memory with it.
@@ -322,22 +322,22 @@ namespace SOLRIFEN
                 switch (op)
                 {
                     case Operator.H_OPERATOR_NUMBER:
-                        double number = hhh9094.hhh9208.hhh12817(nativeExpression);
+                        double number = IxsazoNative.PassThrough.hhh12817(nativeExpression);
                         ExceptionIxsazo.ThrowException();
                         return new NumberExpression(number);
 
                     case Operator.H_OPERATOR_LABEL:
-                        string label = hhh9094.hhh9208.hhh7590(nativeExpression);
+                        string label = IxsazoNative.PassThrough.hhh7590(nativeExpression);
                         ExceptionIxsazo.ThrowException();
                         return new LabelExpression(label);
 
                     case Operator.H_OPERATOR_NODE:
                         // Node.hhh6379 maps the native node to its managed wrapper. No error check
                         // follows here, unlike the other leaf cases.
-                        return new NodeExpression(Node.FromPointer(hhh9094.hhh9208.hhh6249(nativeExpression)));
+                        return new NodeExpression(Node.FromPointer(IxsazoNative.PassThrough.hhh6249(nativeExpression)));
 
                     case Operator.H_OPERATOR_BOOLEAN:
-                        bool booleanValue = hhh9094.hhh9208.hhh10154(nativeExpression);
+                        bool booleanValue = IxsazoNative.PassThrough.hhh10154(nativeExpression);
                         ExceptionIxsazo.ThrowException();
                         return new BooleanExpression(booleanValue);
 
@@ -359,14 +359,14 @@ namespace SOLRIFEN
             ExpressionList list = new ExpressionList();
 
             int index = 0;
-            void* item = hhh9094.hhh9208.hhh11405(nativeList, index);
+            void* item = IxsazoNative.PassThrough.hhh11405(nativeList, index);
             while (item != null)
             {
                 // hhh8691 can throw partway through the list, and then no partial list is
                 // returned.
                 list.Add(hhh8691(item));
                 index = index + 1;
-                item = hhh9094.hhh9208.hhh11405(nativeList, index);
+                item = IxsazoNative.PassThrough.hhh11405(nativeList, index);
             }
 
             return list;
@@ -389,14 +389,14 @@ namespace SOLRIFEN
             void* nativeExpression = hhh6229();
             try
             {
-                string text = hhh9094.hhh9208.hhh13434(nativeExpression);
+                string text = IxsazoNative.PassThrough.hhh13434(nativeExpression);
                 ExceptionIxsazo.ThrowException();
                 return text;
             }
             finally
             {
                 // Delete native object.
-                hhh9094.hhh9208.hhh6494(nativeExpression);
+                IxsazoNative.PassThrough.hhh6494(nativeExpression);
             }
         }
 
@@ -427,7 +427,7 @@ namespace SOLRIFEN
             // parse runs.
             hhh9506 m_ParseError = new hhh9506(parseListener.ParseError);
 
-            void* nativeExpression = hhh9094.hhh9208.hhh11037(expression, model.hhh10174(), m_ParseError);
+            void* nativeExpression = IxsazoNative.PassThrough.hhh11037(expression, model.hhh10174(), m_ParseError);
             // A null result means parsing failed. Errors already reported to the listener are then
             // followed by this exception.
             ExceptionIxsazo.ThrowIfNull(nativeExpression);
@@ -441,7 +441,7 @@ namespace SOLRIFEN
             finally
             {
                 // Always destroy native object.
-                hhh9094.hhh9208.hhh6494(nativeExpression);
+                IxsazoNative.PassThrough.hhh6494(nativeExpression);
             }
         }
 
@@ -493,7 +493,7 @@ namespace SOLRIFEN
 
             // One extra slot holds the terminating null. For example, two operands need three
             // slots, laid out as a, b, null.
-            void* nativeOperands = hhh9094.hhh9208.hhh11009(hhh9845.Count + 1);
+            void* nativeOperands = IxsazoNative.PassThrough.hhh11009(hhh9845.Count + 1);
             ExceptionIxsazo.ThrowIfNull(nativeOperands);
 
             try
@@ -502,16 +502,16 @@ namespace SOLRIFEN
                 // The list is terminated from the start, and a null is written after each operand.
                 // As a result, if conversion fails partway, the cleanup loop stops right after the
                 // last converted operand.
-                hhh9094.hhh9208.hhh12457(nativeOperands, index, null);
+                IxsazoNative.PassThrough.hhh12457(nativeOperands, index, null);
 
                 foreach (Expression operand in hhh9845)
                 {
                     // hhh6229 is recursive, so each operand builds its whole native subtree here.
-                    hhh9094.hhh9208.hhh12457(nativeOperands, index++, operand.hhh6229());
-                    hhh9094.hhh9208.hhh12457(nativeOperands, index, null);
+                    IxsazoNative.PassThrough.hhh12457(nativeOperands, index++, operand.hhh6229());
+                    IxsazoNative.PassThrough.hhh12457(nativeOperands, index, null);
                 }
 
-                void* nativeExpression = hhh9094.hhh9208.hhh9986((hhh9519.hhh12258.hhh13749)GetOperator(), nativeOperands);
+                void* nativeExpression = IxsazoNative.PassThrough.hhh9986((IxsazoInterop.Enums.hhh13749)GetOperator(), nativeOperands);
                 ExceptionIxsazo.ThrowIfNull(nativeExpression);
 
                 return nativeExpression;
@@ -523,9 +523,9 @@ namespace SOLRIFEN
                 void* nativeOperand;
 
                 index = 0;
-                while ((nativeOperand = hhh9094.hhh9208.hhh11405(nativeOperands, index++)) != null)
+                while ((nativeOperand = IxsazoNative.PassThrough.hhh11405(nativeOperands, index++)) != null)
                 {
-                    hhh9094.hhh9208.hhh6494(nativeOperand);
+                    IxsazoNative.PassThrough.hhh6494(nativeOperand);
                 }
 
                 throw exception;
@@ -534,7 +534,7 @@ namespace SOLRIFEN
             {
                 // Only the operand array is freed here. The operands in it are deleted only in the
                 // catch block above.
-                hhh9094.hhh9208.hhh13234(nativeOperands);
+                IxsazoNative.PassThrough.hhh13234(nativeOperands);
             }
         }
     }
@@ -634,8 +634,8 @@ namespace SOLRIFEN
 
         private unsafe Attribute(void* nativeAttribute)
         {
-            attributeKey = hhh9094.hhh9208.hhh7532(nativeAttribute);  // Attribute key
-            attributeValue = hhh9094.hhh9208.hhh6887(nativeAttribute);  // Attribute value
+            attributeKey = IxsazoNative.PassThrough.hhh7532(nativeAttribute);  // Attribute key
+            attributeValue = IxsazoNative.PassThrough.hhh6887(nativeAttribute);  // Attribute value
             // An empty key or value is treated as a sign that the native read failed, and the
             // pending native error is raised.
             if (attributeKey.Length == 0 || attributeValue.Length == 0)
@@ -674,7 +674,7 @@ namespace SOLRIFEN
             while (nativeAttribute != null)
             {
                 attributes.Add(new Attribute(nativeAttribute));
-                nativeAttribute = hhh9094.hhh9208.hhh9138(nativeAttribute);
+                nativeAttribute = IxsazoNative.PassThrough.hhh9138(nativeAttribute);
             }
             // This checks for an error left by the final step to the next attribute, which ended
             // the loop.

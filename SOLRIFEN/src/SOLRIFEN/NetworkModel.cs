@@ -32,7 +32,7 @@ namespace SOLRIFEN
             H_CONSTRAINT_ERROR = 107
         }
 
-        internal hhh9519.hhh7716 handle;
+        internal IxsazoInterop.ObjectHandle handle;
 
 		/// <summary>
 		/// Deletes the network model and all its contents. 
@@ -47,13 +47,13 @@ namespace SOLRIFEN
         /// </summary>
         internal unsafe void* GetPointer()
         {
-            bool alive = handle.hhh7028();
+            bool alive = handle.IsAlive();
             if (!alive)
             {
                 throw new ExceptionObjectNotAlive();
             }
 
-            void* pointer = handle.hhh6159();
+            void* pointer = handle.GetNativeObject();
             return pointer;
         }
 
@@ -65,7 +65,7 @@ namespace SOLRIFEN
 		///
 		public bool IsAlive()
         {
-            bool alive = handle.hhh7028();
+            bool alive = handle.IsAlive();
             return alive;
         }
 
@@ -78,10 +78,10 @@ namespace SOLRIFEN
 		public unsafe NodeList GetNodes()
         {
             NodeList nodes = new NodeList();
-            void* pointer = hhh9094.hhh9208.hhh13849(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh13849(GetPointer());
             // Walks the native node chain from the first node to the next until null, wrapping
             // each node through FromPointer so existing wrappers are reused.
-            for (; pointer != null; pointer = hhh9094.hhh9208.hhh8319(pointer))
+            for (; pointer != null; pointer = IxsazoNative.PassThrough.hhh8319(pointer))
             {
                 nodes.Add(Node.FromPointer(pointer));
             }
@@ -100,7 +100,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void CloseLogFile()
         {
-            hhh9094.hhh9208.hhh13404(GetPointer());
+            IxsazoNative.PassThrough.hhh13404(GetPointer());
             // The managed file record is cleared whatever the native close did, so GetLogFile
             // returns null afterwards.
             logFile = null;
@@ -113,7 +113,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void GenerateTables()
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6507(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6507(GetPointer()));
         }
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace SOLRIFEN
         {
             List<Attribute> result;
 
-            void* cPtr = hhh9094.hhh9208.hhh12841(GetPointer());
+            void* cPtr = IxsazoNative.PassThrough.hhh12841(GetPointer());
 
             result = Attribute.hhh9912(cPtr);
 
@@ -142,7 +142,7 @@ namespace SOLRIFEN
 		public unsafe string GetAttribute(string key)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(key);
-            string value = hhh9094.hhh9208.hhh5907(GetPointer(), key);
+            string value = IxsazoNative.PassThrough.hhh5907(GetPointer(), key);
             if (value == null || value.Length == 0)
             {
                 ExceptionIxsazo.ThrowException();
@@ -158,7 +158,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetFileName()
         {
-            string result = hhh9094.hhh9208.hhh12161(GetPointer());
+            string result = IxsazoNative.PassThrough.hhh12161(GetPointer());
             return result;
         }
 
@@ -170,7 +170,7 @@ namespace SOLRIFEN
 		public unsafe void OpenLogFile(string filename)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(filename);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6635(GetPointer(), filename, false));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6635(GetPointer(), filename, false));
             // logFile is only set after the native open succeeds, so a failed open leaves the
             // earlier value in place.
             logFile = new FileInfo(filename);
@@ -184,7 +184,7 @@ namespace SOLRIFEN
 		public unsafe void OpenLogFile(string filename, bool append)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(filename);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6635(GetPointer(), filename, append));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6635(GetPointer(), filename, append));
             logFile = new FileInfo(filename);
         }
 
@@ -213,7 +213,7 @@ namespace SOLRIFEN
 		public unsafe Node GetNodeByName(string nodename)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(nodename);
-            Node result = Node.FromPointer(hhh9094.hhh9208.hhh8508(GetPointer(), nodename));
+            Node result = Node.FromPointer(IxsazoNative.PassThrough.hhh8508(GetPointer(), nodename));
             return result;
         }
 
@@ -229,7 +229,7 @@ namespace SOLRIFEN
             uint height;
             uint width = (uint)nodesize.Width;
             height = (uint)nodesize.Height;
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12038(GetPointer(), width, height));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12038(GetPointer(), width, height));
         }
 
 		/// <summary>
@@ -239,7 +239,7 @@ namespace SOLRIFEN
 		///
 		public object GetUserData()
         {
-            object result = handle.hhh7548();
+            object result = handle.GetInternalData();
             return result;
         }
 
@@ -250,7 +250,7 @@ namespace SOLRIFEN
 		///
 		public void SetUserData(object data)
         {
-            handle.hhh9772(data);
+            handle.SetInternalData(data);
         }
 
 
@@ -261,7 +261,7 @@ namespace SOLRIFEN
 		///
 		public static double INFINITY()
         {
-            double result = hhh9094.hhh9208.hhh10581();
+            double result = IxsazoNative.PassThrough.hhh10581();
             return result;
         }
 
@@ -276,7 +276,7 @@ namespace SOLRIFEN
 		public unsafe void SetAttribute(string key, string value)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(key == null || value == null);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6076(GetPointer(), key, value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6076(GetPointer(), key, value));
         }
 
 		/// <summary>
@@ -287,7 +287,7 @@ namespace SOLRIFEN
 		public unsafe void SaveAsNet(string filename)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(filename);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh9967(GetPointer(), filename));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh9967(GetPointer(), filename));
         }
 
 		/// <summary>
@@ -298,15 +298,15 @@ namespace SOLRIFEN
 		public unsafe NodeList ParseNodes(string fileName, ParseListener parseListener)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(fileName);
-            hhh9519.hhh9506 errorHandler = null;
+            IxsazoInterop.hhh9506 errorHandler = null;
             if (parseListener != null)
             {
                 // The delegate is only built when a listener is given; otherwise null is passed
                 // and the native parser gets no error callback.
-                errorHandler = new hhh9519.hhh9506(parseListener.ParseError);
+                errorHandler = new IxsazoInterop.hhh9506(parseListener.ParseError);
             }
 
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh11905(GetPointer(), fileName, errorHandler));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh11905(GetPointer(), fileName, errorHandler));
             return result;
         }
 

@@ -49,7 +49,7 @@ namespace SOLRIFEN
         /// Handle that ties this wrapper to its native node; every native call reaches the node
         /// through GetPointer, which checks it first.
         /// </summary>
-        internal hhh9519.hhh7716 handle;
+        internal IxsazoInterop.ObjectHandle handle;
         internal Node() { }
         /// <summary>
         /// Every native call goes through here, so a wrapper whose node was deleted throws
@@ -57,13 +57,13 @@ namespace SOLRIFEN
         /// </summary>
         internal unsafe void* GetPointer()
         {
-            bool alive = handle.hhh7028();
+            bool alive = handle.IsAlive();
             if (!alive)
             {
                 throw new ExceptionObjectNotAlive();
             }
 
-            void* pointer = handle.hhh6159();
+            void* pointer = handle.GetNativeObject();
             return pointer;
         }
 
@@ -75,27 +75,27 @@ namespace SOLRIFEN
 		///
 		public bool IsAlive()
         {
-            bool alive = handle.hhh7028();
+            bool alive = handle.IsAlive();
             return alive;
         }
         /// <summary>
         /// Creates the native node in the model and then registers the new handle with it, so
         /// FromPointer on the same native node later returns this wrapper and not a second one.
         /// </summary>
-        internal unsafe Node(NetworkModel model, hhh9519.hhh12258.hhh11318 category, hhh9519.hhh12258.hhh7356 kind, hhh9519.hhh12258.hhh10109 subtype)
+        internal unsafe Node(NetworkModel model, IxsazoInterop.Enums.hhh11318 category, IxsazoInterop.Enums.hhh7356 kind, IxsazoInterop.Enums.hhh10109 subtype)
         {
             // The model is checked for null and for being alive before its pointer is used,
             // because GetPointer on a deleted model would throw a less specific exception.
             ExceptionIxsazo.ThrowArgumentIsNull(model);
             ExceptionIxsazo.ThrowArgumentNotAlive(!model.IsAlive());
-            void* pointer = hhh9094.hhh9208.hhh13574(model.GetPointer(), category, kind, subtype, false);
+            void* pointer = IxsazoNative.PassThrough.hhh13574(model.GetPointer(), category, kind, subtype, false);
             // A null pointer means the native create failed; ThrowIfNull turns that into an
             // exception before a handle is built around it.
             ExceptionIxsazo.ThrowIfNull(pointer);
-            handle = new hhh9519.hhh7716(this, pointer);
+            handle = new IxsazoInterop.ObjectHandle(this, pointer);
             // Registration must come after the handle is assigned, since GetPointer reads the
             // handle.
-            hhh9094.hhh9208.hhh11155(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+            IxsazoNative.PassThrough.hhh11155(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace SOLRIFEN
         /// </summary>
         internal unsafe Node(void* pointer)
         {
-            handle = new hhh9519.hhh7716(this, pointer);
-            hhh9094.hhh9208.hhh11155(GetPointer(), hhh9519.hhh6113.hhh12974(handle));
+            handle = new IxsazoInterop.ObjectHandle(this, pointer);
+            IxsazoNative.PassThrough.hhh11155(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
 		/// <summary>
@@ -118,7 +118,7 @@ namespace SOLRIFEN
 		/// </summary>
 		public unsafe void Delete()
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6939(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6939(GetPointer()));
         }
 
         /// <summary>
@@ -141,46 +141,46 @@ namespace SOLRIFEN
 
                 // An index of -1 means no wrapper is registered yet, so one is created below by
                 // category, kind and subtype.
-                index = hhh9094.hhh9208.hhh13452(pointer);
+                index = IxsazoNative.PassThrough.hhh13452(pointer);
 
                 // Reusing the registered wrapper keeps user data and identity the same for each
                 // native node.
                 if (index != -1)
                 {
-                    result = (Node)hhh9519.hhh6113.hhh10665(index).hhh9248();
+                    result = (Node)IxsazoInterop.ObjectStore.Get(index).GetData();
                     return result;
                 }
 
-                hhh9519.hhh12258.hhh11318 CategoryKind = hhh9094.hhh9208.hhh7896(pointer);
+                IxsazoInterop.Enums.hhh11318 CategoryKind = IxsazoNative.PassThrough.hhh7896(pointer);
                 switch (CategoryKind)
                 {
-                    case hhh9519.hhh12258.hhh11318.hhh9985:
+                    case IxsazoInterop.Enums.hhh11318.hhh9985:
                         result = new InstanceNode(pointer);
                         break;
-                    case hhh9519.hhh12258.hhh11318.hhh6740:
+                    case IxsazoInterop.Enums.hhh11318.hhh6740:
                         // Chance nodes can be discrete or continuous, and discrete ones are split
                         // further by subtype.
-                        hhh9519.hhh12258.hhh7356 NodeKind = hhh9094.hhh9208.hhh8367(pointer);
+                        IxsazoInterop.Enums.hhh7356 NodeKind = IxsazoNative.PassThrough.hhh8367(pointer);
 
                         switch (NodeKind)
                         {
-                            case hhh9519.hhh12258.hhh7356.hhh12720:
-                                hhh9519.hhh12258.hhh10109 VariableType;
+                            case IxsazoInterop.Enums.hhh7356.hhh12720:
+                                IxsazoInterop.Enums.hhh10109 VariableType;
 
-                                VariableType = hhh9094.hhh9208.hhh10336(pointer);
+                                VariableType = IxsazoNative.PassThrough.hhh10336(pointer);
 
                                 switch (VariableType)
                                 {
-                                    case hhh9519.hhh12258.hhh10109.hhh10861:
+                                    case IxsazoInterop.Enums.hhh10109.hhh10861:
                                         result = new LabelledDCNode(pointer);
                                         break;
-                                    case hhh9519.hhh12258.hhh10109.hhh11668:
+                                    case IxsazoInterop.Enums.hhh10109.hhh11668:
                                         result = new BooleanDCNode(pointer);
                                         break;
-                                    case hhh9519.hhh12258.hhh10109.hhh9977:
+                                    case IxsazoInterop.Enums.hhh10109.hhh9977:
                                         result = new NumberedDCNode(pointer);
                                         break;
-                                    case hhh9519.hhh12258.hhh10109.hhh9823:
+                                    case IxsazoInterop.Enums.hhh10109.hhh9823:
                                         result = new IntervalDCNode(pointer);
                                         break;
                                     default:
@@ -191,7 +191,7 @@ namespace SOLRIFEN
                                         throw new ExceptionError();
                                 }
                                 break;
-                            case hhh9519.hhh12258.hhh7356.hhh9906:
+                            case IxsazoInterop.Enums.hhh7356.hhh9906:
                                 result = new ContinuousChanceNode(pointer);
                                 break;
                             default:
@@ -199,29 +199,29 @@ namespace SOLRIFEN
                                 throw new ExceptionError();
                         }
                         break;
-                    case hhh9519.hhh12258.hhh11318.hhh10063:
-                        hhh9519.hhh12258.hhh7356 decisionKind = hhh9094.hhh9208.hhh8367(pointer);
+                    case IxsazoInterop.Enums.hhh11318.hhh10063:
+                        IxsazoInterop.Enums.hhh7356 decisionKind = IxsazoNative.PassThrough.hhh8367(pointer);
                         // Only discrete decision nodes are supported; any other kind is an error.
-                        if (decisionKind != hhh9519.hhh12258.hhh7356.hhh12720)
+                        if (decisionKind != IxsazoInterop.Enums.hhh7356.hhh12720)
                         {
                             ExceptionIxsazo.ThrowException();
                             throw new ExceptionError();
                         }
 
-                        hhh9519.hhh12258.hhh10109 decisionType = hhh9094.hhh9208.hhh10336(pointer);
+                        IxsazoInterop.Enums.hhh10109 decisionType = IxsazoNative.PassThrough.hhh10336(pointer);
 
                         switch (decisionType)
                         {
-                            case hhh9519.hhh12258.hhh10109.hhh10861:
+                            case IxsazoInterop.Enums.hhh10109.hhh10861:
                                 result = new LabelledDDNode(pointer);
                                 break;
-                            case hhh9519.hhh12258.hhh10109.hhh11668:
+                            case IxsazoInterop.Enums.hhh10109.hhh11668:
                                 result = new BooleanDDNode(pointer);
                                 break;
-                            case hhh9519.hhh12258.hhh10109.hhh9977:
+                            case IxsazoInterop.Enums.hhh10109.hhh9977:
                                 result = new NumberedDDNode(pointer);
                                 break;
-                            case hhh9519.hhh12258.hhh10109.hhh9823:
+                            case IxsazoInterop.Enums.hhh10109.hhh9823:
                                 result = new IntervalDDNode(pointer);
                                 break;
                             default:
@@ -229,7 +229,7 @@ namespace SOLRIFEN
                                 throw new ExceptionError();
                         }
                         break;
-                    case hhh9519.hhh12258.hhh11318.hhh7440:
+                    case IxsazoInterop.Enums.hhh11318.hhh7440:
                         result = new UtilityNode(pointer);
                         break;
                     default:
@@ -248,7 +248,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetName(string name)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6984(GetPointer(), name));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6984(GetPointer(), name));
         }
 
 		/// <summary>
@@ -260,7 +260,7 @@ namespace SOLRIFEN
         {
             // Errors from the native getter are picked up by the ThrowException call that follows,
             // not from the returned value.
-            string name = hhh9094.hhh9208.hhh10780(GetPointer());
+            string name = IxsazoNative.PassThrough.hhh10780(GetPointer());
             ExceptionIxsazo.ThrowException();
             string result = name;
             return result;
@@ -279,7 +279,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!newParent.IsAlive());
             // As with the other edge methods, the native status of this call is passed to
             // ThrowException.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh9588(GetPointer(), newParent.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh9588(GetPointer(), newParent.GetPointer()));
         }
 
 		/// <summary>
@@ -289,7 +289,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void AddToInputs()
         {
-            hhh9094.hhh9208.hhh7402(GetPointer());
+            IxsazoNative.PassThrough.hhh7402(GetPointer());
         }
 
 		/// <summary>
@@ -299,7 +299,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void AddToOutputs()
         {
-            hhh9094.hhh9208.hhh8195(GetPointer());
+            IxsazoNative.PassThrough.hhh8195(GetPointer());
         }
 
 		/// <summary>
@@ -313,12 +313,12 @@ namespace SOLRIFEN
             // MemberwiseClone copies the old handle, so the clone must get its own handle for the
             // copied native node. Without that, both wrappers would point at one node.
             Node newNode = (Node)MemberwiseClone();
-            void* pointer = hhh9094.hhh9208.hhh7805(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh7805(GetPointer());
             ExceptionIxsazo.ThrowIfNull(pointer);
-            newNode.handle = new hhh9519.hhh7716(newNode, pointer);
+            newNode.handle = new IxsazoInterop.ObjectHandle(newNode, pointer);
             // The clone is registered with the native copy so that FromPointer returns the clone
             // for it.
-            hhh9094.hhh9208.hhh11155(newNode.GetPointer(), hhh9519.hhh6113.hhh12974(newNode.handle));
+            IxsazoNative.PassThrough.hhh11155(newNode.GetPointer(), IxsazoInterop.ObjectStore.Add(newNode.handle));
             object result = newNode;
             return result;
         }
@@ -329,7 +329,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceIsEntered()
         {
-            bool result = hhh9094.hhh9208.hhh11176(GetPointer());
+            bool result = IxsazoNative.PassThrough.hhh11176(GetPointer());
             return result;
         }
 
@@ -340,7 +340,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceIsPropagated()
         {
-            bool result = hhh9094.hhh9208.hhh12385(GetPointer());
+            bool result = IxsazoNative.PassThrough.hhh12385(GetPointer());
             return result;
         }
 
@@ -350,7 +350,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceToPropagate()
         {
-            bool result = hhh9094.hhh9208.hhh10307(GetPointer());
+            bool result = IxsazoNative.PassThrough.hhh10307(GetPointer());
             return result;
         }
 
@@ -365,7 +365,7 @@ namespace SOLRIFEN
 		public unsafe string GetAttribute(string key)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(key);
-            string value = hhh9094.hhh9208.hhh10167(GetPointer(), key);
+            string value = IxsazoNative.PassThrough.hhh10167(GetPointer(), key);
             // A null or empty value counts as failure and is checked against the native error
             // state, so an attribute stored as an empty string cannot be told apart from a missing
             // one.
@@ -387,7 +387,7 @@ namespace SOLRIFEN
         {
             List<Attribute> result;
 
-            void* cPtr = hhh9094.hhh9208.hhh11498(GetPointer());
+            void* cPtr = IxsazoNative.PassThrough.hhh11498(GetPointer());
 
             // Converts the native attribute list into managed Attribute objects.
             result = Attribute.hhh9912(cPtr);
@@ -406,7 +406,7 @@ namespace SOLRIFEN
         {
             // The list wraps native child pointers; the doc comment leaves deleting each wrapper
             // to the caller.
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh13157(GetPointer()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh13157(GetPointer()));
             return result;
         }
 
@@ -422,7 +422,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // The native value is cast straight to NetworkModel.Constraint, so the two enums must
             // keep the same numbers (100 to 107).
-            NetworkModel.Constraint result = (NetworkModel.Constraint)hhh9094.hhh9208.hhh13752(GetPointer(), node.GetPointer());
+            NetworkModel.Constraint result = (NetworkModel.Constraint)IxsazoNative.PassThrough.hhh13752(GetPointer(), node.GetPointer());
             return result;
         }
 
@@ -437,19 +437,19 @@ namespace SOLRIFEN
 
             // The home class is tried first and the home domain second. A node with neither makes
             // this throw ExceptionError.
-            void* pointer = hhh9094.hhh9208.hhh10593(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh10593(GetPointer());
             if (pointer != null)
             {
                 // The wrapper is looked up through its registry index, which assumes the class was
                 // already wrapped and registered.
-                result = (NetworkModel)hhh9519.hhh6113.hhh10665(hhh9094.hhh9208.hhh10425(pointer)).hhh9248();
+                result = (NetworkModel)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
             }
             else
             {
-                pointer = hhh9094.hhh9208.hhh9120(GetPointer());
+                pointer = IxsazoNative.PassThrough.hhh9120(GetPointer());
                 if (pointer != null)
                 {
-                    result = (NetworkModel)hhh9519.hhh6113.hhh10665(hhh9094.hhh9208.hhh10425(pointer)).hhh9248();
+                    result = (NetworkModel)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
                 }
                 else
                 {
@@ -468,10 +468,10 @@ namespace SOLRIFEN
         {
             Class result;
 
-            void* pointer = hhh9094.hhh9208.hhh10593(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh10593(GetPointer());
             if (pointer != null)
             {
-                result = (Class)hhh9519.hhh6113.hhh10665(hhh9094.hhh9208.hhh10425(pointer)).hhh9248();
+                result = (Class)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
             }
             else
             {
@@ -489,10 +489,10 @@ namespace SOLRIFEN
         {
             Domain result;
 
-            void* pointer = hhh9094.hhh9208.hhh9120(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh9120(GetPointer());
             if (pointer != null)
             {
-                result = (Domain)hhh9519.hhh6113.hhh10665(hhh9094.hhh9208.hhh10425(pointer)).hhh9248();
+                result = (Domain)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
             }
             else
             {
@@ -510,7 +510,7 @@ namespace SOLRIFEN
         {
             // FromPointer raises the native error for a null pointer and returns null only if no
             // error is pending.
-            Node result = FromPointer(hhh9094.hhh9208.hhh5862(GetPointer()));
+            Node result = FromPointer(IxsazoNative.PassThrough.hhh5862(GetPointer()));
             return result;
         }
 
@@ -521,7 +521,7 @@ namespace SOLRIFEN
 		///
 		public unsafe JunctionTree GetJunctionTree()
         {
-            JunctionTree result = JunctionTree.hhh6379(hhh9094.hhh9208.hhh10653(GetPointer()));
+            JunctionTree result = JunctionTree.hhh6379(IxsazoNative.PassThrough.hhh10653(GetPointer()));
             return result;
         }
 
@@ -533,7 +533,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetLabel()
         {
-            string result = hhh9094.hhh9208.hhh11554(GetPointer());
+            string result = IxsazoNative.PassThrough.hhh11554(GetPointer());
             return result;
         }
 
@@ -546,7 +546,7 @@ namespace SOLRIFEN
         {
             Node result;
 
-            void* pointer = hhh9094.hhh9208.hhh8975(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh8975(GetPointer());
             // A null master is checked here so that FromPointer never sees it and never raises the
             // pending native error.
             if (pointer == null)
@@ -575,7 +575,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetParents()
         {
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh12956(GetPointer()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh12956(GetPointer()));
             return result;
         }
 
@@ -589,7 +589,7 @@ namespace SOLRIFEN
         {
             // Point is a struct, so this null check never fails.
             ExceptionIxsazo.ThrowArgumentIsNull(position);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12737(GetPointer(), position.X, position.Y));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12737(GetPointer(), position.X, position.Y));
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace SOLRIFEN
         public object GetUserData()
         {
             // User data lives on the managed handle only and is never passed to the native node.
-            object result = handle.hhh7548();
+            object result = handle.GetInternalData();
             return result;
         }
 
@@ -612,7 +612,7 @@ namespace SOLRIFEN
         ///
         public void SetUserData(object data)
         {
-            handle.hhh9772(data);
+            handle.SetInternalData(data);
         }
 
 		/// <summary>
@@ -624,7 +624,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetSource()
         {
-            NodeList result = new NodeList(hhh9094.hhh9208.hhh9092(GetPointer()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh9092(GetPointer()));
             return result;
         }
 
@@ -634,7 +634,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool LikelihoodIsEntered()
         {
-            bool result = hhh9094.hhh9208.hhh11993(GetPointer());
+            bool result = IxsazoNative.PassThrough.hhh11993(GetPointer());
             return result;
         }
 
@@ -646,7 +646,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool LikelihoodIsPropagated()
         {
-            bool result = hhh9094.hhh9208.hhh13461(GetPointer());
+            bool result = IxsazoNative.PassThrough.hhh13461(GetPointer());
             return result;
         }
 
@@ -658,7 +658,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void RemoveFromInputs()
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh12136(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12136(GetPointer()));
         }
 
 		/// <summary>
@@ -668,7 +668,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void RemoveFromOutputs()
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh5696(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh5696(GetPointer()));
         }
 
 		/// <summary>
@@ -682,7 +682,7 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(parent);
             ExceptionIxsazo.ThrowArgumentNotAlive(!parent.IsAlive());
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh10825(GetPointer(), parent.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10825(GetPointer(), parent.GetPointer()));
         }
 
 		/// <summary>
@@ -696,7 +696,7 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(node);
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh8341(GetPointer(), node.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8341(GetPointer(), node.GetPointer()));
         }
 
 		/// <summary>
@@ -712,7 +712,7 @@ namespace SOLRIFEN
             // The combined check rejects either argument being null before anything reaches native
             // code.
             ExceptionIxsazo.ThrowArgumentIsNull(key == null || value == null);
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13472(GetPointer(), key, value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13472(GetPointer(), key, value));
         }
 
 		/// <summary>
@@ -727,7 +727,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // The managed constraint is cast to the native enum, which relies on both having the
             // same numeric values.
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh13669(GetPointer(), node.GetPointer(), (hhh9519.hhh12258.hhh6103)constraint));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13669(GetPointer(), node.GetPointer(), (IxsazoInterop.Enums.hhh6103)constraint));
         }
 
 		/// <summary>
@@ -739,7 +739,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetLabel(string label)
         {
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh7466(GetPointer(), label));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh7466(GetPointer(), label));
         }
 
 		/// <summary>
@@ -756,7 +756,7 @@ namespace SOLRIFEN
             // dereference null.
             ExceptionIxsazo.ThrowArgumentIsNull(oldParent == null || newParent == null);
             ExceptionIxsazo.ThrowArgumentNotAlive(!oldParent.IsAlive() || !newParent.IsAlive());
-            ExceptionIxsazo.ThrowException(hhh9094.hhh9208.hhh6691(GetPointer(), oldParent.GetPointer(), newParent.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6691(GetPointer(), oldParent.GetPointer(), newParent.GetPointer()));
         }
 
 		/// <summary>
@@ -768,7 +768,7 @@ namespace SOLRIFEN
         {
             Model result;
 
-            void* pointer = hhh9094.hhh9208.hhh8238(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.hhh8238(GetPointer());
             // The native error state is checked before the pointer is used, so a failed lookup
             // throws instead of returning null.
             ExceptionIxsazo.ThrowException();
@@ -789,7 +789,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetTable()
         {
-            Table result = Table.GetTable(hhh9094.hhh9208.hhh7133(GetPointer()));
+            Table result = Table.GetTable(IxsazoNative.PassThrough.hhh7133(GetPointer()));
             return result;
         }
 	}

@@ -30,8 +30,8 @@ namespace SOLRIFEN {
         /// <summary>
         /// The handles of the nodes.
         /// </summary>
-        internal unsafe List<hhh9519.hhh7716> FillHBehavior() {
-            List<hhh9519.hhh7716> result = new List<hhh9519.hhh7716>();
+        internal unsafe List<IxsazoInterop.ObjectHandle> FillHBehavior() {
+            List<IxsazoInterop.ObjectHandle> result = new List<IxsazoInterop.ObjectHandle>();
 
             foreach (Node node in this) {
                 node.GetPointer();

@@ -11,7 +11,7 @@ namespace SOLRIFEN {
         /// Links this wrapper to its native handle and is used to test whether that handle is still
         /// alive.
         /// </summary>
-        internal hhh9519.hhh7716 dispose;
+        internal IxsazoInterop.ObjectHandle dispose;
 
 
         /// <summary>
@@ -21,11 +21,11 @@ namespace SOLRIFEN {
         internal unsafe void* Ctor() {
             void* output;
 
-            bool test = this.dispose.hhh7028();
+            bool test = this.dispose.IsAlive();
 
             if (!test) throw new ExceptionObjectNotAlive();
 
-            output = dispose.hhh6159();
+            output = dispose.GetNativeObject();
 
             return output;
         }
@@ -39,7 +39,7 @@ namespace SOLRIFEN {
         public bool IsAlive() {
             bool output;
 
-            output = this.dispose.hhh7028();
+            output = this.dispose.IsAlive();
 
             return output;
         }
@@ -50,8 +50,8 @@ namespace SOLRIFEN {
         private unsafe Table(void* opaqueHandle) {
             // Registers the wrapper, then stores its registry position as the native user data, so
             // a later GetTable on the same handle finds this same wrapper.
-            this.dispose = new hhh9519.hhh7716(this, opaqueHandle);
-            Ixsazo.h_table_set_user_data(Ctor(), hhh9519.hhh6113.hhh12974(this.dispose));
+            this.dispose = new IxsazoInterop.ObjectHandle(this, opaqueHandle);
+            Ixsazo.h_table_set_user_data(Ctor(), IxsazoInterop.ObjectStore.Add(this.dispose));
         }
 
         internal static unsafe Table GetTable(void* opaqueHandle) {
@@ -68,7 +68,7 @@ namespace SOLRIFEN {
             } else {
                 // Returns the wrapper already registered for this handle instead of creating a
                 // second one.
-                output = (Table)(hhh9519.hhh6113.hhh10665(pos).hhh9248());
+                output = (Table)(IxsazoInterop.ObjectStore.Get(pos).GetData());
             }
 
             return output;

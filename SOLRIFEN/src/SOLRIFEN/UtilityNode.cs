@@ -10,7 +10,7 @@ namespace SOLRIFEN {
         /// <summary>
         /// A utility node is created with kind none and subtype label.
         /// </summary>
-        public UtilityNode(NetworkModel belongsTo) : base(belongsTo, hhh9519.hhh12258.hhh11318.hhh7440, hhh9519.hhh12258.hhh7356.hhh12720, hhh9519.hhh12258.hhh10109.hhh10861) {
+        public UtilityNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh11318.hhh7440, IxsazoInterop.Enums.hhh7356.hhh12720, IxsazoInterop.Enums.hhh10109.hhh10861) {
         }
 
         internal unsafe UtilityNode(void* opaqueHandle) : base(opaqueHandle) {

@@ -3,77 +3,73 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace hhh9519
+namespace IxsazoInterop
 {
     /// <summary>
     /// Wraps one native object pointer together with user data and internal data. A zero pointer
     /// marks the wrapper as detached from its native object.
     /// </summary>
-    internal class hhh7716
+    internal class ObjectHandle
     {
         // Native ixsazo object.
-        protected unsafe void* hhh8870 = (void*)(nuint)0;
+        protected unsafe void* nativeObject = (void*)(nuint)0;
         // SOLRIFEN data.
-        protected object hhh6905 = null;
+        protected object data = null;
         // SOLRIFEN internal data.
-        protected object hhh8830 = null;
+        protected object internalData = null;
 
         #region Constructors and destructor.
-        public unsafe hhh7716(object data, void* nativeObject)
+        public unsafe ObjectHandle(object data, void* nativeObject)
         {
-            hhh6905 = data;
-            hhh8870 = nativeObject;
+            this.data = data;
+            this.nativeObject = nativeObject;
         }
         #endregion
 
         #region Object management.
         /// <summary>
-        /// Setting this to zero makes hhh7028 report the wrapper as no longer alive, while the
+        /// Setting this to zero makes IsAlive report the wrapper as no longer alive, while the
         /// managed wrapper itself stays usable.
         /// </summary>
-        public unsafe void hhh12772(void* nativeObject)
+        public unsafe void SetNativeObject(void* nativeObject)
         {
-            hhh8870 = nativeObject;
+            this.nativeObject = nativeObject;
         }
 
-        public unsafe void* hhh6159()
+        public unsafe void* GetNativeObject()
         {
-            void* nativeObject = hhh8870;
             return nativeObject;
         }
 
-        public object hhh9248()
+        public object GetData()
         {
-            object data = hhh6905;
             return data;
         }
 
-        public void hhh12855(object data)
+        public void SetData(object data)
         {
-            hhh6905 = data;
+            this.data = data;
         }
 
         /// <summary>
-        /// This is true only while a non-zero native pointer is held. hhh6113.hhh9479 clears the
+        /// This is true only while a non-zero native pointer is held. ObjectStore.Release clears the
         /// pointer when the slot is released.
         /// </summary>
-        public unsafe bool hhh7028()
+        public unsafe bool IsAlive()
         {
-            bool isAlive = ((nint)hhh8870 != 0);
-            return isAlive;
+            return (nint)nativeObject != 0;
         }
         #endregion
 
         #region Internal data management.
-        public object hhh7548()
+        public object GetInternalData()
         {
-            object data = hhh8830;
-            return data;
+            return internalData;
         }
 
-        public void hhh9772(object data)
+        public void SetInternalData(object internalData)
         {
-            hhh8830 = data;
+            this.internalData = internalData;
         }
         #endregion
     }
@@ -82,23 +78,23 @@ namespace hhh9519
     /// Process-wide registry mapping integer handles to wrappers. Every access locks objectStore,
     /// so it can be used from several threads.
     /// </summary>
-    internal class hhh6113
+    internal class ObjectStore
     {
         #region Object management.
         /// <summary>
         /// Releases a handle. The count is decremented even when the slot is already empty, so
         /// releasing a handle twice leaves objectCount too low.
         /// </summary>
-        public static unsafe void hhh9479(int index)
+        public static unsafe void Release(int index)
         {
             lock (objectStore)
             {
                 objectCount = objectCount - 1;
-                hhh7716 storedObject = (hhh7716)objectStore[index];
+                ObjectHandle storedObject = (ObjectHandle)objectStore[index];
                 if (storedObject != null)
                 {
                     // Remove SOLRIFEN association.
-                    storedObject.hhh12772((void*)(nuint)0);
+                    storedObject.SetNativeObject((void*)(nuint)0);
                     // Remove SOLRIFEN object.
                     objectStore[index] = null;
                     // Store slot index for reuse.
@@ -111,7 +107,7 @@ namespace hhh9519
         /// Returns the handle of the stored wrapper. Freed slots are reused last-in-first-out: if
         /// slot 3 and then slot 5 are freed, the next two adds get 5, then 3.
         /// </summary>
-        public static int hhh12974(hhh7716 solrifenObject)
+        public static int Add(ObjectHandle solrifenObject)
         {
             lock (objectStore)
             {
@@ -138,18 +134,17 @@ namespace hhh9519
         /// Returns null for a released slot. An index never handed out makes the ArrayList throw
         /// ArgumentOutOfRangeException.
         /// </summary>
-        public static hhh7716 hhh10665(int index)
+        public static ObjectHandle Get(int index)
         {
             lock (objectStore)
             {
-                hhh7716 storedObject = (hhh7716)objectStore[index];
-                return storedObject;
+                return (ObjectHandle)objectStore[index];
             }
         }
         #endregion
 
-        // Enable nested begin/end iteration calls.
-        [ThreadStatic] public static int hhh6610 = 0;
+        // The engine's last status code, kept for each thread.
+        [ThreadStatic] public static int LastError = 0;
         // SOLRIFEN object store.
         private static ArrayList objectStore = new ArrayList();
         // Indices for SOLRIFEN objects.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using hhh9519.hhh12258;
+using IxsazoInterop.Enums;
 
-namespace hhh9094
+namespace IxsazoNative
 {
     /// <summary>
     /// Static pass-through layer over Module1: each method casts opaque void* handles to the native
@@ -9,21 +9,21 @@ namespace hhh9094
     /// enums. It holds no state and never checks a handle for null, so callers must pass a live
     /// handle of the right kind.
     /// </summary>
-    class hhh9208
+    class PassThrough
     {
         public unsafe static void* hhh11081()
         {
             return (Module1.hhh11081());
         }
-        public unsafe static hhh9519.hhh12258.hhh9826 hhh11909()
+        public unsafe static IxsazoInterop.Enums.hhh9826 hhh11909()
         {
-            return (hhh9519.hhh12258.hhh9826)(Module1.hhh11909());
+            return (IxsazoInterop.Enums.hhh9826)(Module1.hhh11909());
         }
-        public unsafe static string hhh13273(hhh9519.hhh12258.hhh9826 a)
+        public unsafe static string hhh13273(IxsazoInterop.Enums.hhh9826 a)
         {
             return Module1.dim(Module1.hhh13273((hhh9826)a));
         }
-        public unsafe static string hhh6408(hhh9519.hhh12258.hhh9826 a)
+        public unsafe static string hhh6408(IxsazoInterop.Enums.hhh9826 a)
         {
             return Module1.dim(Module1.hhh6408((hhh9826)a));
         }
@@ -71,7 +71,7 @@ namespace hhh9094
             // freeing it. The native side keeps ownership of that buffer.
             return (new string(Module1.hhh10780((hhh8272*)(a))));
         }
-        public unsafe static void* hhh13574(void* a, hhh9519.hhh12258.hhh11318 b, hhh9519.hhh12258.hhh7356 c, hhh9519.hhh12258.hhh10109 d, bool e)
+        public unsafe static void* hhh13574(void* a, IxsazoInterop.Enums.hhh11318 b, IxsazoInterop.Enums.hhh7356 c, IxsazoInterop.Enums.hhh10109 d, bool e)
         {
             // The bool is passed as an int, 1 for true and 0 for false, because the native
             // signature takes an int flag.
@@ -85,17 +85,17 @@ namespace hhh9094
         {
             return (Module1.hhh8319((hhh8272*)a));
         }
-        public unsafe static hhh9519.hhh12258.hhh11318 hhh7896(void* a)
+        public unsafe static IxsazoInterop.Enums.hhh11318 hhh7896(void* a)
         {
-            return ((hhh9519.hhh12258.hhh11318)Module1.hhh7896((hhh8272*)a));
+            return ((IxsazoInterop.Enums.hhh11318)Module1.hhh7896((hhh8272*)a));
         }
-        public unsafe static hhh9519.hhh12258.hhh7356 hhh8367(void* a)
+        public unsafe static IxsazoInterop.Enums.hhh7356 hhh8367(void* a)
         {
-            return ((hhh9519.hhh12258.hhh7356)Module1.hhh8367((hhh8272*)a));
+            return ((IxsazoInterop.Enums.hhh7356)Module1.hhh8367((hhh8272*)a));
         }
-        public unsafe static hhh9519.hhh12258.hhh10109 hhh10336(void* a)
+        public unsafe static IxsazoInterop.Enums.hhh10109 hhh10336(void* a)
         {
-            return ((hhh9519.hhh12258.hhh10109)Module1.hhh10336((hhh8272*)a));
+            return ((IxsazoInterop.Enums.hhh10109)Module1.hhh10336((hhh8272*)a));
         }
         public unsafe static hhh6535 hhh10964(void* a, void* b)
         {
@@ -224,9 +224,9 @@ namespace hhh9094
             // Same unchecked indexed read as hhh8277; b must stay below the array's length.
             return ((void**)a)[b];
         }
-        public unsafe static hhh9519.hhh12258.hhh6103 hhh13752(void* node_a, void* node_b)
+        public unsafe static IxsazoInterop.Enums.hhh6103 hhh13752(void* node_a, void* node_b)
         {
-            return ((hhh9519.hhh12258.hhh6103)Module1.hhh13752((hhh8272*)node_a, (hhh8272*)node_b));
+            return ((IxsazoInterop.Enums.hhh6103)Module1.hhh13752((hhh8272*)node_a, (hhh8272*)node_b));
         }
         public unsafe static void* hhh9120(void* a)
         {
@@ -309,7 +309,7 @@ namespace hhh9094
             Module1.dip(d);
             return ((hhh6535)f);
         }
-        public unsafe static hhh6535 hhh13669(void* a, void* b, hhh9519.hhh12258.hhh6103 c)
+        public unsafe static hhh6535 hhh13669(void* a, void* b, IxsazoInterop.Enums.hhh6103 c)
         {
             return ((hhh6535)Module1.hhh13669((hhh8272*)a, (hhh8272*)b, (hhh6103)c));
         }
@@ -655,11 +655,11 @@ namespace hhh9094
         {
             return ((hhh6535)Module1.hhh6708((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh6277(void* a, hhh9519.hhh12258.hhh6716 b)
+        public unsafe static hhh6535 hhh6277(void* a, IxsazoInterop.Enums.hhh6716 b)
         {
             return ((hhh6535)Module1.hhh6277((hhh11647*)a, (hhh6716)b));
         }
-        public unsafe static hhh6535 hhh9279(void* a, List<hhh9519.hhh7716> b)
+        public unsafe static hhh6535 hhh9279(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
             var d = Module1.hhh9279((hhh11647*)a, c);
@@ -717,7 +717,7 @@ namespace hhh9094
         {
             return (Module1.hhh11382((hhh11647*)a));
         }
-        public unsafe static void* hhh7073(void* a, List<hhh9519.hhh7716> b, List<hhh9519.hhh7716> c, List<hhh9519.hhh7716> d)
+        public unsafe static void* hhh7073(void* a, List<IxsazoInterop.ObjectHandle> b, List<IxsazoInterop.ObjectHandle> c, List<IxsazoInterop.ObjectHandle> d)
         {
             var e = Module1.din(b);
             var f = Module1.din(c);
@@ -728,7 +728,7 @@ namespace hhh9094
             Module1.free(e);
             return (h);
         }
-        public unsafe static void* hhh10408(void* a, List<hhh9519.hhh7716> b, List<hhh9519.hhh7716> c, List<hhh9519.hhh7716> d)
+        public unsafe static void* hhh10408(void* a, List<IxsazoInterop.ObjectHandle> b, List<IxsazoInterop.ObjectHandle> c, List<IxsazoInterop.ObjectHandle> d)
         {
             var e = Module1.din(b);
             var f = Module1.din(c);
@@ -767,7 +767,7 @@ namespace hhh9094
         {
             return (Module1.hhh12054((hhh11647*)a));
         }
-        public unsafe static void* hhh7451(void* a, List<hhh9519.hhh7716> b)
+        public unsafe static void* hhh7451(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
             var d = Module1.hhh7451((hhh11647*)a, c);
@@ -872,7 +872,7 @@ namespace hhh9094
             Module1.dip(c);
             return ((hhh6535)d);
         }
-        public unsafe static hhh6535 hhh6644(void* a, string b, List<hhh9519.hhh7716> c, int* d, bool e, string f, string g)
+        public unsafe static hhh6535 hhh6644(void* a, string b, List<IxsazoInterop.ObjectHandle> c, int* d, bool e, string f, string g)
         {
             var h = Module1.dio(b);
             var i = Module1.dio(f);
@@ -1044,7 +1044,7 @@ namespace hhh9094
         {
             return (Module1.hhh6595((hhh7417*)a, b, (hhh8272*)c));
         }
-        public unsafe static hhh6535 hhh11380(void* a, List<hhh9519.hhh7716> b)
+        public unsafe static hhh6535 hhh11380(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
             var d = Module1.hhh11380((hhh7417*)a, c);
@@ -1059,7 +1059,7 @@ namespace hhh9094
         {
             return (Module1.hhh13868((hhh12440*)a));
         }
-        public unsafe static void* hhh10755(void* a, List<hhh9519.hhh7716> b)
+        public unsafe static void* hhh10755(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
             var d = Module1.hhh10755((hhh8272*)a, c);
@@ -1104,9 +1104,9 @@ namespace hhh9094
         {
             return (Module1.hhh13712((hhh8272*)a));
         }
-        public unsafe static hhh9519.hhh12258.hhh13749 hhh13212(void* a)
+        public unsafe static IxsazoInterop.Enums.hhh13749 hhh13212(void* a)
         {
-            return ((hhh9519.hhh12258.hhh13749)Module1.hhh13212((hhh10793*)a));
+            return ((IxsazoInterop.Enums.hhh13749)Module1.hhh13212((hhh10793*)a));
         }
         public unsafe static bool hhh6501(void* a)
         {
@@ -1167,7 +1167,7 @@ namespace hhh9094
         {
             ((void**)a)[b] = c;
         }
-        public unsafe static void* hhh9986(hhh9519.hhh12258.hhh13749 a, void* b)
+        public unsafe static void* hhh9986(IxsazoInterop.Enums.hhh13749 a, void* b)
         {
             // b must point to a native array of hhh10793 pointers, because it is reinterpreted as
             // hhh10793**.
@@ -1239,7 +1239,7 @@ namespace hhh9094
         {
             return (Module1.hhh10881((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh6201(void* domain, List<hhh9519.hhh7716> nodes, uint* states)
+        public unsafe static hhh6535 hhh6201(void* domain, List<IxsazoInterop.ObjectHandle> nodes, uint* states)
         {
             // states is a caller-owned uint array that is passed alongside the marshalled node
             // list. Its length should correspond to the number of nodes.
@@ -1268,17 +1268,17 @@ namespace hhh9094
         {
             return ((hhh6535)Module1.hhh6635(model, fileName, append));
         }
-        public unsafe static hhh6535 hhh8791(string fileName, void* collection, hhh9519.hhh8149 insertClass, hhh9519.hhh9506 parseError)
+        public unsafe static hhh6535 hhh8791(string fileName, void* collection, IxsazoInterop.hhh8149 insertClass, IxsazoInterop.hhh9506 parseError)
         {
             return ((hhh6535)Module1.hhh8791(fileName, collection, insertClass, parseError));
         }
-        public unsafe static void* hhh11905(void* model, string fileName, hhh9519.hhh9506 parseError)
+        public unsafe static void* hhh11905(void* model, string fileName, IxsazoInterop.hhh9506 parseError)
         {
             return (Module1.hhh11905(model, fileName, parseError));
         }
-        public unsafe static void* hhh11037(string expression, void* model, hhh9519.hhh9506 parseError)
+        public unsafe static void* hhh11037(string expression, void* model, IxsazoInterop.hhh9506 parseError)
         {
             return (Module1.hhh11037(expression, model, parseError));
         }
     }
-} // namespace hhh9094
+} // namespace IxsazoNative
