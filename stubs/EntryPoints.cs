@@ -8,21 +8,21 @@ using IxsazoStandIn;
 
 internal static unsafe partial class Module1
 {
-    internal static hhh6535 Status(hhh9826 error)
+    internal static h_ex_error_t Status(h_error_t error)
     {
         IxsazoInterop.ObjectStore.LastError = (int)error;
-        return (hhh6535)error;
+        return (h_ex_error_t)error;
     }
 
-    internal static hhh6535 Ok()
+    internal static h_ex_error_t Ok()
     {
-        return Status(hhh9826.h_no_error);
+        return Status(h_error_t.h_no_error);
     }
 
     private static EngineDomain D(hhh11647* domain) { Ok(); return EngineObject.From<EngineDomain>(domain); }
     private static EngineNode N(hhh8272* node) { Ok(); return EngineObject.From<EngineNode>(node); }
 
-    internal static hhh9826 hhh11909() { return (hhh9826)IxsazoInterop.ObjectStore.LastError; }
+    internal static h_error_t hhh11909() { return (h_error_t)IxsazoInterop.ObjectStore.LastError; }
 
     // Registry slots of the wrappers, stored with the engine's objects.
     internal static void hhh5845(hhh11647* a, int b) { D(a).Slot = b; }
@@ -39,17 +39,17 @@ internal static unsafe partial class Module1
     internal static hhh7356 hhh8367(hhh8272* a) { return (hhh7356)N(a).Kind; }
     internal static hhh10109 hhh10336(hhh8272* a) { return (hhh10109)N(a).Subtype; }
 
-    internal static hhh6535 hhh6984(hhh8272* a, sbyte* b)
+    internal static h_ex_error_t hhh6984(hhh8272* a, sbyte* b)
     {
         EngineNode node = N(a), other = node.Domain.FindNode(dim(b));
-        if (other != null && other != node) return Status(hhh9826.h_error_name);
+        if (other != null && other != node) return Status(h_error_t.h_error_name);
         node.Name = dim(b);
         return Ok();
     }
 
-    internal static hhh6535 hhh7466(hhh8272* a, sbyte* b) { N(a).Label = dim(b); return Ok(); }
+    internal static h_ex_error_t hhh7466(hhh8272* a, sbyte* b) { N(a).Label = dim(b); return Ok(); }
 
-    internal static hhh6535 hhh12737(hhh8272* a, int b, int c)
+    internal static h_ex_error_t hhh12737(hhh8272* a, int b, int c)
     {
         EngineNode node = N(a);
         node.X = b;
@@ -57,7 +57,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static hhh6535 hhh12038(hhh11647* a, uint b, uint c)
+    internal static h_ex_error_t hhh12038(hhh11647* a, uint b, uint c)
     {
         EngineDomain domain = D(a);
         domain.NodeWidth = b;
@@ -65,10 +65,10 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static hhh6535 hhh13024(hhh8272* a, uint b)
+    internal static h_ex_error_t hhh13024(hhh8272* a, uint b)
     {
         EngineNode node = N(a);
-        if (node.Category == EngineNode.Utility) return Status(hhh9826.h_error_usage);
+        if (node.Category == EngineNode.Utility) return Status(h_error_t.h_error_usage);
         while (node.States.Count > b) node.States.RemoveAt(node.States.Count - 1);
         while (node.States.Count < b) node.States.Add("");
         node.Rebuild();
@@ -77,30 +77,30 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static hhh6535 hhh10413(hhh8272* a, uint b, sbyte* c)
+    internal static h_ex_error_t hhh10413(hhh8272* a, uint b, sbyte* c)
     {
         EngineNode node = N(a);
-        if (b >= node.States.Count) return Status(hhh9826.h_error_usage);
+        if (b >= node.States.Count) return Status(h_error_t.h_error_usage);
         node.States[(int)b] = dim(c);
         return Ok();
     }
 
-    internal static hhh6535 hhh13706(hhh8272* a, uint b)
+    internal static h_ex_error_t hhh13706(hhh8272* a, uint b)
     {
         EngineNode node = N(a);
-        if (b >= node.States.Count || node.Category == EngineNode.Utility) return Status(hhh9826.h_error_usage);
+        if (b >= node.States.Count || node.Category == EngineNode.Utility) return Status(h_error_t.h_error_usage);
         node.Evidence = (int)b;
         return Ok();
     }
 
-    internal static hhh6535 hhh13686(hhh8272* a) { N(a).Evidence = -1; return Ok(); }
+    internal static h_ex_error_t hhh13686(hhh8272* a) { N(a).Evidence = -1; return Ok(); }
 
-    internal static hhh6535 hhh9588(hhh8272* a, hhh8272* b)
+    internal static h_ex_error_t hhh9588(hhh8272* a, hhh8272* b)
     {
         EngineNode child = N(a), parent = N(b);
         if (parent.Domain != child.Domain || parent == child || parent.Category == EngineNode.Utility)
-            return Status(hhh9826.h_error_usage);
-        if (child.Parents.Contains(parent)) return Status(hhh9826.h_error_twice);
+            return Status(h_error_t.h_error_usage);
+        if (child.Parents.Contains(parent)) return Status(h_error_t.h_error_twice);
         child.Parents.Add(parent);
         child.Rebuild();
         return Ok();
@@ -111,7 +111,7 @@ internal static unsafe partial class Module1
     internal static void* hhh8699(hhh8272* a)
     {
         EngineNode node = N(a);
-        if (node.Category != EngineNode.Chance) { Status(hhh9826.h_error_usage); return null; }
+        if (node.Category != EngineNode.Chance) { Status(h_error_t.h_error_usage); return null; }
         if (node.Experience == null) node.Experience = new EngineTable(node.ParentConfigurations, 0);
         return node.Experience.Pointer;
     }
@@ -119,7 +119,7 @@ internal static unsafe partial class Module1
     internal static void* hhh6616(hhh8272* a)
     {
         EngineNode node = N(a);
-        if (node.Category != EngineNode.Chance) { Status(hhh9826.h_error_usage); return null; }
+        if (node.Category != EngineNode.Chance) { Status(h_error_t.h_error_usage); return null; }
         if (node.Fading == null) node.Fading = new EngineTable(node.ParentConfigurations, 1);
         return node.Fading.Pointer;
     }
@@ -130,7 +130,7 @@ internal static unsafe partial class Module1
         return node == null ? null : node.Pointer;
     }
 
-    internal static hhh6535 hhh9967(hhh11647* a, sbyte* b)
+    internal static h_ex_error_t hhh9967(hhh11647* a, sbyte* b)
     {
         return Status(NetFile.Save(D(a), dim(b)));
     }
@@ -147,7 +147,7 @@ namespace IxsazoNative
 
         internal static void* h_domain_new_net(string a, h_domain_parse_error_routine_t b)
         {
-            hhh9826 error;
+            h_error_t error;
             EngineDomain domain = NetFile.Load(a, b, out error);
             Module1.Status(error);
             return domain == null ? null : domain.Pointer;
@@ -159,16 +159,16 @@ namespace IxsazoNative
         {
             EngineDomain domain = D(a);
             // Sum (11) or max (12) equilibrium; normal (20) or fast-retraction (21) evidence mode.
-            if ((b != 11 && b != 12) || (c != 20 && c != 21)) return Module1.Status(hhh9826.h_error_usage);
-            if (!domain.Compiled) return Module1.Status(hhh9826.h_error_uncompiled);
-            if (Inference.ProbabilityOfEvidence(domain) <= 0) return Module1.Status(hhh9826.h_error_inconsistency);
+            if ((b != 11 && b != 12) || (c != 20 && c != 21)) return Module1.Status(h_error_t.h_error_usage);
+            if (!domain.Compiled) return Module1.Status(h_error_t.h_error_uncompiled);
+            if (Inference.ProbabilityOfEvidence(domain) <= 0) return Module1.Status(h_error_t.h_error_inconsistency);
             return Module1.Ok();
         }
 
         internal static h_ex_error_t h_domain_update_policies(void* a)
         {
             EngineDomain domain = D(a);
-            if (!domain.Compiled) return Module1.Status(hhh9826.h_error_uncompiled);
+            if (!domain.Compiled) return Module1.Status(h_error_t.h_error_uncompiled);
             Inference.UpdatePolicies(domain);
             return Module1.Ok();
         }
@@ -176,7 +176,7 @@ namespace IxsazoNative
         internal static h_ex_error_t h_domain_adapt(void* a)
         {
             EngineDomain domain = D(a);
-            if (!domain.Compiled) return Module1.Status(hhh9826.h_error_uncompiled);
+            if (!domain.Compiled) return Module1.Status(h_error_t.h_error_uncompiled);
             return Module1.Status(Inference.Adapt(domain));
         }
 

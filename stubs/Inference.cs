@@ -167,16 +167,16 @@ namespace IxsazoStandIn
         }
 
         /// <summary>Checks the network: acyclic and discrete.</summary>
-        internal static hhh9826 Compile(EngineDomain domain)
+        internal static h_error_t Compile(EngineDomain domain)
         {
             Dictionary<EngineNode, int> state = new Dictionary<EngineNode, int>();
             foreach (EngineNode node in domain.Nodes)
             {
-                if (node.Kind != 0) return hhh9826.h_error_CG_LIMID;
-                if (HasCycle(node, state)) return hhh9826.h_error_cycle_1;
+                if (node.Kind != 0) return h_error_t.h_error_CG_LIMID;
+                if (HasCycle(node, state)) return h_error_t.h_error_cycle_1;
             }
             domain.Compiled = true;
-            return hhh9826.h_no_error;
+            return h_error_t.h_no_error;
         }
 
         private static bool HasCycle(EngineNode node, Dictionary<EngineNode, int> state)
@@ -197,14 +197,14 @@ namespace IxsazoStandIn
         }
 
         /// <summary>Sequential learning from the evidence for each chance node with an experience table.</summary>
-        internal static hhh9826 Adapt(EngineDomain domain)
+        internal static h_error_t Adapt(EngineDomain domain)
         {
             foreach (EngineNode node in domain.Nodes)
             {
                 if (node.Category != EngineNode.Chance || node.Experience == null) continue;
                 double[] family = Query(domain, node.TableVariables, null, null).Values;
                 double evidence = Sum(family);
-                if (evidence <= 0) return hhh9826.h_error_inconsistency;
+                if (evidence <= 0) return h_error_t.h_error_inconsistency;
                 double[] old = Factor.OfNode(node).Values;
                 int states = node.Cardinality;
                 for (int configuration = 0; configuration < node.Experience.Data.Length; configuration++)
@@ -220,7 +220,7 @@ namespace IxsazoStandIn
                     node.Experience.Data[configuration] = updated;
                 }
             }
-            return hhh9826.h_no_error;
+            return h_error_t.h_no_error;
         }
 
         /// <summary>Single policy updating: each decision in turn, latest first, gets for every

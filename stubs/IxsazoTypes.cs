@@ -1,16 +1,14 @@
 // STAND-IN for the IXSAZO engine's own types (not in the repo): the engine's enums under the names
 // the wrapper uses, and its native structures as opaque structs that the wrapper only points to.
-global using h_error_t = IxsazoInterop.Enums.hhh9826;
-global using h_ex_error_t = IxsazoInterop.Enums.hhh6535;
-global using h_triangulation_method_t = IxsazoInterop.Enums.hhh6716;
+global using IxsazoInterop;
+global using IxsazoInterop.Enums;
 global using IxsazoInterop.Types;
-global using h_domain_parse_error_routine_t = IxsazoInterop.hhh9506;
 global using Ixsazo = IxsazoNative.NativeMethods;
 
 namespace IxsazoInterop
 {
-    /// <summary>The engine's parse-error callback: ParseListener.ParseError. h_domain_parse_error_routine_t is the same type.</summary>
-    public delegate void hhh9506(uint position, string message);
+    /// <summary>The engine's parse-error callback: ParseListener.ParseError.</summary>
+    public delegate void h_domain_parse_error_routine_t(uint position, string message);
 
     /// <summary>The engine's class-insertion callback: ClassInsertHandler.InsertClass.</summary>
     public unsafe delegate void hhh8149(string className, void* collection);
@@ -18,8 +16,8 @@ namespace IxsazoInterop
 
 namespace IxsazoInterop.Enums
 {
-    /// <summary>Error codes: 0 is no error. h_error_t is the same type.</summary>
-    public enum hhh9826
+    /// <summary>Error codes: 0 is no error.</summary>
+    public enum h_error_t
     {
         h_no_error = 0,
         h_error_usage = 1,
@@ -65,37 +63,11 @@ namespace IxsazoInterop.Enums
         h_error_expired_license = 41,
         h_error_demo = 42,
         h_error_bug = 43,
-        // Invalid evidence, which the wrapper names only under its engine name.
-        hhh10387 = 44,
-        hhh8197 = h_error_illegal_binding,
-        hhh7472 = h_error_inappropriate,
-        hhh6550 = h_error_inconsistency,
-        hhh6028 = h_error_insufficient_state_range,
-        hhh7321 = h_error_expression,
-        hhh13182 = h_error_invalid_license,
-        hhh12137 = h_error_name,
-        hhh13046 = h_error_conditional,
-        hhh6510 = h_error_invalid_state_values,
-        hhh11480 = h_error_locale,
-        hhh8428 = h_error_density,
-        hhh9864 = h_error_memory,
-        hhh6200 = h_error_equilibrium,
-        hhh11488 = h_error_normalization,
-        hhh10048 = h_error_uncompiled,
-        hhh11327 = h_error_novalue,
-        hhh13418 = h_error_overflow,
-        hhh12396 = h_error_parse,
-        hhh7876 = h_error_rounding,
-        hhh10733 = h_error_size,
-        hhh8702 = h_error_syntax,
-        hhh6934 = h_error_table_too_large,
-        hhh9666 = h_error_twice,
-        hhh7084 = h_error_usage,
-        hhh7738 = h_error_variance,
+        h_error_invalid_evidence = 44,
     }
 
-    /// <summary>Status of an engine call: an error code, 0 for success. h_ex_error_t is the same type.</summary>
-    public enum hhh6535 { }
+    /// <summary>Status of an engine call: an error code, 0 for success.</summary>
+    public enum h_ex_error_t { }
 
     /// <summary>Node category, numbered as Node.Category.</summary>
     public enum hhh11318 { hhh9985 = 6, hhh6740 = 7, hhh10063 = 8, hhh7440 = 9 }
@@ -111,7 +83,7 @@ namespace IxsazoInterop.Enums
     /// numbers to these.</summary>
     public enum hhh6103 { }
     public enum hhh13749 { }
-    public enum hhh6716 { }
+    public enum h_triangulation_method_t { }
     public enum hhh8156 { }
     public enum hhh13503 { }
 }

@@ -14,7 +14,7 @@ namespace IxsazoStandIn
 {
     internal static class NetFile
     {
-        internal static hhh9826 Save(EngineDomain domain, string fileName)
+        internal static h_error_t Save(EngineDomain domain, string fileName)
         {
             try
             {
@@ -37,15 +37,15 @@ namespace IxsazoStandIn
                         WriteTable(writer, "fading", node.Name, node.Fading);
                     }
                 }
-                return hhh9826.h_no_error;
+                return h_error_t.h_no_error;
             }
             catch (IOException)
             {
-                return hhh9826.h_error_IO;
+                return h_error_t.h_error_IO;
             }
             catch (UnauthorizedAccessException)
             {
-                return hhh9826.h_error_IO;
+                return h_error_t.h_error_IO;
             }
         }
 
@@ -63,7 +63,7 @@ namespace IxsazoStandIn
         }
 
         /// <summary>Reads a domain; a parse error goes to the listener with its line number.</summary>
-        internal static EngineDomain Load(string fileName, IxsazoInterop.hhh9506 listener, out hhh9826 error)
+        internal static EngineDomain Load(string fileName, IxsazoInterop.h_domain_parse_error_routine_t listener, out h_error_t error)
         {
             string[] lines;
             try
@@ -72,7 +72,7 @@ namespace IxsazoStandIn
             }
             catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
             {
-                error = hhh9826.h_error_IO;
+                error = h_error_t.h_error_IO;
                 return null;
             }
             EngineDomain domain = new EngineDomain();
@@ -83,11 +83,11 @@ namespace IxsazoStandIn
                 {
                     if (listener != null) listener((uint)line, message);
                     domain.Release();
-                    error = hhh9826.h_error_parse;
+                    error = h_error_t.h_error_parse;
                     return null;
                 }
             }
-            error = hhh9826.h_no_error;
+            error = h_error_t.h_no_error;
             return domain;
         }
 

@@ -8,27 +8,27 @@ internal partial class Module1
     /// </summary>
     internal unsafe static double hhh8754(hhh11647* domain)
     {
-        hhh9826 status;
+        h_error_t status;
         if (domain != null && *(int*)((nint)domain + 568) == *(int*)((nint)domain + 580) && *(int*)((nint)domain + 604) == 0)
         {
-            status = (hhh9826)0;
+            status = (h_error_t)0;
         }
         else
         {
-            status = (hhh9826)1;
+            status = (h_error_t)1;
         }
         if (Module1.hhh9075(status) != 0)
         {
             return -1.0;
         }
-        if (*(int*)((nint)domain + 652) == 0 && Module1.hhh9075((hhh9826)14) != 0)
+        if (*(int*)((nint)domain + 652) == 0 && Module1.hhh9075((h_error_t)14) != 0)
         {
             return -1.0;
         }
         // Any instance whose field 48 equals 10 blocks the shrink with status 18.
         for (hhh11605* instance = (hhh11605*)(*(int*)((nint)domain + 20)); instance != null; instance = (hhh11605*)(*(int*)((nint)instance + 8)))
         {
-            if (*(int*)((nint)instance + 48) == 10 && Module1.hhh9075((hhh9826)18) != 0)
+            if (*(int*)((nint)instance + 48) == 10 && Module1.hhh9075((h_error_t)18) != 0)
             {
                 return -1.0;
             }
@@ -63,7 +63,7 @@ internal partial class Module1
             if (*(int*)((nint)table + 16) != 2 && (uint)(*(int*)(*(int*)table * 8 + (nint)sizes - 8)) > 65535U)
             {
                 free((void*)sizes);
-                Module1.hhh9075((hhh9826)26);
+                Module1.hhh9075((h_error_t)26);
                 return -1.0;
             }
         }
@@ -230,7 +230,7 @@ internal partial class Module1
     /// For each kind-3 table that will shrink, builds a map from old cell position to new position.
     /// For example, data [0.2, 0, 0.5] gives the map [0, 65535, 1].
     /// </summary>
-    internal unsafe static hhh9826 ciz(hhh11647* domain, hhh7328* P)
+    internal unsafe static h_error_t ciz(hhh11647* domain, hhh7328* P)
     {
         for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
         {
@@ -348,7 +348,7 @@ internal partial class Module1
     /// Links u and v in both directions. Both links are allocated before either list is changed, so
     /// a failure leaves both lists exactly as they were.
     /// </summary>
-    internal unsafe static hhh9826 cjn(hhh8272* u, hhh8272* v)
+    internal unsafe static h_error_t cjn(hhh8272* u, hhh8272* v)
     {
         hhh11907* linkToV = Module1.cjm(v, (hhh11907*)(*(int*)((nint)u + 68)));
         if (linkToV == null)
@@ -366,7 +366,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static hhh9826 hhh9266(hhh11647* domain)
+    internal unsafe static h_error_t hhh9266(hhh11647* domain)
     {
         if (Module1.cjx(domain) == 0 && Module1.ckd(domain) == 0 && Module1.cka(domain) == 0 && Module1.ckf(domain) == 0 && Module1.cki(domain) == 0 && Module1.ckl(domain) == 0 && Module1.ckj(domain) == 0)
         {
@@ -374,13 +374,13 @@ internal partial class Module1
             if (logFile != 0U && Module1.fflush(logFile) != 0)
             {
                 Module1.hhh10638(domain);
-                return Module1.hhh9075((hhh9826)2);
+                return Module1.hhh9075((h_error_t)2);
             }
             return 0;
         }
         else
         {
-            hhh9826 value = Module1.hhh11909();
+            h_error_t value = Module1.hhh11909();
             Module1.hhh10638(domain);
             uint logFile = (uint)(*(int*)((nint)domain + 560));
             if (logFile != 0U)
@@ -422,7 +422,7 @@ internal partial class Module1
         return clique;
     }
 
-    internal unsafe static hhh9826 hhh13340(hhh11647* domain, hhh8272** members)
+    internal unsafe static h_error_t hhh13340(hhh11647* domain, hhh8272** members)
     {
         hhh12248* clique = Module1.hhh12838(domain);
         if (clique != null)
@@ -452,7 +452,7 @@ internal partial class Module1
     /// Pushes a 20-byte neighbor entry onto the clique's list at 12. The entry is not added to the
     /// neighbor's own list.
     /// </summary>
-    internal unsafe static hhh9826 hhh13103(hhh12248* clique, hhh12248* neighbor, hhh6764* control)
+    internal unsafe static h_error_t hhh13103(hhh12248* clique, hhh12248* neighbor, hhh6764* control)
     {
         neighbor_structure* entry = (neighbor_structure*)Module1.hhh10560(Module1.hhh9284(20U, 1U));
         if (entry == null)
@@ -509,7 +509,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static hhh9826 cjz(hhh7417* table)
+    internal unsafe static h_error_t cjz(hhh7417* table)
     {
         return Module1.cjy(*(int*)((nint)table + 4), (uint)(*(int*)((nint)table + 32)), Module1.hhh9284((uint)(*(int*)((nint)table + 32)), (uint)(*(int*)((nint)table + 36))));
     }
@@ -537,7 +537,7 @@ internal partial class Module1
     /// Nodes whose field 8 is 0 fill the array from the front; the others fill it from the back in
     /// reverse, so the two sides meet exactly at count.
     /// </summary>
-    internal unsafe static hhh9826 ckl(hhh11647* domain)
+    internal unsafe static h_error_t ckl(hhh11647* domain)
     {
         for (hhh10613* constraint = (hhh10613*)(*(int*)((nint)domain + 604)); constraint != null; constraint = (hhh10613*)(*(int*)((nint)constraint + 24)))
         {
@@ -598,21 +598,21 @@ internal partial class Module1
     /// Needs a domain with the flag at 652 clear and at least one node counted at 580 or 584.
     /// Instances are created here only when none exist yet.
     /// </summary>
-    internal unsafe static hhh9826 hhh6708(hhh11647* domain)
+    internal unsafe static h_error_t hhh6708(hhh11647* domain)
     {
         int hadInstances;
-        hhh9826 status;
+        h_error_t status;
         if (domain != null && *(int*)((nint)domain + 652) == 0 && (uint)(*(int*)((nint)domain + 584) + *(int*)((nint)domain + 580)) > 0U)
         {
-            status = (hhh9826)0;
+            status = (h_error_t)0;
         }
         else
         {
-            status = (hhh9826)1;
+            status = (h_error_t)1;
         }
         if (Module1.hhh9075(status) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         if (*(int*)((nint)domain + 20) != 0)
         {
@@ -621,7 +621,7 @@ internal partial class Module1
         else
         {
             hadInstances = 0;
-            if (Module1.hhh6277(domain, (hhh6716)18) != 0)
+            if (Module1.hhh6277(domain, (h_triangulation_method_t)18) != 0)
             {
                 return Module1.hhh11909();
             }
@@ -634,7 +634,7 @@ internal partial class Module1
             {
                 return Module1.hhh11909();
             }
-            hhh9826 value = Module1.hhh11909();
+            h_error_t value = Module1.hhh11909();
             Module1.hhh10638(domain);
             uint logFile = (uint)(*(int*)((nint)domain + 560));
             if (logFile != 0U)
@@ -650,7 +650,7 @@ internal partial class Module1
     /// The flag at 652 is raised before ckp runs. On failure it is cleared again, and the data of
     /// every table of nonzero kind is released, so the domain does not look half compiled.
     /// </summary>
-    internal unsafe static hhh9826 cko(hhh11647* domain)
+    internal unsafe static h_error_t cko(hhh11647* domain)
     {
         *(int*)((nint)domain + 652) = 1;
         if (Module1.ckp(domain) != 0)
@@ -690,7 +690,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static hhh9826 ckp(hhh11647* domain)
+    internal unsafe static h_error_t ckp(hhh11647* domain)
     {
         for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
         {
@@ -719,7 +719,7 @@ internal partial class Module1
         uint logFile = (uint)(*(int*)((nint)domain + 560));
         if (logFile != 0U && Module1.fflush(logFile) != 0)
         {
-            return Module1.hhh9075((hhh9826)2);
+            return Module1.hhh9075((h_error_t)2);
         }
         return 0;
     }
@@ -778,14 +778,14 @@ internal partial class Module1
     /// </summary>
     internal unsafe static hhh8272* hhh7805(hhh8272* node)
     {
-        hhh9826 status;
+        h_error_t status;
         if (node == null)
         {
-            status = (hhh9826)1;
+            status = (h_error_t)1;
         }
         else
         {
-            status = (hhh9826)0;
+            status = (h_error_t)0;
         }
         if (Module1.hhh9075(status) != 0)
         {
@@ -887,7 +887,7 @@ internal partial class Module1
         }
         if (Module1.cle(domain, copy) != 0)
         {
-            hhh9826 value = Module1.hhh11909();
+            h_error_t value = Module1.hhh11909();
             Module1.hhh8245(copy);
             Module1.hhh9075(value);
             return null;
@@ -1000,15 +1000,15 @@ internal partial class Module1
     /// Stores e as the shared status code and returns it, so a call can both set and test the
     /// status.
     /// </summary>
-    internal unsafe static hhh9826 hhh9075(hhh9826 e)
+    internal unsafe static h_error_t hhh9075(h_error_t e)
     {
         IxsazoInterop.ObjectStore.LastError = (int)e;
         return e;
     }
 
-    internal unsafe static hhh9826 hhh11909()
+    internal unsafe static h_error_t hhh11909()
     {
-        return (hhh9826)IxsazoInterop.ObjectStore.LastError;
+        return (h_error_t)IxsazoInterop.ObjectStore.LastError;
     }
 
     internal unsafe static void cln()
@@ -1035,7 +1035,7 @@ internal partial class Module1
     /// If an error is already pending, it is returned and nothing is written. A failed write to the
     /// log file sets status 2.
     /// </summary>
-    internal unsafe static hhh9826 clr(hhh11647* domain, sbyte* format, double value)
+    internal unsafe static h_error_t clr(hhh11647* domain, sbyte* format, double value)
     {
         if (Module1.hhh11909() != 0)
         {
@@ -1044,7 +1044,7 @@ internal partial class Module1
         uint logFile = (uint)(*(int*)((nint)domain + 560));
         if (logFile != 0U && Module1.fprintf(logFile, format, value) < 0)
         {
-            hhh9826 error = Module1.hhh9075((hhh9826)2);
+            h_error_t error = Module1.hhh9075((h_error_t)2);
             if (error != 0)
             {
                 return error;
@@ -1065,20 +1065,20 @@ internal partial class Module1
     /// The tolerance must be non-negative. It is stored at 728, and the getter returns -1.0 on a
     /// null domain.
     /// </summary>
-    internal unsafe static hhh9826 hhh13594(hhh11647* domain, double tolerance)
+    internal unsafe static h_error_t hhh13594(hhh11647* domain, double tolerance)
     {
-        hhh9826 status;
+        h_error_t status;
         if (domain != null && tolerance >= 0.0)
         {
-            status = (hhh9826)0;
+            status = (h_error_t)0;
         }
         else
         {
-            status = (hhh9826)1;
+            status = (h_error_t)1;
         }
         if (Module1.hhh9075(status) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         *(double*)((nint)domain + 728) = tolerance;
         return 0;
@@ -1095,7 +1095,7 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 e = (hhh9826)invalid;
+        h_error_t e = (h_error_t)invalid;
         if (Module1.hhh9075(e) != 0)
         {
             return -1.0;
@@ -1106,7 +1106,7 @@ internal partial class Module1
     /// <summary>
     /// No range check is made on count. A null domain gives status 1, and the getter returns -1.
     /// </summary>
-    internal unsafe static hhh9826 hhh5739(hhh11647* domain, uint count)
+    internal unsafe static h_error_t hhh5739(hhh11647* domain, uint count)
     {
         int invalid;
         if (domain == null)
@@ -1117,10 +1117,10 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 e = (hhh9826)invalid;
+        h_error_t e = (h_error_t)invalid;
         if (Module1.hhh9075(e) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         *(int*)((nint)domain + 736) = (int)count;
         return 0;
@@ -1137,7 +1137,7 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 e = (hhh9826)invalid;
+        h_error_t e = (h_error_t)invalid;
         if (Module1.hhh9075(e) != 0)
         {
             return -1;
@@ -1171,14 +1171,14 @@ internal partial class Module1
     /// </summary>
     internal unsafe static double hhh7196(hhh11647* domain)
     {
-        hhh9826 status;
+        h_error_t status;
         if (domain != null && *(int*)((nint)domain + 604) == 0)
         {
-            status = (hhh9826)0;
+            status = (h_error_t)0;
         }
         else
         {
-            status = (hhh9826)1;
+            status = (h_error_t)1;
         }
         if (Module1.hhh9075(status) != 0)
         {
@@ -1197,12 +1197,12 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 valid = (hhh9826)invalid;
+        h_error_t valid = (h_error_t)invalid;
         if (Module1.hhh9075(valid) != 0)
         {
             return 1.0;
         }
-        if (*(int*)((nint)domain + 652) == 0 && Module1.hhh9075((hhh9826)14) != 0)
+        if (*(int*)((nint)domain + 652) == 0 && Module1.hhh9075((h_error_t)14) != 0)
         {
             return 1.0;
         }

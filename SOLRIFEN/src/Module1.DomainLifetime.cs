@@ -76,7 +76,7 @@ internal partial class Module1
         aqe = aqc;
     }
 
-    internal static unsafe hhh9826 hhh10964(hhh11647* domain, void* data)
+    internal static unsafe h_error_t hhh10964(hhh11647* domain, void* data)
     {
         int b;
         if ((nint)domain == 0)
@@ -87,13 +87,13 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         *(int*)((nint)domain + 1568) = (int)data;
-        return (hhh9826)0;
+        return (h_error_t)0;
     }
 
     internal static unsafe void* hhh10774(hhh11647* domain)
@@ -107,7 +107,7 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
             return null;
@@ -136,7 +136,7 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
             return -1;
@@ -174,7 +174,7 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
             return -1;
@@ -203,7 +203,7 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
             return -1;
@@ -265,14 +265,14 @@ internal partial class Module1
     /// Builds a temporary control with hhh12603, runs cms on it, and frees it with hhh9742 before
     /// returning the cms result.
     /// </summary>
-    internal static unsafe hhh9826 hhh7178(hhh7417* A, hhh7417* B)
+    internal static unsafe h_error_t hhh7178(hhh7417* A, hhh7417* B)
     {
         hhh6764* a = hhh12603(A, 0, B, 0);
         if (a == null)
         {
             return hhh11909();
         }
-        hhh9826 b = cms(a);
+        h_error_t b = cms(a);
         hhh9742(a);
         return b;
     }
@@ -386,22 +386,22 @@ internal partial class Module1
         arg = are;
     }
 
-    internal static unsafe hhh9826 hhh6939(hhh8272* node)
+    internal static unsafe h_error_t hhh6939(hhh8272* node)
     {
-        hhh9826 a;
+        h_error_t a;
         // The node is accepted only when the fields at +180 and +56 are both zero; otherwise error
         // 1 is returned.
         if ((nint)node != 0 && *(int*)((nint)node + 180) == 0 && *(int*)((nint)node + 56) == 0)
         {
-            a = (hhh9826)0;
+            a = (h_error_t)0;
         }
         else
         {
-            a = (hhh9826)1;
+            a = (h_error_t)1;
         }
         if ((int)hhh9075(a) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         return hhh9410(node);
     }
@@ -449,7 +449,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe hhh9826 hhh13232(hhh12440* model)
+    internal static unsafe h_error_t hhh13232(hhh12440* model)
     {
         int b;
         if ((nint)model == 0)
@@ -460,13 +460,13 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         hhh9765(model);
-        return (hhh9826)0;
+        return (h_error_t)0;
     }
 
     /// <summary>
@@ -555,7 +555,7 @@ internal partial class Module1
         aro = arm;
     }
 
-    internal static unsafe hhh9826 hhh6494(hhh10793* expr)
+    internal static unsafe h_error_t hhh6494(hhh10793* expr)
     {
         int b;
         if ((nint)expr == 0)
@@ -566,13 +566,13 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         hhh7337(expr);
-        return (hhh9826)0;
+        return (h_error_t)0;
     }
 
     internal static void cne()
@@ -591,7 +591,7 @@ internal partial class Module1
     /// is drained by calling its delete function until the head becomes zero, so every delete
     /// function must unlink its own head.
     /// </summary>
-    internal static unsafe hhh9826 hhh8245(hhh11647* domain)
+    internal static unsafe h_error_t hhh8245(hhh11647* domain)
     {
         int d;
         if ((nint)domain == 0)
@@ -604,10 +604,10 @@ internal partial class Module1
         }
         uint a;
         int b;
-        hhh9826 c = (hhh9826)d;
+        h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         hhh9856(domain);
         free(*(int*)((nint)domain + 556));
@@ -663,10 +663,10 @@ internal partial class Module1
         // The log file is closed before the domain block is freed, because its handle is read from
         // that block.
         free((void*)domain);
-        return (hhh9826)0;
+        return (h_error_t)0;
     }
 
-    internal static unsafe hhh9826 hhh9856(hhh11647* domain)
+    internal static unsafe h_error_t hhh9856(hhh11647* domain)
     {
         int b;
         if ((nint)domain == 0)
@@ -677,16 +677,16 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
         if (*(int*)((nint)domain + 20) != 0)
         {
             hhh10638(domain);
         }
-        return (hhh9826)0;
+        return (h_error_t)0;
     }
 
     /// <summary>
@@ -1007,14 +1007,14 @@ internal partial class Module1
         hhh8272* a, b;
         hhh8272** c;
         int d;
-        hhh9826 e, f;
+        h_error_t e, f;
         if ((nint)domain != 0 && (nint)source != 0 && hhh8535(domain, source) != 0 && (nint)hard != 0 && hhh8535(domain, hard) != 0 && (nint)soft != 0 && hhh8535(domain, soft) != 0)
         {
-            f = (hhh9826)0;
+            f = (h_error_t)0;
         }
         else
         {
-            f = (hhh9826)1;
+            f = (h_error_t)1;
         }
         if ((int)hhh9075(f) != 0)
         {
@@ -1033,18 +1033,18 @@ internal partial class Module1
             {
                 h = 0;
             }
-            hhh9826 g = (hhh9826)h;
+            h_error_t g = (h_error_t)h;
             if ((int)hhh9075(g) != 0)
             {
                 return 0;
             }
             if (hhh7238(hard, (hhh11318)9) == 0u && hhh7238(soft, (hhh11318)9) == 0u)
             {
-                e = (hhh9826)0;
+                e = (h_error_t)0;
             }
             else
             {
-                e = (hhh9826)1;
+                e = (h_error_t)1;
             }
             if ((int)hhh9075(e) != 0)
             {
@@ -1087,7 +1087,7 @@ internal partial class Module1
         // has still been filled and terminated.
         if (d == 0)
         {
-            hhh9075((hhh9826)27);
+            hhh9075((h_error_t)27);
             return 0;
         }
         // The pointer is read again from the domain because hhh13431 may have moved the buffer.
@@ -1104,7 +1104,7 @@ internal partial class Module1
         return cnv(domain, source, hard, soft, 0);
     }
 
-    internal static unsafe hhh9826 hhh10031(hhh11605* jt, hhh8272** source)
+    internal static unsafe h_error_t hhh10031(hhh11605* jt, hhh8272** source)
     {
         hhh8272** a;
         hhh6725* b = *(int*)((nint)jt + 4) + 632;
@@ -1117,7 +1117,7 @@ internal partial class Module1
         // passed to hhh6831 as scratch space.
         hhh8272** c = (hhh8272**)((int)(hhh7349(a) * 4u) + (nint)a + 4);
         hhh6831(jt, source, a, c);
-        return (hhh9826)0;
+        return (h_error_t)0;
     }
 
     internal static void cnw()
@@ -1248,7 +1248,7 @@ internal partial class Module1
         }
         neighbor_structure* a;
         uint b;
-        hhh9826 c = (hhh9826)d;
+        h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
         {
             return -1;
@@ -1308,7 +1308,7 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
             return 0;
@@ -1349,7 +1349,7 @@ internal partial class Module1
         }
         hhh8272** a;
         uint b;
-        hhh9826 c = (hhh9826)d;
+        h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
         {
             return 0;
@@ -1399,7 +1399,7 @@ internal partial class Module1
         }
         hhh8272** a;
         uint b;
-        hhh9826 c = (hhh9826)d;
+        h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
         {
             return 0;
@@ -1437,7 +1437,7 @@ internal partial class Module1
         }
         hhh8272** a;
         uint b;
-        hhh9826 c = (hhh9826)d;
+        h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
         {
             return 0;
@@ -1473,7 +1473,7 @@ internal partial class Module1
         {
             b = 0;
         }
-        hhh9826 a = (hhh9826)b;
+        h_error_t a = (h_error_t)b;
         if ((int)hhh9075(a) != 0)
         {
             return 0;
@@ -1503,16 +1503,16 @@ internal partial class Module1
 
     internal static unsafe hhh10299* hhh11961(hhh8272* instance)
     {
-        hhh9826 a;
+        h_error_t a;
         // Only nodes of kind 6 carry a class pointer at +176; for other nodes an error is raised
         // and null is returned.
         if ((nint)instance != 0 && *(int*)((nint)instance + 4) == 6)
         {
-            a = (hhh9826)0;
+            a = (h_error_t)0;
         }
         else
         {
-            a = (hhh9826)1;
+            a = (h_error_t)1;
         }
         if ((int)hhh9075(a) != 0)
         {
@@ -1544,7 +1544,7 @@ internal partial class Module1
         }
         hhh8272** a;
         uint b;
-        hhh9826 c = (hhh9826)d;
+        h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
         {
             return 0;
@@ -1581,7 +1581,7 @@ internal partial class Module1
             c = 0;
         }
         void* a;
-        hhh9826 b = (hhh9826)c;
+        h_error_t b = (h_error_t)c;
         if ((int)hhh9075(b) != 0)
         {
             return 0;
@@ -1626,14 +1626,14 @@ internal partial class Module1
     /// Returns error 2 only when a log file is open and fflush fails. With no log file open the
     /// result is success.
     /// </summary>
-    internal static unsafe hhh9826 hhh10073(hhh11647* domain)
+    internal static unsafe h_error_t hhh10073(hhh11647* domain)
     {
         uint a = *(uint*)((nint)domain + 560);
         if (a != 0u && fflush(a) != 0)
         {
-            return hhh9075((hhh9826)2);
+            return hhh9075((h_error_t)2);
         }
-        return hhh9075((hhh9826)0);
+        return hhh9075((h_error_t)0);
     }
 
     internal static void cph()
@@ -1660,7 +1660,7 @@ internal partial class Module1
     /// Grows the zero-terminated array in place to hold its current entries plus two slots, and
     /// writes a terminator at the old end. On failure *nodes keeps the old array.
     /// </summary>
-    internal static unsafe hhh9826 hhh6181(hhh8272*** nodes)
+    internal static unsafe h_error_t hhh6181(hhh8272*** nodes)
     {
         hhh8272** a;
         uint b = hhh7349(*(int*)nodes);
@@ -1671,6 +1671,6 @@ internal partial class Module1
         }
         *(int*)((int)(b * 4u) + (nint)a) = 0;
         *(int*)nodes = (int)a;
-        return (hhh9826)0;
+        return (h_error_t)0;
     }
 }

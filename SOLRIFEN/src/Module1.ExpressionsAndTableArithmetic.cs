@@ -92,14 +92,14 @@ internal partial class Module1 {
         return;
     }
     
-    internal unsafe static hhh9826 ctt(hhh7417* __unnamed000, uint __unnamed001) {
+    internal unsafe static h_error_t ctt(hhh7417* __unnamed000, uint __unnamed001) {
         hhh11647* partitioned_potential = *(hhh11647**)((byte*)__unnamed000 + 4);
         // The requested element count is the table size at +32 times the multiplier. For example,
         // 100 entries with a multiplier of 16 gives 1600.
         uint number = (*(uint*)((byte*)__unnamed000 + 32)) * __unnamed001;
         // The scratch buffer at +616 only grows. If the request fits the recorded capacity at
         // +620, it is reused.
-        if (number <= (*(uint*)((byte*)partitioned_potential + 620))) return(hhh9075((hhh9826)0));
+        if (number <= (*(uint*)((byte*)partitioned_potential + 620))) return(hhh9075((h_error_t)0));
         else {
             // The old buffer is freed before the new allocation. On failure the capacity is
             // zeroed, so a later call cannot treat the stored pointer as a usable buffer of the
@@ -113,7 +113,7 @@ internal partial class Module1 {
             }
             *(uint*)((byte*)partitioned_potential + 620) = number;
         }
-        return((hhh9826)0);
+        return((h_error_t)0);
     }
     
     internal unsafe static uint ctv(hhh7417* table, uint i, uint j) {
@@ -123,7 +123,7 @@ internal partial class Module1 {
         return((j > i) ? (i + ((j + 3u) * j) / 2u + 1u) : (j + ((i + 3u) * i) / 2u + 1u));
     }
     
-    internal unsafe static hhh9826 hhh13501(hhh6764* control, hhh13503 equilibrium, hhh8156 evidence_mode, int use_findings) {
+    internal unsafe static h_error_t hhh13501(hhh6764* control, hhh13503 equilibrium, hhh8156 evidence_mode, int use_findings) {
         if (*(int*)((byte*)control + 12) != 0)
         return(cvb(control, use_findings));
         else if (evidence_mode == (hhh8156)0x15)
@@ -424,15 +424,15 @@ internal partial class Module1 {
         return(null);
     }
     
-    internal unsafe static hhh9826 hhh9355(hhh6764* control, int use_findings) {
+    internal unsafe static h_error_t hhh9355(hhh6764* control, int use_findings) {
         hhh7417* clique;
         hhh11647* p_partition;
         double* SS;
-        hhh9826 result;
+        h_error_t result;
         p_partition = *(hhh11647**)((byte*)control + 4);
         clique = *(hhh7417**)((byte*)control + 16);
         // ctt must run before hhh11623 so that the scratch area exists when SS is derived from it.
-        if ((ctt(clique, 16u)) != ((hhh9826)0))
+        if ((ctt(clique, 16u)) != ((h_error_t)0))
         return(hhh11909());
         hhh11623(control, use_findings);
         // SS points just past the first table-size block of the scratch buffer, which ctt sized to
@@ -586,7 +586,7 @@ internal partial class Module1 {
     }
     
     internal unsafe static hhh10793* hhh12847(sbyte* label) {
-        if (hhh9075((hhh9826)((label == null) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)((label == null) ? 1 : 0)) != 0) return null;
         hhh10793* expr = (hhh10793*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
         *(int*)((byte*)expr + 8) = 0;
@@ -604,7 +604,7 @@ internal partial class Module1 {
     }
     
     internal unsafe static hhh10793* hhh13712(hhh8272* n) {
-        if (hhh9075((hhh9826)((n == null) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)((n == null) ? 1 : 0)) != 0) return null;
         hhh10793* expr = (hhh10793*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
         *(int*)((byte*)expr + 8) = 0;
@@ -615,7 +615,7 @@ internal partial class Module1 {
     }
     
     internal unsafe static hhh10793* hhh9986(hhh13749 op, hhh10793* *arg_list) {
-        if (hhh9075((hhh9826)((arg_list == null) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)((arg_list == null) ? 1 : 0)) != 0) return null;
         uint _size = hhh10100(arg_list);
         // Room is made for the terminator, and memcpy copies it too. Only the pointer array is
         // duplicated, not the argument expressions.
@@ -631,40 +631,40 @@ internal partial class Module1 {
     }
     
     internal unsafe static int hhh6501(hhh10793* e) {
-        if (hhh9075((hhh9826)((e == null) ? 1 : 0)) != 0) return -1;
+        if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return -1;
         // Kinds below 109 are operators and 109..112 are leaves. A null input gives -1.
         return (*(int*)(e) < 109) ? 1 : 0;
     }
     
     internal unsafe static hhh13749 hhh13212(hhh10793* e) {
         // 113 is returned for a null expression.
-        if (hhh9075((hhh9826)((e == null) ? 1 : 0)) != 0) return (hhh13749) 113;
+        if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return (hhh13749) 113;
         return (hhh13749) (*(int*)(e));
     }
     
     internal unsafe static hhh10793* *hhh6915(hhh10793* e) {
-        if (hhh9075((hhh9826)(((e == null)||(*(int*)(e) > 108)) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) > 108)) ? 1 : 0)) != 0) return null;
         return *(hhh10793* **)(((byte*)e) + 16);
     }
     
     internal unsafe static hhh8272* hhh6249(hhh10793* e) {
-        if (hhh9075((hhh9826)(((e == null)||(*(int*)(e) != 111)) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 111)) ? 1 : 0)) != 0) return null;
         return *(hhh8272* *)(((byte*)e) + 16);
     }
     
     internal unsafe static double hhh12817(hhh10793* e) {
         // -1.0 is also a legal stored number, so callers cannot use it alone to detect an error.
-        if (hhh9075((hhh9826)(((e == null)||(*(int*)(e) != 109)) ? 1 : 0)) != 0) return -1.0;
+        if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 109)) ? 1 : 0)) != 0) return -1.0;
         return *(double*)(((byte*)e) + 16);
     }
     
     internal unsafe static sbyte* hhh7590(hhh10793* e) {
-        if (hhh9075((hhh9826)(((e == null)||(*(int*)(e) != 110)) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 110)) ? 1 : 0)) != 0) return null;
         return *(sbyte* *)(((byte*)e) + 16);
     }
     
     internal unsafe static int hhh10154(hhh10793* e) {
-        if (hhh9075((hhh9826)(((e == null)||(*(int*)(e) != 112)) ? 1 : 0)) != 0) return -1;
+        if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 112)) ? 1 : 0)) != 0) return -1;
         return *(int*)(((byte*)e) + 16);
     }
     
@@ -672,7 +672,7 @@ internal partial class Module1 {
     /// Deep copy. Leaves are rebuilt through their constructors, so labels are duplicated as well.
     /// </summary>
     internal unsafe static hhh10793* hhh13395(hhh10793* expr) {
-        if (hhh9075((hhh9826)((expr == null) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)((expr == null) ? 1 : 0)) != 0) return null;
         hhh10793* new_expr;
         switch(*(int*)expr) {
             case 0x6D: return hhh9717(*(double*)((byte*)expr + 16));
@@ -748,7 +748,7 @@ internal partial class Module1 {
         return;
     }
     
-    internal unsafe static hhh9826 cvm(hhh8555* P, void* address, uint size, uint count) {
+    internal unsafe static h_error_t cvm(hhh8555* P, void* address, uint size, uint count) {
         if (count != 0u) {
             uint bytes_left;
             sbyte* target;
@@ -758,12 +758,12 @@ internal partial class Module1 {
             // of 2147483647 bytes. A short read on any chunk returns status 2.
             while (bytes_left > 2147483647u) {
                 if ((gzread(*(int*)P, target, 2147483647u)) != 2147483647)
-                return(hhh9075((hhh9826)2));
+                return(hhh9075((h_error_t)2));
                 bytes_left = bytes_left - 2147483647u;
                 target = target + 2147483647;
             }
             if ((gzread(*(int*)P, target, bytes_left)) != (int)bytes_left)
-            return(hhh9075((hhh9826)2));
+            return(hhh9075((h_error_t)2));
             // When the swap flag at P+4 is set, each element of `size` bytes is reversed in place.
             // Single bytes need no swap.
             if ((*(int*)((byte*)P + 4)) != 0) {
@@ -771,7 +771,7 @@ internal partial class Module1 {
                 // the data already read but not swapped.
                 switch(size - 1u) {
                     case 0u:
-                        return(hhh9075((hhh9826)0));
+                        return(hhh9075((h_error_t)0));
                     case 1u:
                         {
                             sbyte* byte_pointer;
@@ -785,7 +785,7 @@ internal partial class Module1 {
                                 byte_pointer = ((sbyte*)byte_pointer + 2);
                             } while (count > 0u);
                         }
-                        return(hhh9075((hhh9826)0));
+                        return(hhh9075((h_error_t)0));
                     case 3u:
                         {
                             sbyte* integer_pointer;
@@ -805,7 +805,7 @@ internal partial class Module1 {
                                 integer_pointer = integer_pointer + 4;
                             } while (count > 0u);
                         }
-                        return(hhh9075((hhh9826)0));
+                        return(hhh9075((h_error_t)0));
                     case 7u:
                         {
                             sbyte* temp6;
@@ -833,28 +833,28 @@ internal partial class Module1 {
                                 temp6 = temp6 + 8;
                             } while (count > 0u);
                         }
-                        return(hhh9075((hhh9826)0));
+                        return(hhh9075((h_error_t)0));
                 }
-                return(hhh9075((hhh9826)44));
+                return(hhh9075((h_error_t)44));
             }
         }
-        return(hhh9075((hhh9826)0));
+        return(hhh9075((h_error_t)0));
     }
     
-    internal unsafe static hhh9826 cvn(hhh8555* P, int* c) {
+    internal unsafe static h_error_t cvn(hhh8555* P, int* c) {
         // gzgetc returns -1 on end of file or error, which maps to status 2. Any other value
         // outside 0..255 maps to 13.
         if (((*c) = (gzgetc(*(int*)P))) == -1)
-        return(hhh9075((hhh9826)2));
+        return(hhh9075((h_error_t)2));
         if (((*c) > -1) && ((*c) <= 255))
-        return(hhh9075((hhh9826)0));
-        return(hhh9075((hhh9826)13));
+        return(hhh9075((h_error_t)0));
+        return(hhh9075((h_error_t)13));
     }
     
-    internal unsafe static hhh9826 cvu(hhh8555* P, hhh13198* T) {
+    internal unsafe static h_error_t cvu(hhh8555* P, hhh13198* T) {
         // Both halves are read in order. The second is skipped if the first fails.
-        if (((cvp(P, ((hhh7417* *) T)))==((hhh9826)0))&&((cvp(P, ((hhh7417* *)(((byte*)T) + 4))))==((hhh9826)0)))
-        return(hhh9075((hhh9826)0));
+        if (((cvp(P, ((hhh7417* *) T)))==((h_error_t)0))&&((cvp(P, ((hhh7417* *)(((byte*)T) + 4))))==((h_error_t)0)))
+        return(hhh9075((h_error_t)0));
         return(hhh11909());
     }
     
@@ -876,26 +876,26 @@ internal partial class Module1 {
         return(b);
     }
     
-    internal static hhh9826 cwb() {
-        hhh9826 error;
+    internal static h_error_t cwb() {
+        h_error_t error;
         error = hhh11909();
         // Generic status 1 is reported as 13.
-        return((error == ((hhh9826)1)) ? (hhh9075((hhh9826)13)) : (error));
+        return((error == ((h_error_t)1)) ? (hhh9075((h_error_t)13)) : (error));
     }
 
     internal unsafe static hhh11647* hhh12315(sbyte* file_name, sbyte* password) {
-        if (hhh9075((hhh9826)((file_name == null) ? 1 : 0)) != 0) return null;
+        if (hhh9075((h_error_t)((file_name == null) ? 1 : 0)) != 0) return null;
         hhh11647* new_partition;
         if ((new_partition = hhh11081()) == null) return null;
         // The filename is stored before the check so that hhh10638 can release it on every failure
         // path.
         sbyte* new_filename = hhh8193(file_name);
         *(sbyte* *)((byte*)new_partition + 556) = new_filename;
-        if ((new_filename != null) && (cwf(new_partition, password) == ((hhh9826)0)))
+        if ((new_filename != null) && (cwf(new_partition, password) == ((h_error_t)0)))
             return new_partition;
         // The error is saved before cleanup and restored after, so cleanup calls cannot overwrite
         // it.
-        hhh9826 old_error = hhh11909();
+        h_error_t old_error = hhh11909();
         hhh10638(new_partition);
         hhh8245(new_partition);
         hhh9075(old_error);
@@ -939,7 +939,7 @@ internal partial class Module1 {
     /// Recursive collect over the tree. All children except the parent are processed before self.
     /// parents_dest stays null at the root.
     /// </summary>
-    internal unsafe static hhh9826 cwp(hhh12248* self, hhh12248* parent, hhh6764* destination) {
+    internal unsafe static h_error_t cwp(hhh12248* self, hhh12248* parent, hhh6764* destination) {
         neighbor_structure* current;
         uint temp;
         hhh6764* parents_dest = null;
@@ -947,12 +947,12 @@ internal partial class Module1 {
             do {
                 if ((temp = ((uint)(*(neighbor_structure* *)current))) == ((uint)parent))
                 parents_dest = *(hhh6764* *)((byte*)current + 4);
-                else if ((cwp(((hhh12248*)temp), self, *(hhh6764* *)((byte*)current + 4))) != ((hhh9826)0))
+                else if ((cwp(((hhh12248*)temp), self, *(hhh6764* *)((byte*)current + 4))) != ((h_error_t)0))
                 return(hhh11909());
                 current = *(neighbor_structure* *)((byte*)current + 8);
             } while (current != null);
         }
         // The final step runs only when the flag at +24 is 0.
-        return((((*(int*)((byte*)self + 24)) == 0)&&((hhh6553(self, parent, parents_dest, destination, (hhh13503) 0x0B, (hhh8156) 0x14, 1, 1))!=((hhh9826)0)))?(hhh11909()):(hhh9075((hhh9826)0)));
+        return((((*(int*)((byte*)self + 24)) == 0)&&((hhh6553(self, parent, parents_dest, destination, (hhh13503) 0x0B, (hhh8156) 0x14, 1, 1))!=((h_error_t)0)))?(hhh11909()):(hhh9075((h_error_t)0)));
     }
 }

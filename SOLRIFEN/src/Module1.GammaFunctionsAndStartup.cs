@@ -224,7 +224,7 @@ internal unsafe partial class Module1
     /// P and Q are written with P + Q = 1 on every path, and the return is always the default
     /// status. R scales only the continued-fraction result for x of 1.1 and above.
     /// </summary>
-    internal static hhh9826 IncompleteGammaRatioSmallA(double a, double x, double R, double* P, double* Q, double eps)
+    internal static h_error_t IncompleteGammaRatioSmallA(double a, double x, double R, double* P, double* Q, double eps)
     {
         double product = a * x;
         // When a or x is zero the split is all or nothing, decided by x <= a.
@@ -241,7 +241,7 @@ internal unsafe partial class Module1
                 *Q = 0.0;
             }
 
-            return default(hhh9826);
+            return default(h_error_t);
         }
 
         if (a == 0.5)
@@ -261,7 +261,7 @@ internal unsafe partial class Module1
                 *Q = 0.5 - errorValue + 0.5;
             }
 
-            return default(hhh9826);
+            return default(h_error_t);
         }
 
         if (x < 1.1)
@@ -322,7 +322,7 @@ internal unsafe partial class Module1
                 }
             }
 
-            return default(hhh9826);
+            return default(h_error_t);
         }
 
         // eps·0.2·5 equals eps, and a negative eps is clamped to 0.
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
         double upperTail = estimate * R;
         *Q = upperTail;
         *P = 0.5 - upperTail + 0.5;
-        return default(hhh9826);
+        return default(h_error_t);
     }
 
     internal static double Gamma(double a)
@@ -553,7 +553,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static double* GetTableData(hhh7417* table)
     {
-        hhh9826 status = (hhh9826)(table == null ? 1 : 0);
+        h_error_t status = (h_error_t)(table == null ? 1 : 0);
         if (hhh9075(status) != 0)
         {
             return null;

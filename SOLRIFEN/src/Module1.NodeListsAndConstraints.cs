@@ -49,14 +49,14 @@ internal unsafe partial class Module1
         hhh8272** inputs;
         uint input;
         hhh10299* listSlot;
-        hhh9826 status;
+        h_error_t status;
         if (C1 != null && C2 != null && *(int*)(unchecked((nint)C1 + (nint)1576)) == *(int*)(unchecked((nint)C2 + (nint)1576)))
             {
-            status = (hhh9826)0u;
+            status = (h_error_t)0u;
             }
         else
             {
-            status = (hhh9826)1u;
+            status = (h_error_t)1u;
             }
         if ((int)hhh9075(status) != 0)
             {
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
         if (hhh10624((hhh11647*)C1, C2) != 0)
             {
             // A nonzero result from hhh10624 is reported as status 39.
-            hhh9075((hhh9826)39u);
+            hhh9075((h_error_t)39u);
             return null;
             }
         listSlot = (hhh10299*)((nint)C2 + 1592);
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
                     {
                     // The error is saved before cleanup so that hhh6939 cannot replace it. The
                     // same pattern appears in hhh12788.
-                    hhh9826 error = hhh11909();
+                    h_error_t error = hhh11909();
                     hhh6939(instance);
                     hhh9075(error);
                     return null;
@@ -367,14 +367,14 @@ internal unsafe partial class Module1
     internal static unsafe hhh10299* hhh12788(hhh11786* cc)
         {
         hhh11647* domain;
-        hhh9826 status;
+        h_error_t status;
         if ((nint)cc == 0)
             {
-            status = (hhh9826)1u;
+            status = (h_error_t)1u;
             }
         else
             {
-            status = (hhh9826)0u;
+            status = (h_error_t)0u;
             }
         if ((int)hhh9075(status) != 0)
             {
@@ -387,7 +387,7 @@ internal unsafe partial class Module1
             }
         if ((int)hhh9669(cc, domain) != 0)
             {
-            hhh9826 error = hhh11909();
+            h_error_t error = hhh11909();
             hhh8245(domain);
             hhh9075(error);
             return null;
@@ -457,7 +457,7 @@ internal unsafe partial class Module1
     /// Rewrites each node's name into an identifier and stores it back through hhh6984. One scratch
     /// buffer is reused for every node, starts at 64 bytes and is freed on every exit path.
     /// </summary>
-    internal static unsafe hhh9826 hhh12091(hhh11647* domain)
+    internal static unsafe h_error_t hhh12091(hhh11647* domain)
         {
         sbyte* buffer;
         uint length;
@@ -516,7 +516,7 @@ internal unsafe partial class Module1
                 // Status 5 from hhh6984 makes the loop append one more '_' and retry until the
                 // name is accepted. Each retry lengthens the name by one character, which can
                 // trigger the same growth as above.
-                while (hhh6984(node, buffer) == (hhh9826)5u)
+                while (hhh6984(node, buffer) == (h_error_t)5u)
                     {
                     length += 1u;
                     if (length >= size)
@@ -552,7 +552,7 @@ internal unsafe partial class Module1
             node = (hhh8272*)(*(int*)(unchecked((nint)node + (nint)256)));
             }
         free((void*)buffer);
-        return (hhh9826)0;
+        return (h_error_t)0;
         }
 
     internal static void cin()
@@ -592,7 +592,7 @@ internal unsafe partial class Module1
     /// the terminator. Both are zeroed. With a null list and length 0, this creates a list of two
     /// zero entries.
     /// </summary>
-    internal static unsafe hhh9826 ciq(hhh8272* node)
+    internal static unsafe h_error_t ciq(hhh8272* node)
         {
         hhh10284* conditional;
         uint length = cip((hhh10284*)(*(int*)(unchecked((nint)node + (nint)128))));
@@ -606,7 +606,7 @@ internal unsafe partial class Module1
         *(int*)(unchecked((nint)conditional + unchecked(((nint)(unchecked(length * 8u))) + (nint)8)))
         	= 0;
         *(int*)(unchecked((nint)node + (nint)128)) = (int)conditional;
-        return (hhh9826)0;
+        return (h_error_t)0;
         }
 
     /// <summary>
@@ -640,24 +640,24 @@ internal unsafe partial class Module1
     /// Entries are always written in pairs, one in each node's list, so a missing forward entry
     /// means the reverse one is missing too.
     /// </summary>
-    internal static unsafe hhh9826 hhh13669(hhh8272* node1, hhh8272* node2, hhh6103 constraint)
+    internal static unsafe h_error_t hhh13669(hhh8272* node1, hhh8272* node2, hhh6103 constraint)
         {
         hhh10284* reverse;
         hhh10284* forward;
         int list2;
         int list1;
-        hhh9826 status;
+        h_error_t status;
         if (node1 != null && node2 != null && node1 != node2 && *(int*)node1 == *(int*)node2 && (uint)((int)constraint - 100) <= 6u)
             {
-            status = (hhh9826)0u;
+            status = (h_error_t)0u;
             }
         else
             {
-            status = (hhh9826)1u;
+            status = (h_error_t)1u;
             }
         if ((int)hhh9075(status) != 0)
             {
-            return (hhh9826)1u;
+            return (h_error_t)1u;
             }
         // Constraint 100 clears the pair from both lists and adds nothing.
         if (constraint == (hhh6103)100)
@@ -707,7 +707,7 @@ internal unsafe partial class Module1
                 *(int*)(unchecked((nint)reverse + (nint)4)) = 105;
                 break;
             }
-        return (hhh9826)0;
+        return (h_error_t)0;
         }
 
     /// <summary>
@@ -718,7 +718,7 @@ internal unsafe partial class Module1
         {
         hhh10284* entry;
         hhh6103 result;
-        if ((int)hhh9075((node1 != null && node2 != null && node1 != node2 && *(int*)node1 == *(int*)node2) ? (hhh9826)0u : (hhh9826)1u) != 0)
+        if ((int)hhh9075((node1 != null && node2 != null && node1 != node2 && *(int*)node1 == *(int*)node2) ? (h_error_t)0u : (h_error_t)1u) != 0)
             {
             return (hhh6103)107;
             }

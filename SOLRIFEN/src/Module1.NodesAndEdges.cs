@@ -90,14 +90,14 @@ internal partial class Module1
         ayk = ayi;
     }
 
-    internal unsafe static hhh9826 RefreshDomain(hhh11647* domain)
+    internal unsafe static h_error_t RefreshDomain(hhh11647* domain)
     {
         if (hhh13482(domain) != 0)
         {
             return hhh11909();
         }
         hhh11937(domain);
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
     internal static void InitAym()
@@ -204,7 +204,7 @@ internal partial class Module1
     /// Resizes the edge list to hold count + 2 pointers, which is one new edge plus the terminator.
     /// On failure the old list is left in place and the error status is returned.
     /// </summary>
-    internal unsafe static hhh9826 GrowEdgeList(void** edges)
+    internal unsafe static h_error_t GrowEdgeList(void** edges)
     {
         uint count = CountEdges((hhh12027**)(*edges));
         uint size = hhh9284(4u, count + 2u);
@@ -216,7 +216,7 @@ internal partial class Module1
         // Puts a terminator at the old end. Only the old terminator position is written here.
         list[count] = null;
         *edges = list;
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
     /// <summary>
@@ -276,50 +276,50 @@ internal partial class Module1
     /// Despite its name, this stores a width and height on the domain, at offsets 548 and 552, not
     /// on a node. The values are stored without any range check.
     /// </summary>
-    internal unsafe static hhh9826 SetNodeSize(hhh11647* domain, uint w, uint h)
+    internal unsafe static h_error_t SetNodeSize(hhh11647* domain, uint w, uint h)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (domain != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
-            return hhh9826.hhh9829;
+            return h_error_t.hhh9829;
         }
         *(uint*)((int)domain + 548) = w;
         *(uint*)((int)domain + 552) = h;
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
-    internal unsafe static hhh9826 GetNodeSize(hhh11647* domain, uint* w, uint* h)
+    internal unsafe static h_error_t GetNodeSize(hhh11647* domain, uint* w, uint* h)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         // Rejects w and h when they point to the same place, since the second write would
         // overwrite the first.
         if (domain != null && w != null && h != null && w != h)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
-            return hhh9826.hhh9829;
+            return h_error_t.hhh9829;
         }
         *w = *(uint*)((int)domain + 548);
         *h = *(uint*)((int)domain + 552);
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
-    internal unsafe static hhh9826 SetNodeLabel(hhh8272* node, sbyte* label)
+    internal unsafe static h_error_t SetNodeLabel(hhh8272* node, sbyte* label)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null && label != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
-            return hhh9826.hhh9829;
+            return h_error_t.hhh9829;
         }
         // The label is copied, and the old label is freed only after the copy succeeds. If
         // allocation fails, the node keeps its old label.
@@ -330,40 +330,40 @@ internal partial class Module1
         }
         free((void*)*(int*)((int)node + 40));
         *(int*)((int)node + 40) = (int)copy;
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
-    internal unsafe static hhh9826 GetNodePosition(hhh8272* node, int* x, int* y)
+    internal unsafe static h_error_t GetNodePosition(hhh8272* node, int* x, int* y)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         // x and y must be separate targets for the same reason as in GetNodeSize.
         if (node != null && x != null && y != null && x != y)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
-            return hhh9826.hhh9829;
+            return h_error_t.hhh9829;
         }
         *x = *(int*)((int)node + 44);
         *y = *(int*)((int)node + 48);
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
-    internal unsafe static hhh9826 SetNodePosition(hhh8272* node, int x, int y)
+    internal unsafe static h_error_t SetNodePosition(hhh8272* node, int x, int y)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
-            return hhh9826.hhh9829;
+            return h_error_t.hhh9829;
         }
         *(int*)((int)node + 44) = x;
         *(int*)((int)node + 48) = y;
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
     internal static void InitAyy()
@@ -382,10 +382,10 @@ internal partial class Module1
     /// </summary>
     internal unsafe static hhh8272** GetNodeList(hhh8272* node)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null && *(int*)((int)node + 200) != 0)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
@@ -409,10 +409,10 @@ internal partial class Module1
     /// </summary>
     internal unsafe static hhh8272** GetOrCreateNodeList(hhh8272* node)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
@@ -456,23 +456,23 @@ internal partial class Module1
     /// </summary>
     internal unsafe static double GetNormalizationConstant(hhh11647* domain)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (domain != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
             return -1.0;
         }
-        if (*(int*)((int)domain + 652) == 0 && hhh9075(hhh9826.hhh9842) != 0)
+        if (*(int*)((int)domain + 652) == 0 && hhh9075(h_error_t.hhh9842) != 0)
         {
             return -1.0;
         }
         for (hhh11605* tree = (hhh11605*)*(int*)((int)domain + 20); tree != null; tree = (hhh11605*)*(int*)((int)tree + 8))
         {
             // Every tree is checked before any value is read, so no partial product is returned.
-            if (*(int*)((int)tree + 48) == 10 && hhh9075(hhh9826.hhh9846) != 0)
+            if (*(int*)((int)tree + 48) == 10 && hhh9075(h_error_t.hhh9846) != 0)
             {
                 return -1.0;
             }
@@ -493,22 +493,22 @@ internal partial class Module1
     /// </summary>
     internal unsafe static double GetLogNormalizationConstant(hhh11647* domain)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (domain != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
             return 1.0;
         }
-        if (*(int*)((int)domain + 652) == 0 && hhh9075(hhh9826.hhh9842) != 0)
+        if (*(int*)((int)domain + 652) == 0 && hhh9075(h_error_t.hhh9842) != 0)
         {
             return 1.0;
         }
         for (hhh11605* tree = (hhh11605*)*(int*)((int)domain + 20); tree != null; tree = (hhh11605*)*(int*)((int)tree + 8))
         {
-            if (*(int*)((int)tree + 48) == 10 && hhh9075(hhh9826.hhh9846) != 0)
+            if (*(int*)((int)tree + 48) == 10 && hhh9075(h_error_t.hhh9846) != 0)
             {
                 return 1.0;
             }
@@ -537,13 +537,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static hhh10109 GetNodeSubtype(hhh8272* node)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null)
         {
             hhh11318 category = (hhh11318)(*(int*)((int)node + 4));
             if ((category == CategoryChance || category == CategoryDecision) && *(int*)((int)node + 8) == 0)
             {
-                status = hhh9826.hhh9828;
+                status = h_error_t.hhh9828;
             }
         }
         if (hhh9075(status) != 0)
@@ -651,13 +651,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static hhh12440* GetNodeModel(hhh8272* node)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null && *(int*)((int)node + 180) == 0)
         {
             hhh11318 category = (hhh11318)(*(int*)((int)node + 4));
             if ((category == CategoryChance || category == CategoryDecision) && *(int*)((int)node + 8) == 0 || category == CategoryUtility)
             {
-                status = hhh9826.hhh9828;
+                status = h_error_t.hhh9828;
             }
         }
         if (hhh9075(status) != 0)
@@ -669,10 +669,10 @@ internal partial class Module1
 
     internal unsafe static hhh8272** GetModelNodes(hhh12440* model)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (model != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
@@ -687,10 +687,10 @@ internal partial class Module1
     /// </summary>
     internal unsafe static uint GetModelSize(hhh12440* model)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (model != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
@@ -702,7 +702,7 @@ internal partial class Module1
         }
         if (*(int*)((int)model + 8) == -1)
         {
-            hhh9075(hhh9826.hhh9836);
+            hhh9075(h_error_t.hhh9836);
         }
         return (uint)*(int*)((int)model + 8);
     }
@@ -756,10 +756,10 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetDomainName(hhh11647* domain)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (domain != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
@@ -820,13 +820,13 @@ internal partial class Module1
 
     internal unsafe static int GetNodeStateCount(hhh8272* node)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null)
         {
             hhh11318 category = (hhh11318)(*(int*)((int)node + 4));
             if ((category == CategoryChance || category == CategoryDecision) && *(int*)((int)node + 8) == 0)
             {
-                status = hhh9826.hhh9828;
+                status = h_error_t.hhh9828;
             }
         }
         if (hhh9075(status) != 0)
@@ -858,10 +858,10 @@ internal partial class Module1
 
     internal unsafe static hhh11318 GetNodeCategory(hhh8272* node)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (node != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
@@ -884,7 +884,7 @@ internal partial class Module1
     /// Grows the array to hold at least size pointers, never shrinking it. The capacity is updated
     /// only after the reallocation succeeds.
     /// </summary>
-    internal unsafe static hhh9826 ReserveArray(hhh6725* array, uint size)
+    internal unsafe static h_error_t ReserveArray(hhh6725* array, uint size)
     {
         if ((uint)*(int*)((int)array + 4) < size)
         {
@@ -897,7 +897,7 @@ internal partial class Module1
             *(int*)array = (int)items;
             *(int*)((int)array + 4) = (int)size;
         }
-        return hhh9075(hhh9826.hhh9828);
+        return hhh9075(h_error_t.hhh9828);
     }
 
     internal static void InitBcf()
@@ -916,10 +916,10 @@ internal partial class Module1
     /// </summary>
     internal unsafe static hhh8272* NewNode(hhh11647* home, hhh11318 category, hhh7356 kind)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (home != null && (category == CategoryChance || category == CategoryDecision || category == CategoryUtility) && (kind == KindDiscrete || kind == KindContinuous))
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
@@ -1054,7 +1054,7 @@ internal partial class Module1
             *(int*)((int)home + 564) = (int)node;
             return node;
         }
-        hhh9075(hhh9826.hhh9832);
+        hhh9075(h_error_t.hhh9832);
         return null;
     }
 
@@ -1240,22 +1240,22 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static hhh9826 PrepareControl(hhh6764* control)
+    internal unsafe static h_error_t PrepareControl(hhh6764* control)
     {
         hhh7417* freeVariables = (hhh7417*)*(int*)((int)control + 20);
         if (freeVariables == null)
         {
-            return hhh9075(hhh9826.hhh9828);
+            return hhh9075(h_error_t.hhh9828);
         }
         // The call at 1115 follows the call at 1113, and PrepareControl returns whatever status
         // the call at 1114 gives.
         hhh11623(control, 0);
-        hhh9826 status = hhh11496(control, &csz, (uint)*(int*)((int)freeVariables + 44), 0, 0u, 0u);
+        h_error_t status = hhh11496(control, &csz, (uint)*(int*)((int)freeVariables + 44), 0, 0u, 0u);
         hhh7294(control);
         return status;
     }
 
-    internal unsafe static hhh9826 RunControl(hhh6764* control, int use_findings)
+    internal unsafe static h_error_t RunControl(hhh6764* control, int use_findings)
     {
         if (PrepareControl(control) != 0)
         {
@@ -1263,16 +1263,16 @@ internal partial class Module1
         }
         if (*(int*)((int)control + 16) == 0)
         {
-            return hhh9826.hhh9828;
+            return h_error_t.hhh9828;
         }
         if (csv(control, use_findings) == 0 && cte(control) == 0)
         {
-            return hhh9826.hhh9828;
+            return h_error_t.hhh9828;
         }
         return hhh11909();
     }
 
-    internal unsafe static hhh9826 ProcessTables(hhh7417* A, hhh7417* B)
+    internal unsafe static h_error_t ProcessTables(hhh7417* A, hhh7417* B)
     {
         // The field at offset 12 of A decides which argument positions A and B take when the
         // control is built.
@@ -1282,43 +1282,43 @@ internal partial class Module1
             return hhh11909();
         }
         // The control is released whether or not the run succeeded.
-        hhh9826 status = RunControl(control, 0);
+        h_error_t status = RunControl(control, 0);
         hhh9742(control);
         return hhh9075(status);
     }
 
-    internal unsafe static hhh9826 ProcessTablesDirect(hhh7417* A, hhh7417* B)
+    internal unsafe static h_error_t ProcessTablesDirect(hhh7417* A, hhh7417* B)
     {
         hhh6764* control = hhh12603(A, null, B, null);
         if (control == null)
         {
             return hhh11909();
         }
-        hhh9826 status = cte(control);
+        h_error_t status = cte(control);
         hhh9742(control);
         return hhh9075(status);
     }
 
-    internal unsafe static hhh9826 ProcessTablesWithControl(hhh7417* A, hhh7417* B, hhh6764* c)
+    internal unsafe static h_error_t ProcessTablesWithControl(hhh7417* A, hhh7417* B, hhh6764* c)
     {
         hhh6764* control = hhh6255(c, A, B);
         if (control == null)
         {
             return hhh11909();
         }
-        hhh9826 result = RunControl(control, 0);
+        h_error_t result = RunControl(control, 0);
         hhh8503(control);
         return result;
     }
 
-    internal unsafe static hhh9826 ProcessTablesDirectWithControl(hhh7417* A, hhh7417* B, hhh6764* c)
+    internal unsafe static h_error_t ProcessTablesDirectWithControl(hhh7417* A, hhh7417* B, hhh6764* c)
     {
         hhh6764* control = hhh6255(c, A, B);
         if (control == null)
         {
             return hhh11909();
         }
-        hhh9826 result = cte(control);
+        h_error_t result = cte(control);
         hhh8503(control);
         return result;
     }
@@ -1343,29 +1343,29 @@ internal partial class Module1
         bct = bcr;
     }
 
-    internal unsafe static hhh9826 SetModelCount(hhh12440* model, uint count)
+    internal unsafe static h_error_t SetModelCount(hhh12440* model, uint count)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         // A count of 0 is rejected.
         if (model != null && count > 0)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {
-            return hhh9826.hhh9829;
+            return h_error_t.hhh9829;
         }
         *(int*)((int)model + 24) = (int)count;
         hhh5864(*(int*)((int)model + 12));
-        return hhh9826.hhh9828;
+        return h_error_t.hhh9828;
     }
 
     internal unsafe static int GetModelCount(hhh12440* model)
     {
-        hhh9826 status = hhh9826.hhh9829;
+        h_error_t status = h_error_t.hhh9829;
         if (model != null)
         {
-            status = hhh9826.hhh9828;
+            status = h_error_t.hhh9828;
         }
         if (hhh9075(status) != 0)
         {

@@ -6,7 +6,7 @@ internal unsafe partial class Module1 {
 	/// The error is fetched before hhh13007 runs, so the cleanup cannot overwrite the error that is
 	/// reported.
 	/// </summary>
-	internal static unsafe hhh9826 hhh8518(hhh11647* domain) { if (hhh9075((hhh9826)((domain == null) ? 1 : 0)) != (hhh9826)0) { return (hhh9826)1; } if (*(int*)((ulong)domain + 652UL) == 0 && hhh9075((hhh9826)14) != (hhh9826)0) { return (hhh9826)14; } if (hhh9366(domain) != 0 && hhh6470(domain) == 0 && hhh11900(domain) == 0) { if ((uint)(*(int*)((ulong)domain + 588UL)) > 0u) { for (hhh11605* jt = (hhh11605*)(*(int*)((ulong)domain + 20UL)); jt != null; jt = (hhh11605*)(*(int*)((ulong)jt + 8UL))) { if (cwq(jt) != (hhh9826)0) { hhh9826 error = hhh11909(); hhh13007(jt, 0, 1, 1); return hhh9075(error); } } } return (hhh9826)0; } return hhh9075((hhh9826)1); }
+	internal static unsafe h_error_t hhh8518(hhh11647* domain) { if (hhh9075((h_error_t)((domain == null) ? 1 : 0)) != (h_error_t)0) { return (h_error_t)1; } if (*(int*)((ulong)domain + 652UL) == 0 && hhh9075((h_error_t)14) != (h_error_t)0) { return (h_error_t)14; } if (hhh9366(domain) != 0 && hhh6470(domain) == 0 && hhh11900(domain) == 0) { if ((uint)(*(int*)((ulong)domain + 588UL)) > 0u) { for (hhh11605* jt = (hhh11605*)(*(int*)((ulong)domain + 20UL)); jt != null; jt = (hhh11605*)(*(int*)((ulong)jt + 8UL))) { if (cwq(jt) != (h_error_t)0) { h_error_t error = hhh11909(); hhh13007(jt, 0, 1, 1); return hhh9075(error); } } } return (h_error_t)0; } return hhh9075((h_error_t)1); }
 	
 	/// <summary>
 	/// Depth-first walk over the null-terminated list at +24. Only nodes whose kind at +4 is 8 are
@@ -21,7 +21,7 @@ internal unsafe partial class Module1 {
 	/// entries written plus the terminator. The node is marked first so that it does not list
 	/// itself. On allocation failure, +124 is left null and the error is returned.
 	/// </summary>
-	internal static unsafe hhh9826 cwu(hhh11647* domain) { hhh8272* ptr = (hhh8272*)(*(int*)((ulong)domain + 564UL)); while (ptr != null) { if (*(int*)((ulong)ptr + 4UL) == 8) { hhh8272** ptr2 = (hhh8272**)hhh10560(hhh9284(4u, (uint)(*(int*)((ulong)domain + 584UL)))); *(int*)((ulong)ptr + 124UL) = (int)ptr2; if (ptr2 == null) { return hhh11909(); } uint num = (uint)(*(int*)((ulong)ptr + 24UL)); if (num != 0u) { hhh8272** ptr3 = (hhh8272**)((ulong)num); *(sbyte*)((ulong)ptr + 28UL) = 1; uint num2 = (uint)(*(int*)ptr3); if (num2 != 0u) { do { ptr2 = cwr((hhh8272*)num2, ptr2); ptr3 = (hhh8272**)((ulong)ptr3 + 4UL); num2 = (uint)(*(int*)ptr3); } while (num2 != 0u); } cwt(ptr); } *(int*)ptr2 = 0; *(int*)((ulong)ptr + 124UL) = (int)hhh9791((void*)(*(int*)((ulong)ptr + 124UL)), hhh9284(4u, (uint)((((int)ptr2 - *(int*)((ulong)ptr + 124UL)) >> 2) + 1))); } ptr = (hhh8272*)(*(int*)((ulong)ptr + 256UL)); } return (hhh9826)0; }
+	internal static unsafe h_error_t cwu(hhh11647* domain) { hhh8272* ptr = (hhh8272*)(*(int*)((ulong)domain + 564UL)); while (ptr != null) { if (*(int*)((ulong)ptr + 4UL) == 8) { hhh8272** ptr2 = (hhh8272**)hhh10560(hhh9284(4u, (uint)(*(int*)((ulong)domain + 584UL)))); *(int*)((ulong)ptr + 124UL) = (int)ptr2; if (ptr2 == null) { return hhh11909(); } uint num = (uint)(*(int*)((ulong)ptr + 24UL)); if (num != 0u) { hhh8272** ptr3 = (hhh8272**)((ulong)num); *(sbyte*)((ulong)ptr + 28UL) = 1; uint num2 = (uint)(*(int*)ptr3); if (num2 != 0u) { do { ptr2 = cwr((hhh8272*)num2, ptr2); ptr3 = (hhh8272**)((ulong)ptr3 + 4UL); num2 = (uint)(*(int*)ptr3); } while (num2 != 0u); } cwt(ptr); } *(int*)ptr2 = 0; *(int*)((ulong)ptr + 124UL) = (int)hhh9791((void*)(*(int*)((ulong)ptr + 124UL)), hhh9284(4u, (uint)((((int)ptr2 - *(int*)((ulong)ptr + 124UL)) >> 2) + 1))); } ptr = (hhh8272*)(*(int*)((ulong)ptr + 256UL)); } return (h_error_t)0; }
 	
 	/// <summary>
 	/// Post-order walk over the lists stored at +124, so every entry comes after everything
@@ -37,15 +37,15 @@ internal unsafe partial class Module1 {
 	
 	internal static void cwx() { beb = bdz; }
 	
-	internal static unsafe hhh12248* hhh12648(hhh11605* jt) { if (hhh9075((hhh9826)((jt == null) ? 1 : 0)) != (hhh9826)0) { return null; } return (hhh12248*)(*(int*)((ulong)jt + 12UL)); }
+	internal static unsafe hhh12248* hhh12648(hhh11605* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (hhh12248*)(*(int*)((ulong)jt + 12UL)); }
 	
-	internal static unsafe hhh12248** hhh9644(hhh11605* jt) { if (hhh9075((hhh9826)((jt == null) ? 1 : 0)) != (hhh9826)0) { return null; } return (hhh12248**)(*(int*)((ulong)jt + 16UL)); }
+	internal static unsafe hhh12248** hhh9644(hhh11605* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (hhh12248**)(*(int*)((ulong)jt + 16UL)); }
 	
 	/// <summary>
 	/// Each tree is processed and finished in turn. The domain-wide step runs only after all trees
 	/// succeed.
 	/// </summary>
-	internal static unsafe hhh9826 hhh8600(hhh11647* domain) { hhh11605* ptr = (hhh11605*)(*(int*)((ulong)domain + 20UL)); while (ptr != null) { if (cwy(ptr) != (hhh9826)0) { return hhh11909(); } cxb(ptr); ptr = (hhh11605*)(*(int*)((ulong)ptr + 8UL)); } if (hhh10486(domain) != (hhh9826)0) { return hhh11909(); } return hhh9075((hhh9826)0); }
+	internal static unsafe h_error_t hhh8600(hhh11647* domain) { hhh11605* ptr = (hhh11605*)(*(int*)((ulong)domain + 20UL)); while (ptr != null) { if (cwy(ptr) != (h_error_t)0) { return hhh11909(); } cxb(ptr); ptr = (hhh11605*)(*(int*)((ulong)ptr + 8UL)); } if (hhh10486(domain) != (h_error_t)0) { return hhh11909(); } return hhh9075((h_error_t)0); }
 	
 	/// <summary>
 	/// Sets each clique's parent and recurses into every neighbour except the one it came from.
@@ -68,9 +68,9 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// A domain without trees is treated as an error and yields null.
 	/// </summary>
-	internal static unsafe hhh11605* hhh6585(hhh11647* domain) { if (hhh9075((domain != null && *(int*)((ulong)domain + 20UL) != 0) ? (hhh9826)0 : (hhh9826)1) != (hhh9826)0) { return null; } return (hhh11605*)(*(int*)((ulong)domain + 20UL)); }
+	internal static unsafe hhh11605* hhh6585(hhh11647* domain) { if (hhh9075((domain != null && *(int*)((ulong)domain + 20UL) != 0) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return null; } return (hhh11605*)(*(int*)((ulong)domain + 20UL)); }
 	
-	internal static unsafe hhh11605* hhh5710(hhh11605* jt) { if (hhh9075((hhh9826)((jt == null) ? 1 : 0)) != (hhh9826)0) { return null; } return (hhh11605*)(*(int*)((ulong)jt + 8UL)); }
+	internal static unsafe hhh11605* hhh5710(hhh11605* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (hhh11605*)(*(int*)((ulong)jt + 8UL)); }
 	
 	internal static void cxk() { bfd = double.PositiveInfinity; }
 	
@@ -80,7 +80,7 @@ internal unsafe partial class Module1 {
 	
 	internal static void cxo() { bfj = bfh; }
 	
-	internal static unsafe hhh9826 hhh10825(hhh8272* node, hhh8272* parent) { if (hhh9075((node != null && hhh9692(parent, (hhh8272**)(*(int*)((ulong)node + 20UL))) != 0) ? (hhh9826)0 : (hhh9826)1) != (hhh9826)0) { return (hhh9826)1; } return cxp(node, parent, 0u); }
+	internal static unsafe h_error_t hhh10825(hhh8272* node, hhh8272* parent) { if (hhh9075((node != null && hhh9692(parent, (hhh8272**)(*(int*)((ulong)node + 20UL))) != 0) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return (h_error_t)1; } return cxp(node, parent, 0u); }
 	
 	internal static void cxq() { bfl = double.PositiveInfinity; }
 	
@@ -146,14 +146,14 @@ internal unsafe partial class Module1 {
 	/// goes to parent through the separator linking them. The root call passes a null parent and
 	/// sends nothing. Cliques with a zero at +24 are skipped.
 	/// </summary>
-	internal static unsafe hhh9826 hhh6102(hhh12248* self, hhh12248* parent, hhh6764* destination, hhh13503 equilibrium, hhh8156 evidence_mode) { if (*(int*)((ulong)self + 24UL) != 0) { hhh6764* ptr = null; for (neighbor_structure* ptr2 = (neighbor_structure*)(*(int*)((ulong)self + 12UL)); ptr2 != null; ptr2 = (neighbor_structure*)(*(int*)((ulong)ptr2 + 8UL))) { uint num = (uint)(*(int*)((ulong)ptr2 + 0UL)); hhh6764* separator = (hhh6764*)(*(int*)((ulong)ptr2 + 4UL)); uint num2 = num; uint num3 = (uint)(int)parent; if (num2 == num3) { ptr = separator; } else { hhh9826 self2 = hhh6102((hhh12248*)num, self, separator, equilibrium, evidence_mode); if (self2 != (hhh9826)0) { return hhh11909(); } } } if (parent != null && hhh6553(self, parent, ptr, destination, equilibrium, evidence_mode, 1, 1) != 0) { return hhh11909(); } } return hhh9075((hhh9826)0); }
+	internal static unsafe h_error_t hhh6102(hhh12248* self, hhh12248* parent, hhh6764* destination, hhh13503 equilibrium, hhh8156 evidence_mode) { if (*(int*)((ulong)self + 24UL) != 0) { hhh6764* ptr = null; for (neighbor_structure* ptr2 = (neighbor_structure*)(*(int*)((ulong)self + 12UL)); ptr2 != null; ptr2 = (neighbor_structure*)(*(int*)((ulong)ptr2 + 8UL))) { uint num = (uint)(*(int*)((ulong)ptr2 + 0UL)); hhh6764* separator = (hhh6764*)(*(int*)((ulong)ptr2 + 4UL)); uint num2 = num; uint num3 = (uint)(int)parent; if (num2 == num3) { ptr = separator; } else { h_error_t self2 = hhh6102((hhh12248*)num, self, separator, equilibrium, evidence_mode); if (self2 != (h_error_t)0) { return hhh11909(); } } } if (parent != null && hhh6553(self, parent, ptr, destination, equilibrium, evidence_mode, 1, 1) != 0) { return hhh11909(); } } return hhh9075((h_error_t)0); }
 	
 	/// <summary>
 	/// The arguments are checked first, then the flag at +652. The range and evidence checks apply
 	/// only outside the 11/20 combination. If any tree fails, the domain is reset through hhh13482,
 	/// and the first error is kept.
 	/// </summary>
-	internal static unsafe hhh9826 hhh7380(hhh11647* domain, hhh13503 equilibrium, hhh8156 evidence_mode) { if (hhh9075((domain != null && (equilibrium == (hhh13503)11 || equilibrium == (hhh13503)12) && (evidence_mode == (hhh8156)20 || evidence_mode == (hhh8156)21)) ? (hhh9826)0 : (hhh9826)1) != (hhh9826)0) { return (hhh9826)1; } if (*(int*)((ulong)domain + 652UL) == 0 && hhh9075((hhh9826)14) != (hhh9826)0) { return (hhh9826)14; } if (equilibrium != (hhh13503)11 || evidence_mode != (hhh8156)20) { uint num = (uint)(*(int*)((ulong)domain + 568UL)); if ((uint)(*(int*)((ulong)domain + 572UL)) < num || (uint)(*(int*)((ulong)domain + 580UL)) < num) { return hhh9075((hhh9826)1); } if (evidence_mode == (hhh8156)21 && *(int*)((ulong)domain + 680UL) != 0 && hhh9075((hhh9826)25) != (hhh9826)0) { return (hhh9826)25; } } if (hhh6443(domain) == 0) { return hhh9075((hhh9826)27); } for (hhh11605* ptr = (hhh11605*)(*(int*)((ulong)domain + 20UL)); ptr != null; ptr = (hhh11605*)(*(int*)((ulong)ptr + 8UL))) { if (hhh10845(ptr, 0, equilibrium, evidence_mode) == (hhh9826)0) { continue; } hhh9826 self = hhh11909(); hhh13482(domain); return hhh9075(self); } return (hhh9826)0; }
+	internal static unsafe h_error_t hhh7380(hhh11647* domain, hhh13503 equilibrium, hhh8156 evidence_mode) { if (hhh9075((domain != null && (equilibrium == (hhh13503)11 || equilibrium == (hhh13503)12) && (evidence_mode == (hhh8156)20 || evidence_mode == (hhh8156)21)) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return (h_error_t)1; } if (*(int*)((ulong)domain + 652UL) == 0 && hhh9075((h_error_t)14) != (h_error_t)0) { return (h_error_t)14; } if (equilibrium != (hhh13503)11 || evidence_mode != (hhh8156)20) { uint num = (uint)(*(int*)((ulong)domain + 568UL)); if ((uint)(*(int*)((ulong)domain + 572UL)) < num || (uint)(*(int*)((ulong)domain + 580UL)) < num) { return hhh9075((h_error_t)1); } if (evidence_mode == (hhh8156)21 && *(int*)((ulong)domain + 680UL) != 0 && hhh9075((h_error_t)25) != (h_error_t)0) { return (h_error_t)25; } } if (hhh6443(domain) == 0) { return hhh9075((h_error_t)27); } for (hhh11605* ptr = (hhh11605*)(*(int*)((ulong)domain + 20UL)); ptr != null; ptr = (hhh11605*)(*(int*)((ulong)ptr + 8UL))) { if (hhh10845(ptr, 0, equilibrium, evidence_mode) == (h_error_t)0) { continue; } h_error_t self = hhh11909(); hhh13482(domain); return hhh9075(self); } return (h_error_t)0; }
 	
 	/// <summary>
 	/// Zeroes every table entry except those picked by the nested control data. At level 0 it
@@ -186,7 +186,7 @@ internal unsafe partial class Module1 {
 	/// non-negative sum sets error 24, and a negative result returns -1 without setting a new
 	/// error.
 	/// </summary>
-	internal static unsafe double hhh7410(hhh7417* table, hhh13503 equilibrium) { double num = hhh8851(table, equilibrium, (hhh8156)20, 0); if (num >= 2.2250738585072014E-308) { hhh11142(table, num); return num; } if (num >= 0.0) { hhh9075((hhh9826)24); } return -1.0; }
+	internal static unsafe double hhh7410(hhh7417* table, hhh13503 equilibrium) { double num = hhh8851(table, equilibrium, (hhh8156)20, 0); if (num >= 2.2250738585072014E-308) { hhh11142(table, num); return num; } if (num >= 0.0) { hhh9075((h_error_t)24); } return -1.0; }
 	
 	internal static void cyq() { bnd = double.PositiveInfinity; }
 	
@@ -202,7 +202,7 @@ internal unsafe partial class Module1 {
 	/// 0, and the token buffer starts with a capacity of 64 bytes, recorded at +4. Allocation
 	/// failure is reported as the current error.
 	/// </summary>
-	internal static unsafe hhh9826 cyv(hhh13048* P, _iobuf* file, sbyte* @string, delegate*<uint, sbyte*, void*, void> error_handler, void* data) { *(int*)((ulong)P + 16UL) = (int)file; *(int*)((ulong)P + 24UL) = (int)@string; *(int*)((ulong)P + 20UL) = (int)@string; *(int*)((ulong)P + 36UL) = (int)error_handler; *(int*)((ulong)P + 40UL) = (int)data; *(int*)((ulong)P + 28UL) = 1; *(int*)((ulong)P + 32UL) = 0; *(int*)((ulong)P + 44UL) = 0; *(int*)((ulong)P + 48UL) = (int)(void*)(delegate*<hhh13048*, int>)&cyw; *(int*)((ulong)P + 60UL) = (int)((ulong)P + 52UL); *(int*)((ulong)P + 4UL) = 64; void* ptr = hhh10560(hhh9284(1u, 64u)); *(int*)((ulong)P + 0UL) = (int)ptr; return (ptr != null) ? (hhh9826)0 : hhh11909(); }
+	internal static unsafe h_error_t cyv(hhh13048* P, _iobuf* file, sbyte* @string, delegate*<uint, sbyte*, void*, void> error_handler, void* data) { *(int*)((ulong)P + 16UL) = (int)file; *(int*)((ulong)P + 24UL) = (int)@string; *(int*)((ulong)P + 20UL) = (int)@string; *(int*)((ulong)P + 36UL) = (int)error_handler; *(int*)((ulong)P + 40UL) = (int)data; *(int*)((ulong)P + 28UL) = 1; *(int*)((ulong)P + 32UL) = 0; *(int*)((ulong)P + 44UL) = 0; *(int*)((ulong)P + 48UL) = (int)(void*)(delegate*<hhh13048*, int>)&cyw; *(int*)((ulong)P + 60UL) = (int)((ulong)P + 52UL); *(int*)((ulong)P + 4UL) = 64; void* ptr = hhh10560(hhh9284(1u, 64u)); *(int*)((ulong)P + 0UL) = (int)ptr; return (ptr != null) ? (h_error_t)0 : hhh11909(); }
 	
 	/// <summary>
 	/// Hex digit value. The offsets 17 and 49 are 'A' and 'a' minus '0'. Any other character gives
@@ -226,7 +226,7 @@ internal unsafe partial class Module1 {
 	/// An existing node with this name is reused. Otherwise the record holds the current line from
 	/// +28, and if naming fails, both allocations are released while the first error is kept.
 	/// </summary>
-	internal static unsafe hhh8272* czz(sbyte* name, hhh13048* P) { hhh8272* ptr = hhh8508((void*)(*(int*)((ulong)P + 44UL)), name); if (ptr != null) { return ptr; } hhh6978* ptr2 = (hhh6978*)hhh10560(hhh9284(12u, 1u)); if (ptr2 == null) { return null; } *(int*)((ulong)ptr2 + 0UL) = *(int*)((ulong)P + 28UL); *(int*)((ulong)ptr2 + 4UL) = 0; *(int*)((ulong)ptr2 + 8UL) = 0; ptr = hhh6044((void*)(*(int*)((ulong)P + 44UL)), (hhh11318)7, (hhh7356)0); if (ptr == null) { free((void*)ptr2); return null; } if (hhh13086(ptr, name) != (hhh9826)0) { hhh9826 self = hhh11909(); hhh6939(ptr); free((void*)ptr2); hhh9075(self); return null; } *(int*)((ulong)ptr + 152UL) = (int)ptr2; *(int*)((ulong)ptr + 208UL) = 0; return ptr; }
+	internal static unsafe hhh8272* czz(sbyte* name, hhh13048* P) { hhh8272* ptr = hhh8508((void*)(*(int*)((ulong)P + 44UL)), name); if (ptr != null) { return ptr; } hhh6978* ptr2 = (hhh6978*)hhh10560(hhh9284(12u, 1u)); if (ptr2 == null) { return null; } *(int*)((ulong)ptr2 + 0UL) = *(int*)((ulong)P + 28UL); *(int*)((ulong)ptr2 + 4UL) = 0; *(int*)((ulong)ptr2 + 8UL) = 0; ptr = hhh6044((void*)(*(int*)((ulong)P + 44UL)), (hhh11318)7, (hhh7356)0); if (ptr == null) { free((void*)ptr2); return null; } if (hhh13086(ptr, name) != (h_error_t)0) { h_error_t self = hhh11909(); hhh6939(ptr); free((void*)ptr2); hhh9075(self); return null; } *(int*)((ulong)ptr + 152UL) = (int)ptr2; *(int*)((ulong)ptr + 208UL) = 0; return ptr; }
 	
 	/// <summary>
 	/// A negative result from cze means the input could not be classified, so null is returned.
@@ -236,7 +236,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// A negative case index selects the non-case variant.
 	/// </summary>
-	internal static unsafe hhh9826 dad(hhh8272* node, int case_index, uint state_index) { return (case_index >= 0) ? hhh13167(node, (uint)case_index, state_index) : hhh13706(node, state_index); }
+	internal static unsafe h_error_t dad(hhh8272* node, int case_index, uint state_index) { return (case_index >= 0) ? hhh13167(node, (uint)case_index, state_index) : hhh13706(node, state_index); }
 	
 	/// <summary>
 	/// Interval nodes (kind 33) use num + 1 bounds. A value outside the finite outer bounds gives
@@ -245,7 +245,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static unsafe int hhh6187(hhh8272* node, double value) { double* ptr = (double*)((ulong)(*(int*)((ulong)node + 252UL))); uint num = (uint)(*(int*)((ulong)node + 208UL)); if (*(int*)((ulong)node + 248UL) == 33) { if (value < *ptr && *ptr > double.MinValue || value > ptr[num] && ptr[num] < double.MaxValue) { return -1; } for (uint i = 1u; i < num; i++) { if (value < ptr[i]) { return (int)i - 1; } } return (int)num - 1; } double num2 = Math.Abs(value) * 1E-10; for (uint i = 0u; i < num; i++) { if (Math.Abs(value - ptr[i]) <= num2) { return (int)i; } } return -1; }
 	
-	internal static unsafe hhh10793* hhh13392(hhh11647* domain, sbyte* expr, delegate*<uint, sbyte*, void*, void> error_handler, void* data) { hhh9826 self = (domain != null && expr != null) ? (hhh9826)0 : (hhh9826)1; if (hhh9075(self) != (hhh9826)0) { return null; } sbyte* ptr = hhh11283(); if (ptr == null) { return null; } hhh10793* result = dap(domain, expr, error_handler, data); hhh10589(ptr); return result; }
+	internal static unsafe hhh10793* hhh13392(hhh11647* domain, sbyte* expr, delegate*<uint, sbyte*, void*, void> error_handler, void* data) { h_error_t self = (domain != null && expr != null) ? (h_error_t)0 : (h_error_t)1; if (hhh9075(self) != (h_error_t)0) { return null; } sbyte* ptr = hhh11283(); if (ptr == null) { return null; } hhh10793* result = dap(domain, expr, error_handler, data); hhh10589(ptr); return result; }
 	
 	/// <summary>
 	/// The list holds pairs with a stride of 8 bytes. The first word of each pair is freed until a
@@ -267,20 +267,20 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Zero is rejected; only positive sizes are stored.
 	/// </summary>
-	internal static unsafe hhh9826 hhh6206(hhh11647* domain, uint size) { if (hhh9075((domain != null && size > 0u) ? (hhh9826)0 : (hhh9826)1) != (hhh9826)0) { return (hhh9826)1; } *(int*)((ulong)domain + 608UL) = (int)size; return (hhh9826)0; }
+	internal static unsafe h_error_t hhh6206(hhh11647* domain, uint size) { if (hhh9075((domain != null && size > 0u) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return (h_error_t)1; } *(int*)((ulong)domain + 608UL) = (int)size; return (h_error_t)0; }
 	
 	/// <summary>
 	/// Returns -1 for a null domain, which cannot be confused with a stored size because that is
 	/// always positive.
 	/// </summary>
-	internal static unsafe int hhh6457(hhh11647* domain) { if (hhh9075((hhh9826)((domain == null) ? 1 : 0)) != (hhh9826)0) { return -1; } return *(int*)((ulong)domain + 608UL); }
+	internal static unsafe int hhh6457(hhh11647* domain) { if (hhh9075((h_error_t)((domain == null) ? 1 : 0)) != (h_error_t)0) { return -1; } return *(int*)((ulong)domain + 608UL); }
 	
 	/// <summary>
 	/// Zero is rejected, as in hhh6206.
 	/// </summary>
-	internal static unsafe hhh9826 hhh5971(hhh11647* domain, uint level) { if (hhh9075((domain != null && level > 0u) ? (hhh9826)0 : (hhh9826)1) != (hhh9826)0) { return (hhh9826)1; } *(int*)((ulong)domain + 612UL) = (int)level; return (hhh9826)0; }
+	internal static unsafe h_error_t hhh5971(hhh11647* domain, uint level) { if (hhh9075((domain != null && level > 0u) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return (h_error_t)1; } *(int*)((ulong)domain + 612UL) = (int)level; return (h_error_t)0; }
 	
-	internal static unsafe int hhh10933(hhh11647* domain) { if (hhh9075((hhh9826)((domain == null) ? 1 : 0)) != (hhh9826)0) { return -1; } return *(int*)((ulong)domain + 612UL); }
+	internal static unsafe int hhh10933(hhh11647* domain) { if (hhh9075((h_error_t)((domain == null) ? 1 : 0)) != (h_error_t)0) { return -1; } return *(int*)((ulong)domain + 612UL); }
 	
 	internal static void dbc() { bnn = double.PositiveInfinity; }
 	
@@ -289,7 +289,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// A failed open sets error 2 and returns null.
 	/// </summary>
-	internal static unsafe _iobuf* hhh7088(sbyte* file_name, sbyte* mode) { _iobuf* ptr = fopen(file_name, mode); hhh9075((ptr == null) ? ((hhh9826)2) : ((hhh9826)0)); return ptr; }
+	internal static unsafe _iobuf* hhh7088(sbyte* file_name, sbyte* mode) { _iobuf* ptr = fopen(file_name, mode); hhh9075((ptr == null) ? ((h_error_t)2) : ((h_error_t)0)); return ptr; }
 	
 	internal static void dbe() { bnr = double.PositiveInfinity; }
 	

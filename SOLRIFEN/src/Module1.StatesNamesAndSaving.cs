@@ -3,13 +3,13 @@ using System.Text;
 
 internal partial class Module1
 {
-	private const hhh9826 StatusOk = (hhh9826)0;
-	private const hhh9826 StatusUsageError = (hhh9826)1;
-	private const hhh9826 StatusIoError = (hhh9826)2;
-	private const hhh9826 StatusNameTaken = (hhh9826)5;
-	private const hhh9826 StatusInvalidName = (hhh9826)6;
-	private const hhh9826 StatusNotCompiled = (hhh9826)14;
-	private const hhh9826 StatusNegativeValue = (hhh9826)15;
+	private const h_error_t StatusOk = (h_error_t)0;
+	private const h_error_t StatusUsageError = (h_error_t)1;
+	private const h_error_t StatusIoError = (h_error_t)2;
+	private const h_error_t StatusNameTaken = (h_error_t)5;
+	private const h_error_t StatusInvalidName = (h_error_t)6;
+	private const h_error_t StatusNotCompiled = (h_error_t)14;
+	private const h_error_t StatusNegativeValue = (h_error_t)15;
 
 	/// <summary>
 	/// Walks a tree of clusters through neighbour links, skipping the edge back to parent, and
@@ -131,7 +131,7 @@ internal partial class Module1
 	/// If resizing to n fails, the tables are resized back to the stored count and the first error
 	/// is reported. The stored count changes only on success.
 	/// </summary>
-	internal static unsafe hhh9826 SetStateCount(hhh8272* node, uint n)
+	internal static unsafe h_error_t SetStateCount(hhh8272* node, uint n)
 	{
 		if (n == *(uint*)((byte*)node + 208))
 		{
@@ -139,7 +139,7 @@ internal partial class Module1
 		}
 		if (ResizeNodeTables(node, n) != StatusOk)
 		{
-			hhh9826 status = hhh11909();
+			h_error_t status = hhh11909();
 			// The result of the rollback is ignored; the error from the first attempt is what is
 			// returned.
 			ResizeNodeTables(node, *(uint*)((byte*)node + 208));
@@ -149,7 +149,7 @@ internal partial class Module1
 		return StatusOk;
 	}
 
-	internal static unsafe hhh9826 ResizeNodeTables(hhh8272* node, uint n)
+	internal static unsafe h_error_t ResizeNodeTables(hhh8272* node, uint n)
 	{
 		if (dgd(node, node, n) != StatusOk)
 		{
@@ -174,11 +174,11 @@ internal partial class Module1
 	/// <summary>
 	/// On failure, tries to restore old_count and returns the original error.
 	/// </summary>
-	internal static unsafe hhh9826 ChangeStateCount(hhh8272* node, uint old_count, uint new_count)
+	internal static unsafe h_error_t ChangeStateCount(hhh8272* node, uint old_count, uint new_count)
 	{
 		if (dge(node, new_count) != StatusOk)
 		{
-			hhh9826 status = hhh11909();
+			h_error_t status = hhh11909();
 			dge(node, old_count);
 			return hhh9075(status);
 		}
@@ -195,9 +195,9 @@ internal partial class Module1
 		brn = brl;
 	}
 
-	internal static unsafe hhh9826 SetNodeSubtype(hhh8272* node, hhh10109 subtype)
+	internal static unsafe h_error_t SetNodeSubtype(hhh8272* node, hhh10109 subtype)
 	{
-		hhh9826 check = StatusUsageError;
+		h_error_t check = StatusUsageError;
 		if (node != null)
 		{
 			int category = *(int*)((byte*)node + 4);
@@ -295,7 +295,7 @@ internal partial class Module1
 		brv = brt;
 	}
 
-	internal static unsafe hhh9826 SetDomainLogFile(hhh11647* domain, _iobuf* log_file)
+	internal static unsafe h_error_t SetDomainLogFile(hhh11647* domain, _iobuf* log_file)
 	{
 		if (hhh9075(domain == null ? StatusUsageError : StatusOk) != StatusOk)
 		{
@@ -344,7 +344,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe hhh9826 SetClassName(hhh10299* w_class, sbyte* name)
+	internal static unsafe h_error_t SetClassName(hhh10299* w_class, sbyte* name)
 	{
 		if (hhh9075(w_class != null && name != null ? StatusOk : StatusUsageError) != StatusOk)
 		{
@@ -410,7 +410,7 @@ internal partial class Module1
 		return sum;
 	}
 
-	internal static unsafe hhh9826 GetNodeParameters(hhh8272* node, uint index, double* alpha, double* beta, double* gamma, double* delta)
+	internal static unsafe h_error_t GetNodeParameters(hhh8272* node, uint index, double* alpha, double* beta, double* gamma, double* delta)
 	{
 		return hhh5854(node, index, 0u, alpha, beta, gamma, delta);
 	}
@@ -429,7 +429,7 @@ internal partial class Module1
 	/// zlib's gzwrite takes an unsigned count but returns an int, so large blocks are written in
 	/// pieces of at most int.MaxValue bytes. size*count must fit in 32 bits.
 	/// </summary>
-	internal static unsafe hhh9826 WriteBlock(void* @file, void* address, uint size, uint count)
+	internal static unsafe h_error_t WriteBlock(void* @file, void* address, uint size, uint count)
 	{
 		if (count > 0u)
 		{
@@ -452,7 +452,7 @@ internal partial class Module1
 		return hhh9075(StatusOk);
 	}
 
-	internal static unsafe hhh9826 WriteCharacter(void* @file, int c)
+	internal static unsafe h_error_t WriteCharacter(void* @file, int c)
 	{
 		if (gzputc(@file, c) != c)
 		{
@@ -461,12 +461,12 @@ internal partial class Module1
 		return hhh9075(StatusOk);
 	}
 
-	internal static unsafe hhh9826 WriteIdentifier(void* @file, uint identifier)
+	internal static unsafe h_error_t WriteIdentifier(void* @file, uint identifier)
 	{
 		return dhc(@file, identifier);
 	}
 
-	internal static unsafe hhh9826 WriteString(void* @file, sbyte* s)
+	internal static unsafe h_error_t WriteString(void* @file, sbyte* s)
 	{
 		// Writes the length plus one, so 0 means null and 1 means an empty string; the terminator
 		// itself is never written.
@@ -482,7 +482,7 @@ internal partial class Module1
 		return StatusOk;
 	}
 
-	internal static unsafe hhh9826 WriteAttributes(void* @file, hhh8868* attribute)
+	internal static unsafe h_error_t WriteAttributes(void* @file, hhh8868* attribute)
 	{
 		for (; attribute != null; attribute = *(hhh8868**)((byte*)attribute + 8))
 		{
@@ -495,7 +495,7 @@ internal partial class Module1
 		return WriteString(@file, null);
 	}
 
-	internal static unsafe hhh9826 CheckExpression(hhh10793* e)
+	internal static unsafe h_error_t CheckExpression(hhh10793* e)
 	{
 		switch (*(int*)e)
 		{
@@ -524,7 +524,7 @@ internal partial class Module1
 		return hhh9075(StatusOk);
 	}
 
-	internal static unsafe hhh9826 SaveDomainWithPassword(hhh11647* domain, sbyte* file_name, sbyte* password)
+	internal static unsafe h_error_t SaveDomainWithPassword(hhh11647* domain, sbyte* file_name, sbyte* password)
 	{
 		return dhn(domain, file_name, password);
 	}
@@ -555,7 +555,7 @@ internal partial class Module1
 	/// values becomes new_count entries. Work runs from the end backwards so later blocks are moved
 	/// before earlier ones are overwritten.
 	/// </summary>
-	internal static unsafe hhh9826 ResizeTableData(hhh7417* table, uint new_size, uint m, uint n, uint old_count, uint new_count)
+	internal static unsafe h_error_t ResizeTableData(hhh7417* table, uint new_size, uint m, uint n, uint old_count, uint new_count)
 	{
 		if (*(double**)((byte*)table + 44) != null)
 		{
@@ -666,7 +666,7 @@ internal partial class Module1
 		return *(int*)((byte*)jt + 44);
 	}
 
-	internal static unsafe hhh9826 CheckNonNegative(hhh7417* table)
+	internal static unsafe h_error_t CheckNonNegative(hhh7417* table)
 	{
 		uint count = *(uint*)((byte*)table + 32);
 		double* values = *(double**)((byte*)table + 44);
@@ -684,7 +684,7 @@ internal partial class Module1
 	/// used is indexed by the node number minus one and marks nodes already visited, so shared
 	/// children are prepared only once. Children are prepared before their parent.
 	/// </summary>
-	internal static unsafe hhh9826 PrepareNodeTables(hhh8272* node, int incorporate_policies, int* used)
+	internal static unsafe h_error_t PrepareNodeTables(hhh8272* node, int incorporate_policies, int* used)
 	{
 		int index = *(int*)((byte*)node + 12) - 1;
 		if (used[index] == 0)
@@ -721,7 +721,7 @@ internal partial class Module1
 		return hhh9075(StatusOk);
 	}
 
-	internal static unsafe hhh9826 ResetJunctionTrees(hhh11647* domain)
+	internal static unsafe h_error_t ResetJunctionTrees(hhh11647* domain)
 	{
 		if (hhh9075(domain == null ? StatusUsageError : StatusOk) != StatusOk)
 		{
@@ -731,7 +731,7 @@ internal partial class Module1
 		{
 			return StatusNotCompiled;
 		}
-		hhh9826 status = StatusOk;
+		h_error_t status = StatusOk;
 		for (hhh11605* tree = *(hhh11605**)((byte*)domain + 20); tree != null; tree = *(hhh11605**)((byte*)tree + 8))
 		{
 			// A tree is reset if it is marked, its state field is not 11, or its field at offset
@@ -751,7 +751,7 @@ internal partial class Module1
 	/// Processes subtrees first, then passes the table on the edge to parent into destination. The
 	/// root, with a null parent, transfers nothing.
 	/// </summary>
-	internal static unsafe hhh9826 CollectTables(hhh12248* self, hhh12248* parent, hhh6764* destination)
+	internal static unsafe h_error_t CollectTables(hhh12248* self, hhh12248* parent, hhh6764* destination)
 	{
 		hhh6764* parent_table = null;
 		for (neighbor_structure* link = *(neighbor_structure**)((byte*)self + 12); link != null; link = *(neighbor_structure**)((byte*)link + 8))
@@ -773,7 +773,7 @@ internal partial class Module1
 		return hhh9075(StatusOk);
 	}
 
-	internal static unsafe hhh9826 TransferTable(hhh6764* source, hhh6764* destination)
+	internal static unsafe h_error_t TransferTable(hhh6764* source, hhh6764* destination)
 	{
 		if (hhh13501(source, (hhh13503)11, (hhh8156)20, 0) == StatusOk && hhh11665(source) == StatusOk)
 		{
@@ -847,7 +847,7 @@ internal partial class Module1
 		bvw = bvu;
 	}
 
-	internal static unsafe hhh9826 SaveDomainAsNet(hhh11647* domain, _iobuf* net_file)
+	internal static unsafe h_error_t SaveDomainAsNet(hhh11647* domain, _iobuf* net_file)
 	{
 		if (hhh9075(domain != null && net_file != null ? StatusOk : StatusUsageError) != StatusOk)
 		{
@@ -858,7 +858,7 @@ internal partial class Module1
 		{
 			return hhh11909();
 		}
-		hhh9826 status = diu(domain, net_file);
+		h_error_t status = diu(domain, net_file);
 		hhh10589(locale);
 		return status;
 	}
@@ -878,7 +878,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe hhh9826 SaveDomain(hhh11647* domain, sbyte* file_name)
+	internal static unsafe h_error_t SaveDomain(hhh11647* domain, sbyte* file_name)
 	{
 		return dje(domain, file_name);
 	}
@@ -944,7 +944,7 @@ internal partial class Module1
 	/// <summary>
 	/// Both links are allocated before either list changes, so failure leaves both nodes untouched.
 	/// </summary>
-	internal static unsafe hhh9826 AddMutualLink(hhh8272* u, hhh8272* v)
+	internal static unsafe h_error_t AddMutualLink(hhh8272* u, hhh8272* v)
 	{
 		hhh11907* to_v = NewLink(v, *(hhh11907**)((byte*)u + 68));
 		if (to_v == null)
@@ -962,7 +962,7 @@ internal partial class Module1
 		return StatusOk;
 	}
 
-	internal static unsafe hhh9826 VisitNodeLinks(hhh8272* node)
+	internal static unsafe h_error_t VisitNodeLinks(hhh8272* node)
 	{
 		return djp(node, &djs, null);
 	}
@@ -977,7 +977,7 @@ internal partial class Module1
 		bxx = bxv;
 	}
 
-	internal static unsafe hhh9826 InitializeNodeKinds(hhh11647* domain)
+	internal static unsafe h_error_t InitializeNodeKinds(hhh11647* domain)
 	{
 		for (hhh8272* node = *(hhh8272**)((byte*)domain + 564); node != null; node = *(hhh8272**)((byte*)node + 256))
 		{

@@ -1,7 +1,7 @@
 internal unsafe partial class Module1
 {
-    private const hhh9826 StatusOk = 0;
-    private const hhh9826 StatusError = (hhh9826)1;
+    private const h_error_t StatusOk = 0;
+    private const h_error_t StatusError = (h_error_t)1;
     private const hhh7356 KindError = (hhh7356)2;
     private const hhh10109 SubtypeLabel = (hhh10109)30;
     private const hhh10109 SubtypeNumber = (hhh10109)32;
@@ -9,7 +9,7 @@ internal unsafe partial class Module1
 
     internal static hhh7356 hhh8367(hhh8272 * node)
     {
-        hhh9826 status = StatusError;
+        h_error_t status = StatusError;
         if (node != null)
         {
             int category = *(int *)((byte *)node + 4);
@@ -34,7 +34,7 @@ internal unsafe partial class Module1
     }
     internal static hhh8272 * hhh13849(hhh11647 * domain)
     {
-        hhh9826 status;
+        h_error_t status;
         if (domain == null)
         {
             status = StatusError;
@@ -51,7 +51,7 @@ internal unsafe partial class Module1
     }
     internal static hhh8272 * hhh8319(hhh8272 * node)
     {
-        hhh9826 status;
+        h_error_t status;
         if (node == null)
         {
             status = StatusError;
@@ -140,7 +140,7 @@ internal unsafe partial class Module1
     internal static uint hhh6150(hhh7417 * table, uint * configuration)
     {
         uint result = 0;
-        hhh9826 status = StatusError;
+        h_error_t status = StatusError;
         if (table != null && configuration != null)
         {
             result = hhh11858(table, configuration);
@@ -156,9 +156,9 @@ internal unsafe partial class Module1
         }
         return result;
     }
-    internal static hhh9826 hhh12412(hhh7417 * table, uint * configuration, uint index)
+    internal static h_error_t hhh12412(hhh7417 * table, uint * configuration, uint index)
     {
-        hhh9826 status;
+        h_error_t status;
         // The index must be below the count stored at table offset 32.
         if (table != null && configuration != null && index < *(uint *)((byte *)table + 32))
         {
@@ -327,7 +327,7 @@ internal unsafe partial class Module1
     {
         return dcy(x, z) + dcy(y, z);
     }
-    internal static hhh9826 dda(hhh8272 * x, hhh8272 * y, hhh8272 ** z, double test_statistic, uint degreesOfFreedom)
+    internal static h_error_t dda(hhh8272 * x, hhh8272 * y, hhh8272 ** z, double test_statistic, uint degreesOfFreedom)
     {
         hhh11647* domain = *(hhh11647* *)x;
         if (*(int *)((byte *)domain + 696) == 0)
@@ -467,7 +467,7 @@ internal unsafe partial class Module1
     /// The node buffer holds setSize conditioning slots, then the two tested nodes at setSize and
     /// setSize+1, then a null terminator at setSize+2.
     /// </summary>
-    internal static hhh9826 ddi(hhh11647 * domain, uint setSize)
+    internal static h_error_t ddi(hhh11647 * domain, uint setSize)
     {
         hhh8272** nodes = (hhh8272**)hhh10560(hhh9284(4u, setSize + 3));
         if (nodes == null)
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
     /// endpoints after the conditioning slots and searches conditioning sets drawn from ddm's
     /// candidates.
     /// </summary>
-    internal static hhh9826 ddj(hhh11647 * domain, hhh8272 ** nodes, uint setSize, delegate*<hhh8272**, uint, int> predicate)
+    internal static h_error_t ddj(hhh11647 * domain, hhh8272 ** nodes, uint setSize, delegate*<hhh8272**, uint, int> predicate)
     {
         hhh8272** candidates = (hhh8272**)hhh10560(hhh9284(4u, *(uint *)((byte *)domain + 568)));
         if (candidates != null)
@@ -691,7 +691,7 @@ internal unsafe partial class Module1
     /// indices at or beyond nodeCount are dropped, so a set may hold fewer than K nodes. For
     /// example, with V 7, block {0,1,3} and shift 5, the indices are 5, 6 and 1.
     /// </summary>
-    internal static hhh9826 ddx(hhh8272 ** nodes, uint nodeCount, hhh8272 ** node_set, uint V, uint K, uint * block)
+    internal static h_error_t ddx(hhh8272 ** nodes, uint nodeCount, hhh8272 ** node_set, uint V, uint K, uint * block)
     {
         for (uint shift = 0u; shift < V; shift++)
         {
@@ -713,7 +713,7 @@ internal unsafe partial class Module1
         }
         return StatusOk;
     }
-    internal static hhh9826 ddy(hhh8272 ** nodes)
+    internal static h_error_t ddy(hhh8272 ** nodes)
     {
         // Sets with fewer than two nodes are skipped and still count as success.
         if (hhh7349(nodes) >= 2)
@@ -806,9 +806,9 @@ internal unsafe partial class Module1
         }
         return deo(graph, edge, second, first);
     }
-    internal static hhh9826 hhh11340(hhh11647 * domain, double probability)
+    internal static h_error_t hhh11340(hhh11647 * domain, double probability)
     {
-        hhh9826 status;
+        h_error_t status;
         // The significance level must lie strictly between 0 and 1. Other values leave the stored
         // level unchanged.
         if (domain != null && probability > 0.0 && probability < 1.0)
@@ -828,7 +828,7 @@ internal unsafe partial class Module1
     }
     internal static double hhh8716(hhh11647 * domain)
     {
-        hhh9826 status;
+        h_error_t status;
         if (domain == null)
         {
             status = StatusError;
@@ -879,7 +879,7 @@ internal unsafe partial class Module1
     }
     internal static double hhh12985(hhh8272 * node, uint s)
     {
-        hhh9826 status;
+        h_error_t status;
         if (dfb(node, s) != 0)
         {
             status = StatusOk;
@@ -930,7 +930,7 @@ internal unsafe partial class Module1
     }
     internal static sbyte* hhh11186(hhh8272 * node, uint s)
     {
-        hhh9826 status = StatusError;
+        h_error_t status = StatusError;
         if (node != null)
         {
             int category = *(int *)((byte *)node + 4);
@@ -968,7 +968,7 @@ internal unsafe partial class Module1
     }
     internal static int hhh7812(hhh8272 * node, sbyte * label)
     {
-        hhh9826 status = StatusError;
+        h_error_t status = StatusError;
         if (node != null)
         {
             int category = *(int *)((byte *)node + 4);
@@ -988,7 +988,7 @@ internal unsafe partial class Module1
     }
     internal static int hhh11271(hhh8272 * node, double value)
     {
-        hhh9826 status = StatusError;
+        h_error_t status = StatusError;
         if (node != null)
         {
             int category = *(int *)((byte *)node + 4);
@@ -1083,7 +1083,7 @@ internal unsafe partial class Module1
     }
     internal static double hhh12797(hhh11647 * domain)
     {
-        hhh9826 status;
+        h_error_t status;
         if (domain == null)
         {
             status = StatusError;
@@ -1127,7 +1127,7 @@ internal unsafe partial class Module1
     }
     internal static double hhh6078(hhh11647 * domain, double mean, double variance)
     {
-        hhh9826 status;
+        h_error_t status;
         if (domain != null && variance >= 0.0)
         {
             status = StatusOk;
@@ -1144,7 +1144,7 @@ internal unsafe partial class Module1
     }
     internal static int hhh8169(hhh8272 * node)
     {
-        hhh9826 status = StatusError;
+        h_error_t status = StatusError;
         if (node != null)
         {
             int category = *(int *)((byte *)node + 4);
@@ -1165,7 +1165,7 @@ internal unsafe partial class Module1
     }
     internal static double hhh12667(hhh8272 * node)
     {
-        hhh9826 status = StatusError;
+        h_error_t status = StatusError;
         if (node != null)
         {
             int category = *(int *)((byte *)node + 4);

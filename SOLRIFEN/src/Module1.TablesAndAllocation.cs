@@ -22,15 +22,15 @@ internal partial class Module1
             hhh8272* node;
             hhh11605* tree;
             double total;
-            hhh9826 status;
-            hhh9826 check = (hhh9826)invalid;
+            h_error_t status;
+            h_error_t check = (h_error_t)invalid;
             if ((int)hhh9075(check) != 0)
             {
                 return -1d;
             }
 
             if (*(int*)((nint)domain + 652) == 0
-                && (int)hhh9075((hhh9826)14) != 0)
+                && (int)hhh9075((h_error_t)14) != 0)
             {
                 return -1d;
             }
@@ -40,7 +40,7 @@ internal partial class Module1
             {
                 // Any tree whose state at +48 is 10 makes the whole total unavailable.
                 if (*(int*)((nint)tree + 48) == 10
-                    && (int)hhh9075((hhh9826)18) != 0)
+                    && (int)hhh9075((h_error_t)18) != 0)
                 {
                     return -1d;
                 }
@@ -61,7 +61,7 @@ internal partial class Module1
                 {
                     notReady = 0;
                 }
-                status = (hhh9826)notReady;
+                status = (h_error_t)notReady;
                 if ((int)hhh9075(status) != 0)
                 {
                     return -1d;
@@ -191,7 +191,7 @@ internal partial class Module1
             return 0;
         }
     }
-    internal static unsafe hhh9826 hhh6076(hhh11647* domain, sbyte* key, sbyte* value)
+    internal static unsafe h_error_t hhh6076(hhh11647* domain, sbyte* key, sbyte* value)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -202,10 +202,10 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 check = (hhh9826)invalid;
+        h_error_t check = (h_error_t)invalid;
         if ((int)hhh9075(check) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
 
         unsafe
@@ -216,17 +216,17 @@ internal partial class Module1
     internal static unsafe sbyte* hhh5907(hhh11647* domain, sbyte* key)
     {
         hhh8868* attribute;
-        hhh9826 check;
+        h_error_t check;
         unsafe
         {
             if (domain != null
                 && key != null)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
@@ -248,7 +248,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe hhh9826 hhh13472(hhh8272* node, sbyte* key, sbyte* value)
+    internal static unsafe h_error_t hhh13472(hhh8272* node, sbyte* key, sbyte* value)
     {
         int invalid;
         if ((nint)node == 0)
@@ -259,10 +259,10 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 check = (hhh9826)invalid;
+        h_error_t check = (h_error_t)invalid;
         if ((int)hhh9075(check) != 0)
         {
-            return (hhh9826)1;
+            return (h_error_t)1;
         }
 
         unsafe
@@ -273,17 +273,17 @@ internal partial class Module1
     internal static unsafe sbyte* hhh10167(hhh8272* node, sbyte* key)
     {
         hhh8868* attribute;
-        hhh9826 check;
+        h_error_t check;
         unsafe
         {
             if (node != null
                 && key != null)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
@@ -316,7 +316,7 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 check = (hhh9826)invalid;
+        h_error_t check = (h_error_t)invalid;
         if ((int)hhh9075(check) != 0)
         {
             return null;
@@ -338,7 +338,7 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 check = (hhh9826)invalid;
+        h_error_t check = (h_error_t)invalid;
         if ((int)hhh9075(check) != 0)
         {
             return null;
@@ -360,7 +360,7 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 check = (hhh9826)invalid;
+        h_error_t check = (h_error_t)invalid;
         if ((int)hhh9075(check) != 0)
         {
             return null;
@@ -382,7 +382,7 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 check = (hhh9826)invalid;
+        h_error_t check = (h_error_t)invalid;
         if ((int)hhh9075(check) != 0)
         {
             return null;
@@ -404,7 +404,7 @@ internal partial class Module1
         {
             invalid = 0;
         }
-        hhh9826 check = (hhh9826)invalid;
+        h_error_t check = (h_error_t)invalid;
         if ((int)hhh9075(check) != 0)
         {
             return null;
@@ -423,7 +423,7 @@ internal partial class Module1
     {
         afm = afk;
     }
-    internal static unsafe hhh9826 cfu(hhh7417* table)
+    internal static unsafe h_error_t cfu(hhh7417* table)
     {
         uint count;
         double* data;
@@ -437,7 +437,7 @@ internal partial class Module1
                 {
                     if (*data < 0d)
                     {
-                        return hhh9075((hhh9826)15);
+                        return hhh9075((h_error_t)15);
                     }
 
                     count = count - 1u;
@@ -445,14 +445,14 @@ internal partial class Module1
                 } while (count > 0u);
             }
 
-            return hhh9075((hhh9826)0);
+            return hhh9075((h_error_t)0);
         }
     }
     /// <summary>
     /// Links the pair in both directions only if both lists accept the change; otherwise it reports
     /// the pending error.
     /// </summary>
-    internal static unsafe hhh9826 cfw(hhh8272* node, hhh8272* parent)
+    internal static unsafe h_error_t cfw(hhh8272* node, hhh8272* parent)
     {
         hhh8272*** children;
         unsafe
@@ -465,7 +465,7 @@ internal partial class Module1
                 {
                     hhh12449(*parents, parent);
                     hhh12449(*children, node);
-                    return (hhh9826)0;
+                    return (h_error_t)0;
                 }
             }
         }
@@ -580,14 +580,14 @@ internal partial class Module1
         {
             hhh11605* tree;
             double product;
-            hhh9826 check = (hhh9826)invalid;
+            h_error_t check = (h_error_t)invalid;
             if ((int)hhh9075(check) != 0)
             {
                 return -1d;
             }
 
             if (*(int*)((nint)domain + 652) == 0
-                && (int)hhh9075((hhh9826)14) != 0)
+                && (int)hhh9075((h_error_t)14) != 0)
             {
                 return -1d;
             }
@@ -614,22 +614,22 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double hhh12150(hhh11647* domain, double epsilon)
     {
-        hhh9826 status;
+        h_error_t status;
         unsafe
         {
             hhh11605* tree;
             hhh12248* clique;
             double previous;
-            hhh9826 check;
+            h_error_t check;
             if (domain != null
                 && *(int*)((nint)domain + 568) == *(int*)((nint)domain + 580)
                 && epsilon > 0d)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
@@ -638,7 +638,7 @@ internal partial class Module1
             }
 
             if (*(int*)((nint)domain + 652) == 0
-                && (int)hhh9075((hhh9826)14) != 0)
+                && (int)hhh9075((h_error_t)14) != 0)
             {
                 return -1d;
             }
@@ -646,11 +646,11 @@ internal partial class Module1
             if (hhh6470(domain) == 0
                 && hhh9366(domain) != 0)
             {
-                status = (hhh9826)0;
+                status = (h_error_t)0;
             }
             else
             {
-                status = (hhh9826)1;
+                status = (h_error_t)1;
             }
 
             if ((int)hhh9075(status) != 0)
@@ -743,7 +743,7 @@ internal partial class Module1
     {
         if (size == 4294967295u)
         {
-            hhh9075((hhh9826)3);
+            hhh9075((h_error_t)3);
             return null;
         }
 
@@ -752,11 +752,11 @@ internal partial class Module1
             void* memory = malloc(size);
             if (memory == null)
             {
-                hhh9075((hhh9826)3);
+                hhh9075((h_error_t)3);
             }
             else
             {
-                hhh9075((hhh9826)0);
+                hhh9075((h_error_t)0);
             }
 
             return memory;
@@ -773,18 +773,18 @@ internal partial class Module1
 
             if (size == 4294967295u)
             {
-                hhh9075((hhh9826)3);
+                hhh9075((h_error_t)3);
                 return null;
             }
 
             void* memory = realloc(pointer, size);
             if (memory == null)
             {
-                hhh9075((hhh9826)3);
+                hhh9075((h_error_t)3);
             }
             else
             {
-                hhh9075((hhh9826)0);
+                hhh9075((h_error_t)0);
             }
 
             return memory;
@@ -873,28 +873,28 @@ internal partial class Module1
     {
         agk = agi;
     }
-    internal static unsafe hhh9826 hhh9669(hhh11786* cc, hhh11647* domain)
+    internal static unsafe h_error_t hhh9669(hhh11786* cc, hhh11647* domain)
     {
         unsafe
         {
             hhh8272* node;
             hhh10299** domains;
             sbyte* name;
-            hhh9826 check;
+            h_error_t check;
             if (cc != null
                 && domain != null
                 && *(int*)((nint)domain + 604) == 0)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
             {
-                return (hhh9826)1;
+                return (h_error_t)1;
             }
 
             node = *(hhh8272**)((nint)domain + 564);
@@ -906,7 +906,7 @@ internal partial class Module1
                 if (name != null
                     && strchr(name, 46) != null)
                 {
-                    return hhh9075((hhh9826)1);
+                    return hhh9075((h_error_t)1);
                 }
 
                 node = *(hhh8272**)((nint)node + 256);
@@ -927,7 +927,7 @@ internal partial class Module1
             *((int*)((nint)domain + 1576)) = (int)(cc);
             hhh9856(domain);
             hhh7503(domain);
-            return (hhh9826)0;
+            return (h_error_t)0;
         }
     }
     internal static void cgn()
@@ -944,7 +944,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe hhh7417* hhh8699(hhh8272* node)
     {
-        hhh9826 check;
+        h_error_t check;
         unsafe
         {
             if (node != null
@@ -952,11 +952,11 @@ internal partial class Module1
                 && *(int*)((nint)node + 8) == 0
                 && *(int*)((nint)node + 180) == 0)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
@@ -978,18 +978,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int hhh5620(hhh8272* node)
     {
-        hhh9826 check;
+        h_error_t check;
         unsafe
         {
             if (node != null
                 && *(int*)((nint)node + 4) == 7
                 && *(int*)((nint)node + 8) == 0)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
@@ -1012,7 +1012,7 @@ internal partial class Module1
     }
     internal static unsafe hhh7417* hhh6616(hhh8272* node)
     {
-        hhh9826 check;
+        h_error_t check;
         unsafe
         {
             if (node != null
@@ -1020,11 +1020,11 @@ internal partial class Module1
                 && *(int*)((nint)node + 8) == 0
                 && *(int*)((nint)node + 180) == 0)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
@@ -1042,18 +1042,18 @@ internal partial class Module1
     }
     internal static unsafe int hhh10730(hhh8272* node)
     {
-        hhh9826 check;
+        h_error_t check;
         unsafe
         {
             if (node != null
                 && *(int*)((nint)node + 4) == 7
                 && *(int*)((nint)node + 8) == 0)
             {
-                check = (hhh9826)0;
+                check = (h_error_t)0;
             }
             else
             {
-                check = (hhh9826)1;
+                check = (h_error_t)1;
             }
 
             if ((int)hhh9075(check) != 0)
@@ -1074,7 +1074,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe hhh9826 hhh13288(hhh11647* domain)
+    internal static unsafe h_error_t hhh13288(hhh11647* domain)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -1088,32 +1088,32 @@ internal partial class Module1
         unsafe
         {
             hhh8272* node;
-            hhh9826 status;
-            hhh9826 check = (hhh9826)invalid;
+            h_error_t status;
+            h_error_t check = (h_error_t)invalid;
             if ((int)hhh9075(check) != 0)
             {
-                return (hhh9826)1;
+                return (h_error_t)1;
             }
 
             if (*(int*)((nint)domain + 652) == 0
-                && (int)hhh9075((hhh9826)14) != 0)
+                && (int)hhh9075((h_error_t)14) != 0)
             {
-                return (hhh9826)14;
+                return (h_error_t)14;
             }
 
             if (hhh11900(domain) == 0
                 && hhh9366(domain) != 0)
             {
-                status = (hhh9826)0;
+                status = (h_error_t)0;
             }
             else
             {
-                status = (hhh9826)1;
+                status = (h_error_t)1;
             }
 
             if ((int)hhh9075(status) != 0)
             {
-                return (hhh9826)1;
+                return (h_error_t)1;
             }
 
             node = *(hhh8272**)((nint)domain + 564);
@@ -1127,7 +1127,7 @@ internal partial class Module1
                 node = *(hhh8272**)((nint)node + 256);
             }
 
-            return (hhh9826)0;
+            return (h_error_t)0;
         }
     }
     /// <summary>
@@ -1334,11 +1334,11 @@ internal partial class Module1
     /// Negatives use the generic error, values below the normal range give status 21, and the rest
     /// give status 22.
     /// </summary>
-    internal static hhh9826 hhh12278(double factor)
+    internal static h_error_t hhh12278(double factor)
     {
         if (factor >= 2.22507385850720144E-308 && factor < 1.79769313486231571E+308)
         {
-            return hhh9075((hhh9826)0);
+            return hhh9075((h_error_t)0);
         }
         if (factor < 0d)
         {
@@ -1346,9 +1346,9 @@ internal partial class Module1
         }
         if (factor < 2.22507385850720144E-308)
         {
-            return hhh9075((hhh9826)21);
+            return hhh9075((h_error_t)21);
         }
-        return hhh9075((hhh9826)22);
+        return hhh9075((h_error_t)22);
     }
     internal static void cha()
     {
@@ -1519,13 +1519,13 @@ internal partial class Module1
     /// Does nothing if the data already exists. If a later allocation fails, it frees what it made
     /// so the table is left unallocated.
     /// </summary>
-    internal static unsafe hhh9826 hhh13660(hhh7417* table)
+    internal static unsafe h_error_t hhh13660(hhh7417* table)
     {
         unsafe
         {
             if (*(int*)((nint)table + 44) != 0)
             {
-                return hhh9075((hhh9826)0);
+                return hhh9075((h_error_t)0);
             }
 
             void* extraToFree;
@@ -1578,7 +1578,7 @@ internal partial class Module1
                 }
 
                 hhh10890(table);
-                return (hhh9826)0;
+                return (h_error_t)0;
             }
         }
     }
@@ -1655,7 +1655,7 @@ internal partial class Module1
             }
 
             hhh11647* domain;
-            hhh9826 check = (hhh9826)invalid;
+            h_error_t check = (h_error_t)invalid;
             if ((int)hhh9075(check) != 0)
             {
                 return null;
@@ -1669,7 +1669,7 @@ internal partial class Module1
 
             if ((int)cho(domain) != 0)
             {
-                hhh9826 error = hhh11909();
+                h_error_t error = hhh11909();
                 hhh8245(domain);
                 hhh9075(error);
                 return null;
@@ -1720,10 +1720,10 @@ internal partial class Module1
     {
         hhh12440* table;
         int category;
-        hhh9826 check;
+        h_error_t check;
         unsafe
         {
-            check = (hhh9826)1;
+            check = (h_error_t)1;
             if (node != null
                 && *(int*)((nint)node + 180) == 0)
             {
@@ -1737,7 +1737,7 @@ internal partial class Module1
                         && hhh8535(*(int*)node, tab_nodes) != 0
                         && hhh8447(tab_nodes, *(hhh8272***)((nint)node + 20)) != 0)
                     {
-                        check = (hhh9826)0;
+                        check = (h_error_t)0;
                     }
                 }
             }

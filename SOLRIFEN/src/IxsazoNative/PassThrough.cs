@@ -15,47 +15,47 @@ namespace IxsazoNative
         {
             return (Module1.hhh11081());
         }
-        public unsafe static IxsazoInterop.Enums.hhh9826 hhh11909()
+        public unsafe static IxsazoInterop.Enums.h_error_t hhh11909()
         {
-            return (IxsazoInterop.Enums.hhh9826)(Module1.hhh11909());
+            return (IxsazoInterop.Enums.h_error_t)(Module1.hhh11909());
         }
-        public unsafe static string hhh13273(IxsazoInterop.Enums.hhh9826 a)
+        public unsafe static string hhh13273(IxsazoInterop.Enums.h_error_t a)
         {
-            return Module1.dim(Module1.hhh13273((hhh9826)a));
+            return Module1.dim(Module1.hhh13273((h_error_t)a));
         }
-        public unsafe static string hhh6408(IxsazoInterop.Enums.hhh9826 a)
+        public unsafe static string hhh6408(IxsazoInterop.Enums.h_error_t a)
         {
-            return Module1.dim(Module1.hhh6408((hhh9826)a));
+            return Module1.dim(Module1.hhh6408((h_error_t)a));
         }
-        public unsafe static hhh6535 hhh8245(void* a)
+        public unsafe static h_ex_error_t hhh8245(void* a)
         {
-            return ((hhh6535)Module1.hhh8245((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh8245((hhh11647*)a));
         }
         public unsafe static void* hhh12324()
         {
             return (Module1.hhh12324());
         }
-        public unsafe static hhh6535 hhh10128(void* a)
+        public unsafe static h_ex_error_t hhh10128(void* a)
         {
-            return ((hhh6535)Module1.hhh10128((hhh11786*)a));
+            return ((h_ex_error_t)Module1.hhh10128((hhh11786*)a));
         }
         public unsafe static void* hhh12788(void* a)
         {
             return (Module1.hhh12788((hhh11786*)a));
         }
-        public unsafe static hhh6535 hhh8002(void* a)
+        public unsafe static h_ex_error_t hhh8002(void* a)
         {
-            return ((hhh6535)Module1.hhh8002((hhh10299*)a));
+            return ((h_ex_error_t)Module1.hhh8002((hhh10299*)a));
         }
         public unsafe static void* hhh6996(void* a)
         {
             return (Module1.hhh6996((hhh10299*)a));
         }
-        public unsafe static hhh6535 hhh6939(void* a)
+        public unsafe static h_ex_error_t hhh6939(void* a)
         {
-            return ((hhh6535)Module1.hhh6939((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh6939((hhh8272*)a));
         }
-        public unsafe static hhh6535 hhh6984(void* a, string b)
+        public unsafe static h_ex_error_t hhh6984(void* a, string b)
         {
             // Strings are marshalled to a native buffer with dio and released with dip after the
             // call. This only works if the native side does not keep the buffer pointer beyond the
@@ -63,7 +63,7 @@ namespace IxsazoNative
             var c = Module1.dio(b);
             var d = Module1.hhh6984((hhh8272*)a, c);
             Module1.dip(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
         public unsafe static string hhh10780(void* a)
         {
@@ -97,13 +97,13 @@ namespace IxsazoNative
         {
             return ((IxsazoInterop.Enums.hhh10109)Module1.hhh10336((hhh8272*)a));
         }
-        public unsafe static hhh6535 hhh10964(void* a, void* b)
+        public unsafe static h_ex_error_t hhh10964(void* a, void* b)
         {
-            return ((hhh6535)Module1.hhh10964((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh10964((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh10111(void* a, void* b)
+        public unsafe static h_ex_error_t hhh10111(void* a, void* b)
         {
-            return ((hhh6535)Module1.hhh10111((hhh11786*)a, b));
+            return ((h_ex_error_t)Module1.hhh10111((hhh11786*)a, b));
         }
         public unsafe static void* hhh10774(void* a)
         {
@@ -117,9 +117,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh6654((hhh10299*)a));
         }
-        public unsafe static hhh6535 hhh7724(void* a, void* b)
+        public unsafe static h_ex_error_t hhh7724(void* a, void* b)
         {
-            return ((hhh6535)Module1.hhh7724((hhh10299*)a, b));
+            return ((h_ex_error_t)Module1.hhh7724((hhh10299*)a, b));
         }
         public unsafe static void hhh5845(void* dom, int index)
         {
@@ -149,17 +149,17 @@ namespace IxsazoNative
         {
             return (Module1.hhh7911((hhh10299*)a, (hhh10299*)b));
         }
-        public unsafe static hhh6535 hhh9588(void* child, void* parent)
+        public unsafe static h_ex_error_t hhh9588(void* child, void* parent)
         {
-            return ((hhh6535)Module1.hhh9588((hhh8272*)child, (hhh8272*)parent));
+            return ((h_ex_error_t)Module1.hhh9588((hhh8272*)child, (hhh8272*)parent));
         }
-        public unsafe static hhh6535 hhh7402(void* a)
+        public unsafe static h_ex_error_t hhh7402(void* a)
         {
-            return ((hhh6535)Module1.hhh7402((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh7402((hhh8272*)a));
         }
-        public unsafe static hhh6535 hhh8195(void* a)
+        public unsafe static h_ex_error_t hhh8195(void* a)
         {
-            return ((hhh6535)Module1.hhh8195((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh8195((hhh8272*)a));
         }
         public unsafe static void* hhh7805(void* node)
         {
@@ -264,13 +264,13 @@ namespace IxsazoNative
         {
             return (Module1.hhh12956((hhh8272*)a));
         }
-        public unsafe static hhh6535 hhh8619(void* a, int* b, int* c)
+        public unsafe static h_ex_error_t hhh8619(void* a, int* b, int* c)
         {
-            return ((hhh6535)Module1.hhh8619((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh8619((hhh8272*)a, b, c));
         }
-        public unsafe static hhh6535 hhh12737(void* a, int b, int c)
+        public unsafe static h_ex_error_t hhh12737(void* a, int b, int c)
         {
-            return ((hhh6535)Module1.hhh12737((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh12737((hhh8272*)a, b, c));
         }
         public unsafe static void* hhh9092(void* a)
         {
@@ -284,57 +284,57 @@ namespace IxsazoNative
         {
             return ((0 != Module1.hhh13461((hhh8272*)a) ? 1 : 0) != 0);
         }
-        public unsafe static hhh6535 hhh12136(void* a)
+        public unsafe static h_ex_error_t hhh12136(void* a)
         {
-            return ((hhh6535)Module1.hhh12136((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh12136((hhh8272*)a));
         }
-        public unsafe static hhh6535 hhh5696(void* a)
+        public unsafe static h_ex_error_t hhh5696(void* a)
         {
-            return ((hhh6535)Module1.hhh5696((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh5696((hhh8272*)a));
         }
-        public unsafe static hhh6535 hhh10825(void* a, void* b)
+        public unsafe static h_ex_error_t hhh10825(void* a, void* b)
         {
-            return ((hhh6535)Module1.hhh10825((hhh8272*)a, (hhh8272*)b));
+            return ((h_ex_error_t)Module1.hhh10825((hhh8272*)a, (hhh8272*)b));
         }
-        public unsafe static hhh6535 hhh8341(void* a, void* b)
+        public unsafe static h_ex_error_t hhh8341(void* a, void* b)
         {
-            return ((hhh6535)Module1.hhh8341((hhh8272*)a, (hhh8272*)b));
+            return ((h_ex_error_t)Module1.hhh8341((hhh8272*)a, (hhh8272*)b));
         }
-        public unsafe static hhh6535 hhh13472(void* a, string b, string c)
+        public unsafe static h_ex_error_t hhh13472(void* a, string b, string c)
         {
             var d = Module1.dio(b);
             var e = Module1.dio(c);
             var f = Module1.hhh13472((hhh8272*)a, d, e);
             Module1.dip(e);
             Module1.dip(d);
-            return ((hhh6535)f);
+            return ((h_ex_error_t)f);
         }
-        public unsafe static hhh6535 hhh13669(void* a, void* b, IxsazoInterop.Enums.hhh6103 c)
+        public unsafe static h_ex_error_t hhh13669(void* a, void* b, IxsazoInterop.Enums.hhh6103 c)
         {
-            return ((hhh6535)Module1.hhh13669((hhh8272*)a, (hhh8272*)b, (hhh6103)c));
+            return ((h_ex_error_t)Module1.hhh13669((hhh8272*)a, (hhh8272*)b, (hhh6103)c));
         }
-        public unsafe static hhh6535 hhh7466(void* a, string b)
+        public unsafe static h_ex_error_t hhh7466(void* a, string b)
         {
             var c = Module1.dio(b);
             var d = Module1.hhh7466((hhh8272*)a, c);
             Module1.dip(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
-        public unsafe static hhh6535 hhh6691(void* a, void* b, void* c)
+        public unsafe static h_ex_error_t hhh6691(void* a, void* b, void* c)
         {
-            return ((hhh6535)Module1.hhh6691((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
+            return ((h_ex_error_t)Module1.hhh6691((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
         }
         public unsafe static bool hhh7781(void* a, uint b)
         {
             return ((0 != Module1.hhh7781((hhh8272*)a, b) ? 1 : 0) != 0);
         }
-        public unsafe static hhh6535 hhh10369(void* a, uint b, double c)
+        public unsafe static h_ex_error_t hhh10369(void* a, uint b, double c)
         {
-            return ((hhh6535)Module1.hhh10369((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10369((hhh8272*)a, b, c));
         }
-        public unsafe static hhh6535 hhh12558(void* a)
+        public unsafe static h_ex_error_t hhh12558(void* a)
         {
-            return ((hhh6535)Module1.hhh12558((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh12558((hhh8272*)a));
         }
         public unsafe static double hhh10451(void* a, uint b)
         {
@@ -407,32 +407,32 @@ namespace IxsazoNative
         {
             return ((0 != Module1.hhh10730((hhh8272*)a) ? 1 : 0) != 0);
         }
-        public unsafe static hhh6535 hhh13686(void* a)
+        public unsafe static h_ex_error_t hhh13686(void* a)
         {
-            return ((hhh6535)Module1.hhh13686((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh13686((hhh8272*)a));
         }
-        public unsafe static hhh6535 hhh13706(void* a, uint b)
+        public unsafe static h_ex_error_t hhh13706(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh13706((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh13706((hhh8272*)a, b));
         }
-        public unsafe static hhh6535 hhh13167(void* a, uint b, uint c)
+        public unsafe static h_ex_error_t hhh13167(void* a, uint b, uint c)
         {
-            return ((hhh6535)Module1.hhh13167((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh13167((hhh8272*)a, b, c));
         }
-        public unsafe static hhh6535 hhh13024(void* a, uint b)
+        public unsafe static h_ex_error_t hhh13024(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh13024((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh13024((hhh8272*)a, b));
         }
-        public unsafe static hhh6535 hhh10413(void* a, uint b, string c)
+        public unsafe static h_ex_error_t hhh10413(void* a, uint b, string c)
         {
             var d = Module1.dio(c);
             var e = Module1.hhh10413((hhh8272*)a, b, d);
             Module1.dip(d);
-            return ((hhh6535)e);
+            return ((h_ex_error_t)e);
         }
-        public unsafe static hhh6535 hhh13877(void* a, uint b)
+        public unsafe static h_ex_error_t hhh13877(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh13877((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh13877((hhh8272*)a, b));
         }
         public unsafe static double hhh9696(void* a, uint b)
         {
@@ -446,13 +446,13 @@ namespace IxsazoNative
         {
             return (Module1.hhh11271((hhh8272*)a, b));
         }
-        public unsafe static hhh6535 hhh10549(void* a, uint b, double c)
+        public unsafe static h_ex_error_t hhh10549(void* a, uint b, double c)
         {
-            return ((hhh6535)Module1.hhh10549((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10549((hhh8272*)a, b, c));
         }
-        public unsafe static hhh6535 hhh8859(void* a, double b)
+        public unsafe static h_ex_error_t hhh8859(void* a, double b)
         {
-            return ((hhh6535)Module1.hhh8859((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh8859((hhh8272*)a, b));
         }
         public unsafe static double hhh10527(void* a, uint b)
         {
@@ -474,21 +474,21 @@ namespace IxsazoNative
         {
             return (Module1.hhh12755((hhh8272*)a, b));
         }
-        public unsafe static hhh6535 hhh10526(void* a, uint b, double c)
+        public unsafe static h_ex_error_t hhh10526(void* a, uint b, double c)
         {
-            return ((hhh6535)Module1.hhh10526((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10526((hhh8272*)a, b, c));
         }
-        public unsafe static hhh6535 hhh6012(void* a, double b, uint c)
+        public unsafe static h_ex_error_t hhh6012(void* a, double b, uint c)
         {
-            return ((hhh6535)Module1.hhh6012((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh6012((hhh8272*)a, b, c));
         }
-        public unsafe static hhh6535 hhh12382(void* a, double b, void* c, uint d)
+        public unsafe static h_ex_error_t hhh12382(void* a, double b, void* c, uint d)
         {
-            return ((hhh6535)Module1.hhh12382((hhh8272*)a, b, (hhh8272*)c, d));
+            return ((h_ex_error_t)Module1.hhh12382((hhh8272*)a, b, (hhh8272*)c, d));
         }
-        public unsafe static hhh6535 hhh10897(void* a, double b, uint c)
+        public unsafe static h_ex_error_t hhh10897(void* a, double b, uint c)
         {
-            return ((hhh6535)Module1.hhh10897((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10897((hhh8272*)a, b, c));
         }
         public unsafe static void* hhh6312(void* a)
         {
@@ -526,17 +526,17 @@ namespace IxsazoNative
         {
             return (Module1.hhh8347((hhh10299*)a));
         }
-        public unsafe static hhh6535 hhh11756(void* a, void* b, void* c)
+        public unsafe static h_ex_error_t hhh11756(void* a, void* b, void* c)
         {
-            return ((hhh6535)Module1.hhh11756((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
+            return ((h_ex_error_t)Module1.hhh11756((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
         }
-        public unsafe static hhh6535 hhh10424(void* a, void* b)
+        public unsafe static h_ex_error_t hhh10424(void* a, void* b)
         {
-            return ((hhh6535)Module1.hhh10424((hhh8272*)a, (hhh10299*)b));
+            return ((h_ex_error_t)Module1.hhh10424((hhh8272*)a, (hhh10299*)b));
         }
-        public unsafe static hhh6535 hhh12496(void* a, void* b)
+        public unsafe static h_ex_error_t hhh12496(void* a, void* b)
         {
-            return ((hhh6535)Module1.hhh12496((hhh8272*)a, (hhh8272*)b));
+            return ((h_ex_error_t)Module1.hhh12496((hhh8272*)a, (hhh8272*)b));
         }
         public unsafe static void* hhh9672(void* a)
         {
@@ -556,20 +556,20 @@ namespace IxsazoNative
             // freed here.
             return (new string(Module1.hhh6349((hhh10299*)(a))));
         }
-        public unsafe static hhh6535 hhh5701(void* a, string b)
+        public unsafe static h_ex_error_t hhh5701(void* a, string b)
         {
             var c = Module1.dio(b);
             var d = Module1.hhh5701((hhh10299*)a, c);
             Module1.dip(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
         public unsafe static void hhh13404(void* a)
         {
             Module1.hhh13404((hhh11647*)a);
         }
-        public unsafe static hhh6535 hhh6507(void* a)
+        public unsafe static h_ex_error_t hhh6507(void* a)
         {
-            return ((hhh6535)Module1.hhh6507((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh6507((hhh11647*)a));
         }
         public unsafe static void* hhh12841(void* a)
         {
@@ -586,13 +586,13 @@ namespace IxsazoNative
             Module1.dip(c);
             return (d);
         }
-        public unsafe static hhh6535 hhh13036(void* a, uint* b, uint* c)
+        public unsafe static h_ex_error_t hhh13036(void* a, uint* b, uint* c)
         {
-            return ((hhh6535)Module1.hhh13036((hhh11647*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh13036((hhh11647*)a, b, c));
         }
-        public unsafe static hhh6535 hhh12038(void* a, uint width, uint height)
+        public unsafe static h_ex_error_t hhh12038(void* a, uint width, uint height)
         {
-            return ((hhh6535)Module1.hhh12038((hhh11647*)a, width, height));
+            return ((h_ex_error_t)Module1.hhh12038((hhh11647*)a, width, height));
         }
         /// <summary>
         /// Returns double.MaxValue as a constant, with no call into the native side.
@@ -601,21 +601,21 @@ namespace IxsazoNative
         {
             return (double.MaxValue);
         }
-        public unsafe static hhh6535 hhh6076(void* a, string b, string c)
+        public unsafe static h_ex_error_t hhh6076(void* a, string b, string c)
         {
             var d = Module1.dio(b);
             var e = Module1.dio(c);
             var f = Module1.hhh6076((hhh11647*)a, d, e);
             Module1.dip(e);
             Module1.dip(d);
-            return ((hhh6535)f);
+            return ((h_ex_error_t)f);
         }
-        public unsafe static hhh6535 hhh9967(void* a, string b)
+        public unsafe static h_ex_error_t hhh9967(void* a, string b)
         {
             var c = Module1.dio(b);
             var d = Module1.hhh9967((hhh11647*)a, c);
             Module1.dip(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
         public unsafe static void* hhh9602(void* a, string b)
         {
@@ -628,16 +628,16 @@ namespace IxsazoNative
         {
             return (Module1.hhh12543((hhh11786*)a));
         }
-        public unsafe static hhh6535 hhh8301(void* a, string b)
+        public unsafe static h_ex_error_t hhh8301(void* a, string b)
         {
             var c = Module1.dio(b);
             var d = Module1.hhh8301((hhh11786*)a, c);
             Module1.dip(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
-        public unsafe static hhh6535 hhh13288(void* a)
+        public unsafe static h_ex_error_t hhh13288(void* a)
         {
-            return ((hhh6535)Module1.hhh13288((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh13288((hhh11647*)a));
         }
         public unsafe static double hhh12150(void* a, double b)
         {
@@ -651,28 +651,28 @@ namespace IxsazoNative
         {
             return (Module1.hhh13174((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh6708(void* a)
+        public unsafe static h_ex_error_t hhh6708(void* a)
         {
-            return ((hhh6535)Module1.hhh6708((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh6708((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh6277(void* a, IxsazoInterop.Enums.hhh6716 b)
+        public unsafe static h_ex_error_t hhh6277(void* a, IxsazoInterop.Enums.h_triangulation_method_t b)
         {
-            return ((hhh6535)Module1.hhh6277((hhh11647*)a, (hhh6716)b));
+            return ((h_ex_error_t)Module1.hhh6277((hhh11647*)a, (h_triangulation_method_t)b));
         }
-        public unsafe static hhh6535 hhh9279(void* a, List<IxsazoInterop.ObjectHandle> b)
+        public unsafe static h_ex_error_t hhh9279(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
             var d = Module1.hhh9279((hhh11647*)a, c);
             Module1.free(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
         public unsafe static double hhh8754(void* a)
         {
             return (Module1.hhh8754((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh6444(void* a, uint case_index)
+        public unsafe static h_ex_error_t hhh6444(void* a, uint case_index)
         {
-            return ((hhh6535)Module1.hhh6444((hhh11647*)a, case_index));
+            return ((h_ex_error_t)Module1.hhh6444((hhh11647*)a, case_index));
         }
         public unsafe static bool hhh6317(void* a, int equilibrium)
         {
@@ -802,9 +802,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh12797((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh9440(void* a)
+        public unsafe static h_ex_error_t hhh9440(void* a)
         {
-            return ((hhh6535)Module1.hhh9440((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh9440((hhh11647*)a));
         }
         public unsafe static bool hhh5717(void* a)
         {
@@ -814,17 +814,17 @@ namespace IxsazoNative
         {
             return ((0 != Module1.hhh7594((hhh11647*)a) ? 1 : 0) != 0);
         }
-        public unsafe static hhh6535 hhh11680(void* a)
+        public unsafe static h_ex_error_t hhh11680(void* a)
         {
-            return ((hhh6535)Module1.hhh11680((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh11680((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh9782(void* a)
+        public unsafe static h_ex_error_t hhh9782(void* a)
         {
-            return ((hhh6535)Module1.hhh9782((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh9782((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh11001(void* a)
+        public unsafe static h_ex_error_t hhh11001(void* a)
         {
-            return ((hhh6535)Module1.hhh11001((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh11001((hhh11647*)a));
         }
         public unsafe static bool hhh13359(void* a)
         {
@@ -834,25 +834,25 @@ namespace IxsazoNative
         {
             return (Module1.hhh8480((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh7380(void* a, int b, int c)
+        public unsafe static h_ex_error_t hhh7380(void* a, int b, int c)
         {
             // Both ints are cast to native enums unchecked and must match defined members.
-            return ((hhh6535)Module1.hhh7380((hhh11647*)a, (hhh13503)b, (hhh8156)c));
+            return ((h_ex_error_t)Module1.hhh7380((hhh11647*)a, (hhh13503)b, (hhh8156)c));
         }
-        public unsafe static hhh6535 hhh13482(void* a)
+        public unsafe static h_ex_error_t hhh13482(void* a)
         {
-            return ((hhh6535)Module1.hhh13482((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh13482((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh11937(void* a)
+        public unsafe static h_ex_error_t hhh11937(void* a)
         {
-            return ((hhh6535)Module1.hhh11937((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh11937((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh7268(void* a, string b, string c, bool d)
+        public unsafe static h_ex_error_t hhh7268(void* a, string b, string c, bool d)
         {
             const bool _true = true;
             var e = Module1.dio(b);
             var f = Module1.dio(c);
-            hhh9826 g;
+            h_error_t g;
             if (d == _true)
             {
                 g = Module1.hhh7268((hhh11647*)a, e, f);
@@ -863,16 +863,16 @@ namespace IxsazoNative
             }
             Module1.dip(f);
             Module1.dip(e);
-            return ((hhh6535)g);
+            return ((h_ex_error_t)g);
         }
-        public unsafe static hhh6535 hhh8957(void* a, string b)
+        public unsafe static h_ex_error_t hhh8957(void* a, string b)
         {
             var c = Module1.dio(b);
             var d = Module1.hhh8957((hhh11647*)a, c);
             Module1.dip(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
-        public unsafe static hhh6535 hhh6644(void* a, string b, List<IxsazoInterop.ObjectHandle> c, int* d, bool e, string f, string g)
+        public unsafe static h_ex_error_t hhh6644(void* a, string b, List<IxsazoInterop.ObjectHandle> c, int* d, bool e, string f, string g)
         {
             var h = Module1.dio(b);
             var i = Module1.dio(f);
@@ -883,59 +883,59 @@ namespace IxsazoNative
             Module1.dip(j);
             Module1.dip(i);
             Module1.dip(h);
-            return ((hhh6535)l);
+            return ((h_ex_error_t)l);
         }
-        public unsafe static hhh6535 hhh12122(void* a)
+        public unsafe static h_ex_error_t hhh12122(void* a)
         {
-            return ((hhh6535)Module1.hhh12122((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh12122((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh11931(void* a, uint b)
+        public unsafe static h_ex_error_t hhh11931(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh11931((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh11931((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh12057(void* a, uint b, double c)
+        public unsafe static h_ex_error_t hhh12057(void* a, uint b, double c)
         {
-            return ((hhh6535)Module1.hhh12057((hhh11647*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh12057((hhh11647*)a, b, c));
         }
-        public unsafe static hhh6535 hhh5971(void* a, uint b)
+        public unsafe static h_ex_error_t hhh5971(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh5971((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh5971((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh6206(void* a, uint b)
+        public unsafe static h_ex_error_t hhh6206(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh6206((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh6206((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh13594(void* a, double b)
+        public unsafe static h_ex_error_t hhh13594(void* a, double b)
         {
-            return ((hhh6535)Module1.hhh13594((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh13594((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh5739(void* a, uint b)
+        public unsafe static h_ex_error_t hhh5739(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh5739((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh5739((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh10058(void* a, uint b)
+        public unsafe static h_ex_error_t hhh10058(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh10058((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh10058((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh13555(void* a, uint b)
+        public unsafe static h_ex_error_t hhh13555(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh13555((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh13555((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh11340(void* a, double b)
+        public unsafe static h_ex_error_t hhh11340(void* a, double b)
         {
-            return ((hhh6535)Module1.hhh11340((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh11340((hhh11647*)a, b));
         }
-        public unsafe static hhh6535 hhh13188(void* a)
+        public unsafe static h_ex_error_t hhh13188(void* a)
         {
-            return ((hhh6535)Module1.hhh13188((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh13188((hhh11647*)a));
         }
         public unsafe static bool hhh6963(void* a)
         {
             return ((0 != Module1.hhh6963((hhh11647*)a) ? 1 : 0) != 0);
         }
-        public unsafe static hhh6535 hhh9856(void* a)
+        public unsafe static h_ex_error_t hhh9856(void* a)
         {
-            return ((hhh6535)Module1.hhh9856((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh9856((hhh11647*)a));
         }
         public unsafe static bool hhh9762(void* a)
         {
@@ -998,10 +998,10 @@ namespace IxsazoNative
         {
             return ((0 != Module1.hhh11211((hhh11605*)a) ? 1 : 0) != 0);
         }
-        public unsafe static hhh6535 hhh11169(void* a, int b, int c)
+        public unsafe static h_ex_error_t hhh11169(void* a, int b, int c)
         {
             // Both ints are cast to native enums unchecked and must match defined members.
-            return ((hhh6535)Module1.hhh11169((hhh11605*)a, (hhh13503)b, (hhh8156)c));
+            return ((h_ex_error_t)Module1.hhh11169((hhh11605*)a, (hhh13503)b, (hhh8156)c));
         }
         public unsafe static bool hhh8594(void* a)
         {
@@ -1016,9 +1016,9 @@ namespace IxsazoNative
             Module1.dip(c);
             return (e);
         }
-        public unsafe static hhh6535 hhh11462(void* a)
+        public unsafe static h_ex_error_t hhh11462(void* a)
         {
-            return ((hhh6535)Module1.hhh11462((hhh7417*)a));
+            return ((h_ex_error_t)Module1.hhh11462((hhh7417*)a));
         }
         public unsafe static double hhh9908(void* a, uint b, void* c, void* d)
         {
@@ -1044,12 +1044,12 @@ namespace IxsazoNative
         {
             return (Module1.hhh6595((hhh7417*)a, b, (hhh8272*)c));
         }
-        public unsafe static hhh6535 hhh11380(void* a, List<IxsazoInterop.ObjectHandle> b)
+        public unsafe static h_ex_error_t hhh11380(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
             var d = Module1.hhh11380((hhh7417*)a, c);
             Module1.free(c);
-            return ((hhh6535)d);
+            return ((h_ex_error_t)d);
         }
         public unsafe static void hhh8614(void* a, int b)
         {
@@ -1066,9 +1066,9 @@ namespace IxsazoNative
             Module1.free(c);
             return (d);
         }
-        public unsafe static hhh6535 hhh13232(void* a)
+        public unsafe static h_ex_error_t hhh13232(void* a)
         {
-            return ((hhh6535)Module1.hhh13232((hhh12440*)a));
+            return ((h_ex_error_t)Module1.hhh13232((hhh12440*)a));
         }
         public unsafe static void* hhh11889(void* a)
         {
@@ -1082,9 +1082,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh7850((hhh12440*)a));
         }
-        public unsafe static hhh6535 hhh6710(void* a, uint b)
+        public unsafe static h_ex_error_t hhh6710(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh6710((hhh12440*)a, b));
+            return ((h_ex_error_t)Module1.hhh6710((hhh12440*)a, b));
         }
         public unsafe static int hhh7744(void* a)
         {
@@ -1173,17 +1173,17 @@ namespace IxsazoNative
             // hhh10793**.
             return (Module1.hhh9986((hhh13749)a, (hhh10793**)b));
         }
-        public unsafe static hhh6535 hhh6494(void* a)
+        public unsafe static h_ex_error_t hhh6494(void* a)
         {
-            return ((hhh6535)Module1.hhh6494((hhh10793*)a));
+            return ((h_ex_error_t)Module1.hhh6494((hhh10793*)a));
         }
         public unsafe static void* hhh8344(void* a, uint b)
         {
             return (Module1.hhh8344((hhh12440*)a, b));
         }
-        public unsafe static hhh6535 hhh13717(void* a, uint b, void* c)
+        public unsafe static h_ex_error_t hhh13717(void* a, uint b, void* c)
         {
-            return ((hhh6535)Module1.hhh13717((hhh12440*)a, b, (hhh10793*)c));
+            return ((h_ex_error_t)Module1.hhh13717((hhh12440*)a, b, (hhh10793*)c));
         }
         public unsafe static string hhh7590(void* a)
         {
@@ -1193,11 +1193,11 @@ namespace IxsazoNative
         {
             return (Module1.hhh12817((hhh10793*)a));
         }
-        public unsafe static hhh6535 hhh12412(void* a, uint* b, uint index)
+        public unsafe static h_ex_error_t hhh12412(void* a, uint* b, uint index)
         {
             // b is a caller-owned uint buffer that the native routine reads or fills. It must be
             // large enough for the table's configuration.
-            return ((hhh6535)Module1.hhh12412((hhh7417*)a, b, index));
+            return ((h_ex_error_t)Module1.hhh12412((hhh7417*)a, b, index));
         }
         public unsafe static uint hhh6150(void* a, uint* b)
         {
@@ -1226,31 +1226,31 @@ namespace IxsazoNative
         {
             return (Module1.hhh7545((hhh7417*)a));
         }
-        public unsafe static hhh6535 hhh12597(void* a, uint b)
+        public unsafe static h_ex_error_t hhh12597(void* a, uint b)
         {
-            return ((hhh6535)Module1.hhh12597((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh12597((hhh8272*)a, b));
         }
-        public unsafe static hhh6535 hhh12625(void* a, uint b, double* c, double* d, double* e, double* f)
+        public unsafe static h_ex_error_t hhh12625(void* a, uint b, double* c, double* d, double* e, double* f)
         {
             // The four double pointers point to caller-owned storage that receives output values.
-            return ((hhh6535)Module1.hhh12625((hhh8272*)a, b, c, d, e, f));
+            return ((h_ex_error_t)Module1.hhh12625((hhh8272*)a, b, c, d, e, f));
         }
         public unsafe static void* hhh10881(void* a)
         {
             return (Module1.hhh10881((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh6201(void* domain, List<IxsazoInterop.ObjectHandle> nodes, uint* states)
+        public unsafe static h_ex_error_t hhh6201(void* domain, List<IxsazoInterop.ObjectHandle> nodes, uint* states)
         {
             // states is a caller-owned uint array that is passed alongside the marshalled node
             // list. Its length should correspond to the number of nodes.
             var a = Module1.din(nodes);
             var b = Module1.hhh6201((hhh11647*)domain, a, states);
             Module1.free(a);
-            return ((hhh6535)b);
+            return ((h_ex_error_t)b);
         }
-        public unsafe static hhh6535 hhh5854(void* a, uint b, uint c, double* d, double* e, double* f, double* g)
+        public unsafe static h_ex_error_t hhh5854(void* a, uint b, uint c, double* d, double* e, double* f, double* g)
         {
-            return ((hhh6535)Module1.hhh5854((hhh8272*)a, b, c, d, e, f, g));
+            return ((h_ex_error_t)Module1.hhh5854((hhh8272*)a, b, c, d, e, f, g));
         }
         public unsafe static void* hhh6605(void* a, uint b)
         {
@@ -1260,23 +1260,23 @@ namespace IxsazoNative
         {
             return (Module1.hhh11525((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh8518(void* a)
+        public unsafe static h_ex_error_t hhh8518(void* a)
         {
-            return ((hhh6535)Module1.hhh8518((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh8518((hhh11647*)a));
         }
-        public unsafe static hhh6535 hhh6635(void* model, string fileName, bool append)
+        public unsafe static h_ex_error_t hhh6635(void* model, string fileName, bool append)
         {
-            return ((hhh6535)Module1.hhh6635(model, fileName, append));
+            return ((h_ex_error_t)Module1.hhh6635(model, fileName, append));
         }
-        public unsafe static hhh6535 hhh8791(string fileName, void* collection, IxsazoInterop.hhh8149 insertClass, IxsazoInterop.hhh9506 parseError)
+        public unsafe static h_ex_error_t hhh8791(string fileName, void* collection, IxsazoInterop.hhh8149 insertClass, IxsazoInterop.h_domain_parse_error_routine_t parseError)
         {
-            return ((hhh6535)Module1.hhh8791(fileName, collection, insertClass, parseError));
+            return ((h_ex_error_t)Module1.hhh8791(fileName, collection, insertClass, parseError));
         }
-        public unsafe static void* hhh11905(void* model, string fileName, IxsazoInterop.hhh9506 parseError)
+        public unsafe static void* hhh11905(void* model, string fileName, IxsazoInterop.h_domain_parse_error_routine_t parseError)
         {
             return (Module1.hhh11905(model, fileName, parseError));
         }
-        public unsafe static void* hhh11037(string expression, void* model, IxsazoInterop.hhh9506 parseError)
+        public unsafe static void* hhh11037(string expression, void* model, IxsazoInterop.h_domain_parse_error_routine_t parseError)
         {
             return (Module1.hhh11037(expression, model, parseError));
         }

@@ -267,7 +267,7 @@ namespace SOLRIFEN
             ClassInsertHandler insertHandler;
             // The delegates hold the listener for the length of the native call; they are kept in
             // locals so they stay reachable until the call returns.
-            IxsazoInterop.hhh9506 errorCallback = new IxsazoInterop.hhh9506(parseListener.ParseError);
+            IxsazoInterop.h_domain_parse_error_routine_t errorCallback = new IxsazoInterop.h_domain_parse_error_routine_t(parseListener.ParseError);
             // The native callback passes a raw collection handle; ClassInsertHandler converts it
             // to a managed ClassCollection before calling the listener.
             insertHandler = new ClassInsertHandler(parseListener);

@@ -17,7 +17,7 @@ namespace SOLRIFEN
     /// 
     /// </summary>
     ///
-    internal ExceptionIllegalBinding() :base(IxsazoInterop.Enums.hhh9826.hhh8197)
+    internal ExceptionIllegalBinding() :base(IxsazoInterop.Enums.h_error_t.h_error_illegal_binding)
     {
     }
 
@@ -43,7 +43,7 @@ namespace SOLRIFEN
      /// <summary>
      /// Constructs an exception of type 'Inappropriate Arguments'.
      /// </summary>
-     internal ExceptionInappropriateArguments() :base(IxsazoInterop.Enums.hhh9826.hhh7472)
+     internal ExceptionInappropriateArguments() :base(IxsazoInterop.Enums.h_error_t.h_error_inappropriate)
      {
      }
 
@@ -67,7 +67,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Inconsistency or underflow'.
         /// </summary>
-        internal ExceptionInconsistencyOrUnderflow() : base(IxsazoInterop.Enums.hhh9826.hhh6550)
+        internal ExceptionInconsistencyOrUnderflow() : base(IxsazoInterop.Enums.h_error_t.h_error_inconsistency)
         {
         }
 
@@ -91,7 +91,7 @@ namespace SOLRIFEN
        /// <summary>
        /// Constructs an exception of type 'Insufficient State Range'.
        /// </summary>
-       internal ExceptionInsufficientStateRange():base(IxsazoInterop.Enums.hhh9826.hhh6028)
+       internal ExceptionInsufficientStateRange():base(IxsazoInterop.Enums.h_error_t.h_error_insufficient_state_range)
        {
        }
 
@@ -112,7 +112,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Invalid evidence'.
         /// </summary>
-        internal ExceptionInvalidEvidence() :base(IxsazoInterop.Enums.hhh9826.hhh10387)
+        internal ExceptionInvalidEvidence() :base(IxsazoInterop.Enums.h_error_t.h_error_invalid_evidence)
         {
         }
 
@@ -136,7 +136,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Invalid expression'.
         /// </summary>
-        internal ExceptionInvalidExpression() : base(IxsazoInterop.Enums.hhh9826.hhh7321)
+        internal ExceptionInvalidExpression() : base(IxsazoInterop.Enums.h_error_t.h_error_expression)
         {
         }
 
@@ -166,7 +166,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid license'.
         /// 
         /// </summary>
-        internal ExceptionInvalidLicense() : base(IxsazoInterop.Enums.hhh9826.hhh13182)
+        internal ExceptionInvalidLicense() : base(IxsazoInterop.Enums.h_error_t.h_error_invalid_license)
         {
         }
 
@@ -191,7 +191,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid Name'.
         /// 
         /// </summary>
-        internal ExceptionInvalidName() :base(IxsazoInterop.Enums.hhh9826.hhh12137)
+        internal ExceptionInvalidName() :base(IxsazoInterop.Enums.h_error_t.h_error_name)
         {
         }
 
@@ -216,7 +216,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid Probability Potential'.
         /// 
         /// </summary>
-        internal ExceptionInvalidProbabilityPotential():base(IxsazoInterop.Enums.hhh9826.hhh13046)
+        internal ExceptionInvalidProbabilityPotential():base(IxsazoInterop.Enums.h_error_t.h_error_conditional)
         {
         }
 
@@ -242,7 +242,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Invalid state values'.
         /// 
         /// </summary>
-        internal ExceptionInvalidStateValues() :base(IxsazoInterop.Enums.hhh9826.hhh6510)
+        internal ExceptionInvalidStateValues() :base(IxsazoInterop.Enums.h_error_t.h_error_invalid_state_values)
         {
         }
 
@@ -268,7 +268,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'locale'.
         /// 
         /// </summary>
-        internal ExceptionLocale():base(IxsazoInterop.Enums.hhh9826.hhh11480)
+        internal ExceptionLocale():base(IxsazoInterop.Enums.h_error_t.h_error_locale)
         {
         }
 
@@ -294,7 +294,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Low Density'.
         /// 
         /// </summary>
-        internal ExceptionLowDensity() : base(IxsazoInterop.Enums.hhh9826.hhh8428)
+        internal ExceptionLowDensity() : base(IxsazoInterop.Enums.h_error_t.h_error_density)
         {
         }
 
@@ -318,7 +318,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Memory'.
         /// 
         /// </summary>
-        internal ExceptionMemory() : base(IxsazoInterop.Enums.hhh9826.hhh9864)
+        internal ExceptionMemory() : base(IxsazoInterop.Enums.h_error_t.h_error_memory)
         {
         }
 
@@ -379,7 +379,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'No Equilibrium'.
         /// </summary>
-        internal ExceptionNoEquilibrium() : base(IxsazoInterop.Enums.hhh9826.hhh6200)
+        internal ExceptionNoEquilibrium() : base(IxsazoInterop.Enums.h_error_t.h_error_equilibrium)
         {
         }
 
@@ -404,7 +404,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Normalization'.
         /// 
         /// </summary>
-        internal ExceptionNormalization() : base(IxsazoInterop.Enums.hhh9826.hhh11488)
+        internal ExceptionNormalization() : base(IxsazoInterop.Enums.h_error_t.h_error_normalization)
         {
         }
 
@@ -430,7 +430,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Not compiled'.
         /// 
         /// </summary>
-        internal ExceptionNotCompiled() : base(IxsazoInterop.Enums.hhh9826.hhh10048)
+        internal ExceptionNotCompiled() : base(IxsazoInterop.Enums.h_error_t.h_error_uncompiled)
         {
         }
 
@@ -456,7 +456,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'No value'.
         /// 
         /// </summary>
-        internal ExceptionNoValue() : base(IxsazoInterop.Enums.hhh9826.hhh11327)
+        internal ExceptionNoValue() : base(IxsazoInterop.Enums.h_error_t.h_error_novalue)
         {
         }
 
@@ -506,7 +506,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Overflow'.
         /// 
         /// </summary>
-        internal ExceptionOverflow() : base(IxsazoInterop.Enums.hhh9826.hhh13418)
+        internal ExceptionOverflow() : base(IxsazoInterop.Enums.h_error_t.h_error_overflow)
         {
         }
 
@@ -527,7 +527,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Parse'.
         /// </summary>
-        internal ExceptionParse() : base(IxsazoInterop.Enums.hhh9826.hhh12396)
+        internal ExceptionParse() : base(IxsazoInterop.Enums.h_error_t.h_error_parse)
         {
         }
 
@@ -555,7 +555,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Rounding'.
         /// </summary>
-        internal ExceptionRounding() : base(IxsazoInterop.Enums.hhh9826.hhh7876)
+        internal ExceptionRounding() : base(IxsazoInterop.Enums.h_error_t.h_error_rounding)
         {
         }
 
@@ -580,7 +580,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Size too large'.
         /// 
         /// </summary>
-        internal ExceptionSizeTooLarge() : base(IxsazoInterop.Enums.hhh9826.hhh10733)
+        internal ExceptionSizeTooLarge() : base(IxsazoInterop.Enums.h_error_t.h_error_size)
         {
         }
 
@@ -602,7 +602,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Syntax'.
         /// </summary>
-        internal ExceptionSyntax() : base(IxsazoInterop.Enums.hhh9826.hhh8702)
+        internal ExceptionSyntax() : base(IxsazoInterop.Enums.h_error_t.h_error_syntax)
         {
         }
 
@@ -630,7 +630,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Table too large'.
         /// 
         /// </summary>
-        internal ExceptionTableTooLarge() : base(IxsazoInterop.Enums.hhh9826.hhh6934)
+        internal ExceptionTableTooLarge() : base(IxsazoInterop.Enums.h_error_t.h_error_table_too_large)
         {
         }
 
@@ -651,7 +651,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Twice'.
         /// </summary>
-        internal ExceptionTwice() : base(IxsazoInterop.Enums.hhh9826.hhh9666)
+        internal ExceptionTwice() : base(IxsazoInterop.Enums.h_error_t.h_error_twice)
         {
         }
 
@@ -677,7 +677,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Usage'.
         /// 
         /// </summary>
-        internal ExceptionUsage() : base(IxsazoInterop.Enums.hhh9826.hhh7084)
+        internal ExceptionUsage() : base(IxsazoInterop.Enums.h_error_t.h_error_usage)
         {
         }
 
@@ -701,7 +701,7 @@ namespace SOLRIFEN
         /// Constructs an exception of type 'Zero variance'.
         /// 
         /// </summary>
-        internal ExceptionZeroVariance() : base(IxsazoInterop.Enums.hhh9826.hhh7738)
+        internal ExceptionZeroVariance() : base(IxsazoInterop.Enums.h_error_t.h_error_variance)
         {
         }
 

@@ -425,7 +425,7 @@ namespace SOLRIFEN
 
             // Parse errors are reported through this callback into the listener while the native
             // parse runs.
-            hhh9506 m_ParseError = new hhh9506(parseListener.ParseError);
+            h_domain_parse_error_routine_t m_ParseError = new h_domain_parse_error_routine_t(parseListener.ParseError);
 
             void* nativeExpression = IxsazoNative.PassThrough.hhh11037(expression, model.hhh10174(), m_ParseError);
             // A null result means parsing failed. Errors already reported to the listener are then

@@ -298,12 +298,12 @@ namespace SOLRIFEN
 		public unsafe NodeList ParseNodes(string fileName, ParseListener parseListener)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(fileName);
-            IxsazoInterop.hhh9506 errorHandler = null;
+            IxsazoInterop.h_domain_parse_error_routine_t errorHandler = null;
             if (parseListener != null)
             {
                 // The delegate is only built when a listener is given; otherwise null is passed
                 // and the native parser gets no error callback.
-                errorHandler = new IxsazoInterop.hhh9506(parseListener.ParseError);
+                errorHandler = new IxsazoInterop.h_domain_parse_error_routine_t(parseListener.ParseError);
             }
 
             NodeList result = new NodeList(IxsazoNative.PassThrough.hhh11905(GetPointer(), fileName, errorHandler));
