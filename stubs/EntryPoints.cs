@@ -30,14 +30,14 @@ internal static unsafe partial class Module1
     internal static void hhh11155(hhh8272* a, int b) { N(a).Slot = b; }
     internal static int hhh13452(hhh8272* a) { return N(a).Slot; }
 
-    internal static void* hhh13574(hhh11647* a, hhh11318 b, hhh7356 c, hhh10109 d, int e)
+    internal static void* hhh13574(hhh11647* a, NodeCategory b, NodeKind c, NodeSubtype d, int e)
     {
         return D(a).CreateNode((int)b, (int)c, (int)d).Pointer;
     }
 
-    internal static hhh11318 hhh7896(hhh8272* a) { return (hhh11318)N(a).Category; }
-    internal static hhh7356 hhh8367(hhh8272* a) { return (hhh7356)N(a).Kind; }
-    internal static hhh10109 hhh10336(hhh8272* a) { return (hhh10109)N(a).Subtype; }
+    internal static NodeCategory hhh7896(hhh8272* a) { return (NodeCategory)N(a).Category; }
+    internal static NodeKind hhh8367(hhh8272* a) { return (NodeKind)N(a).Kind; }
+    internal static NodeSubtype hhh10336(hhh8272* a) { return (NodeSubtype)N(a).Subtype; }
 
     internal static h_ex_error_t hhh6984(hhh8272* a, sbyte* b)
     {

@@ -70,22 +70,22 @@ namespace IxsazoInterop.Enums
     public enum h_ex_error_t { }
 
     /// <summary>Node category, numbered as Node.Category.</summary>
-    public enum hhh11318 { hhh9985 = 6, hhh6740 = 7, hhh10063 = 8, hhh7440 = 9 }
+    public enum NodeCategory { Instance = 6, Chance = 7, Decision = 8, Utility = 9 }
 
     /// <summary>Node kind: discrete or continuous.</summary>
-    public enum hhh7356 { hhh12720 = 0, hhh9906 = 1 }
+    public enum NodeKind { Discrete = 0, Continuous = 1 }
 
-    /// <summary>Node subtype: labelled, boolean, numbered, interval; each is named twice by the wrapper.</summary>
-    public enum hhh10109 { hhh10861 = 30, hhh11130 = 30, hhh11668 = 31, hhh9977 = 32, hhh9823 = 33, hhh13591 = 33 }
+    /// <summary>Node subtype: labelled, boolean, numbered, interval.</summary>
+    public enum NodeSubtype { Label = 30, Boolean = 31, Number = 32, Interval = 33 }
 
     /// <summary>Constraint (NetworkModel.Constraint), operator (Expression.Operator), triangulation
     /// method (Domain.TriangulationMethod), evidence mode and equilibrium: the wrapper casts its own
     /// numbers to these.</summary>
-    public enum hhh6103 { }
-    public enum hhh13749 { }
+    public enum Constraint { }
+    public enum Operator { }
     public enum h_triangulation_method_t { }
-    public enum hhh8156 { }
-    public enum hhh13503 { }
+    public enum EvidenceMode { }
+    public enum Equilibrium { }
 }
 
 namespace IxsazoInterop.Types

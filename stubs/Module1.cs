@@ -60,7 +60,7 @@ internal static unsafe partial class Module1
     internal static void* hhh6249(hhh10793* a) { Fail(); return null; }
     internal static h_ex_error_t hhh6277(hhh11647* a, h_triangulation_method_t b) { return Fail(); }
     internal static void* hhh6312(hhh8272* a) { Fail(); return null; }
-    internal static int hhh6317(hhh11647* a, hhh13503 b) { Fail(); return -1; }
+    internal static int hhh6317(hhh11647* a, Equilibrium b) { Fail(); return -1; }
     internal static sbyte* hhh6349(hhh10299* a) { Fail(); return null; }
     internal static sbyte* hhh6408(h_error_t a) { Fail(); return null; }
     internal static int hhh6430(hhh11605* a) { Fail(); return -1; }
@@ -94,7 +94,7 @@ internal static unsafe partial class Module1
     internal static void hhh7211(hhh11605* a, int b) { Fail(); }
     internal static void* hhh7232(hhh8272* a, hhh8272* b) { Fail(); return null; }
     internal static h_error_t hhh7268(hhh11647* a, sbyte* b, sbyte* c) { return (h_error_t)Fail(); }
-    internal static h_ex_error_t hhh7380(hhh11647* a, hhh13503 b, hhh8156 c) { return Fail(); }
+    internal static h_ex_error_t hhh7380(hhh11647* a, Equilibrium b, EvidenceMode c) { return Fail(); }
     internal static h_ex_error_t hhh7402(hhh8272* a) { return Fail(); }
     internal static void* hhh7451(hhh11647* a, hhh8272** b) { Fail(); return null; }
     internal static int hhh7510(hhh11647* a) { Fail(); return -1; }
@@ -112,7 +112,7 @@ internal static unsafe partial class Module1
     internal static uint hhh7850(hhh12440* a) { Fail(); return 0; }
     internal static void* hhh7911(hhh10299* a, hhh10299* b) { Fail(); return null; }
     internal static h_ex_error_t hhh8002(hhh10299* a) { return Fail(); }
-    internal static int hhh8050(hhh11605* a, hhh8156 b) { Fail(); return -1; }
+    internal static int hhh8050(hhh11605* a, EvidenceMode b) { Fail(); return -1; }
     internal static int hhh8169(hhh8272* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh8195(hhh8272* a) { return Fail(); }
     internal static double* hhh8196(hhh7417* a) { Fail(); return null; }
@@ -154,10 +154,10 @@ internal static unsafe partial class Module1
     internal static int hhh9762(hhh11605* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh9782(hhh11647* a) { return Fail(); }
     internal static h_ex_error_t hhh9856(hhh11647* a) { return Fail(); }
-    internal static int hhh9870(hhh11605* a, hhh13503 b) { Fail(); return -1; }
+    internal static int hhh9870(hhh11605* a, Equilibrium b) { Fail(); return -1; }
     internal static void* hhh9881(hhh10299* a) { Fail(); return null; }
     internal static double hhh9908(hhh7417* a, uint b, hhh8272* c, hhh8272* d) { Fail(); return -1; }
-    internal static void* hhh9986(hhh13749 a, hhh10793** b) { Fail(); return null; }
+    internal static void* hhh9986(Operator a, hhh10793** b) { Fail(); return null; }
     internal static int hhh10023(hhh12248* a) { Fail(); return -1; }
     internal static int hhh10037(hhh11786* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh10058(hhh11647* a, uint b) { return Fail(); }
@@ -190,7 +190,7 @@ internal static unsafe partial class Module1
     internal static h_ex_error_t hhh11001(hhh11647* a) { return Fail(); }
     internal static void* hhh11037(string a, void* b, IxsazoInterop.h_domain_parse_error_routine_t c) { Fail(); return null; }
     internal static void* hhh11081() { Fail(); return null; }
-    internal static h_ex_error_t hhh11169(hhh11605* a, hhh13503 b, hhh8156 c) { return Fail(); }
+    internal static h_ex_error_t hhh11169(hhh11605* a, Equilibrium b, EvidenceMode c) { return Fail(); }
     internal static int hhh11176(hhh8272* a) { Fail(); return -1; }
     internal static sbyte* hhh11186(hhh8272* a, uint b) { Fail(); return null; }
     internal static int hhh11211(hhh11605* a) { Fail(); return -1; }
@@ -255,7 +255,7 @@ internal static unsafe partial class Module1
     internal static void* hhh13174(hhh11647* a) { Fail(); return null; }
     internal static h_ex_error_t hhh13188(hhh11647* a) { return Fail(); }
     internal static double hhh13209(hhh8272* a) { Fail(); return -1; }
-    internal static hhh13749 hhh13212(hhh10793* a) { Fail(); return (hhh13749)(-1); }
+    internal static Operator hhh13212(hhh10793* a) { Fail(); return (Operator)(-1); }
     internal static h_ex_error_t hhh13232(hhh12440* a) { return Fail(); }
     internal static sbyte* hhh13273(h_error_t a) { Fail(); return null; }
     internal static h_ex_error_t hhh13288(hhh11647* a) { return Fail(); }
@@ -267,13 +267,13 @@ internal static unsafe partial class Module1
     internal static h_ex_error_t hhh13482(hhh11647* a) { return Fail(); }
     internal static h_ex_error_t hhh13555(hhh11647* a, uint b) { return Fail(); }
     internal static h_ex_error_t hhh13594(hhh11647* a, double b) { return Fail(); }
-    internal static int hhh13627(hhh11647* a, hhh8156 b) { Fail(); return -1; }
-    internal static h_ex_error_t hhh13669(hhh8272* a, hhh8272* b, hhh6103 c) { return Fail(); }
+    internal static int hhh13627(hhh11647* a, EvidenceMode b) { Fail(); return -1; }
+    internal static h_ex_error_t hhh13669(hhh8272* a, hhh8272* b, Constraint c) { return Fail(); }
     internal static void* hhh13712(hhh8272* a) { Fail(); return null; }
     internal static int hhh13716(hhh11647* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh13717(hhh12440* a, uint b, hhh10793* c) { return Fail(); }
     internal static void hhh13745(hhh11786* a, int b) { Fail(); }
-    internal static hhh6103 hhh13752(hhh8272* a, hhh8272* b) { Fail(); return (hhh6103)(-1); }
+    internal static Constraint hhh13752(hhh8272* a, hhh8272* b) { Fail(); return (Constraint)(-1); }
     internal static void* hhh13849(hhh11647* a) { Fail(); return null; }
     internal static int hhh13868(hhh12440* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh13877(hhh8272* a, uint b) { return Fail(); }

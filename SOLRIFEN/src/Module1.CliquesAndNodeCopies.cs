@@ -708,7 +708,7 @@ internal partial class Module1
         {
             *(int*)((nint)instance + 44) = 1;
         }
-        if (Module1.hhh7380(domain, (hhh13503)11, (hhh8156)20) != 0)
+        if (Module1.hhh7380(domain, (Equilibrium)11, (EvidenceMode)20) != 0)
         {
             return Module1.hhh11909();
         }

@@ -1025,7 +1025,7 @@ internal partial class Module1
         if (*(uint*)((nint)domain + 588) > 0u)
         {
             int h;
-            if (hhh7238(source, (hhh11318)9) != 0u)
+            if (hhh7238(source, (NodeCategory)9) != 0u)
             {
                 h = 1;
             }
@@ -1038,7 +1038,7 @@ internal partial class Module1
             {
                 return 0;
             }
-            if (hhh7238(hard, (hhh11318)9) == 0u && hhh7238(soft, (hhh11318)9) == 0u)
+            if (hhh7238(hard, (NodeCategory)9) == 0u && hhh7238(soft, (NodeCategory)9) == 0u)
             {
                 e = (h_error_t)0;
             }

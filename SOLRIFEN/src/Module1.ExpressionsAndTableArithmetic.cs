@@ -123,12 +123,12 @@ internal partial class Module1 {
         return((j > i) ? (i + ((j + 3u) * j) / 2u + 1u) : (j + ((i + 3u) * i) / 2u + 1u));
     }
     
-    internal unsafe static h_error_t hhh13501(hhh6764* control, hhh13503 equilibrium, hhh8156 evidence_mode, int use_findings) {
+    internal unsafe static h_error_t hhh13501(hhh6764* control, Equilibrium equilibrium, EvidenceMode evidence_mode, int use_findings) {
         if (*(int*)((byte*)control + 12) != 0)
         return(cvb(control, use_findings));
-        else if (evidence_mode == (hhh8156)0x15)
+        else if (evidence_mode == (EvidenceMode)0x15)
         return(cuu(control, equilibrium));
-        else if (equilibrium == (hhh13503)0xB)
+        else if (equilibrium == (Equilibrium)0xB)
         return(hhh10381(control, use_findings));
         else return(cty(control, use_findings));
     }
@@ -399,7 +399,7 @@ internal partial class Module1 {
         }
     }
     
-    internal unsafe static hhh7417* hhh13644(hhh7417* table, hhh8272* *nodes, hhh13503 equilibrium, hhh8156 evidence_mode, int use_findings) {
+    internal unsafe static hhh7417* hhh13644(hhh7417* table, hhh8272* *nodes, Equilibrium equilibrium, EvidenceMode evidence_mode, int use_findings) {
         hhh7417* table1;
         // If the requested nodes are already covered, a copy of the table is returned with the
         // flag at +16 set.
@@ -614,7 +614,7 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static hhh10793* hhh9986(hhh13749 op, hhh10793* *arg_list) {
+    internal unsafe static hhh10793* hhh9986(Operator op, hhh10793* *arg_list) {
         if (hhh9075((h_error_t)((arg_list == null) ? 1 : 0)) != 0) return null;
         uint _size = hhh10100(arg_list);
         // Room is made for the terminator, and memcpy copies it too. Only the pointer array is
@@ -636,10 +636,10 @@ internal partial class Module1 {
         return (*(int*)(e) < 109) ? 1 : 0;
     }
     
-    internal unsafe static hhh13749 hhh13212(hhh10793* e) {
+    internal unsafe static Operator hhh13212(hhh10793* e) {
         // 113 is returned for a null expression.
-        if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return (hhh13749) 113;
-        return (hhh13749) (*(int*)(e));
+        if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return (Operator) 113;
+        return (Operator) (*(int*)(e));
     }
     
     internal unsafe static hhh10793* *hhh6915(hhh10793* e) {
@@ -705,7 +705,7 @@ internal partial class Module1 {
                 *current = null;
                 // If building the operator fails, every copied argument is released along with the
                 // list.
-                new_expr = hhh6927((hhh13749) *(int*)expr, new_arg_list);
+                new_expr = hhh6927((Operator) *(int*)expr, new_arg_list);
                 if (new_expr == null) {
                     current = new_arg_list;
                     while ((*current) != null) {
@@ -953,6 +953,6 @@ internal partial class Module1 {
             } while (current != null);
         }
         // The final step runs only when the flag at +24 is 0.
-        return((((*(int*)((byte*)self + 24)) == 0)&&((hhh6553(self, parent, parents_dest, destination, (hhh13503) 0x0B, (hhh8156) 0x14, 1, 1))!=((h_error_t)0)))?(hhh11909()):(hhh9075((h_error_t)0)));
+        return((((*(int*)((byte*)self + 24)) == 0)&&((hhh6553(self, parent, parents_dest, destination, (Equilibrium) 0x0B, (EvidenceMode) 0x14, 1, 1))!=((h_error_t)0)))?(hhh11909()):(hhh9075((h_error_t)0)));
     }
 }

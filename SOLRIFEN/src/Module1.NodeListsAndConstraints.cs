@@ -73,7 +73,7 @@ internal unsafe partial class Module1
             {
             return null;
             }
-        instance = hhh13574((hhh11647*)C1, (hhh11318)6u, (hhh7356)0u, (hhh10109)30u, 0);
+        instance = hhh13574((hhh11647*)C1, (NodeCategory)6u, (NodeKind)0u, (NodeSubtype)30u, 0);
         if (instance == null)
             {
             return null;
@@ -640,7 +640,7 @@ internal unsafe partial class Module1
     /// Entries are always written in pairs, one in each node's list, so a missing forward entry
     /// means the reverse one is missing too.
     /// </summary>
-    internal static unsafe h_error_t hhh13669(hhh8272* node1, hhh8272* node2, hhh6103 constraint)
+    internal static unsafe h_error_t hhh13669(hhh8272* node1, hhh8272* node2, Constraint constraint)
         {
         hhh10284* reverse;
         hhh10284* forward;
@@ -660,7 +660,7 @@ internal unsafe partial class Module1
             return (h_error_t)1u;
             }
         // Constraint 100 clears the pair from both lists and adds nothing.
-        if (constraint == (hhh6103)100)
+        if (constraint == (Constraint)100)
             {
             hhh10930(node1, node2);
             hhh10930(node2, node1);
@@ -714,22 +714,22 @@ internal unsafe partial class Module1
     /// Returns 107 for invalid arguments and 100 when the two nodes have no entry. Otherwise it
     /// returns the stored constraint as seen from node1.
     /// </summary>
-    internal static unsafe hhh6103 hhh13752(hhh8272* node1, hhh8272* node2)
+    internal static unsafe Constraint hhh13752(hhh8272* node1, hhh8272* node2)
         {
         hhh10284* entry;
-        hhh6103 result;
+        Constraint result;
         if ((int)hhh9075((node1 != null && node2 != null && node1 != node2 && *(int*)node1 == *(int*)node2) ? (h_error_t)0u : (h_error_t)1u) != 0)
             {
-            return (hhh6103)107;
+            return (Constraint)107;
             }
         entry = cir(node1, node2);
         if (entry != null)
             {
-            result = (hhh6103)(*(int*)(unchecked((nint)entry + (nint)4)));
+            result = (Constraint)(*(int*)(unchecked((nint)entry + (nint)4)));
             }
         else
             {
-            result = (hhh6103)100;
+            result = (Constraint)100;
             }
         return result;
         }

@@ -6,25 +6,25 @@ using Microsoft.VisualC;
 
 internal partial class Module1
 {
-    private const hhh7356 KindDiscrete = 0;
+    private const NodeKind KindDiscrete = 0;
 
-    private const hhh7356 KindContinuous = (hhh7356)1;
+    private const NodeKind KindContinuous = (NodeKind)1;
 
-    private const hhh11318 CategoryError = (hhh11318)(-1);
+    private const NodeCategory CategoryError = (NodeCategory)(-1);
 
-    private const hhh11318 CategoryNone = (hhh11318)6;
+    private const NodeCategory CategoryNone = (NodeCategory)6;
 
-    private const hhh11318 CategoryChance = (hhh11318)7;
+    private const NodeCategory CategoryChance = (NodeCategory)7;
 
-    private const hhh11318 CategoryDecision = (hhh11318)8;
+    private const NodeCategory CategoryDecision = (NodeCategory)8;
 
-    private const hhh11318 CategoryUtility = (hhh11318)9;
+    private const NodeCategory CategoryUtility = (NodeCategory)9;
 
-    private const hhh10109 SubtypeLabel = (hhh10109)30;
+    private const NodeSubtype SubtypeLabel = (NodeSubtype)30;
 
-    private const hhh10109 SubtypeBoolean = (hhh10109)31;
+    private const NodeSubtype SubtypeBoolean = (NodeSubtype)31;
 
-    private const hhh10109 SubtypeError = (hhh10109)34;
+    private const NodeSubtype SubtypeError = (NodeSubtype)34;
 
     /// <summary>
     /// Places a node at the front of a null-terminated list when the value at offset 8 is 0, which
@@ -535,12 +535,12 @@ internal partial class Module1
     /// <summary>
     /// Only discrete chance and decision nodes have a subtype. Others return SubtypeError.
     /// </summary>
-    internal unsafe static hhh10109 GetNodeSubtype(hhh8272* node)
+    internal unsafe static NodeSubtype GetNodeSubtype(hhh8272* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
         {
-            hhh11318 category = (hhh11318)(*(int*)((int)node + 4));
+            NodeCategory category = (NodeCategory)(*(int*)((int)node + 4));
             if ((category == CategoryChance || category == CategoryDecision) && *(int*)((int)node + 8) == 0)
             {
                 status = h_error_t.hhh9828;
@@ -550,7 +550,7 @@ internal partial class Module1
         {
             return SubtypeError;
         }
-        return (hhh10109)(*(int*)((int)node + 248));
+        return (NodeSubtype)(*(int*)((int)node + 248));
     }
 
     internal static void InitAzx()
@@ -654,7 +654,7 @@ internal partial class Module1
         h_error_t status = h_error_t.hhh9829;
         if (node != null && *(int*)((int)node + 180) == 0)
         {
-            hhh11318 category = (hhh11318)(*(int*)((int)node + 4));
+            NodeCategory category = (NodeCategory)(*(int*)((int)node + 4));
             if ((category == CategoryChance || category == CategoryDecision) && *(int*)((int)node + 8) == 0 || category == CategoryUtility)
             {
                 status = h_error_t.hhh9828;
@@ -823,7 +823,7 @@ internal partial class Module1
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
         {
-            hhh11318 category = (hhh11318)(*(int*)((int)node + 4));
+            NodeCategory category = (NodeCategory)(*(int*)((int)node + 4));
             if ((category == CategoryChance || category == CategoryDecision) && *(int*)((int)node + 8) == 0)
             {
                 status = h_error_t.hhh9828;
@@ -856,7 +856,7 @@ internal partial class Module1
         bbz = bbx;
     }
 
-    internal unsafe static hhh11318 GetNodeCategory(hhh8272* node)
+    internal unsafe static NodeCategory GetNodeCategory(hhh8272* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
@@ -867,7 +867,7 @@ internal partial class Module1
         {
             return CategoryError;
         }
-        return (hhh11318)(*(int*)((int)node + 4));
+        return (NodeCategory)(*(int*)((int)node + 4));
     }
 
     internal static void InitBcb()
@@ -914,7 +914,7 @@ internal partial class Module1
     /// Public entry point. It checks the category and kind, then creates a node of the label
     /// subtype.
     /// </summary>
-    internal unsafe static hhh8272* NewNode(hhh11647* home, hhh11318 category, hhh7356 kind)
+    internal unsafe static hhh8272* NewNode(hhh11647* home, NodeCategory category, NodeKind kind)
     {
         h_error_t status = h_error_t.hhh9829;
         if (home != null && (category == CategoryChance || category == CategoryDecision || category == CategoryUtility) && (kind == KindDiscrete || kind == KindContinuous))
@@ -931,7 +931,7 @@ internal partial class Module1
     /// <summary>
     /// Discrete nodes start with 1 state, unless the subtype is boolean, which starts with 2.
     /// </summary>
-    internal unsafe static hhh8272* CreateNode(hhh11647* home, hhh11318 category, hhh7356 kind, hhh10109 subtype, int options)
+    internal unsafe static hhh8272* CreateNode(hhh11647* home, NodeCategory category, NodeKind kind, NodeSubtype subtype, int options)
     {
         int stateCount = 2;
         if (kind == KindDiscrete && subtype != SubtypeBoolean)

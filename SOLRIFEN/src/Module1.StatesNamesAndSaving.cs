@@ -195,7 +195,7 @@ internal partial class Module1
 		brn = brl;
 	}
 
-	internal static unsafe h_error_t SetNodeSubtype(hhh8272* node, hhh10109 subtype)
+	internal static unsafe h_error_t SetNodeSubtype(hhh8272* node, NodeSubtype subtype)
 	{
 		h_error_t check = StatusUsageError;
 		if (node != null)
@@ -775,9 +775,9 @@ internal partial class Module1
 
 	internal static unsafe h_error_t TransferTable(hhh6764* source, hhh6764* destination)
 	{
-		if (hhh13501(source, (hhh13503)11, (hhh8156)20, 0) == StatusOk && hhh11665(source) == StatusOk)
+		if (hhh13501(source, (Equilibrium)11, (EvidenceMode)20, 0) == StatusOk && hhh11665(source) == StatusOk)
 		{
-			hhh12279(*(hhh13198*)((byte*)source + 16), (hhh13503)11);
+			hhh12279(*(hhh13198*)((byte*)source + 16), (Equilibrium)11);
 			return hhh13635(destination, 0);
 		}
 		return hhh11909();

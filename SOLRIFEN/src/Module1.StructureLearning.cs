@@ -2,12 +2,12 @@ internal unsafe partial class Module1
 {
     private const h_error_t StatusOk = 0;
     private const h_error_t StatusError = (h_error_t)1;
-    private const hhh7356 KindError = (hhh7356)2;
-    private const hhh10109 SubtypeLabel = (hhh10109)30;
-    private const hhh10109 SubtypeNumber = (hhh10109)32;
-    private const hhh10109 SubtypeInterval = (hhh10109)33;
+    private const NodeKind KindError = (NodeKind)2;
+    private const NodeSubtype SubtypeLabel = (NodeSubtype)30;
+    private const NodeSubtype SubtypeNumber = (NodeSubtype)32;
+    private const NodeSubtype SubtypeInterval = (NodeSubtype)33;
 
-    internal static hhh7356 hhh8367(hhh8272 * node)
+    internal static NodeKind hhh8367(hhh8272 * node)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -22,7 +22,7 @@ internal unsafe partial class Module1
         {
             return KindError;
         }
-        return *(hhh7356*)((byte*)node + 8);
+        return *(NodeKind*)((byte*)node + 8);
     }
     internal static void dbu()
     {
@@ -199,8 +199,8 @@ internal unsafe partial class Module1
                 if (kind == 0)
                 {
                     uint stateCount = *(uint *)((byte *)n1 + 208);
-                    hhh10109 subtype = *(hhh10109 *)((byte *)n1 + 248);
-                    if (*(uint *)((byte *)n2 + 208) == stateCount && *(hhh10109 *)((byte *)n2 + 248) == subtype)
+                    NodeSubtype subtype = *(NodeSubtype *)((byte *)n1 + 248);
+                    if (*(uint *)((byte *)n2 + 208) == stateCount && *(NodeSubtype *)((byte *)n2 + 248) == subtype)
                     {
                         switch (subtype)
                         {
@@ -860,7 +860,7 @@ internal unsafe partial class Module1
             {
                 if (*(int *)((byte *)node + 8) == 0)
                 {
-                    hhh10109 subtype = *(hhh10109 *)((byte *)node + 248);
+                    NodeSubtype subtype = *(NodeSubtype *)((byte *)node + 248);
                     if (subtype == SubtypeNumber)
                     {
                         // Number nodes accept only real state indices below the state count.
@@ -904,7 +904,7 @@ internal unsafe partial class Module1
         }
         // An interval node stores stateCount+1 boundaries, so the last state's upper bound is
         // checked too. For example, 3 states need 4 strictly increasing values.
-        if (*(hhh10109 *)((byte *)node + 248) == SubtypeInterval && values[stateCount - 1] >= values[stateCount])
+        if (*(NodeSubtype *)((byte *)node + 248) == SubtypeInterval && values[stateCount - 1] >= values[stateCount])
         {
             return 0;
         }
@@ -996,7 +996,7 @@ internal unsafe partial class Module1
             {
                 if (*(int *)((byte *)node + 8) == 0 && *(double **)((byte *)node + 252) != null)
                 {
-                    hhh10109 subtype = *(hhh10109 *)((byte *)node + 248);
+                    NodeSubtype subtype = *(NodeSubtype *)((byte *)node + 248);
                     // Value lookup is allowed for number nodes, and for interval nodes only when
                     // their boundaries are strictly increasing.
                     if (subtype == SubtypeNumber || (subtype == SubtypeInterval && hhh11853(node) != 0))

@@ -679,7 +679,7 @@ internal partial class Module1
                 previous = *(double*)((nint)tree + 64);
                 *(double*)((nint)tree + 56) = 1d;
                 *(double*)((nint)tree + 72) = 0d;
-                if ((int)hhh8163(tree, 0, *(int*)((nint)tree + 20), (hhh13503)11, (hhh8156)20) != 0)
+                if ((int)hhh8163(tree, 0, *(int*)((nint)tree + 20), (Equilibrium)11, (EvidenceMode)20) != 0)
                 {
                     return -1d;
                 }

@@ -71,11 +71,11 @@ namespace IxsazoNative
             // freeing it. The native side keeps ownership of that buffer.
             return (new string(Module1.hhh10780((hhh8272*)(a))));
         }
-        public unsafe static void* hhh13574(void* a, IxsazoInterop.Enums.hhh11318 b, IxsazoInterop.Enums.hhh7356 c, IxsazoInterop.Enums.hhh10109 d, bool e)
+        public unsafe static void* hhh13574(void* a, IxsazoInterop.Enums.NodeCategory b, IxsazoInterop.Enums.NodeKind c, IxsazoInterop.Enums.NodeSubtype d, bool e)
         {
             // The bool is passed as an int, 1 for true and 0 for false, because the native
             // signature takes an int flag.
-            return (Module1.hhh13574((hhh11647*)a, (hhh11318)b, (hhh7356)c, (hhh10109)d, (int)(e ? 1 : 0)));
+            return (Module1.hhh13574((hhh11647*)a, (NodeCategory)b, (NodeKind)c, (NodeSubtype)d, (int)(e ? 1 : 0)));
         }
         public unsafe static void* hhh13849(void* a)
         {
@@ -85,17 +85,17 @@ namespace IxsazoNative
         {
             return (Module1.hhh8319((hhh8272*)a));
         }
-        public unsafe static IxsazoInterop.Enums.hhh11318 hhh7896(void* a)
+        public unsafe static IxsazoInterop.Enums.NodeCategory hhh7896(void* a)
         {
-            return ((IxsazoInterop.Enums.hhh11318)Module1.hhh7896((hhh8272*)a));
+            return ((IxsazoInterop.Enums.NodeCategory)Module1.hhh7896((hhh8272*)a));
         }
-        public unsafe static IxsazoInterop.Enums.hhh7356 hhh8367(void* a)
+        public unsafe static IxsazoInterop.Enums.NodeKind hhh8367(void* a)
         {
-            return ((IxsazoInterop.Enums.hhh7356)Module1.hhh8367((hhh8272*)a));
+            return ((IxsazoInterop.Enums.NodeKind)Module1.hhh8367((hhh8272*)a));
         }
-        public unsafe static IxsazoInterop.Enums.hhh10109 hhh10336(void* a)
+        public unsafe static IxsazoInterop.Enums.NodeSubtype hhh10336(void* a)
         {
-            return ((IxsazoInterop.Enums.hhh10109)Module1.hhh10336((hhh8272*)a));
+            return ((IxsazoInterop.Enums.NodeSubtype)Module1.hhh10336((hhh8272*)a));
         }
         public unsafe static h_ex_error_t hhh10964(void* a, void* b)
         {
@@ -224,9 +224,9 @@ namespace IxsazoNative
             // Same unchecked indexed read as hhh8277; b must stay below the array's length.
             return ((void**)a)[b];
         }
-        public unsafe static IxsazoInterop.Enums.hhh6103 hhh13752(void* node_a, void* node_b)
+        public unsafe static IxsazoInterop.Enums.Constraint hhh13752(void* node_a, void* node_b)
         {
-            return ((IxsazoInterop.Enums.hhh6103)Module1.hhh13752((hhh8272*)node_a, (hhh8272*)node_b));
+            return ((IxsazoInterop.Enums.Constraint)Module1.hhh13752((hhh8272*)node_a, (hhh8272*)node_b));
         }
         public unsafe static void* hhh9120(void* a)
         {
@@ -309,9 +309,9 @@ namespace IxsazoNative
             Module1.dip(d);
             return ((h_ex_error_t)f);
         }
-        public unsafe static h_ex_error_t hhh13669(void* a, void* b, IxsazoInterop.Enums.hhh6103 c)
+        public unsafe static h_ex_error_t hhh13669(void* a, void* b, IxsazoInterop.Enums.Constraint c)
         {
-            return ((h_ex_error_t)Module1.hhh13669((hhh8272*)a, (hhh8272*)b, (hhh6103)c));
+            return ((h_ex_error_t)Module1.hhh13669((hhh8272*)a, (hhh8272*)b, (Constraint)c));
         }
         public unsafe static h_ex_error_t hhh7466(void* a, string b)
         {
@@ -676,9 +676,9 @@ namespace IxsazoNative
         }
         public unsafe static bool hhh6317(void* a, int equilibrium)
         {
-            // The int is cast to the native hhh13503 enum without a range check, so it must be a
+            // The int is cast to the native Equilibrium enum without a range check, so it must be a
             // value that enum defines.
-            return ((0 != Module1.hhh6317((hhh11647*)a, (hhh13503)equilibrium) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh6317((hhh11647*)a, (Equilibrium)equilibrium) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh13716(void* domain)
         {
@@ -686,8 +686,8 @@ namespace IxsazoNative
         }
         public unsafe static bool hhh13627(void* a, int b)
         {
-            // The int is cast to hhh8156 without validation; callers must pass a defined value.
-            return ((0 != Module1.hhh13627((hhh11647*)a, (hhh8156)b) ? 1 : 0) != 0);
+            // The int is cast to EvidenceMode without validation; callers must pass a defined value.
+            return ((0 != Module1.hhh13627((hhh11647*)a, (EvidenceMode)b) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh6750(void* a)
         {
@@ -837,7 +837,7 @@ namespace IxsazoNative
         public unsafe static h_ex_error_t hhh7380(void* a, int b, int c)
         {
             // Both ints are cast to native enums unchecked and must match defined members.
-            return ((h_ex_error_t)Module1.hhh7380((hhh11647*)a, (hhh13503)b, (hhh8156)c));
+            return ((h_ex_error_t)Module1.hhh7380((hhh11647*)a, (Equilibrium)b, (EvidenceMode)c));
         }
         public unsafe static h_ex_error_t hhh13482(void* a)
         {
@@ -943,7 +943,7 @@ namespace IxsazoNative
         }
         public unsafe static bool hhh9870(void* a, int b)
         {
-            return ((0 != Module1.hhh9870((hhh11605*)a, (hhh13503)b) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh9870((hhh11605*)a, (Equilibrium)b) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh11567(void* a)
         {
@@ -951,7 +951,7 @@ namespace IxsazoNative
         }
         public unsafe static bool hhh8050(void* a, int b)
         {
-            return ((0 != Module1.hhh8050((hhh11605*)a, (hhh8156)b) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh8050((hhh11605*)a, (EvidenceMode)b) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh6430(void* a)
         {
@@ -1001,7 +1001,7 @@ namespace IxsazoNative
         public unsafe static h_ex_error_t hhh11169(void* a, int b, int c)
         {
             // Both ints are cast to native enums unchecked and must match defined members.
-            return ((h_ex_error_t)Module1.hhh11169((hhh11605*)a, (hhh13503)b, (hhh8156)c));
+            return ((h_ex_error_t)Module1.hhh11169((hhh11605*)a, (Equilibrium)b, (EvidenceMode)c));
         }
         public unsafe static bool hhh8594(void* a)
         {
@@ -1104,9 +1104,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh13712((hhh8272*)a));
         }
-        public unsafe static IxsazoInterop.Enums.hhh13749 hhh13212(void* a)
+        public unsafe static IxsazoInterop.Enums.Operator hhh13212(void* a)
         {
-            return ((IxsazoInterop.Enums.hhh13749)Module1.hhh13212((hhh10793*)a));
+            return ((IxsazoInterop.Enums.Operator)Module1.hhh13212((hhh10793*)a));
         }
         public unsafe static bool hhh6501(void* a)
         {
@@ -1167,11 +1167,11 @@ namespace IxsazoNative
         {
             ((void**)a)[b] = c;
         }
-        public unsafe static void* hhh9986(IxsazoInterop.Enums.hhh13749 a, void* b)
+        public unsafe static void* hhh9986(IxsazoInterop.Enums.Operator a, void* b)
         {
             // b must point to a native array of hhh10793 pointers, because it is reinterpreted as
             // hhh10793**.
-            return (Module1.hhh9986((hhh13749)a, (hhh10793**)b));
+            return (Module1.hhh9986((Operator)a, (hhh10793**)b));
         }
         public unsafe static h_ex_error_t hhh6494(void* a)
         {

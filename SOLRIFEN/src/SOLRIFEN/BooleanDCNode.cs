@@ -12,7 +12,7 @@ namespace SOLRIFEN
 		/// @param belongsTo the network to which the node will belong.
 		/// </summary>
         public BooleanDCNode(NetworkModel belongsTo)
-            : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh11668)
+            : base(belongsTo, IxsazoInterop.Enums.NodeSubtype.Boolean)
         {
         }
 

@@ -7,7 +7,7 @@ namespace SOLRIFEN
 	public class BooleanExpression : ConstantExpression
     {
         /// <summary>
-        /// The value is held in managed memory and only reaches the engine when hhh6229 builds a
+        /// The value is held in managed memory and only reaches the engine when ToNative builds a
         /// native expression.
         /// </summary>
         internal bool value;
@@ -40,7 +40,7 @@ namespace SOLRIFEN
         }
 
 
-        internal override unsafe void* hhh6229()
+        internal override unsafe void* ToNative()
         {
             // Each call builds a new native expression from the stored value; a null result
             // throws.

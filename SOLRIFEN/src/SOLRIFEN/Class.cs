@@ -16,7 +16,7 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(cc);
             // Creates the native class inside the collection and registers this wrapper with it.
-            void* pointer = IxsazoNative.PassThrough.hhh12788(cc.hhh10174());
+            void* pointer = IxsazoNative.PassThrough.hhh12788(cc.GetPointer());
             ExceptionIxsazo.ThrowIfNull(pointer);
             handle = new IxsazoInterop.ObjectHandle(this, pointer);
             IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));

@@ -22,26 +22,26 @@ namespace SOLRIFEN
     {
         /// <summary>
         /// Wrapper around the native handle. Every public member reaches the native object only
-        /// through hhh10174, which checks liveness first.
+        /// through GetPointer, which checks liveness first.
         /// </summary>
-        internal IxsazoInterop.ObjectHandle hhh7112;
+        internal IxsazoInterop.ObjectHandle handle;
         /// <summary>
         /// Returns the native handle, but only while the collection is alive; otherwise it throws
         /// ExceptionObjectNotAlive instead of handing a stale pointer to the engine.
         /// </summary>
-        internal unsafe void* hhh10174()
+        internal unsafe void* GetPointer()
         {
             unsafe
             {
                 void* pointer;
                 // The liveness check must come before the handle is read, so a deleted collection
                 // is never passed to the native side.
-                bool alive = this.hhh7112.IsAlive();
+                bool alive = this.handle.IsAlive();
                 if (!alive)
                 {
                     throw new ExceptionObjectNotAlive();
                 }
-                pointer = this.hhh7112.GetNativeObject();
+                pointer = this.handle.GetNativeObject();
                 return pointer;
             }
         }
@@ -63,7 +63,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                bool alive = this.hhh7112.IsAlive();
+                bool alive = this.handle.IsAlive();
                 return alive;
             }
         }
@@ -78,12 +78,12 @@ namespace SOLRIFEN
                 // and is turned into an exception before any wrapper state is set.
                 void* handle = IxsazoNative.PassThrough.hhh12324();
                 ExceptionIxsazo.ThrowIfNull(handle);
-                // The reference object is built before registration because hhh10174 reads it
+                // The reference object is built before registration because GetPointer reads it
                 // while registering.
-                this.hhh7112 = new IxsazoInterop.ObjectHandle(this, handle);
+                this.handle = new IxsazoInterop.ObjectHandle(this, handle);
                 // Registers this wrapper with the native object so Convert can later map the same
                 // handle back to this instance instead of creating a duplicate.
-                IxsazoNative.PassThrough.hhh13745(hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
+                IxsazoNative.PassThrough.hhh13745(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
             }
         }
         /// <summary>
@@ -95,10 +95,10 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                this.hhh7112 = new IxsazoInterop.ObjectHandle(this, handle);
+                this.handle = new IxsazoInterop.ObjectHandle(this, handle);
                 // Same registration as in the public constructor, so a later lookup of this handle
                 // finds this wrapper.
-                IxsazoNative.PassThrough.hhh13745(hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
+                IxsazoNative.PassThrough.hhh13745(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
             }
         }
         /** Deletes the class collection. The class collection can no longer be used if this method is called.
@@ -115,7 +115,7 @@ namespace SOLRIFEN
                 notAlive = !this.IsAlive();
                 if (!notAlive)
                 {
-                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10128(hhh10174()));
+                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10128(GetPointer()));
                 }
                 else
                 {
@@ -177,7 +177,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(name);
             // The native lookup returns null when no class has that name; the Class conversion is
             // relied on to map that null to a null result.
-            Class found = Class.FromPointer(IxsazoNative.PassThrough.hhh9602(hhh10174(), name));
+            Class found = Class.FromPointer(IxsazoNative.PassThrough.hhh9602(GetPointer(), name));
             return found;
         }
         /** Returns the members of this class collection.
@@ -190,7 +190,7 @@ namespace SOLRIFEN
         {
             // The member list is copied into a new managed list on every call, so later changes to
             // the collection do not show up in a list already returned.
-            ClassList members = new ClassList(IxsazoNative.PassThrough.hhh12543(hhh10174()));
+            ClassList members = new ClassList(IxsazoNative.PassThrough.hhh12543(GetPointer()));
             return members;
         }
         /** Calls {@link #ParseClasses(String,
@@ -274,7 +274,7 @@ namespace SOLRIFEN
             insertCallback = new IxsazoInterop.hhh8149(insertHandler.InsertClass);
             // Parsing runs synchronously, and both callbacks may fire during this call. A
             // non-success result is raised as an exception afterwards.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8791(fileName, hhh10174(), insertCallback, errorCallback));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8791(fileName, GetPointer(), insertCallback, errorCallback));
         }
         /** Get a string representation of the class collection.
         *
@@ -303,7 +303,7 @@ namespace SOLRIFEN
             // The name is checked before the handle, so a null name reports
             // ExceptionArgumentIsNull even when the collection is dead.
             ExceptionIxsazo.ThrowArgumentIsNull(fileName);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8301(hhh10174(), fileName));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8301(GetPointer(), fileName));
         }
     }
 }

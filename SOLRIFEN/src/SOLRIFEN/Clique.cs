@@ -19,22 +19,22 @@ namespace SOLRIFEN
         /// Wrapper around the native clique handle; every member except IsAlive checks liveness
         /// before using it.
         /// </summary>
-        internal IxsazoInterop.ObjectHandle hhh7112;
+        internal IxsazoInterop.ObjectHandle handle;
         /// <summary>
         /// Throws ExceptionObjectNotAlive instead of returning the handle of a clique that is no
         /// longer alive.
         /// </summary>
-        internal unsafe void* hhh10174()
+        internal unsafe void* GetPointer()
         {
             unsafe
             {
                 void* pointer;
-                bool alive = this.hhh7112.IsAlive();
+                bool alive = this.handle.IsAlive();
                 if (!alive)
                 {
                     throw new ExceptionObjectNotAlive();
                 }
-                pointer = this.hhh7112.GetNativeObject();
+                pointer = this.handle.GetNativeObject();
                 return pointer;
             }
         }
@@ -45,7 +45,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                bool alive = this.hhh7112.IsAlive();
+                bool alive = this.handle.IsAlive();
                 return alive;
             }
         }
@@ -53,16 +53,16 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                this.hhh7112 = new IxsazoInterop.ObjectHandle(this, handle);
-                // Registers the wrapper so hhh6379 returns this same instance for the same handle.
-                IxsazoNative.PassThrough.hhh9396(hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
+                this.handle = new IxsazoInterop.ObjectHandle(this, handle);
+                // Registers the wrapper so FromPointer returns this same instance for the same handle.
+                IxsazoNative.PassThrough.hhh9396(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
             }
         }
         /// <summary>
         /// Maps a native clique handle to a single shared wrapper. A null handle raises the
         /// engine's pending error.
         /// </summary>
-        internal static unsafe Clique hhh6379(void* handle)
+        internal static unsafe Clique FromPointer(void* handle)
         {
             unsafe
             {
@@ -99,7 +99,7 @@ namespace SOLRIFEN
         */
         public unsafe JunctionTree GetJunctionTree()
         {
-            JunctionTree tree = JunctionTree.hhh6379(IxsazoNative.PassThrough.hhh8628(hhh10174()));
+            JunctionTree tree = JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh8628(GetPointer()));
             return tree;
         }
         /** Returns the members of this clique.
@@ -111,7 +111,7 @@ namespace SOLRIFEN
         public unsafe NodeList GetMembers()
         {
             // A fresh copy of the member nodes is made on each call.
-            NodeList members = new NodeList(IxsazoNative.PassThrough.hhh6242(hhh10174()));
+            NodeList members = new NodeList(IxsazoNative.PassThrough.hhh6242(GetPointer()));
             return members;
         }
         /** Returns the neighbors of this clique in the junction tree.
@@ -124,7 +124,7 @@ namespace SOLRIFEN
         {
             // A fresh copy is made on each call, and each neighbor goes through the shared wrapper
             // lookup.
-            CliqueList neighbors = new CliqueList(IxsazoNative.PassThrough.hhh6216(hhh10174()));
+            CliqueList neighbors = new CliqueList(IxsazoNative.PassThrough.hhh6216(GetPointer()));
             return neighbors;
         }
     }

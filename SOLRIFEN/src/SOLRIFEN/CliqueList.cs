@@ -29,7 +29,7 @@ namespace SOLRIFEN
                 index = 1;
                 while (element != (void*)0)
                 {
-                    base.Add(Clique.hhh6379(element));
+                    base.Add(Clique.FromPointer(element));
                     element = IxsazoNative.PassThrough.hhh11279(listHandle, index);
                     index++;
                 }
@@ -44,7 +44,7 @@ namespace SOLRIFEN
             List<IxsazoInterop.ObjectHandle> references = new List<IxsazoInterop.ObjectHandle>();
             foreach (Clique clique in this)
             {
-                references.Add(clique.hhh7112);
+                references.Add(clique.handle);
             }
             return references;
         }

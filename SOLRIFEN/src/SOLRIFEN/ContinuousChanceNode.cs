@@ -59,7 +59,7 @@ namespace SOLRIFEN
         * created.
         * @exception ExceptionObjectNotAlive thrown if no domain is specified.
         */
-        public ContinuousChanceNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh11318.hhh6740, IxsazoInterop.Enums.hhh7356.hhh9906, IxsazoInterop.Enums.hhh10109.hhh11130)
+        public ContinuousChanceNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeCategory.Chance, IxsazoInterop.Enums.NodeKind.Continuous, IxsazoInterop.Enums.NodeSubtype.Label)
         {
         }
         /// <summary>

@@ -20,7 +20,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Fixes the category to chance; subclasses supply only the subtype.
         /// </summary>
-        internal DiscreteChanceNode(NetworkModel model, IxsazoInterop.Enums.hhh10109 subtype) : base(model, IxsazoInterop.Enums.hhh11318.hhh6740, subtype)
+        internal DiscreteChanceNode(NetworkModel model, IxsazoInterop.Enums.NodeSubtype subtype) : base(model, IxsazoInterop.Enums.NodeCategory.Chance, subtype)
         {
         }
 

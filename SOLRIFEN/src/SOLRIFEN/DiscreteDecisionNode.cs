@@ -18,7 +18,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Fixes the category to decision; subclasses supply only the subtype.
         /// </summary>
-        internal DiscreteDecisionNode(NetworkModel model, IxsazoInterop.Enums.hhh10109 subtype) : base(model, IxsazoInterop.Enums.hhh11318.hhh10063, subtype)
+        internal DiscreteDecisionNode(NetworkModel model, IxsazoInterop.Enums.NodeSubtype subtype) : base(model, IxsazoInterop.Enums.NodeCategory.Decision, subtype)
         {
         }
 

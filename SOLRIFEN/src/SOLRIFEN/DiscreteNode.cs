@@ -35,7 +35,7 @@ namespace SOLRIFEN
         /// Every DiscreteNode is created with the discrete kind; only the category and subtype
         /// vary.
         /// </summary>
-        internal DiscreteNode(NetworkModel model, IxsazoInterop.Enums.hhh11318 category, IxsazoInterop.Enums.hhh10109 subtype) : base(model, category, IxsazoInterop.Enums.hhh7356.hhh12720, subtype)
+        internal DiscreteNode(NetworkModel model, IxsazoInterop.Enums.NodeCategory category, IxsazoInterop.Enums.NodeSubtype subtype) : base(model, category, IxsazoInterop.Enums.NodeKind.Discrete, subtype)
         {
         }
 

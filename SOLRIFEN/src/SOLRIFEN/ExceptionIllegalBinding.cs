@@ -775,24 +775,24 @@ namespace SOLRIFEN
 
     public class Model
     {
-        internal IxsazoInterop.ObjectHandle hhh7112;
+        internal IxsazoInterop.ObjectHandle handle;
 
         /// <summary>
         /// Returns the native pointer behind this model. Every native call in this class goes
         /// through here, so using a deleted model throws ExceptionObjectNotAlive before any native
         /// code sees a stale pointer.
         /// </summary>
-        internal unsafe void* hhh10174()
+        internal unsafe void* GetPointer()
         {
             void* RuntimeObject;
             // The liveness check has to come before the pointer is read; after deletion the handle
             // may still hold a pointer that must not be passed on.
-            bool flag = this.hhh7112.IsAlive();
+            bool flag = this.handle.IsAlive();
             if (!flag)
             {
                 throw new ExceptionObjectNotAlive();
             }
-            RuntimeObject = this.hhh7112.GetNativeObject();
+            RuntimeObject = this.handle.GetNativeObject();
             return RuntimeObject;
         }
 
@@ -814,22 +814,22 @@ namespace SOLRIFEN
         /// </returns>
         public bool IsAlive()
         {
-            bool result = this.hhh7112.IsAlive();
+            bool result = this.handle.IsAlive();
             return result;
         }
 
         /// <summary>
-        /// Wraps a native model that already exists, for example one reached through hhh6379. It
+        /// Wraps a native model that already exists, for example one reached through FromPointer. It
         /// does not create a new native model.
         /// </summary>
         internal unsafe Model(void* native)
         {
-            // The handle must be assigned before hhh10174 is called on the next line, because
-            // hhh10174 reads it.
-            this.hhh7112 = new IxsazoInterop.ObjectHandle(this, native);
+            // The handle must be assigned before GetPointer is called on the next line, because
+            // GetPointer reads it.
+            this.handle = new IxsazoInterop.ObjectHandle(this, native);
             // Registers this wrapper's handle with the native model. A later lookup through
-            // hhh6379 then returns this same managed object instead of a second wrapper.
-            IxsazoNative.PassThrough.hhh8614(this.hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
+            // FromPointer then returns this same managed object instead of a second wrapper.
+            IxsazoNative.PassThrough.hhh8614(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>
@@ -869,10 +869,10 @@ namespace SOLRIFEN
             // A null result means the native side failed. The wrapper is never built around a null
             // pointer.
             ExceptionIxsazo.ThrowIfNull(native);
-            this.hhh7112 = new IxsazoInterop.ObjectHandle(this, native);
+            this.handle = new IxsazoInterop.ObjectHandle(this, native);
             // Same registration as in the native-pointer constructor, so both ways of getting a
-            // Model end up findable by hhh6379.
-            IxsazoNative.PassThrough.hhh8614(this.hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
+            // Model end up findable by FromPointer.
+            IxsazoNative.PassThrough.hhh8614(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>
@@ -893,10 +893,10 @@ namespace SOLRIFEN
             bool flag = !this.IsAlive();
             if (!flag)
             {
-                int @int = IxsazoNative.PassThrough.hhh8897(this.hhh10174());
+                int @int = IxsazoNative.PassThrough.hhh8897(this.GetPointer());
                 // The native status is checked right after the delete, so any engine error
                 // surfaces as an ExceptionIxsazo subclass.
-                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13232(this.hhh10174()));
+                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13232(this.GetPointer()));
                 return;
             }
             throw new ExceptionObjectNotAlive();
@@ -917,7 +917,7 @@ namespace SOLRIFEN
           
             // The returned NodeList is built from a fresh native list. Its order matches the
             // expression indices of this model.
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh11889(this.hhh10174()));
+            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh11889(this.GetPointer()));
             return result;
         }
 
@@ -925,7 +925,7 @@ namespace SOLRIFEN
         /// Maps a native model pointer to its managed wrapper, so each native model has at most one
         /// Model object.
         /// </summary>
-        internal static unsafe Model hhh6379(void* native)
+        internal static unsafe Model FromPointer(void* native)
         {
             Model Model;
             // A null pointer means the native call that produced it failed. The pending native
@@ -979,7 +979,7 @@ namespace SOLRIFEN
             uint result;
             // A uint return value cannot carry an error code, so the pending native error is
             // checked separately on the next line.
-            uint uInt32 = IxsazoNative.PassThrough.hhh7850(this.hhh10174());
+            uint uInt32 = IxsazoNative.PassThrough.hhh7850(this.GetPointer());
             // Called with no argument, this checks the engine's pending error state. It must run
             // before the value is trusted.
             ExceptionIxsazo.ThrowException();
@@ -1013,7 +1013,7 @@ namespace SOLRIFEN
         {
               // The native status code is turned into an exception. This is where an invalid count
               // comes back as ExceptionInappropriateArguments.
-              ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6710(this.hhh10174(), count));
+              ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6710(this.GetPointer(), count));
         }
 
         /// <summary>
@@ -1030,7 +1030,7 @@ namespace SOLRIFEN
         public unsafe uint GetNumberOfSamplesPerInterval()
         {
             // The native call uses a negative result to signal an error.
-            int @int = IxsazoNative.PassThrough.hhh7744(this.hhh10174());
+            int @int = IxsazoNative.PassThrough.hhh7744(this.GetPointer());
             // This check comes before the cast below. Casting a negative int to uint would
             // otherwise wrap to a large count, for example -1 becoming 4294967295.
             ExceptionIxsazo.ThrowIfUnderZero(@int);
@@ -1057,11 +1057,11 @@ namespace SOLRIFEN
         {
               // index is not range-checked here. Bounds are left to the native side, which returns
               // null when the index is invalid.
-              void* native = IxsazoNative.PassThrough.hhh8344(this.hhh10174(), index);
+              void* native = IxsazoNative.PassThrough.hhh8344(this.GetPointer(), index);
               ExceptionIxsazo.ThrowIfNull(native);
-              // Goes through Expression.hhh8691 so the native expression is turned into the
+              // Goes through Expression.FromNative so the native expression is turned into the
               // matching managed Expression subclass.
-              Expression result = Expression.hhh8691(native);
+              Expression result = Expression.FromNative(native);
               return result;
         }
 
@@ -1085,7 +1085,7 @@ namespace SOLRIFEN
         {
               // Builds a native copy of the managed expression tree. This must succeed before the
               // model is touched.
-              void* native = expression.hhh6229();
+              void* native = expression.ToNative();
               // Raises any error from building the native expression before it is attached, so a
               // failed build never reaches the model.
               ExceptionIxsazo.ThrowException();
@@ -1093,7 +1093,7 @@ namespace SOLRIFEN
               {
                     // On success the native expression is not released here; from this point it
                     // belongs to the model.
-                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13717(this.hhh10174(), index, native));
+                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13717(this.GetPointer(), index, native));
               }
               catch (ExceptionIxsazo e)
               {
@@ -1440,7 +1440,7 @@ namespace SOLRIFEN
         }
 
         /// <summary>
-        /// Used by the parameterless ExceptionObjectNotAlive constructor, which hhh10174 throws for
+        /// Used by the parameterless ExceptionObjectNotAlive constructor, which GetPointer throws for
         /// a deleted object.
         /// </summary>
         public static string hhh11613 = "Object Not Alive Exception";
@@ -1542,7 +1542,7 @@ namespace SOLRIFEN
             // result means the engine rejected the combination.
             native = IxsazoNative.PassThrough.hhh7911(home.GetPointer(), instanceOf.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
-            // The handle is assigned before hhh10174 is called on the next line.
+            // The handle is assigned before GetPointer is called on the next line.
             this.handle = new IxsazoInterop.ObjectHandle(this, native);
             // Registers this wrapper with the native node, so later lookups of the same node
             // return this object.
@@ -1806,7 +1806,7 @@ namespace SOLRIFEN
         /// <param name="belongsTo">
         /// The intended belonging network model.
         /// </param>
-        public IntervalDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh13591)
+        public IntervalDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeSubtype.Interval)
         {
 
         }
@@ -1901,7 +1901,7 @@ namespace SOLRIFEN
         /// Created with the same subtype code as IntervalDCNode, which makes it a numeric interval
         /// node and not a labelled one.
         /// </summary>
-        public IntervalDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh13591)
+        public IntervalDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeSubtype.Interval)
         {
         }
 
@@ -2003,20 +2003,20 @@ namespace SOLRIFEN
         /// Handle linking this wrapper to its native junction tree. Its liveness decides whether
         /// any method can reach native code.
         /// </summary>
-        internal IxsazoInterop.ObjectHandle hhh7112;
+        internal IxsazoInterop.ObjectHandle handle;
         /// <summary>
         /// Returns the native pointer only while the tree is alive, so a deleted tree throws
         /// ExceptionObjectNotAlive before any native call.
         /// </summary>
-        internal unsafe void* hhh10174()
+        internal unsafe void* GetPointer()
         {
             void* RuntimeObject;
-            bool flag = this.hhh7112.IsAlive();
+            bool flag = this.handle.IsAlive();
             if (!flag)
             {
                 throw new ExceptionObjectNotAlive();
             }
-            RuntimeObject = this.hhh7112.GetNativeObject();
+            RuntimeObject = this.handle.GetNativeObject();
             return RuntimeObject;
         }
 
@@ -2037,7 +2037,7 @@ namespace SOLRIFEN
         /// </returns>
         public bool IsAlive()
         {
-            bool result = this.hhh7112.IsAlive();
+            bool result = this.handle.IsAlive();
             return result;
         }
 
@@ -2046,17 +2046,17 @@ namespace SOLRIFEN
             // Unlike Model, this constructor rejects a null pointer itself, so no JunctionTree is
             // ever built around null.
             ExceptionIxsazo.ThrowIfNull(native);
-            this.hhh7112 = new IxsazoInterop.ObjectHandle(this, native);
+            this.handle = new IxsazoInterop.ObjectHandle(this, native);
               // Registers this wrapper, so repeated lookups of the same native tree return one
               // managed object.
-              IxsazoNative.PassThrough.hhh7211(this.hhh10174(), IxsazoInterop.ObjectStore.Add(this.hhh7112));
+              IxsazoNative.PassThrough.hhh7211(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>
         /// Maps a native tree pointer to its single wrapper. A null pointer raises the pending
         /// native error, and -1 means no wrapper is registered yet.
         /// </summary>
-        internal static unsafe JunctionTree hhh6379(void* native)
+        internal static unsafe JunctionTree FromPointer(void* native)
         {
             JunctionTree JunctionTree;
             bool flag = !((nuint)(nint)native == 0u);
@@ -2105,7 +2105,7 @@ namespace SOLRIFEN
             bool result;
             // A bool result cannot signal failure by itself, so the pending error is checked on
             // the next line.
-            bool value = IxsazoNative.PassThrough.hhh9762(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh9762(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2131,7 +2131,7 @@ namespace SOLRIFEN
             bool result;
             // The enum is passed to native code as its integer value, so the managed enum values
             // must match the engine's codes.
-            bool value = IxsazoNative.PassThrough.hhh9870(this.hhh10174(), (int)equilibrium);
+            bool value = IxsazoNative.PassThrough.hhh9870(this.GetPointer(), (int)equilibrium);
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2152,7 +2152,7 @@ namespace SOLRIFEN
         public unsafe bool EvidenceIsPropagated()
         {
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh11567(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh11567(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2177,7 +2177,7 @@ namespace SOLRIFEN
             bool result;
             // The mode is passed as its integer value, so the managed enum values must match the
             // engine's codes.
-            bool value = IxsazoNative.PassThrough.hhh8050(this.hhh10174(), (int)mode);
+            bool value = IxsazoNative.PassThrough.hhh8050(this.GetPointer(), (int)mode);
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2199,7 +2199,7 @@ namespace SOLRIFEN
         public unsafe bool EvidenceToPropagate()
         {
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh6430(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh6430(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2218,7 +2218,7 @@ namespace SOLRIFEN
         {
             CliqueList result;
             // The native clique list is turned into a managed CliqueList.
-            void* native = IxsazoNative.PassThrough.hhh9644(this.hhh10174());
+            void* native = IxsazoNative.PassThrough.hhh9644(this.GetPointer());
             result = new CliqueList(native);
             return result;
         }
@@ -2238,7 +2238,7 @@ namespace SOLRIFEN
         {
             // The conflict is never negative, so the native call uses a negative value to signal
             // an error.
-            double value = IxsazoNative.PassThrough.hhh5726(this.hhh10174());
+            double value = IxsazoNative.PassThrough.hhh5726(this.GetPointer());
             // Turns a negative conflict value into the pending exception.
             ExceptionIxsazo.ThrowIfUnderZero(value);
             double result = value;
@@ -2261,7 +2261,7 @@ namespace SOLRIFEN
         {
             // The native root pointer is mapped through the clique registry, so the same Clique
             // object is returned on repeated calls.
-            Clique result = Clique.hhh6379(IxsazoNative.PassThrough.hhh12648(this.hhh10174()));
+            Clique result = Clique.FromPointer(IxsazoNative.PassThrough.hhh12648(this.GetPointer()));
             return result;
         }
         /// <summary>
@@ -2280,7 +2280,7 @@ namespace SOLRIFEN
         {
             
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh11211(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh11211(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2333,7 +2333,7 @@ namespace SOLRIFEN
              // Both enums are passed as their integer codes. Any propagation failure, such as zero
              // variance, memory, rounding or normalization, comes back as a status code and is
              // thrown as the matching exception.
-             ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh11169(this.hhh10174(), (int)equilibrium, (int)evidenceMode));
+             ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh11169(this.GetPointer(), (int)equilibrium, (int)evidenceMode));
         }
 
         /// <summary>
@@ -2351,7 +2351,7 @@ namespace SOLRIFEN
         public unsafe bool TablesToPropagate()
         {
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh8594(this.hhh10174());
+            bool value = IxsazoNative.PassThrough.hhh8594(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2381,7 +2381,7 @@ namespace SOLRIFEN
             uint result;
             // A uint result cannot carry an error, so the pending native error is checked right
             // after.
-            uint uInt = IxsazoNative.PassThrough.hhh11673(this.hhh10174());
+            uint uInt = IxsazoNative.PassThrough.hhh11673(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = uInt;
             return result;
@@ -2407,7 +2407,7 @@ namespace SOLRIFEN
         {
             uint result;
             // The same pattern as GetTotalCGSize: read the value, then check for a pending error.
-            uint uInt = IxsazoNative.PassThrough.hhh6598(this.hhh10174());
+            uint uInt = IxsazoNative.PassThrough.hhh6598(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = uInt;
             return result;
@@ -2441,7 +2441,7 @@ namespace SOLRIFEN
             {
                 // Goes through the registry lookup, so trees that already have wrappers keep the
                 // same objects.
-                base.Add(JunctionTree.hhh6379(ptr));
+                base.Add(JunctionTree.FromPointer(ptr));
                 // Moves to the next tree in the native chain.
                 ptr = IxsazoNative.PassThrough.hhh5710(ptr);
             }
@@ -2459,7 +2459,7 @@ namespace SOLRIFEN
                 while (enumerator.MoveNext())
                 {
                      JunctionTree current = enumerator.Current;
-                     list.Add(current.hhh7112);
+                     list.Add(current.handle);
                 }
             }
             finally
@@ -2497,7 +2497,7 @@ namespace SOLRIFEN
         /// </exception>
         public LabelExpression(string label)
         {
-            // A null label is rejected here, so hhh6229 never passes null to native code.
+            // A null label is rejected here, so ToNative never passes null to native code.
             ExceptionIxsazo.ThrowArgumentIsNull(label);
             this.value = label;
         }
@@ -2530,7 +2530,7 @@ namespace SOLRIFEN
         /// Builds a new native label expression from the stored text on every call. Ownership of
         /// the result follows the callers, as in Model.SetExpression.
         /// </summary>
-        internal override unsafe void* hhh6229()
+        internal override unsafe void* ToNative()
         {
             void* native;
 
@@ -2556,7 +2556,7 @@ namespace SOLRIFEN
         /// <param name="belongsTo">
         /// The intended belonging network model.
         /// </param>
-        public LabelledDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh11130)
+        public LabelledDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeSubtype.Label)
         {
         }
         
@@ -2580,7 +2580,7 @@ namespace SOLRIFEN
         /// <param name="belongsTo">
         /// The intended belonging network model.
         /// </param>
-        public LabelledDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh11130)
+        public LabelledDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeSubtype.Label)
         {
         }
 

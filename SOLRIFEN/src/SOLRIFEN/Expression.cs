@@ -130,7 +130,7 @@ namespace SOLRIFEN
         /// </summary>
         /// <param name="nativeExpression">Native object</param>
         /// <returns>SOLRIFEN object</returns>
-        internal static unsafe Expression hhh8691(void* nativeExpression)
+        internal static unsafe Expression FromNative(void* nativeExpression)
         {
             // A null native expression maps to a null managed one rather than an error, so callers
             // can pass optional operands through.
@@ -332,7 +332,7 @@ namespace SOLRIFEN
                         return new LabelExpression(label);
 
                     case Operator.H_OPERATOR_NODE:
-                        // Node.hhh6379 maps the native node to its managed wrapper. No error check
+                        // Node.FromPointer maps the native node to its managed wrapper. No error check
                         // follows here, unlike the other leaf cases.
                         return new NodeExpression(Node.FromPointer(IxsazoNative.PassThrough.hhh6249(nativeExpression)));
 
@@ -362,9 +362,9 @@ namespace SOLRIFEN
             void* item = IxsazoNative.PassThrough.hhh11405(nativeList, index);
             while (item != null)
             {
-                // hhh8691 can throw partway through the list, and then no partial list is
+                // FromNative can throw partway through the list, and then no partial list is
                 // returned.
-                list.Add(hhh8691(item));
+                list.Add(FromNative(item));
                 index = index + 1;
                 item = IxsazoNative.PassThrough.hhh11405(nativeList, index);
             }
@@ -376,7 +376,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Builds a fresh native expression that the caller owns and must delete.
         /// </summary>
-        internal abstract unsafe void* hhh6229();   // Handles native memory.
+        internal abstract unsafe void* ToNative();   // Handles native memory.
 
         /// <summary>
         /// Returns the expression as a string.
@@ -386,7 +386,7 @@ namespace SOLRIFEN
         {
             // The native tree exists only for printing and is deleted in finally, even when
             // producing the text throws.
-            void* nativeExpression = hhh6229();
+            void* nativeExpression = ToNative();
             try
             {
                 string text = IxsazoNative.PassThrough.hhh13434(nativeExpression);
@@ -427,7 +427,7 @@ namespace SOLRIFEN
             // parse runs.
             h_domain_parse_error_routine_t m_ParseError = new h_domain_parse_error_routine_t(parseListener.ParseError);
 
-            void* nativeExpression = IxsazoNative.PassThrough.hhh11037(expression, model.hhh10174(), m_ParseError);
+            void* nativeExpression = IxsazoNative.PassThrough.hhh11037(expression, model.GetPointer(), m_ParseError);
             // A null result means parsing failed. Errors already reported to the listener are then
             // followed by this exception.
             ExceptionIxsazo.ThrowIfNull(nativeExpression);
@@ -436,7 +436,7 @@ namespace SOLRIFEN
             {
                 // Conversion copies everything into managed objects, so the native result can be
                 // deleted straight afterwards.
-                return hhh8691(nativeExpression);
+                return FromNative(nativeExpression);
             }
             finally
             {
@@ -487,7 +487,7 @@ namespace SOLRIFEN
             return operands;
         }
 
-        internal override unsafe void* hhh6229()
+        internal override unsafe void* ToNative()
         {
             int index;
 
@@ -506,12 +506,12 @@ namespace SOLRIFEN
 
                 foreach (Expression operand in hhh9845)
                 {
-                    // hhh6229 is recursive, so each operand builds its whole native subtree here.
-                    IxsazoNative.PassThrough.hhh12457(nativeOperands, index++, operand.hhh6229());
+                    // ToNative is recursive, so each operand builds its whole native subtree here.
+                    IxsazoNative.PassThrough.hhh12457(nativeOperands, index++, operand.ToNative());
                     IxsazoNative.PassThrough.hhh12457(nativeOperands, index, null);
                 }
 
-                void* nativeExpression = IxsazoNative.PassThrough.hhh9986((IxsazoInterop.Enums.hhh13749)GetOperator(), nativeOperands);
+                void* nativeExpression = IxsazoNative.PassThrough.hhh9986((IxsazoInterop.Enums.Operator)GetOperator(), nativeOperands);
                 ExceptionIxsazo.ThrowIfNull(nativeExpression);
 
                 return nativeExpression;

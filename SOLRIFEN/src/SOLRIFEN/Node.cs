@@ -82,7 +82,7 @@ namespace SOLRIFEN
         /// Creates the native node in the model and then registers the new handle with it, so
         /// FromPointer on the same native node later returns this wrapper and not a second one.
         /// </summary>
-        internal unsafe Node(NetworkModel model, IxsazoInterop.Enums.hhh11318 category, IxsazoInterop.Enums.hhh7356 kind, IxsazoInterop.Enums.hhh10109 subtype)
+        internal unsafe Node(NetworkModel model, IxsazoInterop.Enums.NodeCategory category, IxsazoInterop.Enums.NodeKind kind, IxsazoInterop.Enums.NodeSubtype subtype)
         {
             // The model is checked for null and for being alive before its pointer is used,
             // because GetPointer on a deleted model would throw a less specific exception.
@@ -151,36 +151,36 @@ namespace SOLRIFEN
                     return result;
                 }
 
-                IxsazoInterop.Enums.hhh11318 CategoryKind = IxsazoNative.PassThrough.hhh7896(pointer);
+                IxsazoInterop.Enums.NodeCategory CategoryKind = IxsazoNative.PassThrough.hhh7896(pointer);
                 switch (CategoryKind)
                 {
-                    case IxsazoInterop.Enums.hhh11318.hhh9985:
+                    case IxsazoInterop.Enums.NodeCategory.Instance:
                         result = new InstanceNode(pointer);
                         break;
-                    case IxsazoInterop.Enums.hhh11318.hhh6740:
+                    case IxsazoInterop.Enums.NodeCategory.Chance:
                         // Chance nodes can be discrete or continuous, and discrete ones are split
                         // further by subtype.
-                        IxsazoInterop.Enums.hhh7356 NodeKind = IxsazoNative.PassThrough.hhh8367(pointer);
+                        IxsazoInterop.Enums.NodeKind NodeKind = IxsazoNative.PassThrough.hhh8367(pointer);
 
                         switch (NodeKind)
                         {
-                            case IxsazoInterop.Enums.hhh7356.hhh12720:
-                                IxsazoInterop.Enums.hhh10109 VariableType;
+                            case IxsazoInterop.Enums.NodeKind.Discrete:
+                                IxsazoInterop.Enums.NodeSubtype VariableType;
 
                                 VariableType = IxsazoNative.PassThrough.hhh10336(pointer);
 
                                 switch (VariableType)
                                 {
-                                    case IxsazoInterop.Enums.hhh10109.hhh10861:
+                                    case IxsazoInterop.Enums.NodeSubtype.Label:
                                         result = new LabelledDCNode(pointer);
                                         break;
-                                    case IxsazoInterop.Enums.hhh10109.hhh11668:
+                                    case IxsazoInterop.Enums.NodeSubtype.Boolean:
                                         result = new BooleanDCNode(pointer);
                                         break;
-                                    case IxsazoInterop.Enums.hhh10109.hhh9977:
+                                    case IxsazoInterop.Enums.NodeSubtype.Number:
                                         result = new NumberedDCNode(pointer);
                                         break;
-                                    case IxsazoInterop.Enums.hhh10109.hhh9823:
+                                    case IxsazoInterop.Enums.NodeSubtype.Interval:
                                         result = new IntervalDCNode(pointer);
                                         break;
                                     default:
@@ -191,7 +191,7 @@ namespace SOLRIFEN
                                         throw new ExceptionError();
                                 }
                                 break;
-                            case IxsazoInterop.Enums.hhh7356.hhh9906:
+                            case IxsazoInterop.Enums.NodeKind.Continuous:
                                 result = new ContinuousChanceNode(pointer);
                                 break;
                             default:
@@ -199,29 +199,29 @@ namespace SOLRIFEN
                                 throw new ExceptionError();
                         }
                         break;
-                    case IxsazoInterop.Enums.hhh11318.hhh10063:
-                        IxsazoInterop.Enums.hhh7356 decisionKind = IxsazoNative.PassThrough.hhh8367(pointer);
+                    case IxsazoInterop.Enums.NodeCategory.Decision:
+                        IxsazoInterop.Enums.NodeKind decisionKind = IxsazoNative.PassThrough.hhh8367(pointer);
                         // Only discrete decision nodes are supported; any other kind is an error.
-                        if (decisionKind != IxsazoInterop.Enums.hhh7356.hhh12720)
+                        if (decisionKind != IxsazoInterop.Enums.NodeKind.Discrete)
                         {
                             ExceptionIxsazo.ThrowException();
                             throw new ExceptionError();
                         }
 
-                        IxsazoInterop.Enums.hhh10109 decisionType = IxsazoNative.PassThrough.hhh10336(pointer);
+                        IxsazoInterop.Enums.NodeSubtype decisionType = IxsazoNative.PassThrough.hhh10336(pointer);
 
                         switch (decisionType)
                         {
-                            case IxsazoInterop.Enums.hhh10109.hhh10861:
+                            case IxsazoInterop.Enums.NodeSubtype.Label:
                                 result = new LabelledDDNode(pointer);
                                 break;
-                            case IxsazoInterop.Enums.hhh10109.hhh11668:
+                            case IxsazoInterop.Enums.NodeSubtype.Boolean:
                                 result = new BooleanDDNode(pointer);
                                 break;
-                            case IxsazoInterop.Enums.hhh10109.hhh9977:
+                            case IxsazoInterop.Enums.NodeSubtype.Number:
                                 result = new NumberedDDNode(pointer);
                                 break;
-                            case IxsazoInterop.Enums.hhh10109.hhh9823:
+                            case IxsazoInterop.Enums.NodeSubtype.Interval:
                                 result = new IntervalDDNode(pointer);
                                 break;
                             default:
@@ -229,7 +229,7 @@ namespace SOLRIFEN
                                 throw new ExceptionError();
                         }
                         break;
-                    case IxsazoInterop.Enums.hhh11318.hhh7440:
+                    case IxsazoInterop.Enums.NodeCategory.Utility:
                         result = new UtilityNode(pointer);
                         break;
                     default:
@@ -521,7 +521,7 @@ namespace SOLRIFEN
 		///
 		public unsafe JunctionTree GetJunctionTree()
         {
-            JunctionTree result = JunctionTree.hhh6379(IxsazoNative.PassThrough.hhh10653(GetPointer()));
+            JunctionTree result = JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh10653(GetPointer()));
             return result;
         }
 
@@ -727,7 +727,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // The managed constraint is cast to the native enum, which relies on both having the
             // same numeric values.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13669(GetPointer(), node.GetPointer(), (IxsazoInterop.Enums.hhh6103)constraint));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13669(GetPointer(), node.GetPointer(), (IxsazoInterop.Enums.Constraint)constraint));
         }
 
 		/// <summary>
@@ -774,7 +774,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowException();
             if (pointer != null)
             {
-                result = Model.hhh6379(pointer);
+                result = Model.FromPointer(pointer);
             }
             else
             {

@@ -36,7 +36,7 @@ namespace SOLRIFEN {
         /// Builds the native node expression from the node's own handle, so a deleted node fails
         /// here before the native call.
         /// </summary>
-        internal override unsafe void* hhh6229() {
+        internal override unsafe void* ToNative() {
             void* output;
             output = Ixsazo.hconsole_node_expression_ctor(n.GetPointer());
             // A null native result is turned into an exception instead of being returned.

@@ -36,7 +36,7 @@ namespace SOLRIFEN {
         /// <summary>
         /// Every call allocates a new native number expression from the stored value.
         /// </summary>
-        internal override unsafe void* hhh6229() {
+        internal override unsafe void* ToNative() {
             void* output;
             output = Ixsazo.hconsole_number_expression_ctor(value);
             ExceptionIxsazo.ThrowIfNull(output);

@@ -7,7 +7,7 @@ namespace SOLRIFEN {
     /// Regarding the concept of numbered nodes, please consult the user manual.
     /// </summary>
     public class NumberedDCNode : DiscreteChanceNode, NumericDiscreteNode {
-        public NumberedDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh9977) {
+        public NumberedDCNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeSubtype.Number) {
         }
 
         internal unsafe NumberedDCNode(void* opaqueHandle) : base(opaqueHandle) {

@@ -7,7 +7,7 @@ namespace SOLRIFEN {
     /// Regarding the concept of numbered nodes, please consult the user manual.
     /// </summary>
     public class NumberedDDNode : DiscreteDecisionNode, NumericDiscreteNode {
-        public NumberedDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh10109.hhh9977) {
+        public NumberedDDNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeSubtype.Number) {
         }
 
         internal unsafe NumberedDDNode(void* opaqueHandle) : base(opaqueHandle) {

@@ -8,9 +8,9 @@ namespace SOLRIFEN {
     /// </summary>
     public class UtilityNode : Node {
         /// <summary>
-        /// A utility node is created with kind none and subtype label.
+        /// A utility node is created with the discrete kind and subtype label.
         /// </summary>
-        public UtilityNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.hhh11318.hhh7440, IxsazoInterop.Enums.hhh7356.hhh12720, IxsazoInterop.Enums.hhh10109.hhh10861) {
+        public UtilityNode(NetworkModel belongsTo) : base(belongsTo, IxsazoInterop.Enums.NodeCategory.Utility, IxsazoInterop.Enums.NodeKind.Discrete, IxsazoInterop.Enums.NodeSubtype.Label) {
         }
 
         internal unsafe UtilityNode(void* opaqueHandle) : base(opaqueHandle) {
@@ -23,8 +23,7 @@ namespace SOLRIFEN {
         }
 
         /// <summary>
-        /// Reports the discrete kind, while the constructor passes kind none; both values are 0 in
-        /// the enum.
+        /// Reports the discrete kind, the kind that the constructor passes.
         /// </summary>
         public override Kind GetKind() {
             Kind output;
