@@ -26,8 +26,7 @@ namespace SOLRIFEN
 		///
 		public bool GetBoolean()
         {
-            bool result = value;
-            return result;
+            return value;
         }
 
 		/// <summary>

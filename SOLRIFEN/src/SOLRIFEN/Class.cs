@@ -106,8 +106,7 @@ namespace SOLRIFEN
 		///
 		public Domain CreateDomain()
         {
-            Domain result = new Domain(this);
-            return result;
+            return new Domain(this);
         }
 
 		/// <summary>
@@ -120,8 +119,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowIfNull(pointer);
             // The collection is assumed to be registered already; the lookup does not create a
             // wrapper.
-            ClassCollection result = (ClassCollection)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10037(pointer)).GetData();
-            return result;
+            return (ClassCollection)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10037(pointer)).GetData();
         }
 
 		/// <summary>
@@ -131,8 +129,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetInputs()
         {
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh8393(GetPointer()));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh8393(GetPointer()));
         }
 
 		/// <summary>
@@ -141,8 +138,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetInstances()
         {
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh9881(GetPointer()));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh9881(GetPointer()));
         }
 
 		/// <summary>
@@ -152,8 +148,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetOutputs()
         {
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh8347(GetPointer()));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh8347(GetPointer()));
         }
 
 		/// <summary>

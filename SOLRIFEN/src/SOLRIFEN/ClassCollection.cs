@@ -63,8 +63,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                bool alive = this.handle.IsAlive();
-                return alive;
+                return this.handle.IsAlive();
             }
         }
         /**
@@ -177,8 +176,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(name);
             // The native lookup returns null when no class has that name; the Class conversion is
             // relied on to map that null to a null result.
-            Class found = Class.FromPointer(IxsazoNative.PassThrough.hhh9602(GetPointer(), name));
-            return found;
+            return Class.FromPointer(IxsazoNative.PassThrough.hhh9602(GetPointer(), name));
         }
         /** Returns the members of this class collection.
         *
@@ -190,8 +188,7 @@ namespace SOLRIFEN
         {
             // The member list is copied into a new managed list on every call, so later changes to
             // the collection do not show up in a list already returned.
-            ClassList members = new ClassList(IxsazoNative.PassThrough.hhh12543(GetPointer()));
-            return members;
+            return new ClassList(IxsazoNative.PassThrough.hhh12543(GetPointer()));
         }
         /** Calls {@link #ParseClasses(String,
         * ClassParseListener) ParseClasses(String,
@@ -286,8 +283,7 @@ namespace SOLRIFEN
             // Builds the text from the member list, formatted as "{ name1 name2 }". It throws
             // ExceptionObjectNotAlive when the collection is dead, because GetMembers reads the
             // handle.
-            string text = GetMembers().ToString();
-            return text;
+            return GetMembers().ToString();
         }
         /** Saves the class collection as a .NET file.
         *

@@ -77,8 +77,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(cls);
             // Matching is by name, not by identity, so a different Class object with the same name
             // also counts as contained.
-            bool found = this.Contains(cls.GetName());
-            return found;
+            return this.Contains(cls.GetName());
         }
         /** Returns the first class in the list with the specified name, or
         * <code>null</code> if no such class exists in the list.
@@ -131,8 +130,7 @@ namespace SOLRIFEN
                     text = text + "<null> ";
                 }
             }
-            string result = text + "}";
-            return result;
+            return text + "}";
         }
     }
 }

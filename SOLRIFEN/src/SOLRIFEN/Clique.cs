@@ -45,8 +45,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                bool alive = this.handle.IsAlive();
-                return alive;
+                return this.handle.IsAlive();
             }
         }
         internal unsafe Clique(void* handle)
@@ -99,8 +98,7 @@ namespace SOLRIFEN
         */
         public unsafe JunctionTree GetJunctionTree()
         {
-            JunctionTree tree = JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh8628(GetPointer()));
-            return tree;
+            return JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh8628(GetPointer()));
         }
         /** Returns the members of this clique.
         *
@@ -111,8 +109,7 @@ namespace SOLRIFEN
         public unsafe NodeList GetMembers()
         {
             // A fresh copy of the member nodes is made on each call.
-            NodeList members = new NodeList(IxsazoNative.PassThrough.hhh6242(GetPointer()));
-            return members;
+            return new NodeList(IxsazoNative.PassThrough.hhh6242(GetPointer()));
         }
         /** Returns the neighbors of this clique in the junction tree.
         *
@@ -124,8 +121,7 @@ namespace SOLRIFEN
         {
             // A fresh copy is made on each call, and each neighbor goes through the shared wrapper
             // lookup.
-            CliqueList neighbors = new CliqueList(IxsazoNative.PassThrough.hhh6216(GetPointer()));
-            return neighbors;
+            return new CliqueList(IxsazoNative.PassThrough.hhh6216(GetPointer()));
         }
     }
 }

@@ -71,13 +71,11 @@ namespace SOLRIFEN
         }
         public override Node.Category GetCategory()
         {
-            Node.Category category = Node.Category.H_CATEGORY_CHANCE;
-            return category;
+            return Node.Category.H_CATEGORY_CHANCE;
         }
         public override Node.Kind GetKind()
         {
-            Node.Kind kind = Node.Kind.H_KIND_CONTINUOUS;
-            return kind;
+            return Node.Kind.H_KIND_CONTINUOUS;
         }
         /** Checks whether a case has been assigned to a node.
         *
@@ -93,8 +91,7 @@ namespace SOLRIFEN
         {
             // An index outside the node's cases is reported by the native layer as
             // ExceptionIllegalIndex.
-            bool isSet = IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
-            return isSet;
+            return IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
         }
         /** Enters a value for the node.
         *
@@ -196,8 +193,7 @@ namespace SOLRIFEN
                 // A negative value signals a native error, so negative alpha values can never be
                 // read through this method.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Returns the value of the beta parameter array for the given
@@ -242,8 +238,7 @@ namespace SOLRIFEN
                 double value = IxsazoNative.PassThrough.hhh11984(GetPointer(), parent.GetPointer(), i);
                 // A negative beta is treated as an error, so negative slopes are not returned.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Returns the nominal value of a case of the node. *
@@ -325,8 +320,7 @@ namespace SOLRIFEN
         {
             // The table handle is wrapped through the shared lookup, so repeated calls may return
             // the same Table object.
-            Table table = Table.GetTable(IxsazoNative.PassThrough.hhh6312(GetPointer()));
-            return table;
+            return Table.GetTable(IxsazoNative.PassThrough.hhh6312(GetPointer()));
         }
         /** Returns the entered value of the node.
         *
@@ -347,8 +341,7 @@ namespace SOLRIFEN
                 // A negative result is treated as an error code, so negative entered values cannot
                 // be read back through this method.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Returns the value of the gamma parameter array for this
@@ -373,8 +366,7 @@ namespace SOLRIFEN
                 // A negative gamma is treated as an error, which is consistent with SetGamma
                 // rejecting negative variances.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Returns the mean value of the node.
@@ -394,8 +386,7 @@ namespace SOLRIFEN
                 double value = IxsazoNative.PassThrough.hhh5922(GetPointer());
                 // A negative result is treated as an error, so negative means cannot be returned.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Returns the propagated value of the node.
@@ -412,8 +403,7 @@ namespace SOLRIFEN
             {
                 double value = IxsazoNative.PassThrough.hhh9159(GetPointer());
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Returns the sampled value of a sampled node.
@@ -430,8 +420,7 @@ namespace SOLRIFEN
             {
                 double value = IxsazoNative.PassThrough.hhh12667(GetPointer());
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Returns the variance of the node.
@@ -451,8 +440,7 @@ namespace SOLRIFEN
                 double value = IxsazoNative.PassThrough.hhh13209(GetPointer());
                 // Variance is never negative, so a negative return value can only mean an error.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
-                double result = value;
-                return result;
+                return value;
             }
         }
         /** Sets the value for the i'th element in the alpha parameter array for

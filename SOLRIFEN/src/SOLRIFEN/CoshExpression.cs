@@ -25,8 +25,7 @@ namespace SOLRIFEN
         */
         public override Operator GetOperator()
         {
-            Operator op = Expression.Operator.H_OPERATOR_COSH;
-            return op;
+            return Expression.Operator.H_OPERATOR_COSH;
         }
     }
 }

@@ -38,8 +38,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool CaseIsSet(uint c)
         {
-            bool result = IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
-            return result;
+            return IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
         }
 
 		/// <summary>
@@ -54,8 +53,7 @@ namespace SOLRIFEN
             // cast to uint.
             int state = IxsazoNative.PassThrough.hhh11259(GetPointer(), c);
             ExceptionIxsazo.ThrowIfUnderZero(state);
-            uint result = (uint)state;
-            return result;
+            return (uint)state;
         }
 
 		/// <summary>
@@ -65,8 +63,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetExperienceTable()
         {
-            Table result = Table.GetTable(IxsazoNative.PassThrough.hhh8699(GetPointer()));
-            return result;
+            return Table.GetTable(IxsazoNative.PassThrough.hhh8699(GetPointer()));
         }
 
 		/// <summary>
@@ -76,8 +73,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetFadingTable()
         {
-            Table result = Table.GetTable(IxsazoNative.PassThrough.hhh6616(GetPointer()));
-            return result;
+            return Table.GetTable(IxsazoNative.PassThrough.hhh6616(GetPointer()));
         }
 
 		/// <summary>
@@ -86,8 +82,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool HasExperienceTable()
         {
-            bool result = IxsazoNative.PassThrough.hhh5620(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh5620(GetPointer());
         }
 
 		/// <summary>
@@ -96,8 +91,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool HasFadingTable()
         {
-            bool result = IxsazoNative.PassThrough.hhh10730(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh10730(GetPointer());
         }
 
 		/// <summary>

@@ -79,8 +79,7 @@ namespace SOLRIFEN
             // Findings are never negative, so a negative return value is taken as the native error
             // signal.
             ExceptionIxsazo.ThrowIfUnderZero(finding);
-            double result = finding;
-            return result;
+            return finding;
         }
 
 		/// <summary>
@@ -95,8 +94,7 @@ namespace SOLRIFEN
             // the cast to uint.
             int count = IxsazoNative.PassThrough.hhh6054(GetPointer());
             ExceptionIxsazo.ThrowIfUnderZero(count);
-            uint result = (uint)count;
-            return result;
+            return (uint)count;
         }
 
 		/// <summary>
@@ -110,8 +108,7 @@ namespace SOLRIFEN
         {
             double finding = IxsazoNative.PassThrough.hhh10366(GetPointer(), state);
             ExceptionIxsazo.ThrowIfUnderZero(finding);
-            double result = finding;
-            return result;
+            return finding;
         }
 
 		/// <summary>
@@ -125,8 +122,7 @@ namespace SOLRIFEN
             // A negative state means no sample or an error, so it is rejected before the cast to
             // uint.
             ExceptionIxsazo.ThrowIfUnderZero(state);
-            uint result = (uint)state;
-            return result;
+            return (uint)state;
         }
 
 		/// <summary>
@@ -144,8 +140,7 @@ namespace SOLRIFEN
             // An unknown label returns a negative index and throws here; the result is therefore
             // always 0 or more.
             ExceptionIxsazo.ThrowIfUnderZero(index);
-            int result = index;
-            return result;
+            return index;
         }
 
 		/// <summary>
@@ -163,8 +158,7 @@ namespace SOLRIFEN
             // A null label is not treated as failure by itself; only a pending native error
             // throws.
             ExceptionIxsazo.ThrowException();
-            string result = label;
-            return result;
+            return label;
         }
 
 		/// <summary>
@@ -224,8 +218,7 @@ namespace SOLRIFEN
             double belief = IxsazoNative.PassThrough.hhh10451(GetPointer(), state);
             // Beliefs are probabilities in the range 0 to 1, so a negative value signals an error.
             ExceptionIxsazo.ThrowIfUnderZero(belief);
-            double result = belief;
-            return result;
+            return belief;
         }
 
 		/// <summary>
@@ -240,8 +233,7 @@ namespace SOLRIFEN
             double utility = IxsazoNative.PassThrough.hhh9696(GetPointer(), state);
             // Expected utilities may be negative, so only a pending native error throws.
             ExceptionIxsazo.ThrowException();
-            double result = utility;
-            return result;
+            return utility;
         }
 
 		/// <summary>
@@ -255,8 +247,7 @@ namespace SOLRIFEN
             double entropy = IxsazoNative.PassThrough.hhh6240(GetPointer());
             // Entropy is never negative, so a negative value means the native call failed.
             ExceptionIxsazo.ThrowIfUnderZero(entropy);
-            double result = entropy;
-            return result;
+            return entropy;
         }
 
 		/// <summary>
@@ -273,8 +264,7 @@ namespace SOLRIFEN
             // Mutual information is never negative, so a negative value signals failure.
             double information = IxsazoNative.PassThrough.hhh11429(GetPointer(), node.GetPointer());
             ExceptionIxsazo.ThrowIfUnderZero(information);
-            double result = information;
-            return result;
+            return information;
         }
 
 		/// <summary>

@@ -23,8 +23,7 @@ namespace SOLRIFEN
         */
         public override Operator GetOperator()
         {
-            Operator op = Expression.Operator.H_OPERATOR_DISTRIBUTION;
-            return op;
+            return Expression.Operator.H_OPERATOR_DISTRIBUTION;
         }
     }
 }

@@ -27,8 +27,7 @@ namespace SOLRIFEN
         */
         public override Operator GetOperator()
         {
-            Operator op = Expression.Operator.H_OPERATOR_DIVIDE;
-            return op;
+            return Expression.Operator.H_OPERATOR_DIVIDE;
         }
     }
 }

@@ -1027,8 +1027,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> sensitivity set.</returns>
     public unsafe NodeList GetSensitivitySet() {
         // The list wrapper is built from the returned pointer without an error check.
-        NodeList result = new NodeList(h_domain_get_sensitivity_set(GetPointer()));
-        return result;
+        return new NodeList(h_domain_get_sensitivity_set(GetPointer()));
     }
 
     /// <summary>

@@ -814,8 +814,7 @@ namespace SOLRIFEN
         /// </returns>
         public bool IsAlive()
         {
-            bool result = this.handle.IsAlive();
-            return result;
+            return this.handle.IsAlive();
         }
 
         /// <summary>
@@ -917,8 +916,7 @@ namespace SOLRIFEN
           
             // The returned NodeList is built from a fresh native list. Its order matches the
             // expression indices of this model.
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh11889(this.GetPointer()));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh11889(this.GetPointer()));
         }
 
         /// <summary>
@@ -1034,8 +1032,7 @@ namespace SOLRIFEN
             // This check comes before the cast below. Casting a negative int to uint would
             // otherwise wrap to a large count, for example -1 becoming 4294967295.
             ExceptionIxsazo.ThrowIfUnderZero(@int);
-            uint result = (uint)@int;
-            return result;
+            return (uint)@int;
         }
 
         /// <summary>
@@ -1061,8 +1058,7 @@ namespace SOLRIFEN
               ExceptionIxsazo.ThrowIfNull(native);
               // Goes through Expression.FromNative so the native expression is turned into the
               // matching managed Expression subclass.
-              Expression result = Expression.FromNative(native);
-              return result;
+              return Expression.FromNative(native);
         }
 
         /// <summary>
@@ -1568,8 +1564,7 @@ namespace SOLRIFEN
         {
             // Always reports the instance category. Code that dispatches on GetCategory depends on
             // this fixed value.
-            Node.Category category = Node.Category.H_CATEGORY_INSTANCE;
-            return category;
+            return Node.Category.H_CATEGORY_INSTANCE;
         }
 
         /// <summary>
@@ -1583,8 +1578,7 @@ namespace SOLRIFEN
         /// </returns>
         public override Node.Kind GetKind()
         {
-            Node.Kind kind = Node.Kind.H_KIND_DISCRETE;
-            return kind;
+            return Node.Kind.H_KIND_DISCRETE;
         }
 
         /// <summary>
@@ -1632,8 +1626,7 @@ namespace SOLRIFEN
             // error.
             native = IxsazoNative.PassThrough.hhh11961(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
-            Class result = Class.FromPointer(native);
-            return result;
+            return Class.FromPointer(native);
         }
 
         /// <summary>
@@ -1838,8 +1831,7 @@ namespace SOLRIFEN
             // This check comes before the cast, so an error result is not turned into a very large
             // uint index.
             ExceptionIxsazo.ThrowIfUnderZero(@int);
-            uint result = (uint)@int;
-            return result;
+            return (uint)@int;
         }
 
 
@@ -1862,8 +1854,7 @@ namespace SOLRIFEN
             // the check on the next line.
             double value = IxsazoNative.PassThrough.hhh12985(this.GetPointer(), s);
             ExceptionIxsazo.ThrowIfUnderZero(value);
-            double v = value;
-            return v;
+            return value;
         }
 
         /// <summary>
@@ -1929,8 +1920,7 @@ namespace SOLRIFEN
             // to uint.
             int @int = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
             ExceptionIxsazo.ThrowIfUnderZero(@int);
-            uint result = (uint)@int;
-            return result;
+            return (uint)@int;
         }
 
 
@@ -1952,8 +1942,7 @@ namespace SOLRIFEN
             double value = IxsazoNative.PassThrough.hhh12985(this.GetPointer(), s);
             // A negative value is turned into an exception by this check.
             ExceptionIxsazo.ThrowIfUnderZero(value);
-            double v = value;
-            return v;
+            return value;
         }
 
         /// <summary>
@@ -2037,8 +2026,7 @@ namespace SOLRIFEN
         /// </returns>
         public bool IsAlive()
         {
-            bool result = this.handle.IsAlive();
-            return result;
+            return this.handle.IsAlive();
         }
 
         internal unsafe JunctionTree(void* native)
@@ -2241,8 +2229,7 @@ namespace SOLRIFEN
             double value = IxsazoNative.PassThrough.hhh5726(this.GetPointer());
             // Turns a negative conflict value into the pending exception.
             ExceptionIxsazo.ThrowIfUnderZero(value);
-            double result = value;
-            return result;
+            return value;
         }
 
         /// <summary>
@@ -2261,8 +2248,7 @@ namespace SOLRIFEN
         {
             // The native root pointer is mapped through the clique registry, so the same Clique
             // object is returned on repeated calls.
-            Clique result = Clique.FromPointer(IxsazoNative.PassThrough.hhh12648(this.GetPointer()));
-            return result;
+            return Clique.FromPointer(IxsazoNative.PassThrough.hhh12648(this.GetPointer()));
         }
         /// <summary>
         /// Determine if likelihood has been propagated in this tree.
@@ -2467,8 +2453,7 @@ namespace SOLRIFEN
                 // The enumerator is disposed even if reading a handle throws.
                 enumerator.Dispose();
             }
-            System.Collections.Generic.List<IxsazoInterop.ObjectHandle> result = list;
-            return result;
+            return list;
         }
     }
 
@@ -2510,8 +2495,7 @@ namespace SOLRIFEN
         /// </returns>
         public string GetLabel()
         {
-            string label = this.value;
-            return label;
+            return this.value;
         }
 
         /// <summary>
@@ -2522,8 +2506,7 @@ namespace SOLRIFEN
         /// </returns>
         public override Expression.Operator GetOperator()
         {
-            Expression.Operator operator0 = Expression.Operator.H_OPERATOR_LABEL;
-            return operator0;
+            return Expression.Operator.H_OPERATOR_LABEL;
         }
 
         /// <summary>
@@ -2539,8 +2522,7 @@ namespace SOLRIFEN
             // A null result means the native side could not create the label expression, and the
             // pending error is raised.
             ExceptionIxsazo.ThrowIfNull(native);
-            void* ptr2 = native;
-            return ptr2;
+            return native;
         }
     }
 

@@ -483,8 +483,7 @@ namespace SOLRIFEN
         public ExpressionList GetOperands()
         {
             // A copy is returned so callers cannot change this expression's operands.
-            ExpressionList operands = new ExpressionList(hhh9845);
-            return operands;
+            return new ExpressionList(hhh9845);
         }
 
         internal override unsafe void* ToNative()
@@ -562,8 +561,7 @@ namespace SOLRIFEN
         /// <returns>The operator</returns>
         public override Operator GetOperator()
         {
-            Operator op = Operator.H_OPERATOR_ABS;
-            return op;
+            return Operator.H_OPERATOR_ABS;
         }
     }
 
@@ -591,8 +589,7 @@ namespace SOLRIFEN
         /// <returns>The operator</returns>
         public override Operator GetOperator()
         {
-            Operator op = Operator.H_OPERATOR_ADD;
-            return op;
+            return Operator.H_OPERATOR_ADD;
         }
     }
 
@@ -615,8 +612,7 @@ namespace SOLRIFEN
         /// <returns>The operator</returns>
         public override Operator GetOperator()
         {
-            Operator op = Operator.H_OPERATOR_AND;
-            return op;
+            return Operator.H_OPERATOR_AND;
         }
     }
 
@@ -650,8 +646,7 @@ namespace SOLRIFEN
         /// <returns>Attribute key</returns>
         public string GetKey()
         {
-            string key = attributeKey;
-            return key;
+            return attributeKey;
         }
 
         /// <summary>
@@ -660,8 +655,7 @@ namespace SOLRIFEN
         /// <returns>Attribute value</returns>
         public string GetValue()
         {
-            string value = attributeValue;
-            return value;
+            return attributeValue;
         }
 
         /// <summary>
@@ -721,8 +715,7 @@ namespace SOLRIFEN
         /// <returns>The operator</returns>
         public override Operator GetOperator()
         {
-            Operator op = Operator.H_OPERATOR_BETA;
-            return op;
+            return Operator.H_OPERATOR_BETA;
         }
     }
 
@@ -750,8 +743,7 @@ namespace SOLRIFEN
         /// <returns>The operator</returns>
         public override Operator GetOperator()
         {
-            Operator op = Operator.H_OPERATOR_BINOMIAL;
-            return op;
+            return Operator.H_OPERATOR_BINOMIAL;
         }
     }
 }

@@ -53,8 +53,7 @@ namespace SOLRIFEN
                 throw new ExceptionObjectNotAlive();
             }
 
-            void* pointer = handle.GetNativeObject();
-            return pointer;
+            return handle.GetNativeObject();
         }
 
 		/// <summary>
@@ -65,8 +64,7 @@ namespace SOLRIFEN
 		///
 		public bool IsAlive()
         {
-            bool alive = handle.IsAlive();
-            return alive;
+            return handle.IsAlive();
         }
 
 		/// <summary>
@@ -88,8 +86,7 @@ namespace SOLRIFEN
             // Checks for a native error raised during the walk, which could otherwise end early
             // and look like a short list.
             ExceptionIxsazo.ThrowException();
-            NodeList result = nodes;
-            return result;
+            return nodes;
         }
 
 		/// <summary>
@@ -147,8 +144,7 @@ namespace SOLRIFEN
             {
                 ExceptionIxsazo.ThrowException();
             }
-            string result = value;
-            return result;
+            return value;
         }
 
 
@@ -158,8 +154,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetFileName()
         {
-            string result = IxsazoNative.PassThrough.hhh12161(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh12161(GetPointer());
         }
 
 		/// <summary>
@@ -213,8 +208,7 @@ namespace SOLRIFEN
 		public unsafe Node GetNodeByName(string nodename)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(nodename);
-            Node result = Node.FromPointer(IxsazoNative.PassThrough.hhh8508(GetPointer(), nodename));
-            return result;
+            return Node.FromPointer(IxsazoNative.PassThrough.hhh8508(GetPointer(), nodename));
         }
 
 		/// <summary>
@@ -239,8 +233,7 @@ namespace SOLRIFEN
 		///
 		public object GetUserData()
         {
-            object result = handle.GetInternalData();
-            return result;
+            return handle.GetInternalData();
         }
 
 		/// <summary>
@@ -261,8 +254,7 @@ namespace SOLRIFEN
 		///
 		public static double INFINITY()
         {
-            double result = IxsazoNative.PassThrough.hhh10581();
-            return result;
+            return IxsazoNative.PassThrough.hhh10581();
         }
 
 		/// <summary>
@@ -306,8 +298,7 @@ namespace SOLRIFEN
                 errorHandler = new IxsazoInterop.h_domain_parse_error_routine_t(parseListener.ParseError);
             }
 
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh11905(GetPointer(), fileName, errorHandler));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh11905(GetPointer(), fileName, errorHandler));
         }
 
         /// <summary>

@@ -63,8 +63,7 @@ namespace SOLRIFEN
                 throw new ExceptionObjectNotAlive();
             }
 
-            void* pointer = handle.GetNativeObject();
-            return pointer;
+            return handle.GetNativeObject();
         }
 
 		/// <summary>
@@ -75,8 +74,7 @@ namespace SOLRIFEN
 		///
 		public bool IsAlive()
         {
-            bool alive = handle.IsAlive();
-            return alive;
+            return handle.IsAlive();
         }
         /// <summary>
         /// Creates the native node in the model and then registers the new handle with it, so
@@ -262,8 +260,7 @@ namespace SOLRIFEN
             // not from the returned value.
             string name = IxsazoNative.PassThrough.hhh10780(GetPointer());
             ExceptionIxsazo.ThrowException();
-            string result = name;
-            return result;
+            return name;
         }
 
 		/// <summary>
@@ -319,8 +316,7 @@ namespace SOLRIFEN
             // The clone is registered with the native copy so that FromPointer returns the clone
             // for it.
             IxsazoNative.PassThrough.hhh11155(newNode.GetPointer(), IxsazoInterop.ObjectStore.Add(newNode.handle));
-            object result = newNode;
-            return result;
+            return newNode;
         }
 
 		/// <summary>
@@ -329,8 +325,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceIsEntered()
         {
-            bool result = IxsazoNative.PassThrough.hhh11176(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh11176(GetPointer());
         }
 
 		/// <summary>
@@ -340,8 +335,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceIsPropagated()
         {
-            bool result = IxsazoNative.PassThrough.hhh12385(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh12385(GetPointer());
         }
 
 		/// <summary>
@@ -350,8 +344,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceToPropagate()
         {
-            bool result = IxsazoNative.PassThrough.hhh10307(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh10307(GetPointer());
         }
 
 		/// <summary>
@@ -373,8 +366,7 @@ namespace SOLRIFEN
             {
                 ExceptionIxsazo.ThrowException();
             }
-            string result = value;
-            return result;
+            return value;
         }
 
 		/// <summary>
@@ -406,8 +398,7 @@ namespace SOLRIFEN
         {
             // The list wraps native child pointers; the doc comment leaves deleting each wrapper
             // to the caller.
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh13157(GetPointer()));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh13157(GetPointer()));
         }
 
 		/// <summary>
@@ -422,8 +413,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // The native value is cast straight to NetworkModel.Constraint, so the two enums must
             // keep the same numbers (100 to 107).
-            NetworkModel.Constraint result = (NetworkModel.Constraint)IxsazoNative.PassThrough.hhh13752(GetPointer(), node.GetPointer());
-            return result;
+            return (NetworkModel.Constraint)IxsazoNative.PassThrough.hhh13752(GetPointer(), node.GetPointer());
         }
 
 		/// <summary>
@@ -510,8 +500,7 @@ namespace SOLRIFEN
         {
             // FromPointer raises the native error for a null pointer and returns null only if no
             // error is pending.
-            Node result = FromPointer(IxsazoNative.PassThrough.hhh5862(GetPointer()));
-            return result;
+            return FromPointer(IxsazoNative.PassThrough.hhh5862(GetPointer()));
         }
 
 		/// <summary>
@@ -521,8 +510,7 @@ namespace SOLRIFEN
 		///
 		public unsafe JunctionTree GetJunctionTree()
         {
-            JunctionTree result = JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh10653(GetPointer()));
-            return result;
+            return JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh10653(GetPointer()));
         }
 
 		/// <summary>
@@ -533,8 +521,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetLabel()
         {
-            string result = IxsazoNative.PassThrough.hhh11554(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh11554(GetPointer());
         }
 
 		/// <summary>
@@ -575,8 +562,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetParents()
         {
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh12956(GetPointer()));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh12956(GetPointer()));
         }
 
 		/// <summary>
@@ -600,8 +586,7 @@ namespace SOLRIFEN
         public object GetUserData()
         {
             // User data lives on the managed handle only and is never passed to the native node.
-            object result = handle.GetInternalData();
-            return result;
+            return handle.GetInternalData();
         }
 
         /// <summary>
@@ -624,8 +609,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetSource()
         {
-            NodeList result = new NodeList(IxsazoNative.PassThrough.hhh9092(GetPointer()));
-            return result;
+            return new NodeList(IxsazoNative.PassThrough.hhh9092(GetPointer()));
         }
 
 		/// <summary>
@@ -634,8 +618,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool LikelihoodIsEntered()
         {
-            bool result = IxsazoNative.PassThrough.hhh11993(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh11993(GetPointer());
         }
 
 		/// <summary>
@@ -646,8 +629,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool LikelihoodIsPropagated()
         {
-            bool result = IxsazoNative.PassThrough.hhh13461(GetPointer());
-            return result;
+            return IxsazoNative.PassThrough.hhh13461(GetPointer());
         }
 
 		/// <summary>
@@ -789,8 +771,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetTable()
         {
-            Table result = Table.GetTable(IxsazoNative.PassThrough.hhh7133(GetPointer()));
-            return result;
+            return Table.GetTable(IxsazoNative.PassThrough.hhh7133(GetPointer()));
         }
 	}
 }

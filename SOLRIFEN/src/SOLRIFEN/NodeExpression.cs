@@ -21,15 +21,11 @@ namespace SOLRIFEN {
         /// </summary>
         /// <returns>The node</returns>
         public Node GetNode() {
-            Node output;
-            output = n;
-            return output;
+            return n;
         }
 
         public override Operator GetOperator() {
-            Operator output;
-            output = Operator.H_OPERATOR_NODE;
-            return output;
+            return Operator.H_OPERATOR_NODE;
         }
 
         /// <summary>

@@ -22,15 +22,11 @@ namespace SOLRIFEN {
         /// </summary>
         /// <returns>The number</returns>
         public double GetNumber() {
-            double output;
-            output = this.value;
-            return output;
+            return this.value;
         }
 
         public override Operator GetOperator() {
-            Operator output;
-            output = Operator.H_OPERATOR_NUMBER;
-            return output;
+            return Operator.H_OPERATOR_NUMBER;
         }
 
         /// <summary>

@@ -210,8 +210,7 @@ namespace SOLRIFEN {
         public unsafe NodeList GetNodes() {
             // The native list is copied into a new managed NodeList, so later edits to it do not
             // reorder the table.
-            NodeList output = new NodeList(Ixsazo.h_table_get_nodelist(Ctor()));
-            return output;
+            return new NodeList(Ixsazo.h_table_get_nodelist(Ctor()));
         }
 
         /// <summary>

@@ -17,18 +17,14 @@ namespace SOLRIFEN {
         }
 
         public override Category GetCategory() {
-            Category output;
-            output = Category.H_CATEGORY_UTILITY;
-            return output;
+            return Category.H_CATEGORY_UTILITY;
         }
 
         /// <summary>
         /// Reports the discrete kind, the kind that the constructor passes.
         /// </summary>
         public override Kind GetKind() {
-            Kind output;
-            output = Kind.H_KIND_DISCRETE;
-            return output;
+            return Kind.H_KIND_DISCRETE;
         }
 
         /// <summary>
