@@ -128,9 +128,9 @@ public class Domain : NetworkModel, ICloneable {
         }
         // The delegate wraps the listener's ParseError so that the native parser can report errors
         // through the managed listener while the file is read.
-        h_domain_parse_error_routine_t temporary_1 =
+        h_domain_parse_error_routine_t errorRoutine =
             new h_domain_parse_error_routine_t(parseListener.ParseError);
-        void *domainPtr = h_domain_new_net(netFileName, temporary_1);
+        void *domainPtr = h_domain_new_net(netFileName, errorRoutine);
         ExceptionIxsazo.ThrowIfNull(domainPtr);
         handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
         IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
@@ -259,12 +259,10 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if continuous evidence has been incorporated and
     /// propagated, and otherwise <TT>false</TT>.</returns>
     public unsafe bool CgEvidenceIsPropagated() {
-        bool result;
         // The boolean result cannot carry a failure signal, so the global error code is checked
         // after the call; the value is kept in a temporary until that check passes.
-        bool temporary_1 = h_domain_cg_evidence_is_propagated(GetPointer());
+        bool result = h_domain_cg_evidence_is_propagated(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -300,13 +298,11 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if this domain is at the correct equilibrium,
     /// otherwise <TT>false</TT>.</returns>
     public unsafe bool EquilibriumIs(Equilibrium equilibrium) {
-        bool result;
-        bool temporary_1 =
+        bool result =
             h_domain_equilibrium_is(
                 GetPointer(),
                 (int) equilibrium);
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -317,10 +313,8 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if evidence has been incorporated and
     /// propagated, and otherwise <TT>false</TT>.</returns>
     public unsafe bool EvidenceIsPropagated() {
-        bool result;
-        bool temporary_1 = h_domain_evidence_is_propagated(GetPointer());
+        bool result = h_domain_evidence_is_propagated(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -332,13 +326,11 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if the evidence mode is equal to the argument
     /// <CODE>evidenceMode</CODE>, otherwise <TT>false</TT>.</returns>
     public unsafe bool EvidenceModeIs(EvidenceMode evidenceMode) {
-        bool result;
-        bool temporary_1 =
+        bool result =
             h_domain_evidence_mode_is(
                 GetPointer(),
                 (int) evidenceMode);
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -350,10 +342,8 @@ public class Domain : NetworkModel, ICloneable {
     /// been incorporated by the inference engine,
     /// otherwise <TT>false</TT>.</returns>
     public unsafe bool EvidenceToPropagate() {
-        bool result;
-        bool temporary_1 = h_domain_evidence_to_propagate(GetPointer());
+        bool result = h_domain_evidence_to_propagate(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -362,10 +352,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> AIC.</returns>
     public unsafe double GetAIC() {
-        double result;
-        double temporary_1 = h_domain_get_AIC(GetPointer());
+        double result = h_domain_get_AIC(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -374,10 +362,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> BIC.</returns>
     public unsafe double GetBIC() {
-        double result;
-        double temporary_1 = h_domain_get_BIC(GetPointer());
+        double result = h_domain_get_BIC(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -386,10 +372,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> approximation constant.</returns>
     public unsafe double GetApproximationConstant() {
-        double result;
-        double temporary_1 = h_domain_get_approximation_constant(GetPointer());
+        double result = h_domain_get_approximation_constant(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -571,10 +555,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> log-likelihood.</returns>
     public unsafe double GetLogLikelihood() {
-        double result;
-        double temporary_1 = h_domain_get_log_likelihood(GetPointer());
+        double result = h_domain_get_log_likelihood(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -583,10 +565,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> log-likelihood tolerance threshold.</returns>
     public unsafe double GetLogLikelihoodTolerance() {
-        double result;
-        double temporary_1 = h_domain_get_log_likelihood_tolerance(GetPointer());
+        double result = h_domain_get_log_likelihood_tolerance(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -595,10 +575,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary> 
     /// <returns> log<SUB>e</SUB> of P(e).</returns>
     public unsafe double GetLogNormalizationConstant() {
-        double result;
-        double temporary_1 = h_domain_get_log_normalization(GetPointer());
+        double result = h_domain_get_log_normalization(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -709,10 +687,8 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if the domain is compiled, and otherwise 
     /// <TT>false</TT>.</returns> 
     public unsafe bool IsCompiled() {
-        bool result;
-        bool temporary_1 = h_domain_is_compiled(GetPointer());
+        bool result = h_domain_is_compiled(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -721,10 +697,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> <TT>true</TT> if compressed, otherwise <TT>false</TT>.</returns>
     public unsafe bool IsCompressed() {
-        bool result;
-        bool temporary_1 = h_domain_is_compressed(GetPointer());
+        bool result = h_domain_is_compressed(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -759,10 +733,8 @@ public class Domain : NetworkModel, ICloneable {
     /// propagated, and otherwise <TT>false</TT>.</returns>
     private unsafe bool LikelihoodIsPropagated() {
         // This is private, so static-finding propagation status is not part of the public API.
-        bool result;
-        bool temporary_1 = h_domain_likelihood_is_propagated(GetPointer());
+        bool result = h_domain_likelihood_is_propagated(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -791,10 +763,10 @@ public class Domain : NetworkModel, ICloneable {
             ExceptionIxsazo.ThrowArgumentIsNull(true);
         }
         // The delegate is used only for the duration of the native call and is not stored.
-        h_domain_parse_error_routine_t temporary_1 =
+        h_domain_parse_error_routine_t errorRoutine =
             new h_domain_parse_error_routine_t(parseListener.ParseError);
         ExceptionIxsazo.ThrowException(
-            h_domain_parse_case(GetPointer(), fileName, temporary_1));
+            h_domain_parse_case(GetPointer(), fileName, errorRoutine));
     }
 
     /// <summary>
@@ -809,10 +781,10 @@ public class Domain : NetworkModel, ICloneable {
         if (fileName == null || parseListener == null) {
             ExceptionIxsazo.ThrowArgumentIsNull(true);
         }
-        h_domain_parse_error_routine_t temporary_1 =
+        h_domain_parse_error_routine_t errorRoutine =
             new h_domain_parse_error_routine_t(parseListener.ParseError);
         ExceptionIxsazo.ThrowException(
-            h_domain_parse_cases(GetPointer(), fileName, temporary_1));
+            h_domain_parse_cases(GetPointer(), fileName, errorRoutine));
     }
 
     /// <summary>
@@ -994,10 +966,8 @@ public class Domain : NetworkModel, ICloneable {
     /// <returns> <TT>true</TT> if findings that have not yet been
     /// incorporated by the inference engine, otherwise <TT>false</TT>.</returns>
     public unsafe bool TablesToPropagate() {
-        bool result;
-        bool temporary_1 = h_domain_tables_to_propagate(GetPointer());
+        bool result = h_domain_tables_to_propagate(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -1013,10 +983,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> <TT>true</TT> if triangulated, otherwise <TT>false</TT>.</returns>
     public unsafe bool IsTriangulated() {
-        bool result;
-        bool temporary_1 = h_domain_is_triangulated(GetPointer());
+        bool result = h_domain_is_triangulated(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
@@ -1047,10 +1015,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <returns> expected utility.</returns>
     public unsafe double GetExpectedUtility() {
-        double result;
-        double temporary_1 = h_domain_get_expected_utility(GetPointer());
+        double result = h_domain_get_expected_utility(GetPointer());
         ExceptionIxsazo.ThrowException();
-        result = temporary_1;
         return result;
     }
 
