@@ -784,16 +784,13 @@ namespace SOLRIFEN
         /// </summary>
         internal unsafe void* GetPointer()
         {
-            void* RuntimeObject;
             // The liveness check has to come before the pointer is read; after deletion the handle
             // may still hold a pointer that must not be passed on.
-            bool flag = this.handle.IsAlive();
-            if (!flag)
+            if (!this.handle.IsAlive())
             {
                 throw new ExceptionObjectNotAlive();
             }
-            RuntimeObject = this.handle.GetNativeObject();
-            return RuntimeObject;
+            return this.handle.GetNativeObject();
         }
 
         /// <summary>
@@ -847,20 +844,20 @@ namespace SOLRIFEN
         ///
         public unsafe Model(Node belongsTo, NodeList modelNodes)
         {
-            // flag is true when either argument is null, so a single ThrowArgumentIsNull call
+            // anyNull is true when either argument is null, so a single ThrowArgumentIsNull call
             // covers both parameters.
-            bool flag;
+            bool anyNull;
             if (belongsTo != null)
             {
-                flag = modelNodes == null;
+                anyNull = modelNodes == null;
             }
             else
             {
-                flag = true;
+                anyNull = true;
             }
             // This must run before the native call below, which dereferences both belongsTo and
             // modelNodes.
-            ExceptionIxsazo.ThrowArgumentIsNull(flag);
+            ExceptionIxsazo.ThrowArgumentIsNull(anyNull);
             // The native model is built from belongsTo's pointer and a native form of the node
             // list. That node order fixes the expression indices used by GetExpression and
             // SetExpression.
@@ -889,8 +886,7 @@ namespace SOLRIFEN
         {
             // A model that is no longer alive throws rather than silently doing nothing. That
             // keeps a double Delete visible to the caller.
-            bool flag = !this.IsAlive();
-            if (!flag)
+            if (this.IsAlive())
             {
                 int @int = IxsazoNative.PassThrough.hhh8897(this.GetPointer());
                 // The native status is checked right after the delete, so any engine error
@@ -941,8 +937,8 @@ namespace SOLRIFEN
             {
                 Model = null;
                 // -1 means no managed wrapper has been registered for this native model yet.
-                int @int = IxsazoNative.PassThrough.hhh13868(native);
-                flag = !(@int == -1);
+                int slot = IxsazoNative.PassThrough.hhh13868(native);
+                flag = !(slot == -1);
                 if (!flag)
                 {
                     // This path creates the wrapper, and its constructor registers it for later
@@ -953,7 +949,7 @@ namespace SOLRIFEN
                 {
                      // Reuses the wrapper already registered under this index. This keeps object
                      // identity stable across repeated lookups.
-                     Model = (Model)IxsazoInterop.ObjectStore.Get(@int).GetData();
+                     Model = (Model)IxsazoInterop.ObjectStore.Get(slot).GetData();
                 }
                 result = Model;
             }
@@ -974,15 +970,13 @@ namespace SOLRIFEN
         /// </returns>
         public unsafe uint GetSize()
         {
-            uint result;
             // A uint return value cannot carry an error code, so the pending native error is
             // checked separately on the next line.
-            uint uInt32 = IxsazoNative.PassThrough.hhh7850(this.GetPointer());
+            uint size = IxsazoNative.PassThrough.hhh7850(this.GetPointer());
             // Called with no argument, this checks the engine's pending error state. It must run
             // before the value is trusted.
             ExceptionIxsazo.ThrowException();
-            result = uInt32;
-            return result;
+            return size;
         }
 
          ///
@@ -1028,11 +1022,11 @@ namespace SOLRIFEN
         public unsafe uint GetNumberOfSamplesPerInterval()
         {
             // The native call uses a negative result to signal an error.
-            int @int = IxsazoNative.PassThrough.hhh7744(this.GetPointer());
+            int samples = IxsazoNative.PassThrough.hhh7744(this.GetPointer());
             // This check comes before the cast below. Casting a negative int to uint would
             // otherwise wrap to a large count, for example -1 becoming 4294967295.
-            ExceptionIxsazo.ThrowIfUnderZero(@int);
-            return (uint)@int;
+            ExceptionIxsazo.ThrowIfUnderZero(samples);
+            return (uint)samples;
         }
 
         /// <summary>
@@ -1506,32 +1500,32 @@ namespace SOLRIFEN
         /// </exception>
         public unsafe InstanceNode(Class home, Class instanceOf)
         {
-            // flag is true when either class argument is null, so both are reported by one
+            // anyNull is true when either class argument is null, so both are reported by one
             // ThrowArgumentIsNull call.
-            bool flag;
+            bool anyNull;
             if (home != null)
             {
-                flag = (instanceOf == null);
+                anyNull = (instanceOf == null);
             }
             else
             {
-                flag = true;
+                anyNull = true;
             }
-            ExceptionIxsazo.ThrowArgumentIsNull(flag);
-            bool flag2;
+            ExceptionIxsazo.ThrowArgumentIsNull(anyNull);
+            bool anyNotAlive;
 
             // Runs only after the null check above has passed, because it calls methods on both
             // arguments.
             if (home.IsAlive())
             {
-                flag2 = !instanceOf.IsAlive();
+                anyNotAlive = !instanceOf.IsAlive();
             }
             else
             {
-                flag2 = true;
+                anyNotAlive = true;
             }
             // Both classes must be alive before their native pointers are read below.
-            ExceptionIxsazo.ThrowArgumentNotAlive(flag2);
+            ExceptionIxsazo.ThrowArgumentNotAlive(anyNotAlive);
             void* native;
 
             // The native instance node is created inside home as an instance of instanceOf. A null
@@ -1662,15 +1656,15 @@ namespace SOLRIFEN
         public unsafe NodeList GetOutputs()
         {
             void* native;
-            void* ptr2;
+            void* outputs;
             NodeList list;
             // The outputs are taken from the instance class, not from the node directly, so this
             // also fails if the class cannot be retrieved.
             native = IxsazoNative.PassThrough.hhh11961(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
-            ptr2 = IxsazoNative.PassThrough.hhh8347(native);
+            outputs = IxsazoNative.PassThrough.hhh8347(native);
             // The list is built from the native output list of the instance class.
-            list = new NodeList(ptr2);
+            list = new NodeList(outputs);
             return list;
         }
 
@@ -1703,28 +1697,28 @@ namespace SOLRIFEN
         /// </exception>
         public unsafe void SetInput(Node formalInput, Node actualInput)
         {
-            // flag is true when either node is null, so one call reports both.
-            bool flag;
+            // anyNull is true when either node is null, so one call reports both.
+            bool anyNull;
             if (formalInput != null)
             {
-                flag = (actualInput == null);
+                anyNull = (actualInput == null);
             }
             else
             {
-                flag = true;
+                anyNull = true;
             }
-            ExceptionIxsazo.ThrowArgumentIsNull(flag);
-            bool flag2;
+            ExceptionIxsazo.ThrowArgumentIsNull(anyNull);
+            bool anyNotAlive;
             // Runs only after both references are known to be non-null.
             if (formalInput.IsAlive())
             {
-                flag2 = !actualInput.IsAlive();
+                anyNotAlive = !actualInput.IsAlive();
             }
             else
             {
-                flag2 = true;
+                anyNotAlive = true;
             }
-            ExceptionIxsazo.ThrowArgumentNotAlive(flag2);
+            ExceptionIxsazo.ThrowArgumentNotAlive(anyNotAlive);
             // The engine performs the kind, output and cycle checks listed in the summary. A
             // rejection comes back as a status code and is thrown here.
             ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh11756(this.GetPointer(), formalInput.GetPointer(), actualInput.GetPointer()));
@@ -1827,11 +1821,11 @@ namespace SOLRIFEN
         {
             // The native call returns a negative value when value falls in no state or the call
             // fails.
-            int @int = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
+            int state = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
             // This check comes before the cast, so an error result is not turned into a very large
             // uint index.
-            ExceptionIxsazo.ThrowIfUnderZero(@int);
-            return (uint)@int;
+            ExceptionIxsazo.ThrowIfUnderZero(state);
+            return (uint)state;
         }
 
 
@@ -1918,9 +1912,9 @@ namespace SOLRIFEN
         {
             // A negative result means no matching state or an error. It is checked before the cast
             // to uint.
-            int @int = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
-            ExceptionIxsazo.ThrowIfUnderZero(@int);
-            return (uint)@int;
+            int state = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
+            ExceptionIxsazo.ThrowIfUnderZero(state);
+            return (uint)state;
         }
 
 
@@ -1999,14 +1993,11 @@ namespace SOLRIFEN
         /// </summary>
         internal unsafe void* GetPointer()
         {
-            void* RuntimeObject;
-            bool flag = this.handle.IsAlive();
-            if (!flag)
+            if (!this.handle.IsAlive())
             {
                 throw new ExceptionObjectNotAlive();
             }
-            RuntimeObject = this.handle.GetNativeObject();
-            return RuntimeObject;
+            return this.handle.GetNativeObject();
         }
 
         /// <summary>
@@ -2058,8 +2049,8 @@ namespace SOLRIFEN
             {
                 JunctionTree = null;
                 // A value of -1 means this native tree has never been wrapped.
-                int @int = IxsazoNative.PassThrough.hhh11315(native);
-                flag = !(@int == -1);
+                int slot = IxsazoNative.PassThrough.hhh11315(native);
+                flag = !(slot == -1);
                 if (!flag)
                 {
                     JunctionTree = new JunctionTree(native);
@@ -2068,7 +2059,7 @@ namespace SOLRIFEN
                 {
                         // Reuses the wrapper registered under this index, so object identity is
                         // preserved.
-                        JunctionTree = (JunctionTree)IxsazoInterop.ObjectStore.Get(@int).GetData();
+                        JunctionTree = (JunctionTree)IxsazoInterop.ObjectStore.Get(slot).GetData();
                 }
                 result = JunctionTree;
             }
