@@ -19,27 +19,27 @@ internal static unsafe partial class Module1
         return Status(h_error_t.h_no_error);
     }
 
-    private static EngineDomain D(hhh11647* domain) { Ok(); return EngineObject.From<EngineDomain>(domain); }
-    private static EngineNode N(hhh8272* node) { Ok(); return EngineObject.From<EngineNode>(node); }
+    private static EngineDomain D(NativeDomain* domain) { Ok(); return EngineObject.From<EngineDomain>(domain); }
+    private static EngineNode N(NativeNode* node) { Ok(); return EngineObject.From<EngineNode>(node); }
 
     internal static h_error_t hhh11909() { return (h_error_t)IxsazoInterop.ObjectStore.LastError; }
 
     // Registry slots of the wrappers, stored with the engine's objects.
-    internal static void hhh5845(hhh11647* a, int b) { D(a).Slot = b; }
-    internal static int hhh10425(hhh11647* a) { return D(a).Slot; }
-    internal static void hhh11155(hhh8272* a, int b) { N(a).Slot = b; }
-    internal static int hhh13452(hhh8272* a) { return N(a).Slot; }
+    internal static void hhh5845(NativeDomain* a, int b) { D(a).Slot = b; }
+    internal static int hhh10425(NativeDomain* a) { return D(a).Slot; }
+    internal static void hhh11155(NativeNode* a, int b) { N(a).Slot = b; }
+    internal static int hhh13452(NativeNode* a) { return N(a).Slot; }
 
-    internal static void* hhh13574(hhh11647* a, NodeCategory b, NodeKind c, NodeSubtype d, int e)
+    internal static void* hhh13574(NativeDomain* a, NodeCategory b, NodeKind c, NodeSubtype d, int e)
     {
         return D(a).CreateNode((int)b, (int)c, (int)d).Pointer;
     }
 
-    internal static NodeCategory hhh7896(hhh8272* a) { return (NodeCategory)N(a).Category; }
-    internal static NodeKind hhh8367(hhh8272* a) { return (NodeKind)N(a).Kind; }
-    internal static NodeSubtype hhh10336(hhh8272* a) { return (NodeSubtype)N(a).Subtype; }
+    internal static NodeCategory hhh7896(NativeNode* a) { return (NodeCategory)N(a).Category; }
+    internal static NodeKind hhh8367(NativeNode* a) { return (NodeKind)N(a).Kind; }
+    internal static NodeSubtype hhh10336(NativeNode* a) { return (NodeSubtype)N(a).Subtype; }
 
-    internal static h_ex_error_t hhh6984(hhh8272* a, sbyte* b)
+    internal static h_ex_error_t hhh6984(NativeNode* a, sbyte* b)
     {
         EngineNode node = N(a), other = node.Domain.FindNode(dim(b));
         if (other != null && other != node) return Status(h_error_t.h_error_name);
@@ -47,9 +47,9 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh7466(hhh8272* a, sbyte* b) { N(a).Label = dim(b); return Ok(); }
+    internal static h_ex_error_t hhh7466(NativeNode* a, sbyte* b) { N(a).Label = dim(b); return Ok(); }
 
-    internal static h_ex_error_t hhh12737(hhh8272* a, int b, int c)
+    internal static h_ex_error_t hhh12737(NativeNode* a, int b, int c)
     {
         EngineNode node = N(a);
         node.X = b;
@@ -57,7 +57,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh12038(hhh11647* a, uint b, uint c)
+    internal static h_ex_error_t hhh12038(NativeDomain* a, uint b, uint c)
     {
         EngineDomain domain = D(a);
         domain.NodeWidth = b;
@@ -65,7 +65,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh13024(hhh8272* a, uint b)
+    internal static h_ex_error_t hhh13024(NativeNode* a, uint b)
     {
         EngineNode node = N(a);
         if (node.Category == EngineNode.Utility) return Status(h_error_t.h_error_usage);
@@ -77,7 +77,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh10413(hhh8272* a, uint b, sbyte* c)
+    internal static h_ex_error_t hhh10413(NativeNode* a, uint b, sbyte* c)
     {
         EngineNode node = N(a);
         if (b >= node.States.Count) return Status(h_error_t.h_error_usage);
@@ -85,7 +85,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh13706(hhh8272* a, uint b)
+    internal static h_ex_error_t hhh13706(NativeNode* a, uint b)
     {
         EngineNode node = N(a);
         if (b >= node.States.Count || node.Category == EngineNode.Utility) return Status(h_error_t.h_error_usage);
@@ -93,9 +93,9 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh13686(hhh8272* a) { N(a).Evidence = -1; return Ok(); }
+    internal static h_ex_error_t hhh13686(NativeNode* a) { N(a).Evidence = -1; return Ok(); }
 
-    internal static h_ex_error_t hhh9588(hhh8272* a, hhh8272* b)
+    internal static h_ex_error_t hhh9588(NativeNode* a, NativeNode* b)
     {
         EngineNode child = N(a), parent = N(b);
         if (parent.Domain != child.Domain || parent == child || parent.Category == EngineNode.Utility)
@@ -106,9 +106,9 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static void* hhh7133(hhh8272* a) { return N(a).Table.Pointer; }
+    internal static void* hhh7133(NativeNode* a) { return N(a).Table.Pointer; }
 
-    internal static void* hhh8699(hhh8272* a)
+    internal static void* hhh8699(NativeNode* a)
     {
         EngineNode node = N(a);
         if (node.Category != EngineNode.Chance) { Status(h_error_t.h_error_usage); return null; }
@@ -116,7 +116,7 @@ internal static unsafe partial class Module1
         return node.Experience.Pointer;
     }
 
-    internal static void* hhh6616(hhh8272* a)
+    internal static void* hhh6616(NativeNode* a)
     {
         EngineNode node = N(a);
         if (node.Category != EngineNode.Chance) { Status(h_error_t.h_error_usage); return null; }
@@ -124,13 +124,13 @@ internal static unsafe partial class Module1
         return node.Fading.Pointer;
     }
 
-    internal static void* hhh8508(hhh11647* a, sbyte* b)
+    internal static void* hhh8508(NativeDomain* a, sbyte* b)
     {
         EngineNode node = D(a).FindNode(dim(b));
         return node == null ? null : node.Pointer;
     }
 
-    internal static h_ex_error_t hhh9967(hhh11647* a, sbyte* b)
+    internal static h_ex_error_t hhh9967(NativeDomain* a, sbyte* b)
     {
         return Status(NetFile.Save(D(a), dim(b)));
     }

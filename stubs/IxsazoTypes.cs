@@ -91,14 +91,14 @@ namespace IxsazoInterop.Enums
 namespace IxsazoInterop.Types
 {
     // Native structures: the wrapper and the stand-in only pass pointers to them.
-    public struct hhh8272 { }
-    public struct hhh11647 { }
-    public struct hhh11605 { }
-    public struct hhh7417 { }
-    public struct hhh10299 { }
-    public struct hhh10793 { }
-    public struct hhh12440 { }
-    public struct hhh11786 { }
-    public struct hhh12248 { }
-    public struct hhh8868 { }
+    public struct NativeNode { }
+    public struct NativeDomain { }
+    public struct NativeJunctionTree { }
+    public struct NativeTable { }
+    public struct NativeClass { }
+    public struct NativeExpression { }
+    public struct NativeModel { }
+    public struct NativeClassCollection { }
+    public struct NativeClique { }
+    public struct NativeAttribute { }
 }

@@ -6,7 +6,7 @@ internal partial class Module1
     /// counts at 568 and 580 are equal and whose list at 604 is empty, and it fails with status 14
     /// when the flag at 652 is clear.
     /// </summary>
-    internal unsafe static double hhh8754(hhh11647* domain)
+    internal unsafe static double hhh8754(NativeDomain* domain)
     {
         h_error_t status;
         if (domain != null && *(int*)((nint)domain + 568) == *(int*)((nint)domain + 580) && *(int*)((nint)domain + 604) == 0)
@@ -26,7 +26,7 @@ internal partial class Module1
             return -1.0;
         }
         // Any instance whose field 48 equals 10 blocks the shrink with status 18.
-        for (hhh11605* instance = (hhh11605*)(*(int*)((nint)domain + 20)); instance != null; instance = (hhh11605*)(*(int*)((nint)instance + 8)))
+        for (NativeJunctionTree* instance = (NativeJunctionTree*)(*(int*)((nint)domain + 20)); instance != null; instance = (NativeJunctionTree*)(*(int*)((nint)instance + 8)))
         {
             if (*(int*)((nint)instance + 48) == 10 && Module1.hhh9075((h_error_t)18) != 0)
             {
@@ -43,7 +43,7 @@ internal partial class Module1
         {
             return -1.0;
         }
-        for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+        for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
         {
             *(int*)(*(int*)table * 8 + (nint)sizes - 4) = 0;
             int kind = *(int*)((nint)table + 16);
@@ -71,7 +71,7 @@ internal partial class Module1
         // uncompacted data to decide which cells survive.
         if (Module1.ciz(domain, sizes) != 0)
         {
-            for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+            for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
             {
                 free((void*)(*(int*)(*(int*)table * 8 + (nint)sizes - 4)));
             }
@@ -102,7 +102,7 @@ internal partial class Module1
                         *(int*)((nint)control + 48) = 0;
                     }
                 }
-                for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+                for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
                 {
                     free((void*)(*(int*)(*(int*)table * 8 + (nint)sizes - 4)));
                 }
@@ -125,13 +125,13 @@ internal partial class Module1
             }
             *(int*)((nint)domain + 680) = 1;
         }
-        for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+        for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
         {
             uint count = (uint)(*(int*)((nint)table + 32));
             // Tables whose size does not change are left untouched.
             if ((int)count != *(int*)(*(int*)table * 8 + (nint)sizes - 8))
             {
-                hhh7417* dataField = (hhh7417*)((nint)table + 44);
+                NativeTable* dataField = (NativeTable*)((nint)table + 44);
                 // With no block data (field 28 is zero), only the doubles are compacted in place.
                 // The write pointer never passes the read pointer, so no cell is overwritten
                 // before it is read.
@@ -191,11 +191,11 @@ internal partial class Module1
             }
         }
         // Counts are stored in a separate pass once every table has been moved and resized.
-        for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+        for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
         {
             *(int*)((nint)table + 32) = *(int*)(*(int*)table * 8 + (nint)sizes - 8);
         }
-        for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+        for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
         {
             free((void*)(*(int*)(*(int*)table * 8 + (nint)sizes - 4)));
         }
@@ -209,7 +209,7 @@ internal partial class Module1
     /// <summary>
     /// Counts the nonzero cells of a table. An empty table gives 0.
     /// </summary>
-    internal unsafe static uint ciy(hhh7417* table)
+    internal unsafe static uint ciy(NativeTable* table)
     {
         uint remaining = (uint)(*(int*)((nint)table + 32));
         double* data = (double*)(*(int*)((nint)table + 44));
@@ -230,9 +230,9 @@ internal partial class Module1
     /// For each kind-3 table that will shrink, builds a map from old cell position to new position.
     /// For example, data [0.2, 0, 0.5] gives the map [0, 65535, 1].
     /// </summary>
-    internal unsafe static h_error_t ciz(hhh11647* domain, hhh7328* P)
+    internal unsafe static h_error_t ciz(NativeDomain* domain, hhh7328* P)
     {
-        for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+        for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
         {
             if (*(int*)((nint)table + 16) == 3)
             {
@@ -289,7 +289,7 @@ internal partial class Module1
     /// Gives one index that is the same for (i, j) and (j, i). For example, (2, 1) and (1, 2) both
     /// give 1 + (5*2 &gt;&gt; 1) + 1 = 7, and (0, 0) gives 1.
     /// </summary>
-    internal unsafe static uint cjh(hhh7417* table, uint i, uint j)
+    internal unsafe static uint cjh(NativeTable* table, uint i, uint j)
     {
         if (j > i)
         {
@@ -312,7 +312,7 @@ internal partial class Module1
     /// Returns 1 if v is related to u, either through hhh9692 with u's field 92 or through an entry
     /// in u's link list at 68.
     /// </summary>
-    internal unsafe static int cjk(hhh8272* u, hhh8272* v)
+    internal unsafe static int cjk(NativeNode* u, NativeNode* v)
     {
         if (Module1.hhh9692(v, *(int*)((nint)u + 92)) != 0)
         {
@@ -332,7 +332,7 @@ internal partial class Module1
     /// Allocates one link node holding the node pointer, pushed in front of the given list. Returns
     /// null when out of memory.
     /// </summary>
-    internal unsafe static hhh11907* cjm(hhh8272* node, hhh11907* links)
+    internal unsafe static hhh11907* cjm(NativeNode* node, hhh11907* links)
     {
         hhh11907* link = (hhh11907*)Module1.hhh10560(Module1.hhh9284(8U, 1U));
         if (link == null)
@@ -348,7 +348,7 @@ internal partial class Module1
     /// Links u and v in both directions. Both links are allocated before either list is changed, so
     /// a failure leaves both lists exactly as they were.
     /// </summary>
-    internal unsafe static h_error_t cjn(hhh8272* u, hhh8272* v)
+    internal unsafe static h_error_t cjn(NativeNode* u, NativeNode* v)
     {
         hhh11907* linkToV = Module1.cjm(v, (hhh11907*)(*(int*)((nint)u + 68)));
         if (linkToV == null)
@@ -366,7 +366,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static h_error_t hhh9266(hhh11647* domain)
+    internal unsafe static h_error_t hhh9266(NativeDomain* domain)
     {
         if (Module1.cjx(domain) == 0 && Module1.ckd(domain) == 0 && Module1.cka(domain) == 0 && Module1.ckf(domain) == 0 && Module1.cki(domain) == 0 && Module1.ckl(domain) == 0 && Module1.ckj(domain) == 0)
         {
@@ -396,9 +396,9 @@ internal partial class Module1
     /// incremented counter, so the first clique gets 1. Field 40 starts at 1.0 and field 52 starts
     /// at -1.
     /// </summary>
-    internal unsafe static hhh12248* hhh12838(hhh11647* home)
+    internal unsafe static NativeClique* hhh12838(NativeDomain* home)
     {
-        hhh12248* clique = (hhh12248*)Module1.hhh10560(Module1.hhh9284(64U, 1U));
+        NativeClique* clique = (NativeClique*)Module1.hhh10560(Module1.hhh9284(64U, 1U));
         if (clique == null)
         {
             return null;
@@ -422,12 +422,12 @@ internal partial class Module1
         return clique;
     }
 
-    internal unsafe static h_error_t hhh13340(hhh11647* domain, hhh8272** members)
+    internal unsafe static h_error_t hhh13340(NativeDomain* domain, NativeNode** members)
     {
-        hhh12248* clique = Module1.hhh12838(domain);
+        NativeClique* clique = Module1.hhh12838(domain);
         if (clique != null)
         {
-            hhh7417* table = Module1.hhh10538(domain, members, (hhh10481)0, (hhh9260)2, 0);
+            NativeTable* table = Module1.hhh10538(domain, members, (hhh10481)0, (hhh9260)2, 0);
             *(int*)((nint)clique + 16) = (int)table;
             if (table != null)
             {
@@ -435,7 +435,7 @@ internal partial class Module1
                 // nonzero.
                 if ((uint)(*(int*)((nint)domain + 588)) > 0U)
                 {
-                    hhh7417* utilityTable = Module1.hhh10538(domain, members, (hhh10481)1, (hhh9260)2, 0);
+                    NativeTable* utilityTable = Module1.hhh10538(domain, members, (hhh10481)1, (hhh9260)2, 0);
                     *(int*)((nint)clique + 20) = (int)utilityTable;
                     if (utilityTable == null)
                     {
@@ -452,7 +452,7 @@ internal partial class Module1
     /// Pushes a 20-byte neighbor entry onto the clique's list at 12. The entry is not added to the
     /// neighbor's own list.
     /// </summary>
-    internal unsafe static h_error_t hhh13103(hhh12248* clique, hhh12248* neighbor, hhh6764* control)
+    internal unsafe static h_error_t hhh13103(NativeClique* clique, NativeClique* neighbor, hhh6764* control)
     {
         neighbor_structure* entry = (neighbor_structure*)Module1.hhh10560(Module1.hhh9284(20U, 1U));
         if (entry == null)
@@ -471,7 +471,7 @@ internal partial class Module1
     /// skipping over extra L2 items. An empty L1 gives 1. Both lists are assumed to share one
     /// ordering.
     /// </summary>
-    internal unsafe static int cjq(hhh8272** L1, hhh8272** L2)
+    internal unsafe static int cjq(NativeNode** L1, NativeNode** L2)
     {
         for (uint item = (uint)(*(int*)L1); item != 0U; item = (uint)(*(int*)L1))
         {
@@ -482,11 +482,11 @@ internal partial class Module1
                 {
                     return 0;
                 }
-                L2 = (hhh8272**)((nint)L2 + 4);
+                L2 = (NativeNode**)((nint)L2 + 4);
                 candidate = (uint)(*(int*)L2);
             }
-            L1 = (hhh8272**)((nint)L1 + 4);
-            L2 = (hhh8272**)((nint)L2 + 4);
+            L1 = (NativeNode**)((nint)L1 + 4);
+            L2 = (NativeNode**)((nint)L2 + 4);
         }
         return 1;
     }
@@ -495,21 +495,21 @@ internal partial class Module1
     /// Walks the clique list from clique up to end_clique, which is itself excluded, and combines
     /// every clique that cjr accepts for nodes.
     /// </summary>
-    internal unsafe static hhh12248* cjt(hhh12248* clique, hhh8272** nodes, hhh12248* end_clique)
+    internal unsafe static NativeClique* cjt(NativeClique* clique, NativeNode** nodes, NativeClique* end_clique)
     {
-        hhh12248* result = null;
+        NativeClique* result = null;
         while (clique != end_clique)
         {
             if (Module1.cjr(nodes, clique) != 0)
             {
                 result = Module1.cjs(result, clique);
             }
-            clique = (hhh12248*)(*(int*)((nint)clique + 56));
+            clique = (NativeClique*)(*(int*)((nint)clique + 56));
         }
         return result;
     }
 
-    internal unsafe static h_error_t cjz(hhh7417* table)
+    internal unsafe static h_error_t cjz(NativeTable* table)
     {
         return Module1.cjy(*(int*)((nint)table + 4), (uint)(*(int*)((nint)table + 32)), Module1.hhh9284((uint)(*(int*)((nint)table + 32)), (uint)(*(int*)((nint)table + 36))));
     }
@@ -518,15 +518,15 @@ internal partial class Module1
     /// Walks the clique tree depth-first from self, never going back through parent. It recurses
     /// only into neighbors that cjr accepts.
     /// </summary>
-    internal unsafe static hhh12248* ckg(hhh12248* self, hhh12248* parent, hhh8272** nodes)
+    internal unsafe static NativeClique* ckg(NativeClique* self, NativeClique* parent, NativeNode** nodes)
     {
-        hhh12248* result = self;
+        NativeClique* result = self;
         for (neighbor_structure* entry = (neighbor_structure*)(*(int*)((nint)self + 12)); entry != null; entry = (neighbor_structure*)(*(int*)((nint)entry + 8)))
         {
             uint neighbor = (uint)(*(int*)entry);
-            if ((int)neighbor != (nint)parent && Module1.cjr(nodes, (hhh12248*)neighbor) != 0)
+            if ((int)neighbor != (nint)parent && Module1.cjr(nodes, (NativeClique*)neighbor) != 0)
             {
-                result = Module1.cjs(result, Module1.ckg((hhh12248*)(*(int*)entry), self, nodes));
+                result = Module1.cjs(result, Module1.ckg((NativeClique*)(*(int*)entry), self, nodes));
             }
         }
         return result;
@@ -537,38 +537,38 @@ internal partial class Module1
     /// Nodes whose field 8 is 0 fill the array from the front; the others fill it from the back in
     /// reverse, so the two sides meet exactly at count.
     /// </summary>
-    internal unsafe static h_error_t ckl(hhh11647* domain)
+    internal unsafe static h_error_t ckl(NativeDomain* domain)
     {
         for (hhh10613* constraint = (hhh10613*)(*(int*)((nint)domain + 604)); constraint != null; constraint = (hhh10613*)(*(int*)((nint)constraint + 24)))
         {
             uint count = 0U;
-            for (hhh8272* node = (hhh8272*)(*(int*)((nint)domain + 564)); node != null; node = (hhh8272*)(*(int*)((nint)node + 256)))
+            for (NativeNode* node = (NativeNode*)(*(int*)((nint)domain + 564)); node != null; node = (NativeNode*)(*(int*)((nint)node + 256)))
             {
                 if (Module1.ckk(node, constraint) != 0)
                 {
                     count += 1U;
                 }
             }
-            hhh8272** members = (hhh8272**)Module1.hhh10560(Module1.hhh9284(4U, count + 1U));
+            NativeNode** members = (NativeNode**)Module1.hhh10560(Module1.hhh9284(4U, count + 1U));
             if (members == null)
             {
                 return Module1.hhh11909();
             }
-            hhh8272** front = members;
-            hhh8272** back = (hhh8272**)((int)(count * 4U) + (nint)members);
+            NativeNode** front = members;
+            NativeNode** back = (NativeNode**)((int)(count * 4U) + (nint)members);
             *(int*)back = 0;
-            for (hhh8272* node = (hhh8272*)(*(int*)((nint)domain + 564)); node != null; node = (hhh8272*)(*(int*)((nint)node + 256)))
+            for (NativeNode* node = (NativeNode*)(*(int*)((nint)domain + 564)); node != null; node = (NativeNode*)(*(int*)((nint)node + 256)))
             {
                 if (Module1.ckk(node, constraint) != 0)
                 {
                     if (*(int*)((nint)node + 8) == 0)
                     {
                         *(int*)front = (int)node;
-                        front = (hhh8272**)((nint)front + 4);
+                        front = (NativeNode**)((nint)front + 4);
                     }
                     else
                     {
-                        back = (hhh8272**)((nint)back - 4);
+                        back = (NativeNode**)((nint)back - 4);
                         *(int*)back = (int)node;
                     }
                 }
@@ -598,7 +598,7 @@ internal partial class Module1
     /// Needs a domain with the flag at 652 clear and at least one node counted at 580 or 584.
     /// Instances are created here only when none exist yet.
     /// </summary>
-    internal unsafe static h_error_t hhh6708(hhh11647* domain)
+    internal unsafe static h_error_t hhh6708(NativeDomain* domain)
     {
         int hadInstances;
         h_error_t status;
@@ -650,12 +650,12 @@ internal partial class Module1
     /// The flag at 652 is raised before ckp runs. On failure it is cleared again, and the data of
     /// every table of nonzero kind is released, so the domain does not look half compiled.
     /// </summary>
-    internal unsafe static h_error_t cko(hhh11647* domain)
+    internal unsafe static h_error_t cko(NativeDomain* domain)
     {
         *(int*)((nint)domain + 652) = 1;
         if (Module1.ckp(domain) != 0)
         {
-            for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+            for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
             {
                 if (*(int*)((nint)table + 16) != 0)
                 {
@@ -690,9 +690,9 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static h_error_t ckp(hhh11647* domain)
+    internal unsafe static h_error_t ckp(NativeDomain* domain)
     {
-        for (hhh7417* table = (hhh7417*)(*(int*)((nint)domain + 24)); table != null; table = (hhh7417*)(*(int*)((nint)table + 64)))
+        for (NativeTable* table = (NativeTable*)(*(int*)((nint)domain + 24)); table != null; table = (NativeTable*)(*(int*)((nint)table + 64)))
         {
             if (*(int*)((nint)table + 16) != 0 && Module1.hhh13660(table) != 0)
             {
@@ -704,7 +704,7 @@ internal partial class Module1
             return Module1.hhh11909();
         }
         // Field 44 is set on every instance before hhh7380 runs.
-        for (hhh11605* instance = (hhh11605*)(*(int*)((nint)domain + 20)); instance != null; instance = (hhh11605*)(*(int*)((nint)instance + 8)))
+        for (NativeJunctionTree* instance = (NativeJunctionTree*)(*(int*)((nint)domain + 20)); instance != null; instance = (NativeJunctionTree*)(*(int*)((nint)instance + 8)))
         {
             *(int*)((nint)instance + 44) = 1;
         }
@@ -738,9 +738,9 @@ internal partial class Module1
     /// Deep-copies a linked list of name/value string pairs. Any failure frees the partial copy of
     /// this node and returns null.
     /// </summary>
-    internal unsafe static hhh8868* ckw(hhh8868* a)
+    internal unsafe static NativeAttribute* ckw(NativeAttribute* a)
     {
-        hhh8868* copy = Module1.hhh11444(null, 0);
+        NativeAttribute* copy = Module1.hhh11444(null, 0);
         if (copy == null)
         {
             return null;
@@ -758,7 +758,7 @@ internal partial class Module1
                 {
                     return copy;
                 }
-                hhh8868* nextCopy = Module1.ckw((hhh8868*)next);
+                NativeAttribute* nextCopy = Module1.ckw((NativeAttribute*)next);
                 *(int*)((nint)copy + 8) = (int)nextCopy;
                 if (nextCopy != null)
                 {
@@ -776,7 +776,7 @@ internal partial class Module1
     /// Nodes of kind 6 are cloned through hhh7911 with their own copy of the state array at 192,
     /// which holds field 196 entries.
     /// </summary>
-    internal unsafe static hhh8272* hhh7805(hhh8272* node)
+    internal unsafe static NativeNode* hhh7805(NativeNode* node)
     {
         h_error_t status;
         if (node == null)
@@ -793,17 +793,17 @@ internal partial class Module1
         }
         if (*(int*)((nint)node + 4) == 6)
         {
-            hhh8272** states = null;
+            NativeNode** states = null;
             if (*(int*)((nint)node + 192) != 0)
             {
-                states = (hhh8272**)Module1.hhh10560(Module1.hhh9284(4U, (uint)(*(int*)((nint)node + 196))));
+                states = (NativeNode**)Module1.hhh10560(Module1.hhh9284(4U, (uint)(*(int*)((nint)node + 196))));
                 if (states == null)
                 {
                     return null;
                 }
                 memcpy((void*)states, (void*)(*(int*)((nint)node + 192)), (uint)(*(int*)((nint)node + 196) << 2));
             }
-            hhh8272* clone = Module1.hhh7911(*(int*)node, *(int*)((nint)node + 176));
+            NativeNode* clone = Module1.hhh7911(*(int*)node, *(int*)((nint)node + 176));
             if (clone == null)
             {
                 free((void*)states);
@@ -813,7 +813,7 @@ internal partial class Module1
             *(int*)((nint)clone + 196) = *(int*)((nint)node + 196);
             return clone;
         }
-        hhh8272* copy = (hhh8272*)Module1.hhh10560(Module1.hhh9284(264U, 1U));
+        NativeNode* copy = (NativeNode*)Module1.hhh10560(Module1.hhh9284(264U, 1U));
         if (copy == null)
         {
             return null;
@@ -830,7 +830,7 @@ internal partial class Module1
             free((void*)copy);
             return null;
         }
-        hhh11647* owner = (hhh11647*)(*(int*)node);
+        NativeDomain* owner = (NativeDomain*)(*(int*)node);
         *(int*)((nint)owner + 568) += 1;
         uint number = (uint)(*(int*)((nint)owner + 568));
         *(int*)((nint)copy + 12) = (int)number;
@@ -878,9 +878,9 @@ internal partial class Module1
     /// <summary>
     /// Copies the domain. The buffers at node+200 in the copy are released and cleared.
     /// </summary>
-    internal unsafe static hhh11647* hhh13174(hhh11647* domain)
+    internal unsafe static NativeDomain* hhh13174(NativeDomain* domain)
     {
-        hhh11647* copy = Module1.hhh6996((hhh10299*)domain);
+        NativeDomain* copy = Module1.hhh6996((NativeClass*)domain);
         if (copy == null)
         {
             return null;
@@ -892,7 +892,7 @@ internal partial class Module1
             Module1.hhh9075(value);
             return null;
         }
-        for (hhh8272* node = (hhh8272*)(*(int*)((nint)copy + 564)); node != null; node = (hhh8272*)(*(int*)((nint)node + 256)))
+        for (NativeNode* node = (NativeNode*)(*(int*)((nint)copy + 564)); node != null; node = (NativeNode*)(*(int*)((nint)node + 256)))
         {
             uint buffer = (uint)(*(int*)((nint)node + 200));
             if (buffer != 0U)
@@ -914,9 +914,9 @@ internal partial class Module1
         Module1.alr = Module1.alp;
     }
 
-    internal unsafe static int hhh6443(hhh11647* domain)
+    internal unsafe static int hhh6443(NativeDomain* domain)
     {
-        for (hhh11605* instance = (hhh11605*)(*(int*)((nint)domain + 20)); instance != null; instance = (hhh11605*)(*(int*)((nint)instance + 8)))
+        for (NativeJunctionTree* instance = (NativeJunctionTree*)(*(int*)((nint)domain + 20)); instance != null; instance = (NativeJunctionTree*)(*(int*)((nint)instance + 8)))
         {
             if (Module1.hhh6282(instance) == 0)
             {
@@ -930,7 +930,7 @@ internal partial class Module1
     /// Returns 1 when hhh13208 accepts the node, or when field 8 is 0 and the node has exactly one
     /// state.
     /// </summary>
-    internal unsafe static int clh(hhh8272* decision)
+    internal unsafe static int clh(NativeNode* decision)
     {
         if (Module1.hhh13208(decision) != 0)
         {
@@ -953,7 +953,7 @@ internal partial class Module1
     /// the entries. For example, [0, 1, 0] gives 1, [1, 1] gives 1 and [1, 0, 1] gives 0. An
     /// all-zero array of nonzero length gives 0.
     /// </summary>
-    internal unsafe static int cli(hhh8272* decision)
+    internal unsafe static int cli(NativeNode* decision)
     {
         if (*(int*)((nint)decision + 8) != 0)
         {
@@ -1035,7 +1035,7 @@ internal partial class Module1
     /// If an error is already pending, it is returned and nothing is written. A failed write to the
     /// log file sets status 2.
     /// </summary>
-    internal unsafe static h_error_t clr(hhh11647* domain, sbyte* format, double value)
+    internal unsafe static h_error_t clr(NativeDomain* domain, sbyte* format, double value)
     {
         if (Module1.hhh11909() != 0)
         {
@@ -1056,7 +1056,7 @@ internal partial class Module1
     /// <summary>
     /// Always returns 1, so the check on it in hhh7196 never fails.
     /// </summary>
-    internal unsafe static int clt(hhh11647* domain)
+    internal unsafe static int clt(NativeDomain* domain)
     {
         return 1;
     }
@@ -1065,7 +1065,7 @@ internal partial class Module1
     /// The tolerance must be non-negative. It is stored at 728, and the getter returns -1.0 on a
     /// null domain.
     /// </summary>
-    internal unsafe static h_error_t hhh13594(hhh11647* domain, double tolerance)
+    internal unsafe static h_error_t hhh13594(NativeDomain* domain, double tolerance)
     {
         h_error_t status;
         if (domain != null && tolerance >= 0.0)
@@ -1084,7 +1084,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static double hhh11672(hhh11647* domain)
+    internal unsafe static double hhh11672(NativeDomain* domain)
     {
         int invalid;
         if (domain == null)
@@ -1106,7 +1106,7 @@ internal partial class Module1
     /// <summary>
     /// No range check is made on count. A null domain gives status 1, and the getter returns -1.
     /// </summary>
-    internal unsafe static h_error_t hhh5739(hhh11647* domain, uint count)
+    internal unsafe static h_error_t hhh5739(NativeDomain* domain, uint count)
     {
         int invalid;
         if (domain == null)
@@ -1126,7 +1126,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static int hhh7774(hhh11647* domain)
+    internal unsafe static int hhh7774(NativeDomain* domain)
     {
         int invalid;
         if (domain == null)
@@ -1149,13 +1149,13 @@ internal partial class Module1
     /// Returns 0 as soon as the count at 576 is nonzero, or when any node of kind 7 fails hhh10754
     /// for the case.
     /// </summary>
-    internal unsafe static int clz(hhh11647* domain, uint case_index)
+    internal unsafe static int clz(NativeDomain* domain, uint case_index)
     {
         if ((uint)(*(int*)((nint)domain + 576)) > 0U)
         {
             return 0;
         }
-        for (hhh8272* node = (hhh8272*)(*(int*)((nint)domain + 564)); node != null; node = (hhh8272*)(*(int*)((nint)node + 256)))
+        for (NativeNode* node = (NativeNode*)(*(int*)((nint)domain + 564)); node != null; node = (NativeNode*)(*(int*)((nint)node + 256)))
         {
             if (*(int*)((nint)node + 4) == 7 && Module1.hhh10754(node, case_index) == 0)
             {
@@ -1169,7 +1169,7 @@ internal partial class Module1
     /// Returns the sum of cly over all cases. The sum is cached at 744, with the flag at 752
     /// marking it valid. Errors give 1.0 and zero cases give 0.0.
     /// </summary>
-    internal unsafe static double hhh7196(hhh11647* domain)
+    internal unsafe static double hhh7196(NativeDomain* domain)
     {
         h_error_t status;
         if (domain != null && *(int*)((nint)domain + 604) == 0)

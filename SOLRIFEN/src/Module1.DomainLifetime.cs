@@ -6,9 +6,9 @@ internal partial class Module1
     /// Sums a size measure over every node in the domain list at domain+564 that has kind 7 at
     /// node+4. Zero is returned when the list is empty.
     /// </summary>
-    internal static unsafe double cmc(hhh11647* domain)
+    internal static unsafe double cmc(NativeDomain* domain)
     {
-        hhh8272* a;
+        NativeNode* a;
         double b = 0.0;
         a = *(int*)((nint)domain + 564);
         if (a != null)
@@ -17,7 +17,7 @@ internal partial class Module1
             {
                 if (*(int*)((nint)a + 4) == 7)
                 {
-                    hhh7417* c = *(int*)((nint)a + 52);
+                    NativeTable* c = *(int*)((nint)a + 52);
                     if (*(int*)((nint)a + 8) == 0)
                     {
                         int d = *(int*)((nint)c + 32);
@@ -43,7 +43,7 @@ internal partial class Module1
     /// Returns hhh7196 minus the cmc sum. When hhh7196 is positive and hhh11909 reports an error,
     /// 1.0 is returned in place of the difference.
     /// </summary>
-    internal static unsafe double hhh12179(hhh11647* domain)
+    internal static unsafe double hhh12179(NativeDomain* domain)
     {
         double a = hhh7196(domain);
         if (a > 0.0 && (int)hhh11909() != 0)
@@ -53,7 +53,7 @@ internal partial class Module1
         return a - cmc(domain);
     }
 
-    internal static unsafe double hhh6981(hhh11647* domain)
+    internal static unsafe double hhh6981(NativeDomain* domain)
     {
         double a = hhh7196(domain);
         if (a > 0.0 && (int)hhh11909() != 0)
@@ -76,7 +76,7 @@ internal partial class Module1
         aqe = aqc;
     }
 
-    internal static unsafe h_error_t hhh10964(hhh11647* domain, void* data)
+    internal static unsafe h_error_t hhh10964(NativeDomain* domain, void* data)
     {
         int b;
         if ((nint)domain == 0)
@@ -96,7 +96,7 @@ internal partial class Module1
         return (h_error_t)0;
     }
 
-    internal static unsafe void* hhh10774(hhh11647* domain)
+    internal static unsafe void* hhh10774(NativeDomain* domain)
     {
         int b;
         if ((nint)domain == 0)
@@ -125,7 +125,7 @@ internal partial class Module1
         aqi = aqg;
     }
 
-    internal static unsafe int hhh5929(hhh11647* domain)
+    internal static unsafe int hhh5929(NativeDomain* domain)
     {
         int b;
         if ((nint)domain == 0)
@@ -163,7 +163,7 @@ internal partial class Module1
         aqm = aqk;
     }
 
-    internal static unsafe int hhh7594(hhh11647* domain)
+    internal static unsafe int hhh7594(NativeDomain* domain)
     {
         int b;
         if ((nint)domain == 0)
@@ -192,7 +192,7 @@ internal partial class Module1
         aqq = aqo;
     }
 
-    internal static unsafe int hhh5717(hhh11647* domain)
+    internal static unsafe int hhh5717(NativeDomain* domain)
     {
         int b;
         if ((nint)domain == 0)
@@ -265,7 +265,7 @@ internal partial class Module1
     /// Builds a temporary control with hhh12603, runs cms on it, and frees it with hhh9742 before
     /// returning the cms result.
     /// </summary>
-    internal static unsafe h_error_t hhh7178(hhh7417* A, hhh7417* B)
+    internal static unsafe h_error_t hhh7178(NativeTable* A, NativeTable* B)
     {
         hhh6764* a = hhh12603(A, 0, B, 0);
         if (a == null)
@@ -291,7 +291,7 @@ internal partial class Module1
     /// Frees the array at domain+696. That array holds domain+700 entries of 24 bytes, and each
     /// entry owns a sub-array of 32-byte records, each with its own allocation.
     /// </summary>
-    internal static unsafe void hhh7503(hhh11647* domain)
+    internal static unsafe void hhh7503(NativeDomain* domain)
     {
         hhh9236* a;
         uint b;
@@ -386,7 +386,7 @@ internal partial class Module1
         arg = are;
     }
 
-    internal static unsafe h_error_t hhh6939(hhh8272* node)
+    internal static unsafe h_error_t hhh6939(NativeNode* node)
     {
         h_error_t a;
         // The node is accepted only when the fields at +180 and +56 are both zero; otherwise error
@@ -420,12 +420,12 @@ internal partial class Module1
     /// Frees every expression in the model's array at model+4, whose count is at model+8, and then
     /// frees the array itself. The count at +8 is left unchanged.
     /// </summary>
-    internal static unsafe void hhh10924(hhh12440* model)
+    internal static unsafe void hhh10924(NativeModel* model)
     {
         if ((nint)model != 0)
         {
             uint a;
-            hhh10793** b = *(int*)((nint)model + 4);
+            NativeExpression** b = *(int*)((nint)model + 4);
             if ((nint)b != 0)
             {
                 a = *(uint*)((nint)model + 8);
@@ -435,7 +435,7 @@ internal partial class Module1
                     {
                         hhh8682(*(int*)b);
                         a = a - 1u;
-                        b = (hhh10793**)((nint)b + 4);
+                        b = (NativeExpression**)((nint)b + 4);
                     }
                     while (a > 0u);
                 }
@@ -449,7 +449,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe h_error_t hhh13232(hhh12440* model)
+    internal static unsafe h_error_t hhh13232(NativeModel* model)
     {
         int b;
         if ((nint)model == 0)
@@ -474,7 +474,7 @@ internal partial class Module1
     /// nodes. Code 111 holds a node pointer at +16. Every other code holds a zero-terminated array
     /// of child expressions at +16, which is searched recursively.
     /// </summary>
-    internal static unsafe int cnb(hhh10793* expr, hhh8272* node)
+    internal static unsafe int cnb(NativeExpression* expr, NativeNode* node)
     {
         if ((nint)expr == 0)
         {
@@ -492,15 +492,15 @@ internal partial class Module1
             default:
             {
                 uint a;
-                hhh10793** b = *(int*)((nint)expr + 16);
+                NativeExpression** b = *(int*)((nint)expr + 16);
                 a = *(uint*)b;
                 while (a != 0u)
                 {
-                    if (cnb((hhh10793*)*(int*)b, node) != 0)
+                    if (cnb((NativeExpression*)*(int*)b, node) != 0)
                     {
                         return 1;
                     }
-                    b = (hhh10793**)((nint)b + 4);
+                    b = (NativeExpression**)((nint)b + 4);
                     a = *(uint*)b;
                 }
                 return 0;
@@ -508,7 +508,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hhh11775(hhh12440* model, hhh8272* node)
+    internal static unsafe void hhh11775(NativeModel* model, NativeNode* node)
     {
         if ((nint)model != 0)
         {
@@ -520,7 +520,7 @@ internal partial class Module1
             }
             else
             {
-                hhh10793** a = *(int*)((nint)model + 4);
+                NativeExpression** a = *(int*)((nint)model + 4);
                 if ((nint)a != 0)
                 {
                     uint b = *(uint*)((nint)model + 8);
@@ -529,14 +529,14 @@ internal partial class Module1
                         do
                         {
                             int c = *(int*)a;
-                            if (cnb((hhh10793*)c, node) != 0)
+                            if (cnb((NativeExpression*)c, node) != 0)
                             {
                                 hhh8682(c);
                                 *(int*)a = 0;
                                 hhh5864(*(int*)((nint)model + 12));
                             }
                             b = b - 1u;
-                            a = (hhh10793**)((nint)a + 4);
+                            a = (NativeExpression**)((nint)a + 4);
                         }
                         while (b > 0u);
                     }
@@ -555,7 +555,7 @@ internal partial class Module1
         aro = arm;
     }
 
-    internal static unsafe h_error_t hhh6494(hhh10793* expr)
+    internal static unsafe h_error_t hhh6494(NativeExpression* expr)
     {
         int b;
         if ((nint)expr == 0)
@@ -591,7 +591,7 @@ internal partial class Module1
     /// is drained by calling its delete function until the head becomes zero, so every delete
     /// function must unlink its own head.
     /// </summary>
-    internal static unsafe h_error_t hhh8245(hhh11647* domain)
+    internal static unsafe h_error_t hhh8245(NativeDomain* domain)
     {
         int d;
         if ((nint)domain == 0)
@@ -666,7 +666,7 @@ internal partial class Module1
         return (h_error_t)0;
     }
 
-    internal static unsafe h_error_t hhh9856(hhh11647* domain)
+    internal static unsafe h_error_t hhh9856(NativeDomain* domain)
     {
         int b;
         if ((nint)domain == 0)
@@ -694,13 +694,13 @@ internal partial class Module1
     /// controls at domain+28, plus per-node and per-table derived data. Freed fields are zeroed so
     /// a second call does nothing. The nodes and tables themselves remain.
     /// </summary>
-    internal static unsafe void hhh10638(hhh11647* domain)
+    internal static unsafe void hhh10638(NativeDomain* domain)
     {
-        hhh8272* a;
-        hhh11605* b;
-        hhh12248* c = *(int*)((nint)domain + 16);
+        NativeNode* a;
+        NativeJunctionTree* b;
+        NativeClique* c = *(int*)((nint)domain + 16);
         hhh10613* d, e;
-        hhh7417* f;
+        NativeTable* f;
         neighbor_structure* g;
         hhh11907* h;
         uint i, j, k, l, m, n;
@@ -708,13 +708,13 @@ internal partial class Module1
         uint q, r;
         hhh11907* s;
         uint t, u;
-        hhh7417* v;
+        NativeTable* v;
         int w;
-        hhh11605* x;
+        NativeJunctionTree* x;
         if ((nint)c != 0)
         {
             int y;
-            hhh12248* z;
+            NativeClique* z;
             do
             {
                 // The next pointer is saved before the clique is freed, because it cannot be read
@@ -1002,10 +1002,10 @@ internal partial class Module1
     /// owned by the domain at domain+624. Each call overwrites that array, so the caller must not
     /// keep the pointer across calls.
     /// </summary>
-    internal static unsafe hhh8272** cnv(hhh11647* domain, hhh8272** source, hhh8272** hard, hhh8272** soft, int hhh8980)
+    internal static unsafe NativeNode** cnv(NativeDomain* domain, NativeNode** source, NativeNode** hard, NativeNode** soft, int hhh8980)
     {
-        hhh8272* a, b;
-        hhh8272** c;
+        NativeNode* a, b;
+        NativeNode** c;
         int d;
         h_error_t e, f;
         if ((nint)domain != 0 && (nint)source != 0 && hhh8535(domain, source) != 0 && (nint)hard != 0 && hhh8535(domain, hard) != 0 && (nint)soft != 0 && hhh8535(domain, soft) != 0)
@@ -1066,7 +1066,7 @@ internal partial class Module1
         {
             do
             {
-                b = (hhh8272*)((nint)a + 28);
+                b = (NativeNode*)((nint)a + 28);
                 // The sign bit of the byte at node+28 serves as the mark; a negative byte means
                 // the node was marked by the preceding call.
                 bool marked = *(sbyte*)b < 0;
@@ -1075,7 +1075,7 @@ internal partial class Module1
                 if (hhh8980 != 0 ? marked : !marked)
                 {
                     *(int*)c = a;
-                    c = (hhh8272**)((nint)c + 4);
+                    c = (NativeNode**)((nint)c + 4);
                 }
                 *(sbyte*)b = 0;
                 a = *(int*)((nint)a + 256);
@@ -1094,19 +1094,19 @@ internal partial class Module1
         return *(int*)((nint)domain + 624);
     }
 
-    internal static unsafe hhh8272** hhh7073(hhh11647* domain, hhh8272** source, hhh8272** hard, hhh8272** soft)
+    internal static unsafe NativeNode** hhh7073(NativeDomain* domain, NativeNode** source, NativeNode** hard, NativeNode** soft)
     {
         return cnv(domain, source, hard, soft, 1);
     }
 
-    internal static unsafe hhh8272** hhh10408(hhh11647* domain, hhh8272** source, hhh8272** hard, hhh8272** soft)
+    internal static unsafe NativeNode** hhh10408(NativeDomain* domain, NativeNode** source, NativeNode** hard, NativeNode** soft)
     {
         return cnv(domain, source, hard, soft, 0);
     }
 
-    internal static unsafe h_error_t hhh10031(hhh11605* jt, hhh8272** source)
+    internal static unsafe h_error_t hhh10031(NativeJunctionTree* jt, NativeNode** source)
     {
-        hhh8272** a;
+        NativeNode** a;
         hhh6725* b = *(int*)((nint)jt + 4) + 632;
         if ((int)hhh13017(jt, b) != 0)
         {
@@ -1115,7 +1115,7 @@ internal partial class Module1
         a = *(int*)b;
         // c points just past the zero terminator of array a, so the region after the list is
         // passed to hhh6831 as scratch space.
-        hhh8272** c = (hhh8272**)((int)(hhh7349(a) * 4u) + (nint)a + 4);
+        NativeNode** c = (NativeNode**)((int)(hhh7349(a) * 4u) + (nint)a + 4);
         hhh6831(jt, source, a, c);
         return (h_error_t)0;
     }
@@ -1134,7 +1134,7 @@ internal partial class Module1
     /// The field is cleared before fclose, so even if closing fails the domain never holds a closed
     /// handle.
     /// </summary>
-    internal static unsafe void hhh13404(hhh11647* dom)
+    internal static unsafe void hhh13404(NativeDomain* dom)
     {
         uint a = *(uint*)((nint)dom + 560);
         if (a != 0u)
@@ -1145,72 +1145,72 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hhh13745(hhh11786* cc, int index)
+    internal static unsafe void hhh13745(NativeClassCollection* cc, int index)
     {
         *(int*)((nint)cc + 12) = index;
     }
 
-    internal static unsafe int hhh10037(hhh11786* cc)
+    internal static unsafe int hhh10037(NativeClassCollection* cc)
     {
         return *(int*)((nint)cc + 12);
     }
 
-    internal static unsafe void hhh5845(hhh11647* dom, int index)
+    internal static unsafe void hhh5845(NativeDomain* dom, int index)
     {
         *(int*)((nint)dom + 1600) = index;
     }
 
-    internal static unsafe int hhh10425(hhh11647* dom)
+    internal static unsafe int hhh10425(NativeDomain* dom)
     {
         return *(int*)((nint)dom + 1600);
     }
 
-    internal static unsafe void hhh11155(hhh8272* node, int index)
+    internal static unsafe void hhh11155(NativeNode* node, int index)
     {
         *(int*)((nint)node + 204) = index;
     }
 
-    internal static unsafe int hhh13452(hhh8272* node)
+    internal static unsafe int hhh13452(NativeNode* node)
     {
         return *(int*)((nint)node + 204);
     }
 
-    internal static unsafe void hhh7211(hhh11605* jt, int index)
+    internal static unsafe void hhh7211(NativeJunctionTree* jt, int index)
     {
         *(int*)((nint)jt + 124) = index;
     }
 
-    internal static unsafe int hhh11315(hhh11605* jt)
+    internal static unsafe int hhh11315(NativeJunctionTree* jt)
     {
         return *(int*)((nint)jt + 124);
     }
 
-    internal static unsafe void hhh8213(hhh7417* table, int index)
+    internal static unsafe void hhh8213(NativeTable* table, int index)
     {
         *(int*)((nint)table + 60) = index;
     }
 
-    internal static unsafe int hhh8897(hhh7417* table)
+    internal static unsafe int hhh8897(NativeTable* table)
     {
         return *(int*)((nint)table + 60);
     }
 
-    internal static unsafe void hhh9396(hhh12248* clique, int index)
+    internal static unsafe void hhh9396(NativeClique* clique, int index)
     {
         *(int*)((nint)clique + 52) = index;
     }
 
-    internal static unsafe int hhh10023(hhh12248* clique)
+    internal static unsafe int hhh10023(NativeClique* clique)
     {
         return *(int*)((nint)clique + 52);
     }
 
-    internal static unsafe void hhh8614(hhh12440* model, int index)
+    internal static unsafe void hhh8614(NativeModel* model, int index)
     {
         *(int*)((nint)model + 28) = index;
     }
 
-    internal static unsafe int hhh13868(hhh12440* model)
+    internal static unsafe int hhh13868(NativeModel* model)
     {
         return *(int*)((nint)model + 28);
     }
@@ -1235,7 +1235,7 @@ internal partial class Module1
         asu = ass;
     }
 
-    internal static unsafe int hhh7613(hhh12248* clique)
+    internal static unsafe int hhh7613(NativeClique* clique)
     {
         int d;
         if ((nint)clique == 0)
@@ -1297,7 +1297,7 @@ internal partial class Module1
         atg = ate;
     }
 
-    internal static unsafe hhh11605* hhh8628(hhh12248* clique)
+    internal static unsafe NativeJunctionTree* hhh8628(NativeClique* clique)
     {
         int b;
         if ((nint)clique == 0)
@@ -1336,7 +1336,7 @@ internal partial class Module1
         ato = atm;
     }
 
-    internal static unsafe hhh8272** hhh8347(hhh10299* w_class)
+    internal static unsafe NativeNode** hhh8347(NativeClass* w_class)
     {
         int d;
         if ((nint)w_class == 0)
@@ -1347,7 +1347,7 @@ internal partial class Module1
         {
             d = 0;
         }
-        hhh8272** a;
+        NativeNode** a;
         uint b;
         h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
@@ -1359,7 +1359,7 @@ internal partial class Module1
         b = *(uint*)((nint)w_class + 1588);
         if (b != 0u)
         {
-            return (hhh8272**)b;
+            return (NativeNode**)b;
         }
         a = hhh11434();
         *(int*)((nint)w_class + 1588) = (int)a;
@@ -1386,7 +1386,7 @@ internal partial class Module1
         atx = atv;
     }
 
-    internal static unsafe hhh8272** hhh9881(hhh10299* w_class)
+    internal static unsafe NativeNode** hhh9881(NativeClass* w_class)
     {
         int d;
         if ((nint)w_class == 0)
@@ -1397,7 +1397,7 @@ internal partial class Module1
         {
             d = 0;
         }
-        hhh8272** a;
+        NativeNode** a;
         uint b;
         h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
@@ -1407,7 +1407,7 @@ internal partial class Module1
         b = *(uint*)((nint)w_class + 1592);
         if (b != 0u)
         {
-            return (hhh8272**)b;
+            return (NativeNode**)b;
         }
         a = hhh11434();
         *(int*)((nint)w_class + 1592) = (int)a;
@@ -1424,7 +1424,7 @@ internal partial class Module1
         aub = atz;
     }
 
-    internal static unsafe hhh8272** hhh8393(hhh10299* w_class)
+    internal static unsafe NativeNode** hhh8393(NativeClass* w_class)
     {
         int d;
         if ((nint)w_class == 0)
@@ -1435,7 +1435,7 @@ internal partial class Module1
         {
             d = 0;
         }
-        hhh8272** a;
+        NativeNode** a;
         uint b;
         h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
@@ -1445,7 +1445,7 @@ internal partial class Module1
         b = *(uint*)((nint)w_class + 1584);
         if (b != 0u)
         {
-            return (hhh8272**)b;
+            return (NativeNode**)b;
         }
         a = hhh11434();
         *(int*)((nint)w_class + 1584) = (int)a;
@@ -1462,7 +1462,7 @@ internal partial class Module1
         auf = aud;
     }
 
-    internal static unsafe hhh11786* hhh9672(hhh10299* w_class)
+    internal static unsafe NativeClassCollection* hhh9672(NativeClass* w_class)
     {
         int b;
         if ((nint)w_class == 0)
@@ -1501,7 +1501,7 @@ internal partial class Module1
         aun = aul;
     }
 
-    internal static unsafe hhh10299* hhh11961(hhh8272* instance)
+    internal static unsafe NativeClass* hhh11961(NativeNode* instance)
     {
         h_error_t a;
         // Only nodes of kind 6 carry a class pointer at +176; for other nodes an error is raised
@@ -1531,7 +1531,7 @@ internal partial class Module1
         aur = aup;
     }
 
-    internal static unsafe hhh8272** hhh13157(hhh8272* node)
+    internal static unsafe NativeNode** hhh13157(NativeNode* node)
     {
         int d;
         if ((nint)node == 0)
@@ -1542,7 +1542,7 @@ internal partial class Module1
         {
             d = 0;
         }
-        hhh8272** a;
+        NativeNode** a;
         uint b;
         h_error_t c = (h_error_t)d;
         if ((int)hhh9075(c) != 0)
@@ -1552,7 +1552,7 @@ internal partial class Module1
         b = *(uint*)((nint)node + 24);
         if (b != 0u)
         {
-            return (hhh8272**)b;
+            return (NativeNode**)b;
         }
         a = hhh11434();
         *(int*)((nint)node + 24) = (int)a;
@@ -1569,7 +1569,7 @@ internal partial class Module1
         auv = aut;
     }
 
-    internal static unsafe hhh10299** hhh12543(hhh11786* cc)
+    internal static unsafe NativeClass** hhh12543(NativeClassCollection* cc)
     {
         int c;
         if ((nint)cc == 0)
@@ -1599,7 +1599,7 @@ internal partial class Module1
             }
             *(int*)a = 0;
         }
-        return (hhh10299**)*(int*)cc;
+        return (NativeClass**)*(int*)cc;
     }
 
     internal static void cpd()
@@ -1626,7 +1626,7 @@ internal partial class Module1
     /// Returns error 2 only when a log file is open and fflush fails. With no log file open the
     /// result is success.
     /// </summary>
-    internal static unsafe h_error_t hhh10073(hhh11647* domain)
+    internal static unsafe h_error_t hhh10073(NativeDomain* domain)
     {
         uint a = *(uint*)((nint)domain + 560);
         if (a != 0u && fflush(a) != 0)
@@ -1660,11 +1660,11 @@ internal partial class Module1
     /// Grows the zero-terminated array in place to hold its current entries plus two slots, and
     /// writes a terminator at the old end. On failure *nodes keeps the old array.
     /// </summary>
-    internal static unsafe h_error_t hhh6181(hhh8272*** nodes)
+    internal static unsafe h_error_t hhh6181(NativeNode*** nodes)
     {
-        hhh8272** a;
+        NativeNode** a;
         uint b = hhh7349(*(int*)nodes);
-        a = (hhh8272**)hhh7523(*(int*)nodes, hhh9284(4u, b + 2u));
+        a = (NativeNode**)hhh7523(*(int*)nodes, hhh9284(4u, b + 2u));
         if (a == null)
         {
             return hhh11909();

@@ -3,14 +3,14 @@ internal partial class Module1 {
     /// Walks the expression tree and rewrites every node reference equal to old into w_new.
     /// Constants (109, 110, 112) hold no node.
     /// </summary>
-    internal unsafe static void ctn(hhh10793* expr, hhh8272* old, hhh8272* w_new) {
+    internal unsafe static void ctn(NativeExpression* expr, NativeNode* old, NativeNode* w_new) {
         if (expr != null) {
             switch((int)(*(int*)expr)) {
                 default:
                     {
                         // Operator nodes keep a null-terminated argument array at +16.
-                        hhh10793** current_op = *(hhh10793***)((byte*)expr + 16);
-                        hhh10793* op = *current_op;
+                        NativeExpression** current_op = *(NativeExpression***)((byte*)expr + 16);
+                        NativeExpression* op = *current_op;
                         if (op != null)
                         do
                         {
@@ -25,7 +25,7 @@ internal partial class Module1 {
                 case 112:
                     break;
                 case 111:
-                    if (*(hhh8272* *)((byte*)expr + 16) == old) *(hhh8272* *)((byte*)expr + 16) = w_new;
+                    if (*(NativeNode* *)((byte*)expr + 16) == old) *(NativeNode* *)((byte*)expr + 16) = w_new;
                     break;
             }
         }
@@ -41,7 +41,7 @@ internal partial class Module1 {
         return;
     }
     
-    internal unsafe static void hhh8682(hhh10793* expr) {
+    internal unsafe static void hhh8682(NativeExpression* expr) {
         if (expr != null) {
             *(int*)((byte*)expr + 8) = (*(int*)((byte*)expr + 8)) - 1;
             hhh7337(expr);
@@ -52,12 +52,12 @@ internal partial class Module1 {
     /// Returns 1 only if every node referenced in e is node itself or is found in parents. It stops
     /// at the first failure.
     /// </summary>
-    internal unsafe static int ctq(hhh10793* e, hhh8272* node, hhh8272** parents) {
+    internal unsafe static int ctq(NativeExpression* e, NativeNode* node, NativeNode** parents) {
         switch((int)(*(int*)e)) {
             default:
                 {
-                    hhh10793** current_op = *(hhh10793***)((byte*)e + 16);
-                    hhh10793* op = *current_op;
+                    NativeExpression** current_op = *(NativeExpression***)((byte*)e + 16);
+                    NativeExpression* op = *current_op;
                     if (op != null)
                     do
                     {
@@ -92,8 +92,8 @@ internal partial class Module1 {
         return;
     }
     
-    internal unsafe static h_error_t ctt(hhh7417* __unnamed000, uint __unnamed001) {
-        hhh11647* partitioned_potential = *(hhh11647**)((byte*)__unnamed000 + 4);
+    internal unsafe static h_error_t ctt(NativeTable* __unnamed000, uint __unnamed001) {
+        NativeDomain* partitioned_potential = *(NativeDomain**)((byte*)__unnamed000 + 4);
         // The requested element count is the table size at +32 times the multiplier. For example,
         // 100 entries with a multiplier of 16 gives 1600.
         uint number = (*(uint*)((byte*)__unnamed000 + 32)) * __unnamed001;
@@ -116,7 +116,7 @@ internal partial class Module1 {
         return((h_error_t)0);
     }
     
-    internal unsafe static uint ctv(hhh7417* table, uint i, uint j) {
+    internal unsafe static uint ctv(NativeTable* table, uint i, uint j) {
         // Packed index for an unordered pair (i, j), taking the larger as the outer index. The
         // diagonal slot is included. For example (i=2, j=1) gives 1 + (5*2)/2 + 1 = 7, the same as
         // (1, 2).
@@ -399,12 +399,12 @@ internal partial class Module1 {
         }
     }
     
-    internal unsafe static hhh7417* hhh13644(hhh7417* table, hhh8272* *nodes, Equilibrium equilibrium, EvidenceMode evidence_mode, int use_findings) {
-        hhh7417* table1;
+    internal unsafe static NativeTable* hhh13644(NativeTable* table, NativeNode* *nodes, Equilibrium equilibrium, EvidenceMode evidence_mode, int use_findings) {
+        NativeTable* table1;
         // If the requested nodes are already covered, a copy of the table is returned with the
         // flag at +16 set.
         if (hhh8214(*(int*)((byte*)table + 20), nodes) != 0) {
-            hhh7417* current;
+            NativeTable* current;
             if ((current = hhh11492(table)) == null) return(null);
             else {
                 *(int*)((byte*)current + 16) = 1;
@@ -412,7 +412,7 @@ internal partial class Module1 {
                 return(current);
             }
         }
-        if (!((table1 = hhh10538(*(hhh11647**)((byte*)table + 4), nodes, (hhh10481)0, (hhh9260)1, 1)) == null)) {
+        if (!((table1 = hhh10538(*(NativeDomain**)((byte*)table + 4), nodes, (hhh10481)0, (hhh9260)1, 1)) == null)) {
             // hhh6246 returns nonzero on failure, and then the partially built table is released.
             if (!(hhh6246(table, table1, equilibrium, evidence_mode, use_findings) != 0)) {
                 hhh11341(table1);
@@ -425,12 +425,12 @@ internal partial class Module1 {
     }
     
     internal unsafe static h_error_t hhh9355(hhh6764* control, int use_findings) {
-        hhh7417* clique;
-        hhh11647* p_partition;
+        NativeTable* clique;
+        NativeDomain* p_partition;
         double* SS;
         h_error_t result;
-        p_partition = *(hhh11647**)((byte*)control + 4);
-        clique = *(hhh7417**)((byte*)control + 16);
+        p_partition = *(NativeDomain**)((byte*)control + 4);
+        clique = *(NativeTable**)((byte*)control + 16);
         // ctt must run before hhh11623 so that the scratch area exists when SS is derived from it.
         if ((ctt(clique, 16u)) != ((h_error_t)0))
         return(hhh11909());
@@ -555,8 +555,8 @@ internal partial class Module1 {
     /// <summary>
     /// Counts the entries before the null terminator. The terminator is not included.
     /// </summary>
-    internal unsafe static uint hhh10100(hhh10793* *list) {
-        hhh10793* *current = list;
+    internal unsafe static uint hhh10100(NativeExpression* *list) {
+        NativeExpression* *current = list;
         while (*current != null) current = current + 1;
         return (uint)(current - list);
     }
@@ -565,8 +565,8 @@ internal partial class Module1 {
     /// Leaf constructors allocate 24 bytes: kind at +0, a type tag at +4, a count at +8 starting at
     /// 0, and the payload at +16.
     /// </summary>
-    internal unsafe static hhh10793* hhh9717(double num) {
-        hhh10793* expr = (hhh10793*) hhh10560(hhh9284(24u, 1u));
+    internal unsafe static NativeExpression* hhh9717(double num) {
+        NativeExpression* expr = (NativeExpression*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
         *(int*)((byte*)expr + 8) = 0;
         *(int*)expr = 109;
@@ -575,8 +575,8 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static hhh10793* hhh11781(int bool_val) {
-        hhh10793* expr = (hhh10793*) hhh10560(hhh9284(24u, 1u));
+    internal unsafe static NativeExpression* hhh11781(int bool_val) {
+        NativeExpression* expr = (NativeExpression*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
         *(int*)((byte*)expr + 8) = 0;
         *(int*)expr = 112;
@@ -585,9 +585,9 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static hhh10793* hhh12847(sbyte* label) {
+    internal unsafe static NativeExpression* hhh12847(sbyte* label) {
         if (hhh9075((h_error_t)((label == null) ? 1 : 0)) != 0) return null;
-        hhh10793* expr = (hhh10793*) hhh10560(hhh9284(24u, 1u));
+        NativeExpression* expr = (NativeExpression*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
         *(int*)((byte*)expr + 8) = 0;
         *(int*)expr = 110;
@@ -603,26 +603,26 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static hhh10793* hhh13712(hhh8272* n) {
+    internal unsafe static NativeExpression* hhh13712(NativeNode* n) {
         if (hhh9075((h_error_t)((n == null) ? 1 : 0)) != 0) return null;
-        hhh10793* expr = (hhh10793*) hhh10560(hhh9284(24u, 1u));
+        NativeExpression* expr = (NativeExpression*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
         *(int*)((byte*)expr + 8) = 0;
         *(int*)expr = 111;
         *(int*)((byte*)expr + 4) = 4;
-        *(hhh8272* *)((byte*)expr + 16) = n;
+        *(NativeNode* *)((byte*)expr + 16) = n;
         return expr;
     }
     
-    internal unsafe static hhh10793* hhh9986(Operator op, hhh10793* *arg_list) {
+    internal unsafe static NativeExpression* hhh9986(Operator op, NativeExpression* *arg_list) {
         if (hhh9075((h_error_t)((arg_list == null) ? 1 : 0)) != 0) return null;
         uint _size = hhh10100(arg_list);
         // Room is made for the terminator, and memcpy copies it too. Only the pointer array is
         // duplicated, not the argument expressions.
-        hhh10793* *new_arg_list = (hhh10793* *) hhh10560(hhh9284(4u, _size + 1));
+        NativeExpression* *new_arg_list = (NativeExpression* *) hhh10560(hhh9284(4u, _size + 1));
         if (new_arg_list == null) return null;
         memcpy(new_arg_list, arg_list, _size * 4 + 4);
-        hhh10793* expr = hhh6927(op, new_arg_list);
+        NativeExpression* expr = hhh6927(op, new_arg_list);
         if (expr == null) {
             free(new_arg_list);
             return null;
@@ -630,40 +630,40 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static int hhh6501(hhh10793* e) {
+    internal unsafe static int hhh6501(NativeExpression* e) {
         if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return -1;
         // Kinds below 109 are operators and 109..112 are leaves. A null input gives -1.
         return (*(int*)(e) < 109) ? 1 : 0;
     }
     
-    internal unsafe static Operator hhh13212(hhh10793* e) {
+    internal unsafe static Operator hhh13212(NativeExpression* e) {
         // 113 is returned for a null expression.
         if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return (Operator) 113;
         return (Operator) (*(int*)(e));
     }
     
-    internal unsafe static hhh10793* *hhh6915(hhh10793* e) {
+    internal unsafe static NativeExpression* *hhh6915(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) > 108)) ? 1 : 0)) != 0) return null;
-        return *(hhh10793* **)(((byte*)e) + 16);
+        return *(NativeExpression* **)(((byte*)e) + 16);
     }
     
-    internal unsafe static hhh8272* hhh6249(hhh10793* e) {
+    internal unsafe static NativeNode* hhh6249(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 111)) ? 1 : 0)) != 0) return null;
-        return *(hhh8272* *)(((byte*)e) + 16);
+        return *(NativeNode* *)(((byte*)e) + 16);
     }
     
-    internal unsafe static double hhh12817(hhh10793* e) {
+    internal unsafe static double hhh12817(NativeExpression* e) {
         // -1.0 is also a legal stored number, so callers cannot use it alone to detect an error.
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 109)) ? 1 : 0)) != 0) return -1.0;
         return *(double*)(((byte*)e) + 16);
     }
     
-    internal unsafe static sbyte* hhh7590(hhh10793* e) {
+    internal unsafe static sbyte* hhh7590(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 110)) ? 1 : 0)) != 0) return null;
         return *(sbyte* *)(((byte*)e) + 16);
     }
     
-    internal unsafe static int hhh10154(hhh10793* e) {
+    internal unsafe static int hhh10154(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 112)) ? 1 : 0)) != 0) return -1;
         return *(int*)(((byte*)e) + 16);
     }
@@ -671,20 +671,20 @@ internal partial class Module1 {
     /// <summary>
     /// Deep copy. Leaves are rebuilt through their constructors, so labels are duplicated as well.
     /// </summary>
-    internal unsafe static hhh10793* hhh13395(hhh10793* expr) {
+    internal unsafe static NativeExpression* hhh13395(NativeExpression* expr) {
         if (hhh9075((h_error_t)((expr == null) ? 1 : 0)) != 0) return null;
-        hhh10793* new_expr;
+        NativeExpression* new_expr;
         switch(*(int*)expr) {
             case 0x6D: return hhh9717(*(double*)((byte*)expr + 16));
             case 0x6E: return hhh12847(*(sbyte**)((byte*)expr + 16));
-            case 0x6F: return hhh13712(*(hhh8272**)((byte*)expr + 16));
+            case 0x6F: return hhh13712(*(NativeNode**)((byte*)expr + 16));
             case 0x70: return hhh11781(*(int*)((byte*)expr + 16));
             default: {
-                hhh10793**      arg_list      = *(hhh10793* **)((byte*)expr + 16);
-                hhh10793*       *new_arg_list = (hhh10793* *) hhh10560(hhh9284(4u, hhh10100(arg_list) + 1));
+                NativeExpression**      arg_list      = *(NativeExpression* **)((byte*)expr + 16);
+                NativeExpression*       *new_arg_list = (NativeExpression* *) hhh10560(hhh9284(4u, hhh10100(arg_list) + 1));
                 if (new_arg_list == null) return null;
-                hhh10793**      current       = new_arg_list;
-                hhh10793**      old           = arg_list;
+                NativeExpression**      current       = new_arg_list;
+                NativeExpression**      old           = arg_list;
                 if ((*old) != null) {
                     do {
                         // The new list is zero-filled by hhh9284(…, 1), so cleanup stops at the
@@ -853,7 +853,7 @@ internal partial class Module1 {
     
     internal unsafe static h_error_t cvu(hhh8555* P, hhh13198* T) {
         // Both halves are read in order. The second is skipped if the first fails.
-        if (((cvp(P, ((hhh7417* *) T)))==((h_error_t)0))&&((cvp(P, ((hhh7417* *)(((byte*)T) + 4))))==((h_error_t)0)))
+        if (((cvp(P, ((NativeTable* *) T)))==((h_error_t)0))&&((cvp(P, ((NativeTable* *)(((byte*)T) + 4))))==((h_error_t)0)))
         return(hhh9075((h_error_t)0));
         return(hhh11909());
     }
@@ -862,13 +862,13 @@ internal partial class Module1 {
     /// Reverses the singly linked list through the next field at +8 and returns the new head. A
     /// null input gives null.
     /// </summary>
-    internal unsafe static hhh8868* cvy(hhh8868* a) {
-        hhh8868* b = (hhh8868*) 0;
-        hhh8868* c;
+    internal unsafe static NativeAttribute* cvy(NativeAttribute* a) {
+        NativeAttribute* b = (NativeAttribute*) 0;
+        NativeAttribute* c;
         if (a != null) {
             do {
-                c = *(hhh8868* *)((byte*)a + 8);
-                *(hhh8868* *)((byte*)a + 8) = b;
+                c = *(NativeAttribute* *)((byte*)a + 8);
+                *(NativeAttribute* *)((byte*)a + 8) = b;
                 b = a;
                 a = c;
             } while (c != null);
@@ -883,9 +883,9 @@ internal partial class Module1 {
         return((error == ((h_error_t)1)) ? (hhh9075((h_error_t)13)) : (error));
     }
 
-    internal unsafe static hhh11647* hhh12315(sbyte* file_name, sbyte* password) {
+    internal unsafe static NativeDomain* hhh12315(sbyte* file_name, sbyte* password) {
         if (hhh9075((h_error_t)((file_name == null) ? 1 : 0)) != 0) return null;
-        hhh11647* new_partition;
+        NativeDomain* new_partition;
         if ((new_partition = hhh11081()) == null) return null;
         // The filename is stored before the check so that hhh10638 can release it on every failure
         // path.
@@ -916,22 +916,22 @@ internal partial class Module1 {
     /// Backs up both separator tables of the clique into one buffer, with a first and b second. cwk
     /// restores them using the same layout.
     /// </summary>
-    internal unsafe static double* cwj(hhh12248* clique) {
+    internal unsafe static double* cwj(NativeClique* clique) {
         double* cliques;
-        hhh7417* a_sep;
-        hhh7417* b_sep;
-        cliques = ((double*) (hhh10560(hhh9284(8u, (*(uint*)((byte*)(a_sep = *(hhh7417* *)((byte*)clique + 16)) + 32)) + (*(uint*)((byte*)(b_sep = *(hhh7417* *)((byte*)clique + 20)) + 32))))));
+        NativeTable* a_sep;
+        NativeTable* b_sep;
+        cliques = ((double*) (hhh10560(hhh9284(8u, (*(uint*)((byte*)(a_sep = *(NativeTable* *)((byte*)clique + 16)) + 32)) + (*(uint*)((byte*)(b_sep = *(NativeTable* *)((byte*)clique + 20)) + 32))))));
         if (cliques == null) return null;
         memcpy(cliques, *(double* *)((byte*)a_sep + 44), ((*(uint*)((byte*)a_sep + 32)) << 3));
         memcpy(((void*)(((*(uint*)((byte*)a_sep + 32)) * 8) + (byte*)cliques)), *(double* *)((byte*)b_sep + 44), ((*(uint*)((byte*)b_sep + 32)) << 3));
         return(cliques);
     }
     
-    internal unsafe static void cwk(hhh12248* clique, double* backup) {
-        hhh7417* a_sep;
-        hhh7417* b_sep;
-        memcpy(*(double* *)((byte*)(a_sep = *(hhh7417* *)((byte*)clique + 16)) + 44), backup, ((*(uint*)((byte*)a_sep + 32)) << 3));
-        memcpy(*(double* *)((byte*)(b_sep = *(hhh7417* *)((byte*)clique + 20)) + 44), ((void*)(((*(uint*)((byte*)a_sep + 32)) * 8) + (byte*)backup)), ((*(uint*)((byte*)b_sep + 32)) << 3));
+    internal unsafe static void cwk(NativeClique* clique, double* backup) {
+        NativeTable* a_sep;
+        NativeTable* b_sep;
+        memcpy(*(double* *)((byte*)(a_sep = *(NativeTable* *)((byte*)clique + 16)) + 44), backup, ((*(uint*)((byte*)a_sep + 32)) << 3));
+        memcpy(*(double* *)((byte*)(b_sep = *(NativeTable* *)((byte*)clique + 20)) + 44), ((void*)(((*(uint*)((byte*)a_sep + 32)) * 8) + (byte*)backup)), ((*(uint*)((byte*)b_sep + 32)) << 3));
         return;
     }
     
@@ -939,7 +939,7 @@ internal partial class Module1 {
     /// Recursive collect over the tree. All children except the parent are processed before self.
     /// parents_dest stays null at the root.
     /// </summary>
-    internal unsafe static h_error_t cwp(hhh12248* self, hhh12248* parent, hhh6764* destination) {
+    internal unsafe static h_error_t cwp(NativeClique* self, NativeClique* parent, hhh6764* destination) {
         neighbor_structure* current;
         uint temp;
         hhh6764* parents_dest = null;
@@ -947,7 +947,7 @@ internal partial class Module1 {
             do {
                 if ((temp = ((uint)(*(neighbor_structure* *)current))) == ((uint)parent))
                 parents_dest = *(hhh6764* *)((byte*)current + 4);
-                else if ((cwp(((hhh12248*)temp), self, *(hhh6764* *)((byte*)current + 4))) != ((h_error_t)0))
+                else if ((cwp(((NativeClique*)temp), self, *(hhh6764* *)((byte*)current + 4))) != ((h_error_t)0))
                 return(hhh11909());
                 current = *(neighbor_structure* *)((byte*)current + 8);
             } while (current != null);

@@ -515,7 +515,7 @@ internal unsafe partial class Module1
     /// 48 and 40 and the table itself are released, so no pointer into the table may be kept
     /// afterwards.
     /// </summary>
-    internal static void DeleteTable(hhh7417* table)
+    internal static void DeleteTable(NativeTable* table)
     {
         if (table != null)
         {
@@ -551,7 +551,7 @@ internal unsafe partial class Module1
     /// Returns null for a null table. The buffer at offset 44 is filled on first request and stays
     /// owned by the table; DeleteTable frees it.
     /// </summary>
-    internal static double* GetTableData(hhh7417* table)
+    internal static double* GetTableData(NativeTable* table)
     {
         h_error_t status = (h_error_t)(table == null ? 1 : 0);
         if (hhh9075(status) != 0)

@@ -166,7 +166,7 @@ internal partial class Module1 {
         bzd = bzb;
     }
 
-    internal static unsafe double TableDiagonalEntry(hhh7417* table, uint i, hhh8272* node) {
+    internal static unsafe double TableDiagonalEntry(NativeTable* table, uint i, NativeNode* node) {
         return hhh9908(table, i, node, node);
     }
 
@@ -178,11 +178,11 @@ internal partial class Module1 {
         bzh = bzf;
     }
 
-    internal static unsafe uint CountTables(hhh7417** tables) {
+    internal static unsafe uint CountTables(NativeTable** tables) {
         if (tables == null) {
             return 0u;
         }
-        hhh7417** end = tables;
+        NativeTable** end = tables;
         while (*end != null) {
             end++;
         }

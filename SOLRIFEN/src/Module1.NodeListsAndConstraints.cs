@@ -6,15 +6,15 @@ internal unsafe partial class Module1
     /// The node array is copied, not kept. If the copy fails, the 32-byte block is freed and null
     /// is returned.
     /// </summary>
-    internal static unsafe hhh12440* hhh8098(hhh8272* owner, hhh8272** nodes)
+    internal static unsafe NativeModel* hhh8098(NativeNode* owner, NativeNode** nodes)
         {
-        hhh12440* conditional;
-        conditional = (hhh12440*)hhh10560(hhh9284(32u, 1u));
+        NativeModel* conditional;
+        conditional = (NativeModel*)hhh10560(hhh9284(32u, 1u));
         if (conditional == null)
             {
             return null;
             }
-        hhh8272** nodeCopy = hhh8254(nodes);
+        NativeNode** nodeCopy = hhh8254(nodes);
         *(int*)conditional = (int)nodeCopy;
         if (nodeCopy == null)
             {
@@ -43,12 +43,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// C1 and C2 must both be non-null and carry the same word at offset 1576.
     /// </summary>
-    internal static unsafe hhh8272* hhh7911(hhh10299* C1, hhh10299* C2)
+    internal static unsafe NativeNode* hhh7911(NativeClass* C1, NativeClass* C2)
         {
-        hhh8272* instance;
-        hhh8272** inputs;
+        NativeNode* instance;
+        NativeNode** inputs;
         uint input;
-        hhh10299* listSlot;
+        NativeClass* listSlot;
         h_error_t status;
         if (C1 != null && C2 != null && *(int*)(unchecked((nint)C1 + (nint)1576)) == *(int*)(unchecked((nint)C2 + (nint)1576)))
             {
@@ -62,18 +62,18 @@ internal unsafe partial class Module1
             {
             return null;
             }
-        if (hhh10624((hhh11647*)C1, C2) != 0)
+        if (hhh10624((NativeDomain*)C1, C2) != 0)
             {
             // A nonzero result from hhh10624 is reported as status 39.
             hhh9075((h_error_t)39u);
             return null;
             }
-        listSlot = (hhh10299*)((nint)C2 + 1592);
-        if ((int)hhh6181((hhh8272***)listSlot) != 0)
+        listSlot = (NativeClass*)((nint)C2 + 1592);
+        if ((int)hhh6181((NativeNode***)listSlot) != 0)
             {
             return null;
             }
-        instance = hhh13574((hhh11647*)C1, (NodeCategory)6u, (NodeKind)0u, (NodeSubtype)30u, 0);
+        instance = hhh13574((NativeDomain*)C1, (NodeCategory)6u, (NodeKind)0u, (NodeSubtype)30u, 0);
         if (instance == null)
             {
             return null;
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
         // The new instance is registered in C2's list before its inputs are added. A failure later
         // on disposes of it through hhh6939.
         hhh6434(*(int*)listSlot, instance);
-        inputs = (hhh8272**)(*(int*)(unchecked((nint)C2 + (nint)1588)));
+        inputs = (NativeNode**)(*(int*)(unchecked((nint)C2 + (nint)1588)));
         if (inputs != null)
             {
             input = (uint)(*(int*)inputs);
@@ -98,7 +98,7 @@ internal unsafe partial class Module1
                     hhh9075(error);
                     return null;
                     }
-                inputs = (hhh8272**)(unchecked((nint)inputs + (nint)4));
+                inputs = (NativeNode**)(unchecked((nint)inputs + (nint)4));
                 input = (uint)(*(int*)inputs);
                 }
             }
@@ -130,7 +130,7 @@ internal unsafe partial class Module1
     /// also increments home's counter at offset 12. That new count becomes the block's number at
     /// offset 0, so the first block of a fresh home gets 1.
     /// </summary>
-    internal static unsafe hhh6764* hhh7004(hhh11647* home)
+    internal static unsafe hhh6764* hhh7004(NativeDomain* home)
         {
         hhh6764* conditional;
         conditional = (hhh6764*)hhh10560(hhh9284(56u, 1u));
@@ -166,28 +166,28 @@ internal unsafe partial class Module1
         {
         uint value;
         hhh10404* block;
-        hhh7417* target;
-        hhh7417* source;
+        NativeTable* target;
+        NativeTable* source;
         uint targetAddress;
         uint blockSize;
         uint bufferAddress;
         uint sourceAddress = (uint)(*(int*)(unchecked((nint)control + (nint)8)));
         if (sourceAddress != 0)
             {
-            source = (hhh7417*)sourceAddress;
+            source = (NativeTable*)sourceAddress;
             }
         else
             {
-            source = (hhh7417*)(*(int*)(unchecked((nint)control + (nint)12)));
+            source = (NativeTable*)(*(int*)(unchecked((nint)control + (nint)12)));
             }
         targetAddress = (uint)(*(int*)(unchecked((nint)control + (nint)16)));
         if (targetAddress != 0)
             {
-            target = (hhh7417*)targetAddress;
+            target = (NativeTable*)targetAddress;
             }
         else
             {
-            target = (hhh7417*)(*(int*)(unchecked((nint)control + (nint)20)));
+            target = (NativeTable*)(*(int*)(unchecked((nint)control + (nint)20)));
             }
         // Entries are 12 bytes each, and the offset at field 28 counts in entries, not bytes.
         int count = *(int*)(unchecked((nint)source + (nint)24));
@@ -236,7 +236,7 @@ internal unsafe partial class Module1
     /// and wraps on overflow. If allocation fails, the half-built block is released through
     /// hhh9742.
     /// </summary>
-    internal static unsafe hhh6764* hhh10832(hhh11647* domain, uint data_length)
+    internal static unsafe hhh6764* hhh10832(NativeDomain* domain, uint data_length)
         {
         hhh6764* control;
         control = hhh7004(domain);
@@ -255,7 +255,7 @@ internal unsafe partial class Module1
         return null;
         }
 
-    internal static unsafe void hhh7592(hhh6764* control, hhh7417* A)
+    internal static unsafe void hhh7592(hhh6764* control, NativeTable* A)
         {
         *(int*)(unchecked((nint)control + (nint)8)) = (int)A;
         chy(control);
@@ -267,7 +267,7 @@ internal unsafe partial class Module1
     /// node array. The array lies at base plus 4 times the word at 24, plus the word at 20. Returns
     /// null only on allocation failure; callers skip this call when B has no entries.
     /// </summary>
-    internal static unsafe uint* cic(hhh7417* A, hhh7417* B)
+    internal static unsafe uint* cic(NativeTable* A, NativeTable* B)
         {
         uint* result;
         uint* target;
@@ -297,10 +297,10 @@ internal unsafe partial class Module1
     /// The new block shares control's table pointer at 24 instead of copying the table. It also
     /// takes over the counts at 28 through 48.
     /// </summary>
-    internal static unsafe hhh6764* hhh6255(hhh6764* control, hhh7417* A, hhh7417* B)
+    internal static unsafe hhh6764* hhh6255(hhh6764* control, NativeTable* A, NativeTable* B)
         {
         hhh6764* conditional;
-        conditional = hhh7004((hhh11647*)(*(int*)(unchecked((nint)control + (nint)4))));
+        conditional = hhh7004((NativeDomain*)(*(int*)(unchecked((nint)control + (nint)4))));
         if (conditional == null)
             {
             return null;
@@ -327,10 +327,10 @@ internal unsafe partial class Module1
         return conditional;
         }
 
-    internal static unsafe hhh6764* hhh9401(hhh7417* A, hhh7417* B)
+    internal static unsafe hhh6764* hhh9401(NativeTable* A, NativeTable* B)
         {
         hhh6764* conditional;
-        conditional = hhh7004((hhh11647*)(*(int*)(unchecked((nint)A + (nint)4))));
+        conditional = hhh7004((NativeDomain*)(*(int*)(unchecked((nint)A + (nint)4))));
         if (conditional == null)
             {
             return null;
@@ -364,9 +364,9 @@ internal unsafe partial class Module1
     /// A null cc is rejected by the status check. A failure in hhh9669 deletes the domain and
     /// restores the earlier error.
     /// </summary>
-    internal static unsafe hhh10299* hhh12788(hhh11786* cc)
+    internal static unsafe NativeClass* hhh12788(NativeClassCollection* cc)
         {
-        hhh11647* domain;
+        NativeDomain* domain;
         h_error_t status;
         if ((nint)cc == 0)
             {
@@ -392,7 +392,7 @@ internal unsafe partial class Module1
             hhh9075(error);
             return null;
             }
-        return (hhh10299*)domain;
+        return (NativeClass*)domain;
         }
 
     internal static void cif()
@@ -408,10 +408,10 @@ internal unsafe partial class Module1
     /// <summary>
     /// Fields start at zero except the last, which is -1.
     /// </summary>
-    internal static unsafe hhh11786* hhh12324()
+    internal static unsafe NativeClassCollection* hhh12324()
         {
-        hhh11786* conditional;
-        conditional = (hhh11786*)hhh10560(hhh9284(16u, 1u));
+        NativeClassCollection* conditional;
+        conditional = (NativeClassCollection*)hhh10560(hhh9284(16u, 1u));
         if (conditional == null)
             {
             return null;
@@ -457,12 +457,12 @@ internal unsafe partial class Module1
     /// Rewrites each node's name into an identifier and stores it back through hhh6984. One scratch
     /// buffer is reused for every node, starts at 64 bytes and is freed on every exit path.
     /// </summary>
-    internal static unsafe h_error_t hhh12091(hhh11647* domain)
+    internal static unsafe h_error_t hhh12091(NativeDomain* domain)
         {
         sbyte* buffer;
         uint length;
         uint newSize;
-        hhh8272* node = (hhh8272*)(*(int*)(unchecked((nint)domain + (nint)564)));
+        NativeNode* node = (NativeNode*)(*(int*)(unchecked((nint)domain + (nint)564)));
         sbyte* cursor;
         uint size = 64u;
         buffer = (sbyte*)hhh10560(hhh9284(1u, 64u));
@@ -549,7 +549,7 @@ internal unsafe partial class Module1
                     return hhh11909();
                     }
                 }
-            node = (hhh8272*)(*(int*)(unchecked((nint)node + (nint)256)));
+            node = (NativeNode*)(*(int*)(unchecked((nint)node + (nint)256)));
             }
         free((void*)buffer);
         return (h_error_t)0;
@@ -592,7 +592,7 @@ internal unsafe partial class Module1
     /// the terminator. Both are zeroed. With a null list and length 0, this creates a list of two
     /// zero entries.
     /// </summary>
-    internal static unsafe h_error_t ciq(hhh8272* node)
+    internal static unsafe h_error_t ciq(NativeNode* node)
         {
         hhh10284* conditional;
         uint length = cip((hhh10284*)(*(int*)(unchecked((nint)node + (nint)128))));
@@ -613,7 +613,7 @@ internal unsafe partial class Module1
     /// Linear search of node1's list for node2. Returns the entry itself so the caller can
     /// overwrite its constraint word.
     /// </summary>
-    internal static unsafe hhh10284* cir(hhh8272* node1, hhh8272* node2)
+    internal static unsafe hhh10284* cir(NativeNode* node1, NativeNode* node2)
         {
         hhh10284* entry;
         uint other;
@@ -640,7 +640,7 @@ internal unsafe partial class Module1
     /// Entries are always written in pairs, one in each node's list, so a missing forward entry
     /// means the reverse one is missing too.
     /// </summary>
-    internal static unsafe h_error_t hhh13669(hhh8272* node1, hhh8272* node2, Constraint constraint)
+    internal static unsafe h_error_t hhh13669(NativeNode* node1, NativeNode* node2, Constraint constraint)
         {
         hhh10284* reverse;
         hhh10284* forward;
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
     /// Returns 107 for invalid arguments and 100 when the two nodes have no entry. Otherwise it
     /// returns the stored constraint as seen from node1.
     /// </summary>
-    internal static unsafe Constraint hhh13752(hhh8272* node1, hhh8272* node2)
+    internal static unsafe Constraint hhh13752(NativeNode* node1, NativeNode* node2)
         {
         hhh10284* entry;
         Constraint result;
@@ -749,7 +749,7 @@ internal unsafe partial class Module1
     /// otherwise, including when there is no table. When field 8 is nonzero, the stored word at 208
     /// is returned as is.
     /// </summary>
-    internal static unsafe int hhh13208(hhh8272* node)
+    internal static unsafe int hhh13208(NativeNode* node)
         {
         double* values;
         uint remaining;
@@ -778,7 +778,7 @@ internal unsafe partial class Module1
     /// When field 8 is zero, the result comes from the sign of the word at 232. When it is nonzero,
     /// the stored word at 212 is returned.
     /// </summary>
-    internal static unsafe int hhh12731(hhh8272* node)
+    internal static unsafe int hhh12731(NativeNode* node)
         {
         int result;
         if (*(int*)(unchecked((nint)node + (nint)8)) == 0)
@@ -804,7 +804,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// When field 8 is zero, the result is 1 only when hhh13412 finds a single positive value.
     /// </summary>
-    internal static unsafe int hhh9679(hhh8272* node)
+    internal static unsafe int hhh9679(NativeNode* node)
         {
         int result;
         if (*(int*)(unchecked((nint)node + (nint)8)) == 0)
@@ -831,7 +831,7 @@ internal unsafe partial class Module1
     /// Returns the index of the only positive value. It returns -1 when no value or more than one
     /// value is positive.
     /// </summary>
-    internal static unsafe int hhh13412(hhh8272* node)
+    internal static unsafe int hhh13412(NativeNode* node)
         {
         double* values;
         uint count;
@@ -865,5 +865,5 @@ internal unsafe partial class Module1
         return result;
         }
 
-    internal static unsafe int hhh6470(hhh11605* domain_trees_unused_placeholder_never) => 0;
+    internal static unsafe int hhh6470(NativeJunctionTree* domain_trees_unused_placeholder_never) => 0;
     }

@@ -31,13 +31,13 @@ internal partial class Module1
     /// is the discrete kind set by CreateNode. Any other node goes to the end. The list must have
     /// room for one more pointer beyond its terminator.
     /// </summary>
-    internal unsafe static void InsertNode(hhh8272** nodes, hhh8272* node)
+    internal unsafe static void InsertNode(NativeNode** nodes, NativeNode* node)
     {
         if (*(int*)((int)node + 8) == 0)
         {
             // Shifts every entry up one slot, the terminator included, so the list stays
             // null-terminated after the node goes into slot 0.
-            for (hhh8272** slot = nodes + hhh7349(nodes) + 1; slot > nodes; slot--)
+            for (NativeNode** slot = nodes + hhh7349(nodes) + 1; slot > nodes; slot--)
             {
                 *slot = *(slot - 1);
             }
@@ -53,7 +53,7 @@ internal partial class Module1
     /// Writes the node over the terminator and puts a new terminator after it. The caller must have
     /// reserved room for both.
     /// </summary>
-    internal unsafe static void AppendNode(hhh8272** nodes, hhh8272* node)
+    internal unsafe static void AppendNode(NativeNode** nodes, NativeNode* node)
     {
         uint count = hhh7349(nodes);
         nodes[count] = node;
@@ -90,7 +90,7 @@ internal partial class Module1
         ayk = ayi;
     }
 
-    internal unsafe static h_error_t RefreshDomain(hhh11647* domain)
+    internal unsafe static h_error_t RefreshDomain(NativeDomain* domain)
     {
         if (hhh13482(domain) != 0)
         {
@@ -138,7 +138,7 @@ internal partial class Module1
     /// Frees every entry of the domain's chained hash table, then the bucket array, and clears the
     /// table pointer and the bucket count. This makes a second call a no-op.
     /// </summary>
-    internal unsafe static void FreeDomainTable(hhh11647* domain)
+    internal unsafe static void FreeDomainTable(NativeDomain* domain)
     {
         if (domain != null)
         {
@@ -276,7 +276,7 @@ internal partial class Module1
     /// Despite its name, this stores a width and height on the domain, at offsets 548 and 552, not
     /// on a node. The values are stored without any range check.
     /// </summary>
-    internal unsafe static h_error_t SetNodeSize(hhh11647* domain, uint w, uint h)
+    internal unsafe static h_error_t SetNodeSize(NativeDomain* domain, uint w, uint h)
     {
         h_error_t status = h_error_t.hhh9829;
         if (domain != null)
@@ -292,7 +292,7 @@ internal partial class Module1
         return h_error_t.hhh9828;
     }
 
-    internal unsafe static h_error_t GetNodeSize(hhh11647* domain, uint* w, uint* h)
+    internal unsafe static h_error_t GetNodeSize(NativeDomain* domain, uint* w, uint* h)
     {
         h_error_t status = h_error_t.hhh9829;
         // Rejects w and h when they point to the same place, since the second write would
@@ -310,7 +310,7 @@ internal partial class Module1
         return h_error_t.hhh9828;
     }
 
-    internal unsafe static h_error_t SetNodeLabel(hhh8272* node, sbyte* label)
+    internal unsafe static h_error_t SetNodeLabel(NativeNode* node, sbyte* label)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null && label != null)
@@ -333,7 +333,7 @@ internal partial class Module1
         return h_error_t.hhh9828;
     }
 
-    internal unsafe static h_error_t GetNodePosition(hhh8272* node, int* x, int* y)
+    internal unsafe static h_error_t GetNodePosition(NativeNode* node, int* x, int* y)
     {
         h_error_t status = h_error_t.hhh9829;
         // x and y must be separate targets for the same reason as in GetNodeSize.
@@ -350,7 +350,7 @@ internal partial class Module1
         return h_error_t.hhh9828;
     }
 
-    internal unsafe static h_error_t SetNodePosition(hhh8272* node, int x, int y)
+    internal unsafe static h_error_t SetNodePosition(NativeNode* node, int x, int y)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
@@ -380,7 +380,7 @@ internal partial class Module1
     /// Returns the list at offset 200, or null with an error status when the node is null or has no
     /// list yet.
     /// </summary>
-    internal unsafe static hhh8272** GetNodeList(hhh8272* node)
+    internal unsafe static NativeNode** GetNodeList(NativeNode* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null && *(int*)((int)node + 200) != 0)
@@ -391,7 +391,7 @@ internal partial class Module1
         {
             return null;
         }
-        return (hhh8272**)*(int*)((int)node + 200);
+        return (NativeNode**)*(int*)((int)node + 200);
     }
 
     internal static void InitAzc()
@@ -407,7 +407,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the node's list at offset 20, creating it on first use and caching it on the node.
     /// </summary>
-    internal unsafe static hhh8272** GetOrCreateNodeList(hhh8272* node)
+    internal unsafe static NativeNode** GetOrCreateNodeList(NativeNode* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
@@ -418,12 +418,12 @@ internal partial class Module1
         {
             return null;
         }
-        hhh8272** list = (hhh8272**)*(int*)((int)node + 20);
+        NativeNode** list = (NativeNode**)*(int*)((int)node + 20);
         if (list != null)
         {
             return list;
         }
-        list = (hhh8272**)hhh11434();
+        list = (NativeNode**)hhh11434();
         *(int*)((int)node + 20) = (int)list;
         return list;
     }
@@ -454,7 +454,7 @@ internal partial class Module1
     /// whose state field equals 10. The first tree is read directly, so the domain must hold at
     /// least one tree once the checks pass.
     /// </summary>
-    internal unsafe static double GetNormalizationConstant(hhh11647* domain)
+    internal unsafe static double GetNormalizationConstant(NativeDomain* domain)
     {
         h_error_t status = h_error_t.hhh9829;
         if (domain != null)
@@ -469,7 +469,7 @@ internal partial class Module1
         {
             return -1.0;
         }
-        for (hhh11605* tree = (hhh11605*)*(int*)((int)domain + 20); tree != null; tree = (hhh11605*)*(int*)((int)tree + 8))
+        for (NativeJunctionTree* tree = (NativeJunctionTree*)*(int*)((int)domain + 20); tree != null; tree = (NativeJunctionTree*)*(int*)((int)tree + 8))
         {
             // Every tree is checked before any value is read, so no partial product is returned.
             if (*(int*)((int)tree + 48) == 10 && hhh9075(h_error_t.hhh9846) != 0)
@@ -477,9 +477,9 @@ internal partial class Module1
                 return -1.0;
             }
         }
-        hhh11605* current = (hhh11605*)*(int*)((int)domain + 20);
+        NativeJunctionTree* current = (NativeJunctionTree*)*(int*)((int)domain + 20);
         double product = *(double*)((int)current + 64);
-        for (current = (hhh11605*)*(int*)((int)current + 8); current != null; current = (hhh11605*)*(int*)((int)current + 8))
+        for (current = (NativeJunctionTree*)*(int*)((int)current + 8); current != null; current = (NativeJunctionTree*)*(int*)((int)current + 8))
         {
             product = *(double*)((int)current + 64) * product;
         }
@@ -491,7 +491,7 @@ internal partial class Module1
     /// errors with 1.0, which a log value cannot be confused with only if results stay at or below
     /// 0.
     /// </summary>
-    internal unsafe static double GetLogNormalizationConstant(hhh11647* domain)
+    internal unsafe static double GetLogNormalizationConstant(NativeDomain* domain)
     {
         h_error_t status = h_error_t.hhh9829;
         if (domain != null)
@@ -506,16 +506,16 @@ internal partial class Module1
         {
             return 1.0;
         }
-        for (hhh11605* tree = (hhh11605*)*(int*)((int)domain + 20); tree != null; tree = (hhh11605*)*(int*)((int)tree + 8))
+        for (NativeJunctionTree* tree = (NativeJunctionTree*)*(int*)((int)domain + 20); tree != null; tree = (NativeJunctionTree*)*(int*)((int)tree + 8))
         {
             if (*(int*)((int)tree + 48) == 10 && hhh9075(h_error_t.hhh9846) != 0)
             {
                 return 1.0;
             }
         }
-        hhh11605* current = (hhh11605*)*(int*)((int)domain + 20);
+        NativeJunctionTree* current = (NativeJunctionTree*)*(int*)((int)domain + 20);
         double sum = *(double*)((int)current + 80);
-        for (current = (hhh11605*)*(int*)((int)current + 8); current != null; current = (hhh11605*)*(int*)((int)current + 8))
+        for (current = (NativeJunctionTree*)*(int*)((int)current + 8); current != null; current = (NativeJunctionTree*)*(int*)((int)current + 8))
         {
             sum = *(double*)((int)current + 80) + sum;
         }
@@ -535,7 +535,7 @@ internal partial class Module1
     /// <summary>
     /// Only discrete chance and decision nodes have a subtype. Others return SubtypeError.
     /// </summary>
-    internal unsafe static NodeSubtype GetNodeSubtype(hhh8272* node)
+    internal unsafe static NodeSubtype GetNodeSubtype(NativeNode* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
@@ -620,9 +620,9 @@ internal partial class Module1
         return hash;
     }
 
-    internal unsafe static hhh8272* GetClassNodeByName(hhh10299* w_class, sbyte* name)
+    internal unsafe static NativeNode* GetClassNodeByName(NativeClass* w_class, sbyte* name)
     {
-        return hhh8508((hhh11647*)w_class, name);
+        return hhh8508((NativeDomain*)w_class, name);
     }
 
     internal static void InitBaf()
@@ -649,7 +649,7 @@ internal partial class Module1
     /// Returns the model at offset 160 for discrete chance or decision nodes and for utility nodes
     /// of any kind. It returns null when the field at offset 180 is nonzero.
     /// </summary>
-    internal unsafe static hhh12440* GetNodeModel(hhh8272* node)
+    internal unsafe static NativeModel* GetNodeModel(NativeNode* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null && *(int*)((int)node + 180) == 0)
@@ -664,10 +664,10 @@ internal partial class Module1
         {
             return null;
         }
-        return (hhh12440*)*(int*)((int)node + 160);
+        return (NativeModel*)*(int*)((int)node + 160);
     }
 
-    internal unsafe static hhh8272** GetModelNodes(hhh12440* model)
+    internal unsafe static NativeNode** GetModelNodes(NativeModel* model)
     {
         h_error_t status = h_error_t.hhh9829;
         if (model != null)
@@ -678,14 +678,14 @@ internal partial class Module1
         {
             return null;
         }
-        return (hhh8272**)*(int*)model;
+        return (NativeNode**)*(int*)model;
     }
 
     /// <summary>
     /// Returns uint.MaxValue when the model is null or the check fails. A stored -1 also comes back
     /// as uint.MaxValue, after an error status is set.
     /// </summary>
-    internal unsafe static uint GetModelSize(hhh12440* model)
+    internal unsafe static uint GetModelSize(NativeModel* model)
     {
         h_error_t status = h_error_t.hhh9829;
         if (model != null)
@@ -721,7 +721,7 @@ internal partial class Module1
     /// Walks a linked list whose link is at offset 64 and tests the node against each element's
     /// field at offset 20.
     /// </summary>
-    internal unsafe static int ListContainsNode(hhh8272* node, hhh7417* list)
+    internal unsafe static int ListContainsNode(NativeNode* node, NativeTable* list)
     {
         while (list != null)
         {
@@ -729,7 +729,7 @@ internal partial class Module1
             {
                 return 1;
             }
-            list = (hhh7417*)*(int*)((int)list + 64);
+            list = (NativeTable*)*(int*)((int)list + 64);
         }
         return 0;
     }
@@ -754,7 +754,7 @@ internal partial class Module1
         bax = bav;
     }
 
-    internal unsafe static sbyte* GetDomainName(hhh11647* domain)
+    internal unsafe static sbyte* GetDomainName(NativeDomain* domain)
     {
         h_error_t status = h_error_t.hhh9829;
         if (domain != null)
@@ -818,7 +818,7 @@ internal partial class Module1
         bbr = bbp;
     }
 
-    internal unsafe static int GetNodeStateCount(hhh8272* node)
+    internal unsafe static int GetNodeStateCount(NativeNode* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
@@ -856,7 +856,7 @@ internal partial class Module1
         bbz = bbx;
     }
 
-    internal unsafe static NodeCategory GetNodeCategory(hhh8272* node)
+    internal unsafe static NodeCategory GetNodeCategory(NativeNode* node)
     {
         h_error_t status = h_error_t.hhh9829;
         if (node != null)
@@ -889,7 +889,7 @@ internal partial class Module1
         if ((uint)*(int*)((int)array + 4) < size)
         {
             uint bytes = hhh9284(4u, size);
-            hhh8272** items = (hhh8272**)hhh7523((void*)*(int*)array, bytes);
+            NativeNode** items = (NativeNode**)hhh7523((void*)*(int*)array, bytes);
             if (items == null)
             {
                 return hhh11909();
@@ -914,7 +914,7 @@ internal partial class Module1
     /// Public entry point. It checks the category and kind, then creates a node of the label
     /// subtype.
     /// </summary>
-    internal unsafe static hhh8272* NewNode(hhh11647* home, NodeCategory category, NodeKind kind)
+    internal unsafe static NativeNode* NewNode(NativeDomain* home, NodeCategory category, NodeKind kind)
     {
         h_error_t status = h_error_t.hhh9829;
         if (home != null && (category == CategoryChance || category == CategoryDecision || category == CategoryUtility) && (kind == KindDiscrete || kind == KindContinuous))
@@ -931,7 +931,7 @@ internal partial class Module1
     /// <summary>
     /// Discrete nodes start with 1 state, unless the subtype is boolean, which starts with 2.
     /// </summary>
-    internal unsafe static hhh8272* CreateNode(hhh11647* home, NodeCategory category, NodeKind kind, NodeSubtype subtype, int options)
+    internal unsafe static NativeNode* CreateNode(NativeDomain* home, NodeCategory category, NodeKind kind, NodeSubtype subtype, int options)
     {
         int stateCount = 2;
         if (kind == KindDiscrete && subtype != SubtypeBoolean)
@@ -943,7 +943,7 @@ internal partial class Module1
         // holds continuous nodes. The category-none case is always allowed.
         if (category == CategoryNone || (category == CategoryChance && (uint)(*(int*)((int)home + 588) + *(int*)((int)home + 584)) == 0u) || (kind == KindDiscrete && *(int*)((int)home + 576) == 0))
         {
-            hhh8272* node = (hhh8272*)hhh10560(hhh9284(264u, 1u));
+            NativeNode* node = (NativeNode*)hhh10560(hhh9284(264u, 1u));
             if (node == null)
             {
                 return null;
@@ -1073,7 +1073,7 @@ internal partial class Module1
     /// index is the row. The diagonal is included and one leading cell is skipped. Row r starts at
     /// r(r+3)/2 + 1: (2,1) and (1,2) both give 1 + (5*2 &gt;&gt; 1) + 1 = 7.
     /// </summary>
-    internal unsafe static uint TableIndex(hhh7417* table, uint i, uint j)
+    internal unsafe static uint TableIndex(NativeTable* table, uint i, uint j)
     {
         if (j > i)
         {
@@ -1087,7 +1087,7 @@ internal partial class Module1
     /// H1. The absolute values are accumulated alongside so the result can be tested for
     /// cancellation.
     /// </summary>
-    internal unsafe static double SumTableProducts(hhh7417* table, double* c_data, uint j, double* vector, uint* H1, uint n, double x0)
+    internal unsafe static double SumTableProducts(NativeTable* table, double* c_data, uint j, double* vector, uint* H1, uint n, double x0)
     {
         double sum = x0;
         double magnitude = Math.Abs(x0);
@@ -1242,7 +1242,7 @@ internal partial class Module1
 
     internal unsafe static h_error_t PrepareControl(hhh6764* control)
     {
-        hhh7417* freeVariables = (hhh7417*)*(int*)((int)control + 20);
+        NativeTable* freeVariables = (NativeTable*)*(int*)((int)control + 20);
         if (freeVariables == null)
         {
             return hhh9075(h_error_t.hhh9828);
@@ -1272,7 +1272,7 @@ internal partial class Module1
         return hhh11909();
     }
 
-    internal unsafe static h_error_t ProcessTables(hhh7417* A, hhh7417* B)
+    internal unsafe static h_error_t ProcessTables(NativeTable* A, NativeTable* B)
     {
         // The field at offset 12 of A decides which argument positions A and B take when the
         // control is built.
@@ -1287,7 +1287,7 @@ internal partial class Module1
         return hhh9075(status);
     }
 
-    internal unsafe static h_error_t ProcessTablesDirect(hhh7417* A, hhh7417* B)
+    internal unsafe static h_error_t ProcessTablesDirect(NativeTable* A, NativeTable* B)
     {
         hhh6764* control = hhh12603(A, null, B, null);
         if (control == null)
@@ -1299,7 +1299,7 @@ internal partial class Module1
         return hhh9075(status);
     }
 
-    internal unsafe static h_error_t ProcessTablesWithControl(hhh7417* A, hhh7417* B, hhh6764* c)
+    internal unsafe static h_error_t ProcessTablesWithControl(NativeTable* A, NativeTable* B, hhh6764* c)
     {
         hhh6764* control = hhh6255(c, A, B);
         if (control == null)
@@ -1311,7 +1311,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static h_error_t ProcessTablesDirectWithControl(hhh7417* A, hhh7417* B, hhh6764* c)
+    internal unsafe static h_error_t ProcessTablesDirectWithControl(NativeTable* A, NativeTable* B, hhh6764* c)
     {
         hhh6764* control = hhh6255(c, A, B);
         if (control == null)
@@ -1343,7 +1343,7 @@ internal partial class Module1
         bct = bcr;
     }
 
-    internal unsafe static h_error_t SetModelCount(hhh12440* model, uint count)
+    internal unsafe static h_error_t SetModelCount(NativeModel* model, uint count)
     {
         h_error_t status = h_error_t.hhh9829;
         // A count of 0 is rejected.
@@ -1360,7 +1360,7 @@ internal partial class Module1
         return h_error_t.hhh9828;
     }
 
-    internal unsafe static int GetModelCount(hhh12440* model)
+    internal unsafe static int GetModelCount(NativeModel* model)
     {
         h_error_t status = h_error_t.hhh9829;
         if (model != null)

@@ -16,14 +16,14 @@ internal partial class Module1
 	/// multiplies the values returned for each edge table. Any negative value is returned at once
 	/// as a failure code and ends the walk.
 	/// </summary>
-	internal static unsafe double ComputeTreeProduct(hhh12248* self, hhh12248* parent, hhh6764* source)
+	internal static unsafe double ComputeTreeProduct(NativeClique* self, NativeClique* parent, hhh6764* source)
 	{
 		double product = 1.0;
 		if (source != null)
 		{
 			// The link to parent must exist in self's list; the search loop has no null check.
 			neighbor_structure* link = *(neighbor_structure**)((byte*)self + 12);
-			while (*(hhh12248**)link != parent)
+			while (*(NativeClique**)link != parent)
 			{
 				link = *(neighbor_structure**)((byte*)link + 8);
 			}
@@ -35,7 +35,7 @@ internal partial class Module1
 		}
 		for (neighbor_structure* link = *(neighbor_structure**)((byte*)self + 12); link != null; link = *(neighbor_structure**)((byte*)link + 8))
 		{
-			hhh12248* neighbor = *(hhh12248**)link;
+			NativeClique* neighbor = *(NativeClique**)link;
 			if (neighbor == parent)
 			{
 				continue;
@@ -131,7 +131,7 @@ internal partial class Module1
 	/// If resizing to n fails, the tables are resized back to the stored count and the first error
 	/// is reported. The stored count changes only on success.
 	/// </summary>
-	internal static unsafe h_error_t SetStateCount(hhh8272* node, uint n)
+	internal static unsafe h_error_t SetStateCount(NativeNode* node, uint n)
 	{
 		if (n == *(uint*)((byte*)node + 208))
 		{
@@ -149,7 +149,7 @@ internal partial class Module1
 		return StatusOk;
 	}
 
-	internal static unsafe h_error_t ResizeNodeTables(hhh8272* node, uint n)
+	internal static unsafe h_error_t ResizeNodeTables(NativeNode* node, uint n)
 	{
 		if (dgd(node, node, n) != StatusOk)
 		{
@@ -157,7 +157,7 @@ internal partial class Module1
 		}
 		// The child list is null-terminated and may itself be null; each child's table is resized
 		// for this node's new count.
-		hhh8272** children = *(hhh8272***)((byte*)node + 24);
+		NativeNode** children = *(NativeNode***)((byte*)node + 24);
 		if (children != null)
 		{
 			for (; *children != null; children++)
@@ -174,7 +174,7 @@ internal partial class Module1
 	/// <summary>
 	/// On failure, tries to restore old_count and returns the original error.
 	/// </summary>
-	internal static unsafe h_error_t ChangeStateCount(hhh8272* node, uint old_count, uint new_count)
+	internal static unsafe h_error_t ChangeStateCount(NativeNode* node, uint old_count, uint new_count)
 	{
 		if (dge(node, new_count) != StatusOk)
 		{
@@ -195,7 +195,7 @@ internal partial class Module1
 		brn = brl;
 	}
 
-	internal static unsafe h_error_t SetNodeSubtype(hhh8272* node, NodeSubtype subtype)
+	internal static unsafe h_error_t SetNodeSubtype(NativeNode* node, NodeSubtype subtype)
 	{
 		h_error_t check = StatusUsageError;
 		if (node != null)
@@ -295,7 +295,7 @@ internal partial class Module1
 		brv = brt;
 	}
 
-	internal static unsafe h_error_t SetDomainLogFile(hhh11647* domain, _iobuf* log_file)
+	internal static unsafe h_error_t SetDomainLogFile(NativeDomain* domain, _iobuf* log_file)
 	{
 		if (hhh9075(domain == null ? StatusUsageError : StatusOk) != StatusOk)
 		{
@@ -344,14 +344,14 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe h_error_t SetClassName(hhh10299* w_class, sbyte* name)
+	internal static unsafe h_error_t SetClassName(NativeClass* w_class, sbyte* name)
 	{
 		if (hhh9075(w_class != null && name != null ? StatusOk : StatusUsageError) != StatusOk)
 		{
 			return StatusUsageError;
 		}
 		// Looking up a name that the same class already holds counts as success, with no change.
-		hhh10299* existing = hhh9602(*(void**)((byte*)w_class + 1576), name);
+		NativeClass* existing = hhh9602(*(void**)((byte*)w_class + 1576), name);
 		if (existing != null)
 		{
 			if (existing != w_class)
@@ -395,7 +395,7 @@ internal partial class Module1
 		bsh = bsf;
 	}
 
-	internal static unsafe hhh8272** GetDomainNodes(hhh11647* domain)
+	internal static unsafe NativeNode** GetDomainNodes(NativeDomain* domain)
 	{
 		return hhh6605(domain, 0u);
 	}
@@ -410,7 +410,7 @@ internal partial class Module1
 		return sum;
 	}
 
-	internal static unsafe h_error_t GetNodeParameters(hhh8272* node, uint index, double* alpha, double* beta, double* gamma, double* delta)
+	internal static unsafe h_error_t GetNodeParameters(NativeNode* node, uint index, double* alpha, double* beta, double* gamma, double* delta)
 	{
 		return hhh5854(node, index, 0u, alpha, beta, gamma, delta);
 	}
@@ -482,9 +482,9 @@ internal partial class Module1
 		return StatusOk;
 	}
 
-	internal static unsafe h_error_t WriteAttributes(void* @file, hhh8868* attribute)
+	internal static unsafe h_error_t WriteAttributes(void* @file, NativeAttribute* attribute)
 	{
-		for (; attribute != null; attribute = *(hhh8868**)((byte*)attribute + 8))
+		for (; attribute != null; attribute = *(NativeAttribute**)((byte*)attribute + 8))
 		{
 			if (WriteString(@file, *(sbyte**)attribute) != StatusOk || WriteString(@file, *(sbyte**)((byte*)attribute + 4)) != StatusOk)
 			{
@@ -495,7 +495,7 @@ internal partial class Module1
 		return WriteString(@file, null);
 	}
 
-	internal static unsafe h_error_t CheckExpression(hhh10793* e)
+	internal static unsafe h_error_t CheckExpression(NativeExpression* e)
 	{
 		switch (*(int*)e)
 		{
@@ -512,7 +512,7 @@ internal partial class Module1
 			default:
 				// Other expression kinds hold a null-terminated operand array that is checked
 				// recursively.
-				for (hhh10793** operands = *(hhh10793***)((byte*)e + 16); *operands != null; operands++)
+				for (NativeExpression** operands = *(NativeExpression***)((byte*)e + 16); *operands != null; operands++)
 				{
 					if (CheckExpression(*operands) != StatusOk)
 					{
@@ -524,7 +524,7 @@ internal partial class Module1
 		return hhh9075(StatusOk);
 	}
 
-	internal static unsafe h_error_t SaveDomainWithPassword(hhh11647* domain, sbyte* file_name, sbyte* password)
+	internal static unsafe h_error_t SaveDomainWithPassword(NativeDomain* domain, sbyte* file_name, sbyte* password)
 	{
 		return dhn(domain, file_name, password);
 	}
@@ -555,7 +555,7 @@ internal partial class Module1
 	/// values becomes new_count entries. Work runs from the end backwards so later blocks are moved
 	/// before earlier ones are overwritten.
 	/// </summary>
-	internal static unsafe h_error_t ResizeTableData(hhh7417* table, uint new_size, uint m, uint n, uint old_count, uint new_count)
+	internal static unsafe h_error_t ResizeTableData(NativeTable* table, uint new_size, uint m, uint n, uint old_count, uint new_count)
 	{
 		if (*(double**)((byte*)table + 44) != null)
 		{
@@ -630,9 +630,9 @@ internal partial class Module1
 		btf = btd;
 	}
 
-	internal static unsafe int AnyJunctionTreeMarked(hhh11647* domain)
+	internal static unsafe int AnyJunctionTreeMarked(NativeDomain* domain)
 	{
-		for (hhh11605* tree = *(hhh11605**)((byte*)domain + 20); tree != null; tree = *(hhh11605**)((byte*)tree + 8))
+		for (NativeJunctionTree* tree = *(NativeJunctionTree**)((byte*)domain + 20); tree != null; tree = *(NativeJunctionTree**)((byte*)tree + 8))
 		{
 			if (*(int*)((byte*)tree + 44) != 0)
 			{
@@ -642,7 +642,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe int DomainAnyJunctionTreeMarked(hhh11647* domain)
+	internal static unsafe int DomainAnyJunctionTreeMarked(NativeDomain* domain)
 	{
 		if (hhh9075(domain == null ? StatusUsageError : StatusOk) != StatusOk)
 		{
@@ -657,7 +657,7 @@ internal partial class Module1
 		return AnyJunctionTreeMarked(domain);
 	}
 
-	internal static unsafe int JunctionTreeMarked(hhh11605* jt)
+	internal static unsafe int JunctionTreeMarked(NativeJunctionTree* jt)
 	{
 		if (hhh9075(jt == null ? StatusUsageError : StatusOk) != StatusOk)
 		{
@@ -666,7 +666,7 @@ internal partial class Module1
 		return *(int*)((byte*)jt + 44);
 	}
 
-	internal static unsafe h_error_t CheckNonNegative(hhh7417* table)
+	internal static unsafe h_error_t CheckNonNegative(NativeTable* table)
 	{
 		uint count = *(uint*)((byte*)table + 32);
 		double* values = *(double**)((byte*)table + 44);
@@ -684,12 +684,12 @@ internal partial class Module1
 	/// used is indexed by the node number minus one and marks nodes already visited, so shared
 	/// children are prepared only once. Children are prepared before their parent.
 	/// </summary>
-	internal static unsafe h_error_t PrepareNodeTables(hhh8272* node, int incorporate_policies, int* used)
+	internal static unsafe h_error_t PrepareNodeTables(NativeNode* node, int incorporate_policies, int* used)
 	{
 		int index = *(int*)((byte*)node + 12) - 1;
 		if (used[index] == 0)
 		{
-			hhh8272** children = *(hhh8272***)((byte*)node + 24);
+			NativeNode** children = *(NativeNode***)((byte*)node + 24);
 			if (children != null)
 			{
 				for (; *children != null; children++)
@@ -721,7 +721,7 @@ internal partial class Module1
 		return hhh9075(StatusOk);
 	}
 
-	internal static unsafe h_error_t ResetJunctionTrees(hhh11647* domain)
+	internal static unsafe h_error_t ResetJunctionTrees(NativeDomain* domain)
 	{
 		if (hhh9075(domain == null ? StatusUsageError : StatusOk) != StatusOk)
 		{
@@ -732,7 +732,7 @@ internal partial class Module1
 			return StatusNotCompiled;
 		}
 		h_error_t status = StatusOk;
-		for (hhh11605* tree = *(hhh11605**)((byte*)domain + 20); tree != null; tree = *(hhh11605**)((byte*)tree + 8))
+		for (NativeJunctionTree* tree = *(NativeJunctionTree**)((byte*)domain + 20); tree != null; tree = *(NativeJunctionTree**)((byte*)tree + 8))
 		{
 			// A tree is reset if it is marked, its state field is not 11, or its field at offset
 			// 32 is set. The first error is kept, but every tree is still processed.
@@ -751,12 +751,12 @@ internal partial class Module1
 	/// Processes subtrees first, then passes the table on the edge to parent into destination. The
 	/// root, with a null parent, transfers nothing.
 	/// </summary>
-	internal static unsafe h_error_t CollectTables(hhh12248* self, hhh12248* parent, hhh6764* destination)
+	internal static unsafe h_error_t CollectTables(NativeClique* self, NativeClique* parent, hhh6764* destination)
 	{
 		hhh6764* parent_table = null;
 		for (neighbor_structure* link = *(neighbor_structure**)((byte*)self + 12); link != null; link = *(neighbor_structure**)((byte*)link + 8))
 		{
-			hhh12248* neighbor = *(hhh12248**)link;
+			NativeClique* neighbor = *(NativeClique**)link;
 			if (neighbor == parent)
 			{
 				parent_table = *(hhh6764**)((byte*)link + 4);
@@ -803,11 +803,11 @@ internal partial class Module1
 		return new string(str, 0, length, Encoding.UTF8);
 	}
 
-	internal static unsafe hhh8272** ToNodeArray(List<IxsazoInterop.ObjectHandle> nodes)
+	internal static unsafe NativeNode** ToNodeArray(List<IxsazoInterop.ObjectHandle> nodes)
 	{
 		// Holds one extra slot for the null terminator. It is 4-byte pointers, matching a 32-bit
 		// layout.
-		hhh8272** array = (hhh8272**)hhh10560(hhh9284(4u, (uint)(nodes.Count + 1)));
+		NativeNode** array = (NativeNode**)hhh10560(hhh9284(4u, (uint)(nodes.Count + 1)));
 		for (int i = 0; i < nodes.Count; i++)
 		{
 			array[i] = nodes[i].GetNativeObject();
@@ -847,7 +847,7 @@ internal partial class Module1
 		bvw = bvu;
 	}
 
-	internal static unsafe h_error_t SaveDomainAsNet(hhh11647* domain, _iobuf* net_file)
+	internal static unsafe h_error_t SaveDomainAsNet(NativeDomain* domain, _iobuf* net_file)
 	{
 		if (hhh9075(domain != null && net_file != null ? StatusOk : StatusUsageError) != StatusOk)
 		{
@@ -863,7 +863,7 @@ internal partial class Module1
 		return status;
 	}
 
-	internal static unsafe int IsTrivialTable(hhh7417* table)
+	internal static unsafe int IsTrivialTable(NativeTable* table)
 	{
 		uint count = *(uint*)((byte*)table + 24);
 		if (count == 0u)
@@ -878,7 +878,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe h_error_t SaveDomain(hhh11647* domain, sbyte* file_name)
+	internal static unsafe h_error_t SaveDomain(NativeDomain* domain, sbyte* file_name)
 	{
 		return dje(domain, file_name);
 	}
@@ -913,7 +913,7 @@ internal partial class Module1
 		bwk = bwi;
 	}
 
-	internal static unsafe int AreLinked(hhh8272* u, hhh8272* v)
+	internal static unsafe int AreLinked(NativeNode* u, NativeNode* v)
 	{
 		if (hhh9692(v, *(void**)((byte*)u + 92)) != 0)
 		{
@@ -921,7 +921,7 @@ internal partial class Module1
 		}
 		for (hhh11907* link = *(hhh11907**)((byte*)u + 68); link != null; link = *(hhh11907**)((byte*)link + 4))
 		{
-			if (*(hhh8272**)link == v)
+			if (*(NativeNode**)link == v)
 			{
 				return 1;
 			}
@@ -929,14 +929,14 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe hhh11907* NewLink(hhh8272* node, hhh11907* links)
+	internal static unsafe hhh11907* NewLink(NativeNode* node, hhh11907* links)
 	{
 		hhh11907* link = (hhh11907*)hhh10560(hhh9284(8u, 1u));
 		if (link == null)
 		{
 			return null;
 		}
-		*(hhh8272**)link = node;
+		*(NativeNode**)link = node;
 		*(hhh11907**)((byte*)link + 4) = links;
 		return link;
 	}
@@ -944,7 +944,7 @@ internal partial class Module1
 	/// <summary>
 	/// Both links are allocated before either list changes, so failure leaves both nodes untouched.
 	/// </summary>
-	internal static unsafe h_error_t AddMutualLink(hhh8272* u, hhh8272* v)
+	internal static unsafe h_error_t AddMutualLink(NativeNode* u, NativeNode* v)
 	{
 		hhh11907* to_v = NewLink(v, *(hhh11907**)((byte*)u + 68));
 		if (to_v == null)
@@ -962,7 +962,7 @@ internal partial class Module1
 		return StatusOk;
 	}
 
-	internal static unsafe h_error_t VisitNodeLinks(hhh8272* node)
+	internal static unsafe h_error_t VisitNodeLinks(NativeNode* node)
 	{
 		return djp(node, &djs, null);
 	}
@@ -977,16 +977,16 @@ internal partial class Module1
 		bxx = bxv;
 	}
 
-	internal static unsafe h_error_t InitializeNodeKinds(hhh11647* domain)
+	internal static unsafe h_error_t InitializeNodeKinds(NativeDomain* domain)
 	{
-		for (hhh8272* node = *(hhh8272**)((byte*)domain + 564); node != null; node = *(hhh8272**)((byte*)node + 256))
+		for (NativeNode* node = *(NativeNode**)((byte*)domain + 564); node != null; node = *(NativeNode**)((byte*)node + 256))
 		{
 			if (djw(node) != StatusOk)
 			{
 				return hhh11909();
 			}
 		}
-		for (hhh8272* node = *(hhh8272**)((byte*)domain + 564); node != null; node = *(hhh8272**)((byte*)node + 256))
+		for (NativeNode* node = *(NativeNode**)((byte*)domain + 564); node != null; node = *(NativeNode**)((byte*)node + 256))
 		{
 			// Category 9 gets kind 3; others get 2 if the field at offset 8 is set, and 1
 			// otherwise.

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     private const NodeSubtype SubtypeNumber = (NodeSubtype)32;
     private const NodeSubtype SubtypeInterval = (NodeSubtype)33;
 
-    internal static NodeKind hhh8367(hhh8272 * node)
+    internal static NodeKind hhh8367(NativeNode * node)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     {
         bor = bop;
     }
-    internal static hhh8272 * hhh13849(hhh11647 * domain)
+    internal static NativeNode * hhh13849(NativeDomain * domain)
     {
         h_error_t status;
         if (domain == null)
@@ -47,9 +47,9 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        return *(hhh8272 **)((byte *)domain + 564);
+        return *(NativeNode **)((byte *)domain + 564);
     }
-    internal static hhh8272 * hhh8319(hhh8272 * node)
+    internal static NativeNode * hhh8319(NativeNode * node)
     {
         h_error_t status;
         if (node == null)
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        return *(hhh8272 **)((byte *)node + 256);
+        return *(NativeNode **)((byte *)node + 256);
     }
     internal static void dbw()
     {
@@ -78,12 +78,12 @@ internal unsafe partial class Module1
     /// Returns the position of node in the null-terminated array, or -1 when it is absent or either
     /// pointer is null.
     /// </summary>
-    internal static int hhh12072(hhh8272 * node, hhh8272 ** nodes)
+    internal static int hhh12072(NativeNode * node, NativeNode ** nodes)
     {
         if (node != null && nodes != null)
         {
-            hhh8272** cursor = nodes;
-            hhh8272* current = *nodes;
+            NativeNode** cursor = nodes;
+            NativeNode* current = *nodes;
             while (current != null)
             {
                 if (current == node)
@@ -96,7 +96,7 @@ internal unsafe partial class Module1
         }
         return -1;
     }
-    internal static int hhh9692(hhh8272 * node, hhh8272 ** nodes)
+    internal static int hhh9692(NativeNode * node, NativeNode ** nodes)
     {
         int found;
         if (hhh12072(node, nodes) < 0)
@@ -112,11 +112,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns 1 when every node of S1 occurs in S2. A null or empty S1 gives 1.
     /// </summary>
-    internal static int hhh8447(hhh8272 ** S1, hhh8272 ** S2)
+    internal static int hhh8447(NativeNode ** S1, NativeNode ** S2)
     {
         if (S1 != null)
         {
-            hhh8272* node = *S1;
+            NativeNode* node = *S1;
             while (node != null)
             {
                 if (hhh9692(node, S2) == 0)
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
     {
         boz = box;
     }
-    internal static uint hhh6150(hhh7417 * table, uint * configuration)
+    internal static uint hhh6150(NativeTable * table, uint * configuration)
     {
         uint result = 0;
         h_error_t status = StatusError;
@@ -156,7 +156,7 @@ internal unsafe partial class Module1
         }
         return result;
     }
-    internal static h_error_t hhh12412(hhh7417 * table, uint * configuration, uint index)
+    internal static h_error_t hhh12412(NativeTable * table, uint * configuration, uint index)
     {
         h_error_t status;
         // The index must be below the count stored at table offset 32.
@@ -189,7 +189,7 @@ internal unsafe partial class Module1
     /// value by value, with interval nodes first comparing their extra top boundary. Other subtypes
     /// and other kinds count as equal once these checks pass.
     /// </summary>
-    internal static int hhh12860(hhh8272 * n1, hhh8272 * n2)
+    internal static int hhh12860(NativeNode * n1, NativeNode * n2)
     {
         if (*(int *)((byte *)n1 + 4) == *(int *)((byte *)n2 + 4))
         {
@@ -255,12 +255,12 @@ internal unsafe partial class Module1
     /// leading back to parent, reports a set flag. The parent check keeps the walk from returning
     /// along the edge it came in by. A flag already set stays set.
     /// </summary>
-    internal static int hhh10345(hhh12248 * self, hhh12248 * parent)
+    internal static int hhh10345(NativeClique * self, NativeClique * parent)
     {
         neighbor_structure* neighbor = *(neighbor_structure**)((byte*)self + 12);
         while (neighbor != null)
         {
-            hhh12248* clique = *(hhh12248**)neighbor;
+            NativeClique* clique = *(NativeClique**)neighbor;
             if (clique != parent && hhh10345(clique, self) != 0)
             {
                 *(int *)((byte *)self + 24) = 1;
@@ -269,9 +269,9 @@ internal unsafe partial class Module1
         }
         return *(int *)((byte *)self + 24);
     }
-    internal static hhh12248 * dcj(hhh11605 * jt)
+    internal static NativeClique * dcj(NativeJunctionTree * jt)
     {
-        hhh12248* root = dcg(*(hhh12248* *)((byte*)jt + 12), 0, 0);
+        NativeClique* root = dcg(*(NativeClique* *)((byte*)jt + 12), 0, 0);
         if (root != null)
         {
             // This branch decides whether dcf runs from the root or the flags are propagated
@@ -281,20 +281,20 @@ internal unsafe partial class Module1
                 return dcf(root, 0);
             }
             _ = hhh10345(root, null);
-            return dch(*(hhh12248* *)((byte*)jt + 12), 0);
+            return dch(*(NativeClique* *)((byte*)jt + 12), 0);
         }
         return null;
     }
-    internal static hhh12248 * hhh12545(hhh11605 * jt, hhh8272 ** nodes)
+    internal static NativeClique * hhh12545(NativeJunctionTree * jt, NativeNode ** nodes)
     {
         if (nodes != null && *nodes != null)
         {
-            hhh12248* clique = dcg(*(hhh12248* *)((byte*)jt + 12), 0, 0);
+            NativeClique* clique = dcg(*(NativeClique* *)((byte*)jt + 12), 0, 0);
             if (clique == null)
             {
                 clique = dcm(jt, nodes);
             }
-            hhh8272* node = *nodes;
+            NativeNode* node = *nodes;
             while (node != null)
             {
                 // Marks the neighbour entry found by dcl for each node of the null-terminated list
@@ -323,13 +323,13 @@ internal unsafe partial class Module1
     {
         bqp = bqn;
     }
-    internal static double dcz(hhh8272 * x, hhh8272 * y, hhh8272 * z)
+    internal static double dcz(NativeNode * x, NativeNode * y, NativeNode * z)
     {
         return dcy(x, z) + dcy(y, z);
     }
-    internal static h_error_t dda(hhh8272 * x, hhh8272 * y, hhh8272 ** z, double test_statistic, uint degreesOfFreedom)
+    internal static h_error_t dda(NativeNode * x, NativeNode * y, NativeNode ** z, double test_statistic, uint degreesOfFreedom)
     {
-        hhh11647* domain = *(hhh11647* *)x;
+        NativeDomain* domain = *(NativeDomain* *)x;
         if (*(int *)((byte *)domain + 696) == 0)
         {
             uint nodeCount = *(uint *)((byte *)domain + 568);
@@ -416,8 +416,8 @@ internal unsafe partial class Module1
             }
             else
             {
-                hhh8272** separator = hhh8254(z);
-                *(hhh8272** *)test = separator;
+                NativeNode** separator = hhh8254(z);
+                *(NativeNode** *)test = separator;
                 if (separator == null)
                 {
                     return hhh11909();
@@ -445,7 +445,7 @@ internal unsafe partial class Module1
         uint remaining = *(uint *)((byte *)p + 12);
         while (remaining > 0u)
         {
-            if (*(int *)((byte *)test + 24) != 0 && hhh7349(*(hhh8272***)test) < s)
+            if (*(int *)((byte *)test + 24) != 0 && hhh7349(*(NativeNode***)test) < s)
             {
                 return 1;
             }
@@ -454,22 +454,22 @@ internal unsafe partial class Module1
         }
         return 0;
     }
-    internal static void ddd(hhh11647 * domain)
+    internal static void ddd(NativeDomain * domain)
     {
-        hhh8272* node = *(hhh8272* *)((byte*)domain + 564);
+        NativeNode* node = *(NativeNode* *)((byte*)domain + 564);
         while (node != null)
         {
             *(int *)((byte *)node + 132) = ddc(node);
-            node = *(hhh8272* *)((byte*)node + 256);
+            node = *(NativeNode* *)((byte*)node + 256);
         }
     }
     /// <summary>
     /// The node buffer holds setSize conditioning slots, then the two tested nodes at setSize and
     /// setSize+1, then a null terminator at setSize+2.
     /// </summary>
-    internal static h_error_t ddi(hhh11647 * domain, uint setSize)
+    internal static h_error_t ddi(NativeDomain * domain, uint setSize)
     {
-        hhh8272** nodes = (hhh8272**)hhh10560(hhh9284(4u, setSize + 3));
+        NativeNode** nodes = (NativeNode**)hhh10560(hhh9284(4u, setSize + 3));
         if (nodes == null)
         {
             return hhh11909();
@@ -490,9 +490,9 @@ internal unsafe partial class Module1
     /// endpoints after the conditioning slots and searches conditioning sets drawn from ddm's
     /// candidates.
     /// </summary>
-    internal static h_error_t ddj(hhh11647 * domain, hhh8272 ** nodes, uint setSize, delegate*<hhh8272**, uint, int> predicate)
+    internal static h_error_t ddj(NativeDomain * domain, NativeNode ** nodes, uint setSize, delegate*<NativeNode**, uint, int> predicate)
     {
-        hhh8272** candidates = (hhh8272**)hhh10560(hhh9284(4u, *(uint *)((byte *)domain + 568)));
+        NativeNode** candidates = (NativeNode**)hhh10560(hhh9284(4u, *(uint *)((byte *)domain + 568)));
         if (candidates != null)
         {
             edge_t* edges = ddk(domain);
@@ -505,10 +505,10 @@ internal unsafe partial class Module1
                 {
                     // Offset 704 switches between testing every edge and testing only the pairs
                     // accepted by dcu.
-                    if (*testAll != 0 || dcu(*(hhh8272* *)edge, *(hhh8272* *)((byte*)edge + 4)) != 0)
+                    if (*testAll != 0 || dcu(*(NativeNode* *)edge, *(NativeNode* *)((byte*)edge + 4)) != 0)
                     {
-                        nodes[setSize] = *(hhh8272* *)edge;
-                        nodes[next] = *(hhh8272* *)((byte*)edge + 4);
+                        nodes[setSize] = *(NativeNode* *)edge;
+                        nodes[next] = *(NativeNode* *)((byte*)edge + 4);
                         ddm(domain, edge, candidates);
                         if (ddp(nodes, setSize, setSize, candidates, predicate) < 0)
                         {
@@ -529,7 +529,7 @@ internal unsafe partial class Module1
         free(candidates);
         return hhh11909();
     }
-    internal static edge_t * ddk(hhh11647 * domain)
+    internal static edge_t * ddk(NativeDomain * domain)
     {
         // The capacity is the pair count stored by dda plus one terminator. This holds because
         // each unordered pair is emitted at most once, so dda's table must already exist.
@@ -539,7 +539,7 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        hhh8272* first = *(hhh8272* *)((byte*)domain + 564);
+        NativeNode* first = *(NativeNode* *)((byte*)domain + 564);
         while (first != null)
         {
             // Only nodes with the flag at offset 240 set and more than one state take part.
@@ -547,20 +547,20 @@ internal unsafe partial class Module1
             {
                 // The inner walk starts after first, so each unordered pair is visited once, in
                 // list order.
-                hhh8272* second = *(hhh8272* *)((byte*)first + 256);
+                NativeNode* second = *(NativeNode* *)((byte*)first + 256);
                 while (second != null)
                 {
                     if (*(int *)((byte *)second + 240) != 0 && *(uint *)((byte *)second + 208) > 1u && (*(int *)((byte *)domain + 704) != 0 || dcu(first, second) != 0) && dcx(first, second) == 0)
                     {
-                        *(hhh8272* *)cursor = first;
-                        *(hhh8272* *)((byte *)cursor + 4) = second;
+                        *(NativeNode* *)cursor = first;
+                        *(NativeNode* *)((byte *)cursor + 4) = second;
                         *(double *)((byte *)cursor + 8) = dcy(first, second);
                         cursor = (edge_t*)((byte*)cursor + 16);
                     }
-                    second = *(hhh8272* *)((byte*)second + 256);
+                    second = *(NativeNode* *)((byte*)second + 256);
                 }
             }
-            first = *(hhh8272* *)((byte*)first + 256);
+            first = *(NativeNode* *)((byte*)first + 256);
         }
         *(int *)((byte *)cursor + 4) = 0;
         *(int *)cursor = 0;
@@ -588,16 +588,16 @@ internal unsafe partial class Module1
     /// endpoint. Each one is scored with dcz, the score is cached at node offset 168, and the list
     /// is null-terminated and sorted with ddn.
     /// </summary>
-    internal static void ddm(hhh11647 * domain, edge_t * p, hhh8272 ** candidates)
+    internal static void ddm(NativeDomain * domain, edge_t * p, NativeNode ** candidates)
     {
-        hhh8272** cursor = candidates;
-        hhh8272* node = *(hhh8272* *)((byte*)domain + 564);
+        NativeNode** cursor = candidates;
+        NativeNode* node = *(NativeNode* *)((byte*)domain + 564);
         while (node != null)
         {
-            hhh8272* first = *(hhh8272* *)p;
+            NativeNode* first = *(NativeNode* *)p;
             if (node != first)
             {
-                hhh8272* second = *(hhh8272* *)((byte *)p + 4);
+                NativeNode* second = *(NativeNode* *)((byte *)p + 4);
                 if (node != second && *(int *)((byte *)node + 240) != 0 && *(uint *)((byte *)node + 208) > 1u && (dcu(node, first) != 0 || dcu(node, second) != 0))
                 {
                     *(double *)((byte *)node + 168) = dcz(first, second, node);
@@ -605,7 +605,7 @@ internal unsafe partial class Module1
                     cursor = cursor + 1;
                 }
             }
-            node = *(hhh8272* *)((byte*)node + 256);
+            node = *(NativeNode* *)((byte*)node + 256);
         }
         *cursor = null;
         qsort(candidates, (uint)(((byte*)cursor - (byte*)candidates) >> 2), 4u, &ddn);
@@ -614,17 +614,17 @@ internal unsafe partial class Module1
     /// Accepts a conditioning set of x nodes only if every one of them passes dcu against both
     /// tested nodes. An empty set is always accepted.
     /// </summary>
-    internal static int ddr(hhh8272 ** nodes, uint x)
+    internal static int ddr(NativeNode ** nodes, uint x)
     {
         int firstAdjacent = 1;
         int secondAdjacent = 1;
         if (0u < x)
         {
-            hhh8272* first = nodes[x];
-            hhh8272* second = nodes[x + 1];
+            NativeNode* first = nodes[x];
+            NativeNode* second = nodes[x + 1];
             for (uint index = 0u; index < x; index++)
             {
-                hhh8272* node = nodes[index];
+                NativeNode* node = nodes[index];
                 if (dcu(node, first) == 0)
                 {
                     firstAdjacent = 0;
@@ -645,17 +645,17 @@ internal unsafe partial class Module1
     /// Accepts the set if every member passes dcu against the first tested node, or every member
     /// passes against the second. An empty set is always accepted.
     /// </summary>
-    internal static int dds(hhh8272 ** nodes, uint x)
+    internal static int dds(NativeNode ** nodes, uint x)
     {
         int firstAdjacent = 1;
         int secondAdjacent = 1;
         if (0u < x)
         {
-            hhh8272* first = nodes[x];
-            hhh8272* second = nodes[x + 1];
+            NativeNode* first = nodes[x];
+            NativeNode* second = nodes[x + 1];
             for (uint index = 0u; index < x; index++)
             {
-                hhh8272* node = nodes[index];
+                NativeNode* node = nodes[index];
                 if (dcu(node, first) == 0)
                 {
                     firstAdjacent = 0;
@@ -672,11 +672,11 @@ internal unsafe partial class Module1
         }
         return 1;
     }
-    internal static int ddt(hhh7417 * table, hhh8272 * x, hhh8272 * y, hhh8272 ** all_nodes, uint count)
+    internal static int ddt(NativeTable * table, NativeNode * x, NativeNode * y, NativeNode ** all_nodes, uint count)
     {
         // The separator buffer holds count entries plus a null terminator, and it is freed
         // whatever ddu returns.
-        hhh8272** separator = (hhh8272**)hhh10560(hhh9284(4u, count + 1));
+        NativeNode** separator = (NativeNode**)hhh10560(hhh9284(4u, count + 1));
         if (separator == null)
         {
             return -1;
@@ -691,11 +691,11 @@ internal unsafe partial class Module1
     /// indices at or beyond nodeCount are dropped, so a set may hold fewer than K nodes. For
     /// example, with V 7, block {0,1,3} and shift 5, the indices are 5, 6 and 1.
     /// </summary>
-    internal static h_error_t ddx(hhh8272 ** nodes, uint nodeCount, hhh8272 ** node_set, uint V, uint K, uint * block)
+    internal static h_error_t ddx(NativeNode ** nodes, uint nodeCount, NativeNode ** node_set, uint V, uint K, uint * block)
     {
         for (uint shift = 0u; shift < V; shift++)
         {
-            hhh8272** cursor = node_set;
+            NativeNode** cursor = node_set;
             for (uint position = 0u; position < K; position++)
             {
                 uint index = (block[position] + shift) % V;
@@ -713,12 +713,12 @@ internal unsafe partial class Module1
         }
         return StatusOk;
     }
-    internal static h_error_t ddy(hhh8272 ** nodes)
+    internal static h_error_t ddy(NativeNode ** nodes)
     {
         // Sets with fewer than two nodes are skipped and still count as success.
         if (hhh7349(nodes) >= 2)
         {
-            hhh7417* table = dde(nodes);
+            NativeTable* table = dde(nodes);
             if (table != null && (int)ddv(table) == 0)
             {
                 hhh7136(table);
@@ -806,7 +806,7 @@ internal unsafe partial class Module1
         }
         return deo(graph, edge, second, first);
     }
-    internal static h_error_t hhh11340(hhh11647 * domain, double probability)
+    internal static h_error_t hhh11340(NativeDomain * domain, double probability)
     {
         h_error_t status;
         // The significance level must lie strictly between 0 and 1. Other values leave the stored
@@ -826,7 +826,7 @@ internal unsafe partial class Module1
         *(double *)((byte *)domain + 712) = probability;
         return StatusOk;
     }
-    internal static double hhh8716(hhh11647 * domain)
+    internal static double hhh8716(NativeDomain * domain)
     {
         h_error_t status;
         if (domain == null)
@@ -851,7 +851,7 @@ internal unsafe partial class Module1
     {
         bqt = bqr;
     }
-    internal static int dfb(hhh8272 * node, uint s)
+    internal static int dfb(NativeNode * node, uint s)
     {
         if (node != null)
         {
@@ -877,7 +877,7 @@ internal unsafe partial class Module1
         }
         return 0;
     }
-    internal static double hhh12985(hhh8272 * node, uint s)
+    internal static double hhh12985(NativeNode * node, uint s)
     {
         h_error_t status;
         if (dfb(node, s) != 0)
@@ -894,7 +894,7 @@ internal unsafe partial class Module1
         }
         return hhh5646(node, s);
     }
-    internal static int hhh11853(hhh8272 * node)
+    internal static int hhh11853(NativeNode * node)
     {
         double* values = *(double* *)((byte*)node + 252);
         uint stateCount = *(uint *)((byte *)node + 208);
@@ -928,7 +928,7 @@ internal unsafe partial class Module1
     {
         bqx = bqv;
     }
-    internal static sbyte* hhh11186(hhh8272 * node, uint s)
+    internal static sbyte* hhh11186(NativeNode * node, uint s)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -948,7 +948,7 @@ internal unsafe partial class Module1
         }
         return hhh8919(node, s);
     }
-    internal static int hhh9257(hhh8272 * node, sbyte * label)
+    internal static int hhh9257(NativeNode * node, sbyte * label)
     {
         int result = -1;
         uint stateCount = *(uint *)((byte *)node + 208);
@@ -966,7 +966,7 @@ internal unsafe partial class Module1
         }
         return result;
     }
-    internal static int hhh7812(hhh8272 * node, sbyte * label)
+    internal static int hhh7812(NativeNode * node, sbyte * label)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -986,7 +986,7 @@ internal unsafe partial class Module1
         }
         return hhh9257(node, label);
     }
-    internal static int hhh11271(hhh8272 * node, double value)
+    internal static int hhh11271(NativeNode * node, double value)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -1028,7 +1028,7 @@ internal unsafe partial class Module1
     {
         brf = brd;
     }
-    internal static void dfi(hhh11647 * domain)
+    internal static void dfi(NativeDomain * domain)
     {
         // The generator state is 100 doubles at offsets 760 to 1559. The entry pointer at 1560
         // points just past this region.
@@ -1060,7 +1060,7 @@ internal unsafe partial class Module1
         }
         while (count > 0u);
     }
-    internal static void dfj(hhh11647 * domain, uint count)
+    internal static void dfj(NativeDomain * domain, uint count)
     {
         double* position = *(double **)((byte *)domain + 1560);
         // Advances the read position by count. Every full 100 values consumed triggers one refill
@@ -1081,7 +1081,7 @@ internal unsafe partial class Module1
         *(double **)((byte *)domain + 1560) = (double *)((byte *)domain + 760) + index;
         *(int *)((byte *)domain + 1564) = 100;
     }
-    internal static double hhh12797(hhh11647 * domain)
+    internal static double hhh12797(NativeDomain * domain)
     {
         h_error_t status;
         if (domain == null)
@@ -1098,7 +1098,7 @@ internal unsafe partial class Module1
         }
         return dfk(domain);
     }
-    internal static double dfl(hhh11647 * domain, double mu, double variance)
+    internal static double dfl(NativeDomain * domain, double mu, double variance)
     {
         // A zero variance returns mu without drawing any numbers, so the random stream is not
         // advanced.
@@ -1125,7 +1125,7 @@ internal unsafe partial class Module1
         }
         return sample * deviation + mu;
     }
-    internal static double hhh6078(hhh11647 * domain, double mean, double variance)
+    internal static double hhh6078(NativeDomain * domain, double mean, double variance)
     {
         h_error_t status;
         if (domain != null && variance >= 0.0)
@@ -1142,7 +1142,7 @@ internal unsafe partial class Module1
         }
         return dfl(domain, mean, variance);
     }
-    internal static int hhh8169(hhh8272 * node)
+    internal static int hhh8169(NativeNode * node)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -1163,7 +1163,7 @@ internal unsafe partial class Module1
         }
         return *(int *)((byte *)node + 244);
     }
-    internal static double hhh12667(hhh8272 * node)
+    internal static double hhh12667(NativeNode * node)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -1185,7 +1185,7 @@ internal unsafe partial class Module1
         }
         return *(double *)((byte *)node + 248);
     }
-    internal static uint dfn(hhh11647 * domain, double * p, uint n, double sum)
+    internal static uint dfn(NativeDomain * domain, double * p, uint n, double sum)
     {
         uint index;
         // The threshold is at most half of sum. The scan from either end is expected to stop

@@ -6,7 +6,7 @@ internal partial class Module1
     /// Sums the value at +112 over every node whose category is 9. The result is -1 on any failure,
     /// so callers cannot tell this apart from a genuine negative total.
     /// </summary>
-    internal static unsafe double hhh11525(hhh11647* domain)
+    internal static unsafe double hhh11525(NativeDomain* domain)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -19,8 +19,8 @@ internal partial class Module1
         }
         unsafe
         {
-            hhh8272* node;
-            hhh11605* tree;
+            NativeNode* node;
+            NativeJunctionTree* tree;
             double total;
             h_error_t status;
             h_error_t check = (h_error_t)invalid;
@@ -35,7 +35,7 @@ internal partial class Module1
                 return -1d;
             }
 
-            tree = *(hhh11605**)((nint)domain + 20);
+            tree = *(NativeJunctionTree**)((nint)domain + 20);
             while (tree != null)
             {
                 // Any tree whose state at +48 is 10 makes the whole total unavailable.
@@ -45,7 +45,7 @@ internal partial class Module1
                     return -1d;
                 }
 
-                tree = *(hhh11605**)((nint)tree + 8);
+                tree = *(NativeJunctionTree**)((nint)tree + 8);
             }
 
             // When the flag at +588 is clear, hhh9366 must succeed first. The same flag is read
@@ -69,7 +69,7 @@ internal partial class Module1
             }
 
             total = 0d;
-            node = *(hhh8272**)((nint)domain + 564);
+            node = *(NativeNode**)((nint)domain + 564);
             if ((uint)(*(int*)((nint)domain + 588)) > 0u
                 && node != null)
             {
@@ -80,7 +80,7 @@ internal partial class Module1
                         total = *(double*)((nint)node + 112) + total;
                     }
 
-                    node = *(hhh8272**)((nint)node + 256);
+                    node = *(NativeNode**)((nint)node + 256);
                 } while (node != null);
             }
 
@@ -99,9 +99,9 @@ internal partial class Module1
     /// Builds one list cell: key, value, and a null next link. The strings are stored as given, not
     /// copied, and hhh7686 later frees them.
     /// </summary>
-    internal static unsafe hhh8868* hhh11444(sbyte* key, sbyte* value)
+    internal static unsafe NativeAttribute* hhh11444(sbyte* key, sbyte* value)
     {
-        hhh8868* attribute = (hhh8868*)hhh10560(hhh9284(12u, 1u));
+        NativeAttribute* attribute = (NativeAttribute*)hhh10560(hhh9284(12u, 1u));
         if (attribute == null)
         {
             return null;
@@ -119,16 +119,16 @@ internal partial class Module1
     /// Frees every cell in the list together with its key and value strings, so they must have come
     /// from malloc.
     /// </summary>
-    internal static unsafe void hhh7686(hhh8868* list)
+    internal static unsafe void hhh7686(NativeAttribute* list)
     {
         unsafe
         {
             if (list != null)
             {
-                hhh8868* next;
+                NativeAttribute* next;
                 do
                 {
-                    next = *(hhh8868**)((nint)list + 8);
+                    next = *(NativeAttribute**)((nint)list + 8);
                     free(*(sbyte**)list);
                     free(*(sbyte**)((nint)list + 4));
                     free((void*)list);
@@ -140,7 +140,7 @@ internal partial class Module1
     /// <summary>
     /// Linear search by strcmp that returns the first match. key must not be null.
     /// </summary>
-    internal static unsafe hhh8868* cfq(hhh8868* list, sbyte* key)
+    internal static unsafe NativeAttribute* cfq(NativeAttribute* list, sbyte* key)
     {
         unsafe
         {
@@ -151,7 +151,7 @@ internal partial class Module1
                     return list;
                 }
 
-                list = *(hhh8868**)((nint)list + 8);
+                list = *(NativeAttribute**)((nint)list + 8);
             }
 
             return null;
@@ -191,7 +191,7 @@ internal partial class Module1
             return 0;
         }
     }
-    internal static unsafe h_error_t hhh6076(hhh11647* domain, sbyte* key, sbyte* value)
+    internal static unsafe h_error_t hhh6076(NativeDomain* domain, sbyte* key, sbyte* value)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -210,12 +210,12 @@ internal partial class Module1
 
         unsafe
         {
-            return hhh8995((hhh8868**)((nint)domain + 1572), key, value, 1);
+            return hhh8995((NativeAttribute**)((nint)domain + 1572), key, value, 1);
         }
     }
-    internal static unsafe sbyte* hhh5907(hhh11647* domain, sbyte* key)
+    internal static unsafe sbyte* hhh5907(NativeDomain* domain, sbyte* key)
     {
-        hhh8868* attribute;
+        NativeAttribute* attribute;
         h_error_t check;
         unsafe
         {
@@ -234,7 +234,7 @@ internal partial class Module1
                 return null;
             }
 
-            attribute = cfq(*(hhh8868**)((nint)domain + 1572), key);
+            attribute = cfq(*(NativeAttribute**)((nint)domain + 1572), key);
             sbyte* result;
             if (attribute != null)
             {
@@ -248,7 +248,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe h_error_t hhh13472(hhh8272* node, sbyte* key, sbyte* value)
+    internal static unsafe h_error_t hhh13472(NativeNode* node, sbyte* key, sbyte* value)
     {
         int invalid;
         if ((nint)node == 0)
@@ -267,12 +267,12 @@ internal partial class Module1
 
         unsafe
         {
-            return hhh8995((hhh8868**)((nint)node + 156), key, value, 1);
+            return hhh8995((NativeAttribute**)((nint)node + 156), key, value, 1);
         }
     }
-    internal static unsafe sbyte* hhh10167(hhh8272* node, sbyte* key)
+    internal static unsafe sbyte* hhh10167(NativeNode* node, sbyte* key)
     {
-        hhh8868* attribute;
+        NativeAttribute* attribute;
         h_error_t check;
         unsafe
         {
@@ -291,7 +291,7 @@ internal partial class Module1
                 return null;
             }
 
-            attribute = cfq(*(hhh8868**)((nint)node + 156), key);
+            attribute = cfq(*(NativeAttribute**)((nint)node + 156), key);
             sbyte* result;
             if (attribute != null)
             {
@@ -305,7 +305,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe hhh8868* hhh12841(hhh11647* domain)
+    internal static unsafe NativeAttribute* hhh12841(NativeDomain* domain)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -324,10 +324,10 @@ internal partial class Module1
 
         unsafe
         {
-            return *(hhh8868**)((nint)domain + 1572);
+            return *(NativeAttribute**)((nint)domain + 1572);
         }
     }
-    internal static unsafe hhh8868* hhh11498(hhh8272* node)
+    internal static unsafe NativeAttribute* hhh11498(NativeNode* node)
     {
         int invalid;
         if ((nint)node == 0)
@@ -346,10 +346,10 @@ internal partial class Module1
 
         unsafe
         {
-            return *(hhh8868**)((nint)node + 156);
+            return *(NativeAttribute**)((nint)node + 156);
         }
     }
-    internal static unsafe hhh8868* hhh9138(hhh8868* attribute)
+    internal static unsafe NativeAttribute* hhh9138(NativeAttribute* attribute)
     {
         int invalid;
         if ((nint)attribute == 0)
@@ -368,10 +368,10 @@ internal partial class Module1
 
         unsafe
         {
-            return *(hhh8868**)((nint)attribute + 8);
+            return *(NativeAttribute**)((nint)attribute + 8);
         }
     }
-    internal static unsafe sbyte* hhh7532(hhh8868* attribute)
+    internal static unsafe sbyte* hhh7532(NativeAttribute* attribute)
     {
         int invalid;
         if ((nint)attribute == 0)
@@ -393,7 +393,7 @@ internal partial class Module1
             return *(sbyte**)attribute;
         }
     }
-    internal static unsafe sbyte* hhh6887(hhh8868* attribute)
+    internal static unsafe sbyte* hhh6887(NativeAttribute* attribute)
     {
         int invalid;
         if ((nint)attribute == 0)
@@ -423,7 +423,7 @@ internal partial class Module1
     {
         afm = afk;
     }
-    internal static unsafe h_error_t cfu(hhh7417* table)
+    internal static unsafe h_error_t cfu(NativeTable* table)
     {
         uint count;
         double* data;
@@ -452,15 +452,15 @@ internal partial class Module1
     /// Links the pair in both directions only if both lists accept the change; otherwise it reports
     /// the pending error.
     /// </summary>
-    internal static unsafe h_error_t cfw(hhh8272* node, hhh8272* parent)
+    internal static unsafe h_error_t cfw(NativeNode* node, NativeNode* parent)
     {
-        hhh8272*** children;
+        NativeNode*** children;
         unsafe
         {
-            hhh8272*** parents = (hhh8272***)((nint)node + 20);
+            NativeNode*** parents = (NativeNode***)((nint)node + 20);
             if ((int)hhh6181(parents) == 0)
             {
-                children = (hhh8272***)((nint)parent + 24);
+                children = (NativeNode***)((nint)parent + 24);
                 if ((int)hhh6181(children) == 0)
                 {
                     hhh12449(*parents, parent);
@@ -472,12 +472,12 @@ internal partial class Module1
 
         return hhh11909();
     }
-    internal static unsafe void cfx(hhh8272* node, hhh8272* parent)
+    internal static unsafe void cfx(NativeNode* node, NativeNode* parent)
     {
         unsafe
         {
-            hhh9339(*(hhh8272***)((nint)parent + 24), node);
-            hhh9339(*(hhh8272***)((nint)node + 20), parent);
+            hhh9339(*(NativeNode***)((nint)parent + 24), node);
+            hhh9339(*(NativeNode***)((nint)node + 20), parent);
         }
     }
     internal static void cfy()
@@ -491,7 +491,7 @@ internal partial class Module1
     /// <summary>
     /// Sums only the entries strictly below delta; with count 0 the result is 0.
     /// </summary>
-    internal static unsafe double cga(hhh7417* table, double delta)
+    internal static unsafe double cga(NativeTable* table, double delta)
     {
         uint count;
         double sum;
@@ -524,7 +524,7 @@ internal partial class Module1
     /// epsilon/2. With epsilon 0.01, it tries 0.005, then 0.0025, and so on. The loop ends once the
     /// threshold falls below every entry, provided epsilon &gt; 0.
     /// </summary>
-    internal static unsafe double cgb(hhh7417* table, double epsilon)
+    internal static unsafe double cgb(NativeTable* table, double epsilon)
     {
         double threshold = epsilon;
         do
@@ -537,7 +537,7 @@ internal partial class Module1
     /// Sets to zero every entry below the threshold found by cgb, so the total mass removed is less
     /// than epsilon.
     /// </summary>
-    internal static unsafe void cgc(hhh7417* table, double epsilon)
+    internal static unsafe void cgc(NativeTable* table, double epsilon)
     {
         double* data;
         uint count;
@@ -565,7 +565,7 @@ internal partial class Module1
     /// Multiplies the per-tree values at +96. The first tree is read with no null check, so the
     /// domain must have at least one tree.
     /// </summary>
-    internal static unsafe double hhh7531(hhh11647* domain)
+    internal static unsafe double hhh7531(NativeDomain* domain)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -578,7 +578,7 @@ internal partial class Module1
         }
         unsafe
         {
-            hhh11605* tree;
+            NativeJunctionTree* tree;
             double product;
             h_error_t check = (h_error_t)invalid;
             if ((int)hhh9075(check) != 0)
@@ -592,15 +592,15 @@ internal partial class Module1
                 return -1d;
             }
 
-            tree = *(hhh11605**)((nint)domain + 20);
+            tree = *(NativeJunctionTree**)((nint)domain + 20);
             product = *(double*)((nint)tree + 96);
-            tree = *(hhh11605**)((nint)tree + 8);
+            tree = *(NativeJunctionTree**)((nint)tree + 8);
             if (tree != null)
             {
                 do
                 {
                     product = *(double*)((nint)tree + 96) * product;
-                    tree = *(hhh11605**)((nint)tree + 8);
+                    tree = *(NativeJunctionTree**)((nint)tree + 8);
                 } while (tree != null);
             }
 
@@ -612,13 +612,13 @@ internal partial class Module1
     /// value to its old one, so the returned product reflects the pruning. Fails with -1 unless
     /// epsilon &gt; 0 and the two domain counters match.
     /// </summary>
-    internal static unsafe double hhh12150(hhh11647* domain, double epsilon)
+    internal static unsafe double hhh12150(NativeDomain* domain, double epsilon)
     {
         h_error_t status;
         unsafe
         {
-            hhh11605* tree;
-            hhh12248* clique;
+            NativeJunctionTree* tree;
+            NativeClique* clique;
             double previous;
             h_error_t check;
             if (domain != null
@@ -659,18 +659,18 @@ internal partial class Module1
             }
 
             // Each pruned clique is flagged at +24 so later steps treat its table as changed.
-            clique = *(hhh12248**)((nint)domain + 16);
+            clique = *(NativeClique**)((nint)domain + 16);
             if (clique != null)
             {
                 do
                 {
-                    cgc(*(hhh7417**)((nint)clique + 16), epsilon);
+                    cgc(*(NativeTable**)((nint)clique + 16), epsilon);
                     *(int*)((nint)clique + 24) = (int)1;
-                    clique = *(hhh12248**)((nint)clique + 56);
+                    clique = *(NativeClique**)((nint)clique + 56);
                 } while (clique != null);
             }
 
-            tree = *(hhh11605**)((nint)domain + 20);
+            tree = *(NativeJunctionTree**)((nint)domain + 20);
             while (tree != null)
             {
                 // The value at +64 must be saved before the call recomputes it; the ratio
@@ -686,7 +686,7 @@ internal partial class Module1
 
                 *(double*)((nint)tree + 96) = *(double*)((nint)tree + 64) / previous
  * *(double*)((nint)tree + 96);
-                tree = *(hhh11605**)((nint)tree + 8);
+                tree = *(NativeJunctionTree**)((nint)tree + 8);
             }
 
             return hhh7531(domain);
@@ -873,12 +873,12 @@ internal partial class Module1
     {
         agk = agi;
     }
-    internal static unsafe h_error_t hhh9669(hhh11786* cc, hhh11647* domain)
+    internal static unsafe h_error_t hhh9669(NativeClassCollection* cc, NativeDomain* domain)
     {
         unsafe
         {
-            hhh8272* node;
-            hhh10299** domains;
+            NativeNode* node;
+            NativeClass** domains;
             sbyte* name;
             h_error_t check;
             if (cc != null
@@ -897,7 +897,7 @@ internal partial class Module1
                 return (h_error_t)1;
             }
 
-            node = *(hhh8272**)((nint)domain + 564);
+            node = *(NativeNode**)((nint)domain + 564);
             while (node != null)
             {
                 name = *(sbyte**)((nint)node + 16);
@@ -909,12 +909,12 @@ internal partial class Module1
                     return hhh9075((h_error_t)1);
                 }
 
-                node = *(hhh8272**)((nint)node + 256);
+                node = *(NativeNode**)((nint)node + 256);
             }
 
             // Grows the array by two slots: one for the new domain and one for the null terminator
             // written after it.
-            domains = (hhh10299**)hhh7523(*(void**)cc, hhh9284(4u, (uint)(*(int*)((nint)cc + 4) + 2)));
+            domains = (NativeClass**)hhh7523(*(void**)cc, hhh9284(4u, (uint)(*(int*)((nint)cc + 4) + 2)));
             if (domains == null)
             {
                 return hhh11909();
@@ -942,7 +942,7 @@ internal partial class Module1
     /// Lazily creates the table at +144 on first request, then returns the same one. Only
     /// category-7 nodes with both flags clear are accepted.
     /// </summary>
-    internal static unsafe hhh7417* hhh8699(hhh8272* node)
+    internal static unsafe NativeTable* hhh8699(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -966,17 +966,17 @@ internal partial class Module1
 
             if (*(int*)((nint)node + 144) == 0)
             {
-                *(hhh7417**)((nint)node + 144) = cgp(node, (hhh10481)2);
+                *(NativeTable**)((nint)node + 144) = cgp(node, (hhh10481)2);
             }
 
-            return *(hhh7417**)((nint)node + 144);
+            return *(NativeTable**)((nint)node + 144);
         }
     }
     /// <summary>
     /// Reports whether the table at +144 exists without creating it; returns -1 for an unsuitable
     /// node.
     /// </summary>
-    internal static unsafe int hhh5620(hhh8272* node)
+    internal static unsafe int hhh5620(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -1010,7 +1010,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe hhh7417* hhh6616(hhh8272* node)
+    internal static unsafe NativeTable* hhh6616(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -1034,13 +1034,13 @@ internal partial class Module1
 
             if (*(int*)((nint)node + 148) == 0)
             {
-                *(hhh7417**)((nint)node + 148) = cgp(node, (hhh10481)3);
+                *(NativeTable**)((nint)node + 148) = cgp(node, (hhh10481)3);
             }
 
-            return *(hhh7417**)((nint)node + 148);
+            return *(NativeTable**)((nint)node + 148);
         }
     }
-    internal static unsafe int hhh10730(hhh8272* node)
+    internal static unsafe int hhh10730(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -1074,7 +1074,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe h_error_t hhh13288(hhh11647* domain)
+    internal static unsafe h_error_t hhh13288(NativeDomain* domain)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -1087,7 +1087,7 @@ internal partial class Module1
         }
         unsafe
         {
-            hhh8272* node;
+            NativeNode* node;
             h_error_t status;
             h_error_t check = (h_error_t)invalid;
             if ((int)hhh9075(check) != 0)
@@ -1116,7 +1116,7 @@ internal partial class Module1
                 return (h_error_t)1;
             }
 
-            node = *(hhh8272**)((nint)domain + 564);
+            node = *(NativeNode**)((nint)domain + 564);
             while (node != null)
             {
                 if ((int)cgr(node) != 0)
@@ -1124,7 +1124,7 @@ internal partial class Module1
                     return hhh11909();
                 }
 
-                node = *(hhh8272**)((nint)node + 256);
+                node = *(NativeNode**)((nint)node + 256);
             }
 
             return (h_error_t)0;
@@ -1370,11 +1370,11 @@ internal partial class Module1
     /// Links the new table at the head of home's list and gives it an id from home's incremented
     /// counter. The size starts at 1 and the data stays unallocated.
     /// </summary>
-    internal static unsafe hhh7417* che(hhh11647* home)
+    internal static unsafe NativeTable* che(NativeDomain* home)
     {
         unsafe
         {
-            hhh7417* table = (hhh7417*)hhh10560(hhh9284(68u, 1u));
+            NativeTable* table = (NativeTable*)hhh10560(hhh9284(68u, 1u));
             if (table == null)
             {
                 return null;
@@ -1411,11 +1411,11 @@ internal partial class Module1
     /// Copies the shape, and copies the data only if the source has any. On any failure the partial
     /// copy is released and null is returned.
     /// </summary>
-    internal static unsafe hhh7417* hhh11492(hhh7417* table)
+    internal static unsafe NativeTable* hhh11492(NativeTable* table)
     {
         unsafe
         {
-            hhh7417* copy = che(*(hhh11647**)((nint)table + 4));
+            NativeTable* copy = che(*(NativeDomain**)((nint)table + 4));
             if (copy == null)
             {
                 return null;
@@ -1429,7 +1429,7 @@ internal partial class Module1
                 *((int*)copy + 7) = *(int*)((nint)table + 28);
                 *((int*)copy + 8) = *(int*)((nint)table + 32);
                 *((int*)copy + 9) = *(int*)((nint)table + 36);
-                hhh8272** nodes = hhh8254(*(hhh8272***)((nint)table + 20));
+                NativeNode** nodes = hhh8254(*(NativeNode***)((nint)table + 20));
                 *((int*)copy + 5) = (int)(nodes);
                 if (nodes == null)
                 {
@@ -1456,7 +1456,7 @@ internal partial class Module1
     /// Both tables must already have buffers of matching size. Copying a table to itself is
     /// skipped.
     /// </summary>
-    internal static unsafe void hhh11358(hhh7417* to, hhh7417* from)
+    internal static unsafe void hhh11358(NativeTable* to, NativeTable* from)
     {
         unsafe
         {
@@ -1477,7 +1477,7 @@ internal partial class Module1
     /// Exchanges the shape and buffers of the two tables while each keeps its own id, home and list
     /// link.
     /// </summary>
-    internal static unsafe void hhh7819(hhh7417* t1, hhh7417* t2)
+    internal static unsafe void hhh7819(NativeTable* t1, NativeTable* t2)
     {
         double* extra;
         double* data;
@@ -1486,10 +1486,10 @@ internal partial class Module1
         uint size;
         uint flagSize;
         uint field24;
-        hhh8272** nodes;
+        NativeNode** nodes;
         unsafe
         {
-            nodes = *(hhh8272***)((nint)t1 + 20);
+            nodes = *(NativeNode***)((nint)t1 + 20);
             field24 = (uint)(*(int*)((nint)t1 + 24));
             flagSize = (uint)(*(int*)((nint)t1 + 28));
             size = (uint)(*(int*)((nint)t1 + 32));
@@ -1497,8 +1497,8 @@ internal partial class Module1
             flags = *(sbyte**)((nint)t1 + 40);
             data = *(double**)((nint)t1 + 44);
             extra = *(double**)((nint)t1 + 48);
-            *(hhh8272***)((nint)t1 + 20) = *(hhh8272***)((nint)t2 + 20);
-            *(hhh8272***)((nint)t2 + 20) = nodes;
+            *(NativeNode***)((nint)t1 + 20) = *(NativeNode***)((nint)t2 + 20);
+            *(NativeNode***)((nint)t2 + 20) = nodes;
             *((int*)t1 + 6) = *(int*)((nint)t2 + 24);
             *((int*)t2 + 6) = (int)field24;
             *((int*)t1 + 7) = *(int*)((nint)t2 + 28);
@@ -1519,7 +1519,7 @@ internal partial class Module1
     /// Does nothing if the data already exists. If a later allocation fails, it frees what it made
     /// so the table is left unallocated.
     /// </summary>
-    internal static unsafe h_error_t hhh13660(hhh7417* table)
+    internal static unsafe h_error_t hhh13660(NativeTable* table)
     {
         unsafe
         {
@@ -1594,9 +1594,9 @@ internal partial class Module1
     /// Deep-copies the list recursively, so its depth equals the list length. On failure only this
     /// cell's strings and the cell itself are freed.
     /// </summary>
-    internal static unsafe hhh8868* chh(hhh8868* source)
+    internal static unsafe NativeAttribute* chh(NativeAttribute* source)
     {
-        hhh8868* copy = hhh11444(null, null);
+        NativeAttribute* copy = hhh11444(null, null);
         if (copy == null)
         {
             return null;
@@ -1604,8 +1604,8 @@ internal partial class Module1
 
         unsafe
         {
-            hhh8868* nextCopy;
-            hhh8868* next;
+            NativeAttribute* nextCopy;
+            NativeAttribute* next;
             sbyte* value;
             sbyte* key = hhh13489(*(sbyte**)source);
             *((int*)copy) = (int)(key);
@@ -1615,7 +1615,7 @@ internal partial class Module1
                 *((int*)copy + 1) = (int)(value);
                 if (value != null)
                 {
-                    next = *(hhh8868**)((nint)source + 8);
+                    next = *(NativeAttribute**)((nint)source + 8);
                     if (next == null)
                     {
                         return copy;
@@ -1640,7 +1640,7 @@ internal partial class Module1
     /// If setup fails, the error is captured before cleanup and restored afterwards, because
     /// cleanup may overwrite the status.
     /// </summary>
-    internal static unsafe hhh11647* hhh6996(hhh10299* w_class)
+    internal static unsafe NativeDomain* hhh6996(NativeClass* w_class)
     {
         int invalid;
         unsafe
@@ -1654,7 +1654,7 @@ internal partial class Module1
                 invalid = 0;
             }
 
-            hhh11647* domain;
+            NativeDomain* domain;
             h_error_t check = (h_error_t)invalid;
             if ((int)hhh9075(check) != 0)
             {
@@ -1682,9 +1682,9 @@ internal partial class Module1
     /// Total name bytes including one terminator per name. It returns 0 if any name is missing, the
     /// same as for an empty list.
     /// </summary>
-    internal static unsafe uint chn(hhh8272** source_list)
+    internal static unsafe uint chn(NativeNode** source_list)
     {
-        hhh8272** cursor;
+        NativeNode** cursor;
         uint total = 0u;
         unsafe
         {
@@ -1716,9 +1716,9 @@ internal partial class Module1
     /// The new table replaces the old one at +160 only after it has been built, so a failure leaves
     /// the node unchanged.
     /// </summary>
-    internal static unsafe hhh12440* hhh10755(hhh8272* node, hhh8272** tab_nodes)
+    internal static unsafe NativeModel* hhh10755(NativeNode* node, NativeNode** tab_nodes)
     {
-        hhh12440* table;
+        NativeModel* table;
         int category;
         h_error_t check;
         unsafe
@@ -1735,7 +1735,7 @@ internal partial class Module1
                 {
                     if (tab_nodes != null
                         && hhh8535(*(int*)node, tab_nodes) != 0
-                        && hhh8447(tab_nodes, *(hhh8272***)((nint)node + 20)) != 0)
+                        && hhh8447(tab_nodes, *(NativeNode***)((nint)node + 20)) != 0)
                     {
                         check = (h_error_t)0;
                     }
@@ -1753,8 +1753,8 @@ internal partial class Module1
                 return null;
             }
 
-            hhh9765(*(hhh12440**)((nint)node + 160));
-            *(hhh12440**)((nint)node + 160) = table;
+            hhh9765(*(NativeModel**)((nint)node + 160));
+            *(NativeModel**)((nint)node + 160) = table;
             hhh5864(node);
             return table;
         }

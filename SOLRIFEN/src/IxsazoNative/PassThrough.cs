@@ -29,7 +29,7 @@ namespace IxsazoNative
         }
         public unsafe static h_ex_error_t hhh8245(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh8245((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh8245((NativeDomain*)a));
         }
         public unsafe static void* hhh12324()
         {
@@ -37,23 +37,23 @@ namespace IxsazoNative
         }
         public unsafe static h_ex_error_t hhh10128(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh10128((hhh11786*)a));
+            return ((h_ex_error_t)Module1.hhh10128((NativeClassCollection*)a));
         }
         public unsafe static void* hhh12788(void* a)
         {
-            return (Module1.hhh12788((hhh11786*)a));
+            return (Module1.hhh12788((NativeClassCollection*)a));
         }
         public unsafe static h_ex_error_t hhh8002(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh8002((hhh10299*)a));
+            return ((h_ex_error_t)Module1.hhh8002((NativeClass*)a));
         }
         public unsafe static void* hhh6996(void* a)
         {
-            return (Module1.hhh6996((hhh10299*)a));
+            return (Module1.hhh6996((NativeClass*)a));
         }
         public unsafe static h_ex_error_t hhh6939(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh6939((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh6939((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh6984(void* a, string b)
         {
@@ -61,7 +61,7 @@ namespace IxsazoNative
             // call. This only works if the native side does not keep the buffer pointer beyond the
             // call.
             var c = Module1.dio(b);
-            var d = Module1.hhh6984((hhh8272*)a, c);
+            var d = Module1.hhh6984((NativeNode*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
@@ -69,149 +69,149 @@ namespace IxsazoNative
         {
             // Builds a managed string straight from the returned char pointer without using dim or
             // freeing it. The native side keeps ownership of that buffer.
-            return (new string(Module1.hhh10780((hhh8272*)(a))));
+            return (new string(Module1.hhh10780((NativeNode*)(a))));
         }
         public unsafe static void* hhh13574(void* a, IxsazoInterop.Enums.NodeCategory b, IxsazoInterop.Enums.NodeKind c, IxsazoInterop.Enums.NodeSubtype d, bool e)
         {
             // The bool is passed as an int, 1 for true and 0 for false, because the native
             // signature takes an int flag.
-            return (Module1.hhh13574((hhh11647*)a, (NodeCategory)b, (NodeKind)c, (NodeSubtype)d, (int)(e ? 1 : 0)));
+            return (Module1.hhh13574((NativeDomain*)a, (NodeCategory)b, (NodeKind)c, (NodeSubtype)d, (int)(e ? 1 : 0)));
         }
         public unsafe static void* hhh13849(void* a)
         {
-            return (Module1.hhh13849((hhh11647*)a));
+            return (Module1.hhh13849((NativeDomain*)a));
         }
         public unsafe static void* hhh8319(void* a)
         {
-            return (Module1.hhh8319((hhh8272*)a));
+            return (Module1.hhh8319((NativeNode*)a));
         }
         public unsafe static IxsazoInterop.Enums.NodeCategory hhh7896(void* a)
         {
-            return ((IxsazoInterop.Enums.NodeCategory)Module1.hhh7896((hhh8272*)a));
+            return ((IxsazoInterop.Enums.NodeCategory)Module1.hhh7896((NativeNode*)a));
         }
         public unsafe static IxsazoInterop.Enums.NodeKind hhh8367(void* a)
         {
-            return ((IxsazoInterop.Enums.NodeKind)Module1.hhh8367((hhh8272*)a));
+            return ((IxsazoInterop.Enums.NodeKind)Module1.hhh8367((NativeNode*)a));
         }
         public unsafe static IxsazoInterop.Enums.NodeSubtype hhh10336(void* a)
         {
-            return ((IxsazoInterop.Enums.NodeSubtype)Module1.hhh10336((hhh8272*)a));
+            return ((IxsazoInterop.Enums.NodeSubtype)Module1.hhh10336((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh10964(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh10964((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh10964((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh10111(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh10111((hhh11786*)a, b));
+            return ((h_ex_error_t)Module1.hhh10111((NativeClassCollection*)a, b));
         }
         public unsafe static void* hhh10774(void* a)
         {
-            return (Module1.hhh10774((hhh11647*)a));
+            return (Module1.hhh10774((NativeDomain*)a));
         }
         public unsafe static void* hhh13011(void* a)
         {
-            return (Module1.hhh13011((hhh11786*)a));
+            return (Module1.hhh13011((NativeClassCollection*)a));
         }
         public unsafe static void* hhh6654(void* a)
         {
-            return (Module1.hhh6654((hhh10299*)a));
+            return (Module1.hhh6654((NativeClass*)a));
         }
         public unsafe static h_ex_error_t hhh7724(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh7724((hhh10299*)a, b));
+            return ((h_ex_error_t)Module1.hhh7724((NativeClass*)a, b));
         }
         public unsafe static void hhh5845(void* dom, int index)
         {
-            Module1.hhh5845((hhh11647*)dom, index);
+            Module1.hhh5845((NativeDomain*)dom, index);
         }
         public unsafe static int hhh10425(void* dom)
         {
-            return (Module1.hhh10425((hhh11647*)dom));
+            return (Module1.hhh10425((NativeDomain*)dom));
         }
         public unsafe static void hhh13745(void* a, int b)
         {
-            Module1.hhh13745((hhh11786*)a, b);
+            Module1.hhh13745((NativeClassCollection*)a, b);
         }
         public unsafe static int hhh10037(void* a)
         {
-            return (Module1.hhh10037((hhh11786*)a));
+            return (Module1.hhh10037((NativeClassCollection*)a));
         }
         public unsafe static void hhh11155(void* a, int b)
         {
-            Module1.hhh11155((hhh8272*)a, b);
+            Module1.hhh11155((NativeNode*)a, b);
         }
         public unsafe static int hhh13452(void* a)
         {
-            return (Module1.hhh13452((hhh8272*)a));
+            return (Module1.hhh13452((NativeNode*)a));
         }
         public unsafe static void* hhh7911(void* a, void* b)
         {
-            return (Module1.hhh7911((hhh10299*)a, (hhh10299*)b));
+            return (Module1.hhh7911((NativeClass*)a, (NativeClass*)b));
         }
         public unsafe static h_ex_error_t hhh9588(void* child, void* parent)
         {
-            return ((h_ex_error_t)Module1.hhh9588((hhh8272*)child, (hhh8272*)parent));
+            return ((h_ex_error_t)Module1.hhh9588((NativeNode*)child, (NativeNode*)parent));
         }
         public unsafe static h_ex_error_t hhh7402(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh7402((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh7402((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh8195(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh8195((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh8195((NativeNode*)a));
         }
         public unsafe static void* hhh7805(void* node)
         {
-            return (Module1.hhh7805((hhh8272*)node));
+            return (Module1.hhh7805((NativeNode*)node));
         }
         public unsafe static bool hhh11176(void* a)
         {
             // A nonzero native int maps to true and zero maps to false. All the bool wrappers in
             // this class convert results the same way.
-            return ((0 != Module1.hhh11176((hhh8272*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh11176((NativeNode*)a) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh12385(void* a)
         {
-            return ((0 != Module1.hhh12385((hhh8272*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh12385((NativeNode*)a) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh10307(void* node)
         {
-            return ((0 != Module1.hhh10307((hhh8272*)node) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh10307((NativeNode*)node) ? 1 : 0) != 0);
         }
         public unsafe static string hhh7532(void* attribute)
         {
-            return Module1.dim(Module1.hhh7532((hhh8868*)attribute));
+            return Module1.dim(Module1.hhh7532((NativeAttribute*)attribute));
         }
         public unsafe static string hhh6887(void* attribute)
         {
-            return Module1.dim(Module1.hhh6887((hhh8868*)attribute));
+            return Module1.dim(Module1.hhh6887((NativeAttribute*)attribute));
         }
         public unsafe static void* hhh9138(void* attribute)
         {
-            return (Module1.hhh9138((hhh8868*)attribute));
+            return (Module1.hhh9138((NativeAttribute*)attribute));
         }
         public unsafe static void* hhh11498(void* node)
         {
-            return (Module1.hhh11498((hhh8272*)node));
+            return (Module1.hhh11498((NativeNode*)node));
         }
         public unsafe static string hhh10167(void* node, string key)
         {
             var a = Module1.dio(key);
-            var b = Module1.hhh10167((hhh8272*)node, a);
+            var b = Module1.hhh10167((NativeNode*)node, a);
             Module1.dip(a);
             return Module1.dim(b);
         }
         public unsafe static string hhh5907(void* node, string key)
         {
             var a = Module1.dio(key);
-            var b = Module1.hhh5907((hhh11647*)node, a);
+            var b = Module1.hhh5907((NativeDomain*)node, a);
             Module1.dip(a);
             return Module1.dim(b);
         }
         public unsafe static void* hhh13157(void* a)
         {
-            return (Module1.hhh13157((hhh8272*)a));
+            return (Module1.hhh13157((NativeNode*)a));
         }
         public unsafe static void* hhh8277(void* a, int b)
         {
@@ -226,373 +226,373 @@ namespace IxsazoNative
         }
         public unsafe static IxsazoInterop.Enums.Constraint hhh13752(void* node_a, void* node_b)
         {
-            return ((IxsazoInterop.Enums.Constraint)Module1.hhh13752((hhh8272*)node_a, (hhh8272*)node_b));
+            return ((IxsazoInterop.Enums.Constraint)Module1.hhh13752((NativeNode*)node_a, (NativeNode*)node_b));
         }
         public unsafe static void* hhh9120(void* a)
         {
-            return (Module1.hhh9120((hhh8272*)a));
+            return (Module1.hhh9120((NativeNode*)a));
         }
         public unsafe static void* hhh10593(void* node)
         {
-            return (Module1.hhh10593((hhh8272*)node));
+            return (Module1.hhh10593((NativeNode*)node));
         }
         public unsafe static void* hhh5862(void* a)
         {
-            return (Module1.hhh5862((hhh8272*)a));
+            return (Module1.hhh5862((NativeNode*)a));
         }
         public unsafe static void hhh7211(void* dom, int index)
         {
-            Module1.hhh7211((hhh11605*)dom, index);
+            Module1.hhh7211((NativeJunctionTree*)dom, index);
         }
         public unsafe static int hhh11315(void* dom)
         {
-            return (Module1.hhh11315((hhh11605*)dom));
+            return (Module1.hhh11315((NativeJunctionTree*)dom));
         }
         public unsafe static void* hhh10653(void* node)
         {
-            return (Module1.hhh10653((hhh8272*)node));
+            return (Module1.hhh10653((NativeNode*)node));
         }
         public unsafe static string hhh11554(void* node)
         {
-            return Module1.dim(Module1.hhh11554((hhh8272*)node));
+            return Module1.dim(Module1.hhh11554((NativeNode*)node));
         }
         public unsafe static void* hhh8975(void* node)
         {
-            return (Module1.hhh8975((hhh8272*)node));
+            return (Module1.hhh8975((NativeNode*)node));
         }
         public unsafe static void* hhh12956(void* a)
         {
-            return (Module1.hhh12956((hhh8272*)a));
+            return (Module1.hhh12956((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh8619(void* a, int* b, int* c)
         {
-            return ((h_ex_error_t)Module1.hhh8619((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh8619((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh12737(void* a, int b, int c)
         {
-            return ((h_ex_error_t)Module1.hhh12737((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh12737((NativeNode*)a, b, c));
         }
         public unsafe static void* hhh9092(void* a)
         {
-            return (Module1.hhh9092((hhh8272*)a));
+            return (Module1.hhh9092((NativeNode*)a));
         }
         public unsafe static bool hhh11993(void* a)
         {
-            return ((0 != Module1.hhh11993((hhh8272*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh11993((NativeNode*)a) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh13461(void* a)
         {
-            return ((0 != Module1.hhh13461((hhh8272*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh13461((NativeNode*)a) ? 1 : 0) != 0);
         }
         public unsafe static h_ex_error_t hhh12136(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh12136((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh12136((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh5696(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh5696((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh5696((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh10825(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh10825((hhh8272*)a, (hhh8272*)b));
+            return ((h_ex_error_t)Module1.hhh10825((NativeNode*)a, (NativeNode*)b));
         }
         public unsafe static h_ex_error_t hhh8341(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh8341((hhh8272*)a, (hhh8272*)b));
+            return ((h_ex_error_t)Module1.hhh8341((NativeNode*)a, (NativeNode*)b));
         }
         public unsafe static h_ex_error_t hhh13472(void* a, string b, string c)
         {
             var d = Module1.dio(b);
             var e = Module1.dio(c);
-            var f = Module1.hhh13472((hhh8272*)a, d, e);
+            var f = Module1.hhh13472((NativeNode*)a, d, e);
             Module1.dip(e);
             Module1.dip(d);
             return ((h_ex_error_t)f);
         }
         public unsafe static h_ex_error_t hhh13669(void* a, void* b, IxsazoInterop.Enums.Constraint c)
         {
-            return ((h_ex_error_t)Module1.hhh13669((hhh8272*)a, (hhh8272*)b, (Constraint)c));
+            return ((h_ex_error_t)Module1.hhh13669((NativeNode*)a, (NativeNode*)b, (Constraint)c));
         }
         public unsafe static h_ex_error_t hhh7466(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh7466((hhh8272*)a, c);
+            var d = Module1.hhh7466((NativeNode*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
         public unsafe static h_ex_error_t hhh6691(void* a, void* b, void* c)
         {
-            return ((h_ex_error_t)Module1.hhh6691((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
+            return ((h_ex_error_t)Module1.hhh6691((NativeNode*)a, (NativeNode*)b, (NativeNode*)c));
         }
         public unsafe static bool hhh7781(void* a, uint b)
         {
-            return ((0 != Module1.hhh7781((hhh8272*)a, b) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh7781((NativeNode*)a, b) ? 1 : 0) != 0);
         }
         public unsafe static h_ex_error_t hhh10369(void* a, uint b, double c)
         {
-            return ((h_ex_error_t)Module1.hhh10369((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10369((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh12558(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh12558((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh12558((NativeNode*)a));
         }
         public unsafe static double hhh10451(void* a, uint b)
         {
-            return (Module1.hhh10451((hhh8272*)a, b));
+            return (Module1.hhh10451((NativeNode*)a, b));
         }
         public unsafe static int hhh11259(void* a, uint b)
         {
-            return (Module1.hhh11259((hhh8272*)a, b));
+            return (Module1.hhh11259((NativeNode*)a, b));
         }
         public unsafe static double hhh11939(void* a, uint b)
         {
-            return (Module1.hhh11939((hhh8272*)a, b));
+            return (Module1.hhh11939((NativeNode*)a, b));
         }
         public unsafe static double hhh6240(void* a)
         {
-            return (Module1.hhh6240((hhh8272*)a));
+            return (Module1.hhh6240((NativeNode*)a));
         }
         public unsafe static void hhh8213(void* table, int index)
         {
-            Module1.hhh8213((hhh7417*)table, index);
+            Module1.hhh8213((NativeTable*)table, index);
         }
         public unsafe static int hhh8897(void* table)
         {
-            return (Module1.hhh8897((hhh7417*)table));
+            return (Module1.hhh8897((NativeTable*)table));
         }
         public unsafe static void* hhh8699(void* a)
         {
-            return (Module1.hhh8699((hhh8272*)a));
+            return (Module1.hhh8699((NativeNode*)a));
         }
         public unsafe static void* hhh6616(void* a)
         {
-            return (Module1.hhh6616((hhh8272*)a));
+            return (Module1.hhh6616((NativeNode*)a));
         }
         public unsafe static double hhh11429(void* a, void* b)
         {
-            return (Module1.hhh11429((hhh8272*)a, (hhh8272*)b));
+            return (Module1.hhh11429((NativeNode*)a, (NativeNode*)b));
         }
         public unsafe static int hhh6054(void* a)
         {
-            return (Module1.hhh6054((hhh8272*)a));
+            return (Module1.hhh6054((NativeNode*)a));
         }
         public unsafe static double hhh10366(void* a, uint b)
         {
-            return (Module1.hhh10366((hhh8272*)a, b));
+            return (Module1.hhh10366((NativeNode*)a, b));
         }
         public unsafe static int hhh8169(void* node)
         {
-            return Module1.hhh8169((hhh8272*)node);
+            return Module1.hhh8169((NativeNode*)node);
         }
         public unsafe static int hhh7812(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh7812((hhh8272*)a, c);
+            var d = Module1.hhh7812((NativeNode*)a, c);
             Module1.dip(c);
             return d;
         }
         public unsafe static string hhh11186(void* a, uint b)
         {
-            return Module1.dim(Module1.hhh11186((hhh8272*)a, b));
+            return Module1.dim(Module1.hhh11186((NativeNode*)a, b));
         }
         public unsafe static void* hhh7133(void* a)
         {
-            return (Module1.hhh7133((hhh8272*)a));
+            return (Module1.hhh7133((NativeNode*)a));
         }
         public unsafe static bool hhh5620(void* a)
         {
-            return ((0 != Module1.hhh5620((hhh8272*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh5620((NativeNode*)a) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh10730(void* a)
         {
-            return ((0 != Module1.hhh10730((hhh8272*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh10730((NativeNode*)a) ? 1 : 0) != 0);
         }
         public unsafe static h_ex_error_t hhh13686(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh13686((hhh8272*)a));
+            return ((h_ex_error_t)Module1.hhh13686((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh13706(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh13706((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh13706((NativeNode*)a, b));
         }
         public unsafe static h_ex_error_t hhh13167(void* a, uint b, uint c)
         {
-            return ((h_ex_error_t)Module1.hhh13167((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh13167((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh13024(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh13024((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh13024((NativeNode*)a, b));
         }
         public unsafe static h_ex_error_t hhh10413(void* a, uint b, string c)
         {
             var d = Module1.dio(c);
-            var e = Module1.hhh10413((hhh8272*)a, b, d);
+            var e = Module1.hhh10413((NativeNode*)a, b, d);
             Module1.dip(d);
             return ((h_ex_error_t)e);
         }
         public unsafe static h_ex_error_t hhh13877(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh13877((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh13877((NativeNode*)a, b));
         }
         public unsafe static double hhh9696(void* a, uint b)
         {
-            return (Module1.hhh9696((hhh8272*)a, b));
+            return (Module1.hhh9696((NativeNode*)a, b));
         }
         public unsafe static double hhh12985(void* a, uint b)
         {
-            return (Module1.hhh12985((hhh8272*)a, b));
+            return (Module1.hhh12985((NativeNode*)a, b));
         }
         public unsafe static int hhh11271(void* a, double b)
         {
-            return (Module1.hhh11271((hhh8272*)a, b));
+            return (Module1.hhh11271((NativeNode*)a, b));
         }
         public unsafe static h_ex_error_t hhh10549(void* a, uint b, double c)
         {
-            return ((h_ex_error_t)Module1.hhh10549((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10549((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh8859(void* a, double b)
         {
-            return ((h_ex_error_t)Module1.hhh8859((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh8859((NativeNode*)a, b));
         }
         public unsafe static double hhh10527(void* a, uint b)
         {
-            return (Module1.hhh10527((hhh8272*)a, b));
+            return (Module1.hhh10527((NativeNode*)a, b));
         }
         public unsafe static double hhh11984(void* a, void* b, uint c)
         {
-            return (Module1.hhh11984((hhh8272*)a, (hhh8272*)b, c));
+            return (Module1.hhh11984((NativeNode*)a, (NativeNode*)b, c));
         }
         public unsafe static double hhh5992(void* a, uint b)
         {
-            return (Module1.hhh5992((hhh8272*)a, b));
+            return (Module1.hhh5992((NativeNode*)a, b));
         }
         public unsafe static double hhh5922(void* a)
         {
-            return (Module1.hhh5922((hhh8272*)a));
+            return (Module1.hhh5922((NativeNode*)a));
         }
         public unsafe static double hhh12755(void* a, uint b)
         {
-            return (Module1.hhh12755((hhh8272*)a, b));
+            return (Module1.hhh12755((NativeNode*)a, b));
         }
         public unsafe static h_ex_error_t hhh10526(void* a, uint b, double c)
         {
-            return ((h_ex_error_t)Module1.hhh10526((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10526((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh6012(void* a, double b, uint c)
         {
-            return ((h_ex_error_t)Module1.hhh6012((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh6012((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh12382(void* a, double b, void* c, uint d)
         {
-            return ((h_ex_error_t)Module1.hhh12382((hhh8272*)a, b, (hhh8272*)c, d));
+            return ((h_ex_error_t)Module1.hhh12382((NativeNode*)a, b, (NativeNode*)c, d));
         }
         public unsafe static h_ex_error_t hhh10897(void* a, double b, uint c)
         {
-            return ((h_ex_error_t)Module1.hhh10897((hhh8272*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh10897((NativeNode*)a, b, c));
         }
         public unsafe static void* hhh6312(void* a)
         {
-            return (Module1.hhh6312((hhh8272*)a));
+            return (Module1.hhh6312((NativeNode*)a));
         }
         public unsafe static double hhh11922(void* a)
         {
-            return (Module1.hhh11922((hhh8272*)a));
+            return (Module1.hhh11922((NativeNode*)a));
         }
         public unsafe static double hhh9159(void* a)
         {
-            return (Module1.hhh9159((hhh8272*)a));
+            return (Module1.hhh9159((NativeNode*)a));
         }
         public unsafe static double hhh12667(void* a)
         {
-            return (Module1.hhh12667((hhh8272*)a));
+            return (Module1.hhh12667((NativeNode*)a));
         }
         public unsafe static double hhh13209(void* a)
         {
-            return (Module1.hhh13209((hhh8272*)a));
+            return (Module1.hhh13209((NativeNode*)a));
         }
         public unsafe static void* hhh7232(void* instance, void* input)
         {
-            return (Module1.hhh7232((hhh8272*)instance, (hhh8272*)input));
+            return (Module1.hhh7232((NativeNode*)instance, (NativeNode*)input));
         }
         public unsafe static void* hhh11961(void* instance)
         {
-            return (Module1.hhh11961((hhh8272*)instance));
+            return (Module1.hhh11961((NativeNode*)instance));
         }
         public unsafe static void* hhh6944(void* a, void* b)
         {
-            return (Module1.hhh6944((hhh8272*)a, (hhh8272*)b));
+            return (Module1.hhh6944((NativeNode*)a, (NativeNode*)b));
         }
         public unsafe static void* hhh8347(void* a)
         {
-            return (Module1.hhh8347((hhh10299*)a));
+            return (Module1.hhh8347((NativeClass*)a));
         }
         public unsafe static h_ex_error_t hhh11756(void* a, void* b, void* c)
         {
-            return ((h_ex_error_t)Module1.hhh11756((hhh8272*)a, (hhh8272*)b, (hhh8272*)c));
+            return ((h_ex_error_t)Module1.hhh11756((NativeNode*)a, (NativeNode*)b, (NativeNode*)c));
         }
         public unsafe static h_ex_error_t hhh10424(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh10424((hhh8272*)a, (hhh10299*)b));
+            return ((h_ex_error_t)Module1.hhh10424((NativeNode*)a, (NativeClass*)b));
         }
         public unsafe static h_ex_error_t hhh12496(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh12496((hhh8272*)a, (hhh8272*)b));
+            return ((h_ex_error_t)Module1.hhh12496((NativeNode*)a, (NativeNode*)b));
         }
         public unsafe static void* hhh9672(void* a)
         {
-            return (Module1.hhh9672((hhh10299*)a));
+            return (Module1.hhh9672((NativeClass*)a));
         }
         public unsafe static void* hhh8393(void* a)
         {
-            return (Module1.hhh8393((hhh10299*)a));
+            return (Module1.hhh8393((NativeClass*)a));
         }
         public unsafe static void* hhh9881(void* a)
         {
-            return (Module1.hhh9881((hhh10299*)a));
+            return (Module1.hhh9881((NativeClass*)a));
         }
         public unsafe static string hhh6349(void* a)
         {
             // Copies from a native char pointer that stays owned by the native side; nothing is
             // freed here.
-            return (new string(Module1.hhh6349((hhh10299*)(a))));
+            return (new string(Module1.hhh6349((NativeClass*)(a))));
         }
         public unsafe static h_ex_error_t hhh5701(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh5701((hhh10299*)a, c);
+            var d = Module1.hhh5701((NativeClass*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
         public unsafe static void hhh13404(void* a)
         {
-            Module1.hhh13404((hhh11647*)a);
+            Module1.hhh13404((NativeDomain*)a);
         }
         public unsafe static h_ex_error_t hhh6507(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh6507((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh6507((NativeDomain*)a));
         }
         public unsafe static void* hhh12841(void* a)
         {
-            return (Module1.hhh12841((hhh11647*)a));
+            return (Module1.hhh12841((NativeDomain*)a));
         }
         public unsafe static string hhh12161(void* a)
         {
-            return Module1.dim(Module1.hhh12161((hhh11647*)a));
+            return Module1.dim(Module1.hhh12161((NativeDomain*)a));
         }
         public unsafe static void* hhh8508(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh8508((hhh11647*)a, c);
+            var d = Module1.hhh8508((NativeDomain*)a, c);
             Module1.dip(c);
             return (d);
         }
         public unsafe static h_ex_error_t hhh13036(void* a, uint* b, uint* c)
         {
-            return ((h_ex_error_t)Module1.hhh13036((hhh11647*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh13036((NativeDomain*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh12038(void* a, uint width, uint height)
         {
-            return ((h_ex_error_t)Module1.hhh12038((hhh11647*)a, width, height));
+            return ((h_ex_error_t)Module1.hhh12038((NativeDomain*)a, width, height));
         }
         /// <summary>
         /// Returns double.MaxValue as a constant, with no call into the native side.
@@ -605,7 +605,7 @@ namespace IxsazoNative
         {
             var d = Module1.dio(b);
             var e = Module1.dio(c);
-            var f = Module1.hhh6076((hhh11647*)a, d, e);
+            var f = Module1.hhh6076((NativeDomain*)a, d, e);
             Module1.dip(e);
             Module1.dip(d);
             return ((h_ex_error_t)f);
@@ -613,116 +613,116 @@ namespace IxsazoNative
         public unsafe static h_ex_error_t hhh9967(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh9967((hhh11647*)a, c);
+            var d = Module1.hhh9967((NativeDomain*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
         public unsafe static void* hhh9602(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh9602((hhh11786*)a, c);
+            var d = Module1.hhh9602((NativeClassCollection*)a, c);
             Module1.dip(c);
             return (d);
         }
         public unsafe static void* hhh12543(void* a)
         {
-            return (Module1.hhh12543((hhh11786*)a));
+            return (Module1.hhh12543((NativeClassCollection*)a));
         }
         public unsafe static h_ex_error_t hhh8301(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh8301((hhh11786*)a, c);
+            var d = Module1.hhh8301((NativeClassCollection*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
         public unsafe static h_ex_error_t hhh13288(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh13288((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh13288((NativeDomain*)a));
         }
         public unsafe static double hhh12150(void* a, double b)
         {
-            return (Module1.hhh12150((hhh11647*)a, b));
+            return (Module1.hhh12150((NativeDomain*)a, b));
         }
         public unsafe static bool hhh7510(void* a)
         {
-            return ((0 != Module1.hhh7510((hhh11647*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh7510((NativeDomain*)a) ? 1 : 0) != 0);
         }
         public unsafe static void* hhh13174(void* a)
         {
-            return (Module1.hhh13174((hhh11647*)a));
+            return (Module1.hhh13174((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh6708(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh6708((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh6708((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh6277(void* a, IxsazoInterop.Enums.h_triangulation_method_t b)
         {
-            return ((h_ex_error_t)Module1.hhh6277((hhh11647*)a, (h_triangulation_method_t)b));
+            return ((h_ex_error_t)Module1.hhh6277((NativeDomain*)a, (h_triangulation_method_t)b));
         }
         public unsafe static h_ex_error_t hhh9279(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
-            var d = Module1.hhh9279((hhh11647*)a, c);
+            var d = Module1.hhh9279((NativeDomain*)a, c);
             Module1.free(c);
             return ((h_ex_error_t)d);
         }
         public unsafe static double hhh8754(void* a)
         {
-            return (Module1.hhh8754((hhh11647*)a));
+            return (Module1.hhh8754((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh6444(void* a, uint case_index)
         {
-            return ((h_ex_error_t)Module1.hhh6444((hhh11647*)a, case_index));
+            return ((h_ex_error_t)Module1.hhh6444((NativeDomain*)a, case_index));
         }
         public unsafe static bool hhh6317(void* a, int equilibrium)
         {
             // The int is cast to the native Equilibrium enum without a range check, so it must be a
             // value that enum defines.
-            return ((0 != Module1.hhh6317((hhh11647*)a, (Equilibrium)equilibrium) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh6317((NativeDomain*)a, (Equilibrium)equilibrium) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh13716(void* domain)
         {
-            return ((0 != Module1.hhh13716((hhh11647*)domain) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh13716((NativeDomain*)domain) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh13627(void* a, int b)
         {
             // The int is cast to EvidenceMode without validation; callers must pass a defined value.
-            return ((0 != Module1.hhh13627((hhh11647*)a, (EvidenceMode)b) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh13627((NativeDomain*)a, (EvidenceMode)b) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh6750(void* a)
         {
-            return ((0 != Module1.hhh6750((hhh11647*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh6750((NativeDomain*)a) ? 1 : 0) != 0);
         }
         public unsafe static double hhh12179(void* a)
         {
-            return (Module1.hhh12179((hhh11647*)a));
+            return (Module1.hhh12179((NativeDomain*)a));
         }
         public unsafe static double hhh6981(void* a)
         {
-            return (Module1.hhh6981((hhh11647*)a));
+            return (Module1.hhh6981((NativeDomain*)a));
         }
         public unsafe static double hhh7531(void* a)
         {
-            return (Module1.hhh7531((hhh11647*)a));
+            return (Module1.hhh7531((NativeDomain*)a));
         }
         public unsafe static double hhh7116(void* a, uint b)
         {
-            return (Module1.hhh7116((hhh11647*)a, b));
+            return (Module1.hhh7116((NativeDomain*)a, b));
         }
         public unsafe static int hhh10933(void* a)
         {
-            return (Module1.hhh10933((hhh11647*)a));
+            return (Module1.hhh10933((NativeDomain*)a));
         }
         public unsafe static double hhh11382(void* a)
         {
-            return (Module1.hhh11382((hhh11647*)a));
+            return (Module1.hhh11382((NativeDomain*)a));
         }
         public unsafe static void* hhh7073(void* a, List<IxsazoInterop.ObjectHandle> b, List<IxsazoInterop.ObjectHandle> c, List<IxsazoInterop.ObjectHandle> d)
         {
             var e = Module1.din(b);
             var f = Module1.din(c);
             var g = Module1.din(d);
-            var h = Module1.hhh7073((hhh11647*)a, e, f, g);
+            var h = Module1.hhh7073((NativeDomain*)a, e, f, g);
             Module1.free(g);
             Module1.free(f);
             Module1.free(e);
@@ -733,7 +733,7 @@ namespace IxsazoNative
             var e = Module1.din(b);
             var f = Module1.din(c);
             var g = Module1.din(d);
-            var h = Module1.hhh10408((hhh11647*)a, e, f, g);
+            var h = Module1.hhh10408((NativeDomain*)a, e, f, g);
             Module1.free(g);
             Module1.free(f);
             Module1.free(e);
@@ -741,111 +741,111 @@ namespace IxsazoNative
         }
         public unsafe static void* hhh5811(void* a)
         {
-            return (Module1.hhh5811((hhh11647*)a));
+            return (Module1.hhh5811((NativeDomain*)a));
         }
         public unsafe static int hhh6457(void* a)
         {
-            return (Module1.hhh6457((hhh11647*)a));
+            return (Module1.hhh6457((NativeDomain*)a));
         }
         public unsafe static void* hhh6585(void* a)
         {
-            return (Module1.hhh6585((hhh11647*)a));
+            return (Module1.hhh6585((NativeDomain*)a));
         }
         public unsafe static void* hhh5710(void* a)
         {
-            return (Module1.hhh5710((hhh11605*)a));
+            return (Module1.hhh5710((NativeJunctionTree*)a));
         }
         public unsafe static double hhh7196(void* a)
         {
-            return (Module1.hhh7196((hhh11647*)a));
+            return (Module1.hhh7196((NativeDomain*)a));
         }
         public unsafe static double hhh11672(void* a)
         {
-            return (Module1.hhh11672((hhh11647*)a));
+            return (Module1.hhh11672((NativeDomain*)a));
         }
         public unsafe static double hhh12054(void* a)
         {
-            return (Module1.hhh12054((hhh11647*)a));
+            return (Module1.hhh12054((NativeDomain*)a));
         }
         public unsafe static void* hhh7451(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
-            var d = Module1.hhh7451((hhh11647*)a, c);
+            var d = Module1.hhh7451((NativeDomain*)a, c);
             Module1.free(c);
             return (d);
         }
         public unsafe static int hhh7774(void* a)
         {
-            return (Module1.hhh7774((hhh11647*)a));
+            return (Module1.hhh7774((NativeDomain*)a));
         }
         public unsafe static int hhh11822(void* a)
         {
-            return (Module1.hhh11822((hhh11647*)a));
+            return (Module1.hhh11822((NativeDomain*)a));
         }
         public unsafe static double hhh6078(void* a, double b, double c)
         {
-            return (Module1.hhh6078((hhh11647*)a, b, c));
+            return (Module1.hhh6078((NativeDomain*)a, b, c));
         }
         public unsafe static double hhh6145(void* a)
         {
-            return (Module1.hhh6145((hhh11647*)a));
+            return (Module1.hhh6145((NativeDomain*)a));
         }
         public unsafe static int hhh7049(void* a)
         {
-            return (Module1.hhh7049((hhh11647*)a));
+            return (Module1.hhh7049((NativeDomain*)a));
         }
         public unsafe static double hhh8716(void* a)
         {
-            return (Module1.hhh8716((hhh11647*)a));
+            return (Module1.hhh8716((NativeDomain*)a));
         }
         public unsafe static double hhh12797(void* a)
         {
-            return (Module1.hhh12797((hhh11647*)a));
+            return (Module1.hhh12797((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh9440(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh9440((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh9440((NativeDomain*)a));
         }
         public unsafe static bool hhh5717(void* a)
         {
-            return ((0 != Module1.hhh5717((hhh11647*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh5717((NativeDomain*)a) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh7594(void* a)
         {
-            return ((0 != Module1.hhh7594((hhh11647*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh7594((NativeDomain*)a) ? 1 : 0) != 0);
         }
         public unsafe static h_ex_error_t hhh11680(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh11680((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh11680((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh9782(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh9782((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh9782((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh11001(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh11001((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh11001((NativeDomain*)a));
         }
         public unsafe static bool hhh13359(void* a)
         {
-            return ((0 != Module1.hhh13359((hhh11647*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh13359((NativeDomain*)a) ? 1 : 0) != 0);
         }
         public unsafe static int hhh8480(void* a)
         {
-            return (Module1.hhh8480((hhh11647*)a));
+            return (Module1.hhh8480((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh7380(void* a, int b, int c)
         {
             // Both ints are cast to native enums unchecked and must match defined members.
-            return ((h_ex_error_t)Module1.hhh7380((hhh11647*)a, (Equilibrium)b, (EvidenceMode)c));
+            return ((h_ex_error_t)Module1.hhh7380((NativeDomain*)a, (Equilibrium)b, (EvidenceMode)c));
         }
         public unsafe static h_ex_error_t hhh13482(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh13482((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh13482((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh11937(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh11937((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh11937((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh7268(void* a, string b, string c, bool d)
         {
@@ -855,11 +855,11 @@ namespace IxsazoNative
             h_error_t g;
             if (d == _true)
             {
-                g = Module1.hhh7268((hhh11647*)a, e, f);
+                g = Module1.hhh7268((NativeDomain*)a, e, f);
             }
             else
             {
-                g = Module1.hhh7268((hhh11647*)a, e, null);
+                g = Module1.hhh7268((NativeDomain*)a, e, null);
             }
             Module1.dip(f);
             Module1.dip(e);
@@ -868,7 +868,7 @@ namespace IxsazoNative
         public unsafe static h_ex_error_t hhh8957(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh8957((hhh11647*)a, c);
+            var d = Module1.hhh8957((NativeDomain*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
@@ -878,7 +878,7 @@ namespace IxsazoNative
             var i = Module1.dio(f);
             var j = Module1.dio(g);
             var k = Module1.din(c);
-            var l = Module1.hhh6644((hhh11647*)a, h, k, d, (int)(e ? 1 : 0), i, j);
+            var l = Module1.hhh6644((NativeDomain*)a, h, k, d, (int)(e ? 1 : 0), i, j);
             Module1.free(k);
             Module1.dip(j);
             Module1.dip(i);
@@ -887,91 +887,91 @@ namespace IxsazoNative
         }
         public unsafe static h_ex_error_t hhh12122(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh12122((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh12122((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh11931(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh11931((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh11931((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh12057(void* a, uint b, double c)
         {
-            return ((h_ex_error_t)Module1.hhh12057((hhh11647*)a, b, c));
+            return ((h_ex_error_t)Module1.hhh12057((NativeDomain*)a, b, c));
         }
         public unsafe static h_ex_error_t hhh5971(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh5971((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh5971((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh6206(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh6206((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh6206((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh13594(void* a, double b)
         {
-            return ((h_ex_error_t)Module1.hhh13594((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh13594((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh5739(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh5739((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh5739((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh10058(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh10058((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh10058((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh13555(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh13555((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh13555((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh11340(void* a, double b)
         {
-            return ((h_ex_error_t)Module1.hhh11340((hhh11647*)a, b));
+            return ((h_ex_error_t)Module1.hhh11340((NativeDomain*)a, b));
         }
         public unsafe static h_ex_error_t hhh13188(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh13188((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh13188((NativeDomain*)a));
         }
         public unsafe static bool hhh6963(void* a)
         {
-            return ((0 != Module1.hhh6963((hhh11647*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh6963((NativeDomain*)a) ? 1 : 0) != 0);
         }
         public unsafe static h_ex_error_t hhh9856(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh9856((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh9856((NativeDomain*)a));
         }
         public unsafe static bool hhh9762(void* a)
         {
-            return ((0 != Module1.hhh9762((hhh11605*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh9762((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh9870(void* a, int b)
         {
-            return ((0 != Module1.hhh9870((hhh11605*)a, (Equilibrium)b) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh9870((NativeJunctionTree*)a, (Equilibrium)b) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh11567(void* a)
         {
-            return ((0 != Module1.hhh11567((hhh11605*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh11567((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh8050(void* a, int b)
         {
-            return ((0 != Module1.hhh8050((hhh11605*)a, (EvidenceMode)b) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh8050((NativeJunctionTree*)a, (EvidenceMode)b) ? 1 : 0) != 0);
         }
         public unsafe static bool hhh6430(void* a)
         {
-            return ((0 != Module1.hhh6430((hhh11605*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh6430((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
         public unsafe static void hhh9396(void* clique, int index)
         {
-            Module1.hhh9396((hhh12248*)clique, index);
+            Module1.hhh9396((NativeClique*)clique, index);
         }
         public unsafe static int hhh10023(void* clique)
         {
-            return (Module1.hhh10023((hhh12248*)clique));
+            return (Module1.hhh10023((NativeClique*)clique));
         }
         public unsafe static void* hhh8628(void* a)
         {
-            return (Module1.hhh8628((hhh12248*)a));
+            return (Module1.hhh8628((NativeClique*)a));
         }
         public unsafe static void* hhh6242(void* a)
         {
-            return (Module1.hhh6242((hhh12248*)a));
+            return (Module1.hhh6242((NativeClique*)a));
         }
         public unsafe static void* hhh11279(void* a, int b)
         {
@@ -980,32 +980,32 @@ namespace IxsazoNative
         }
         public unsafe static void* hhh6216(void* a)
         {
-            return (Module1.hhh6216((hhh12248*)a));
+            return (Module1.hhh6216((NativeClique*)a));
         }
         public unsafe static void* hhh9644(void* a)
         {
-            return (Module1.hhh9644((hhh11605*)a));
+            return (Module1.hhh9644((NativeJunctionTree*)a));
         }
         public unsafe static double hhh5726(void* a)
         {
-            return (Module1.hhh5726((hhh11605*)a));
+            return (Module1.hhh5726((NativeJunctionTree*)a));
         }
         public unsafe static void* hhh12648(void* a)
         {
-            return (Module1.hhh12648((hhh11605*)a));
+            return (Module1.hhh12648((NativeJunctionTree*)a));
         }
         public unsafe static bool hhh11211(void* a)
         {
-            return ((0 != Module1.hhh11211((hhh11605*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh11211((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
         public unsafe static h_ex_error_t hhh11169(void* a, int b, int c)
         {
             // Both ints are cast to native enums unchecked and must match defined members.
-            return ((h_ex_error_t)Module1.hhh11169((hhh11605*)a, (Equilibrium)b, (EvidenceMode)c));
+            return ((h_ex_error_t)Module1.hhh11169((NativeJunctionTree*)a, (Equilibrium)b, (EvidenceMode)c));
         }
         public unsafe static bool hhh8594(void* a)
         {
-            return ((0 != Module1.hhh8594((hhh11605*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh8594((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
         public unsafe static void* hhh12315(string a, string b)
         {
@@ -1018,103 +1018,103 @@ namespace IxsazoNative
         }
         public unsafe static h_ex_error_t hhh11462(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh11462((hhh7417*)a));
+            return ((h_ex_error_t)Module1.hhh11462((NativeTable*)a));
         }
         public unsafe static double hhh9908(void* a, uint b, void* c, void* d)
         {
-            return (Module1.hhh9908((hhh7417*)a, b, (hhh8272*)c, (hhh8272*)d));
+            return (Module1.hhh9908((NativeTable*)a, b, (NativeNode*)c, (NativeNode*)d));
         }
         public unsafe static double* hhh8196(void* a)
         {
-            return (Module1.hhh8196((hhh7417*)a));
+            return (Module1.hhh8196((NativeTable*)a));
         }
         public unsafe static uint hhh10339(void* a)
         {
-            return (Module1.hhh10339((hhh7417*)a));
+            return (Module1.hhh10339((NativeTable*)a));
         }
         public unsafe static double hhh5741(void* a, uint b, void* c)
         {
-            return (Module1.hhh5741((hhh7417*)a, b, (hhh8272*)c));
+            return (Module1.hhh5741((NativeTable*)a, b, (NativeNode*)c));
         }
         public unsafe static void* hhh5977(void* a)
         {
-            return (Module1.hhh5977((hhh7417*)a));
+            return (Module1.hhh5977((NativeTable*)a));
         }
         public unsafe static double hhh6595(void* a, uint b, void* c)
         {
-            return (Module1.hhh6595((hhh7417*)a, b, (hhh8272*)c));
+            return (Module1.hhh6595((NativeTable*)a, b, (NativeNode*)c));
         }
         public unsafe static h_ex_error_t hhh11380(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
-            var d = Module1.hhh11380((hhh7417*)a, c);
+            var d = Module1.hhh11380((NativeTable*)a, c);
             Module1.free(c);
             return ((h_ex_error_t)d);
         }
         public unsafe static void hhh8614(void* a, int b)
         {
-            Module1.hhh8614((hhh12440*)a, b);
+            Module1.hhh8614((NativeModel*)a, b);
         }
         public unsafe static int hhh13868(void* a)
         {
-            return (Module1.hhh13868((hhh12440*)a));
+            return (Module1.hhh13868((NativeModel*)a));
         }
         public unsafe static void* hhh10755(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
-            var d = Module1.hhh10755((hhh8272*)a, c);
+            var d = Module1.hhh10755((NativeNode*)a, c);
             Module1.free(c);
             return (d);
         }
         public unsafe static h_ex_error_t hhh13232(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh13232((hhh12440*)a));
+            return ((h_ex_error_t)Module1.hhh13232((NativeModel*)a));
         }
         public unsafe static void* hhh11889(void* a)
         {
-            return (Module1.hhh11889((hhh12440*)a));
+            return (Module1.hhh11889((NativeModel*)a));
         }
         public unsafe static void* hhh8238(void* a)
         {
-            return (Module1.hhh8238((hhh8272*)a));
+            return (Module1.hhh8238((NativeNode*)a));
         }
         public unsafe static uint hhh7850(void* a)
         {
-            return (Module1.hhh7850((hhh12440*)a));
+            return (Module1.hhh7850((NativeModel*)a));
         }
         public unsafe static h_ex_error_t hhh6710(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh6710((hhh12440*)a, b));
+            return ((h_ex_error_t)Module1.hhh6710((NativeModel*)a, b));
         }
         public unsafe static int hhh7744(void* a)
         {
-            return Module1.hhh7744((hhh12440*)a);
+            return Module1.hhh7744((NativeModel*)a);
         }
         public unsafe static string hhh13434(void* a)
         {
             // The native string comes back as an owned allocation. It is copied into a managed
             // string first and only then freed, because freeing first would leave dim reading
             // released memory.
-            var b = Module1.hhh13434((hhh10793*)a);
+            var b = Module1.hhh13434((NativeExpression*)a);
             var c = Module1.dim(b);
             Module1.free(b);
             return (c);
         }
         public unsafe static void* hhh13712(void* a)
         {
-            return (Module1.hhh13712((hhh8272*)a));
+            return (Module1.hhh13712((NativeNode*)a));
         }
         public unsafe static IxsazoInterop.Enums.Operator hhh13212(void* a)
         {
-            return ((IxsazoInterop.Enums.Operator)Module1.hhh13212((hhh10793*)a));
+            return ((IxsazoInterop.Enums.Operator)Module1.hhh13212((NativeExpression*)a));
         }
         public unsafe static bool hhh6501(void* a)
         {
-            return ((0 != Module1.hhh6501((hhh10793*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh6501((NativeExpression*)a) ? 1 : 0) != 0);
         }
         public unsafe static void* hhh6915(void* a)
         {
-            return (Module1.hhh6915((hhh10793*)a));
+            return (Module1.hhh6915((NativeExpression*)a));
         }
         public unsafe static void* hhh11405(void* a, int b)
         {
@@ -1123,7 +1123,7 @@ namespace IxsazoNative
         }
         public unsafe static void* hhh6249(void* a)
         {
-            return (Module1.hhh6249((hhh10793*)a));
+            return (Module1.hhh6249((NativeExpression*)a));
         }
         public unsafe static void* hhh11781(bool a)
         {
@@ -1131,7 +1131,7 @@ namespace IxsazoNative
         }
         public unsafe static bool hhh10154(void* a)
         {
-            return ((0 != Module1.hhh10154((hhh10793*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh10154((NativeExpression*)a) ? 1 : 0) != 0);
         }
         public unsafe static void* hhh12847(string a)
         {
@@ -1169,39 +1169,39 @@ namespace IxsazoNative
         }
         public unsafe static void* hhh9986(IxsazoInterop.Enums.Operator a, void* b)
         {
-            // b must point to a native array of hhh10793 pointers, because it is reinterpreted as
-            // hhh10793**.
-            return (Module1.hhh9986((Operator)a, (hhh10793**)b));
+            // b must point to a native array of NativeExpression pointers, because it is reinterpreted as
+            // NativeExpression**.
+            return (Module1.hhh9986((Operator)a, (NativeExpression**)b));
         }
         public unsafe static h_ex_error_t hhh6494(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh6494((hhh10793*)a));
+            return ((h_ex_error_t)Module1.hhh6494((NativeExpression*)a));
         }
         public unsafe static void* hhh8344(void* a, uint b)
         {
-            return (Module1.hhh8344((hhh12440*)a, b));
+            return (Module1.hhh8344((NativeModel*)a, b));
         }
         public unsafe static h_ex_error_t hhh13717(void* a, uint b, void* c)
         {
-            return ((h_ex_error_t)Module1.hhh13717((hhh12440*)a, b, (hhh10793*)c));
+            return ((h_ex_error_t)Module1.hhh13717((NativeModel*)a, b, (NativeExpression*)c));
         }
         public unsafe static string hhh7590(void* a)
         {
-            return Module1.dim(Module1.hhh7590((hhh10793*)a));
+            return Module1.dim(Module1.hhh7590((NativeExpression*)a));
         }
         public unsafe static double hhh12817(void* a)
         {
-            return (Module1.hhh12817((hhh10793*)a));
+            return (Module1.hhh12817((NativeExpression*)a));
         }
         public unsafe static h_ex_error_t hhh12412(void* a, uint* b, uint index)
         {
             // b is a caller-owned uint buffer that the native routine reads or fills. It must be
             // large enough for the table's configuration.
-            return ((h_ex_error_t)Module1.hhh12412((hhh7417*)a, b, index));
+            return ((h_ex_error_t)Module1.hhh12412((NativeTable*)a, b, index));
         }
         public unsafe static uint hhh6150(void* a, uint* b)
         {
-            return (Module1.hhh6150((hhh7417*)a, b));
+            return (Module1.hhh6150((NativeTable*)a, b));
         }
         public unsafe static uint hhh10456(void* a)
         {
@@ -1212,57 +1212,57 @@ namespace IxsazoNative
         }
         public unsafe static bool hhh5929(void* a)
         {
-            return ((0 != Module1.hhh5929((hhh11647*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.hhh5929((NativeDomain*)a) ? 1 : 0) != 0);
         }
         public unsafe static uint hhh11673(void* a)
         {
-            return (Module1.hhh11673((hhh11605*)a));
+            return (Module1.hhh11673((NativeJunctionTree*)a));
         }
         public unsafe static uint hhh6598(void* a)
         {
-            return (Module1.hhh6598((hhh11605*)a));
+            return (Module1.hhh6598((NativeJunctionTree*)a));
         }
         public unsafe static uint hhh7545(void* a)
         {
-            return (Module1.hhh7545((hhh7417*)a));
+            return (Module1.hhh7545((NativeTable*)a));
         }
         public unsafe static h_ex_error_t hhh12597(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh12597((hhh8272*)a, b));
+            return ((h_ex_error_t)Module1.hhh12597((NativeNode*)a, b));
         }
         public unsafe static h_ex_error_t hhh12625(void* a, uint b, double* c, double* d, double* e, double* f)
         {
             // The four double pointers point to caller-owned storage that receives output values.
-            return ((h_ex_error_t)Module1.hhh12625((hhh8272*)a, b, c, d, e, f));
+            return ((h_ex_error_t)Module1.hhh12625((NativeNode*)a, b, c, d, e, f));
         }
         public unsafe static void* hhh10881(void* a)
         {
-            return (Module1.hhh10881((hhh11647*)a));
+            return (Module1.hhh10881((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh6201(void* domain, List<IxsazoInterop.ObjectHandle> nodes, uint* states)
         {
             // states is a caller-owned uint array that is passed alongside the marshalled node
             // list. Its length should correspond to the number of nodes.
             var a = Module1.din(nodes);
-            var b = Module1.hhh6201((hhh11647*)domain, a, states);
+            var b = Module1.hhh6201((NativeDomain*)domain, a, states);
             Module1.free(a);
             return ((h_ex_error_t)b);
         }
         public unsafe static h_ex_error_t hhh5854(void* a, uint b, uint c, double* d, double* e, double* f, double* g)
         {
-            return ((h_ex_error_t)Module1.hhh5854((hhh8272*)a, b, c, d, e, f, g));
+            return ((h_ex_error_t)Module1.hhh5854((NativeNode*)a, b, c, d, e, f, g));
         }
         public unsafe static void* hhh6605(void* a, uint b)
         {
-            return (Module1.hhh6605((hhh11647*)a, b));
+            return (Module1.hhh6605((NativeDomain*)a, b));
         }
         public unsafe static double hhh11525(void* a)
         {
-            return (Module1.hhh11525((hhh11647*)a));
+            return (Module1.hhh11525((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh8518(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh8518((hhh11647*)a));
+            return ((h_ex_error_t)Module1.hhh8518((NativeDomain*)a));
         }
         public unsafe static h_ex_error_t hhh6635(void* model, string fileName, bool append)
         {
