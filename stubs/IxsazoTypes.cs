@@ -11,7 +11,7 @@ namespace IxsazoInterop
     public delegate void h_domain_parse_error_routine_t(uint position, string message);
 
     /// <summary>The engine's class-insertion callback: ClassInsertHandler.InsertClass.</summary>
-    public unsafe delegate void hhh8149(string className, void* collection);
+    public unsafe delegate void ClassInsertRoutine(string className, void* collection);
 }
 
 namespace IxsazoInterop.Enums

@@ -133,7 +133,7 @@ internal static unsafe partial class Module1
     internal static void* hhh8628(NativeClique* a) { Fail(); return null; }
     internal static double hhh8716(NativeDomain* a) { Fail(); return -1; }
     internal static double hhh8754(NativeDomain* a) { Fail(); return -1; }
-    internal static h_ex_error_t hhh8791(string a, void* b, IxsazoInterop.hhh8149 c, IxsazoInterop.h_domain_parse_error_routine_t d) { return Fail(); }
+    internal static h_ex_error_t hhh8791(string a, void* b, IxsazoInterop.ClassInsertRoutine c, IxsazoInterop.h_domain_parse_error_routine_t d) { return Fail(); }
     internal static h_ex_error_t hhh8859(NativeNode* a, double b) { return Fail(); }
     internal static int hhh8897(NativeTable* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh8957(NativeDomain* a, sbyte* b) { return Fail(); }

@@ -1268,7 +1268,7 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh6635(model, fileName, append));
         }
-        public unsafe static h_ex_error_t hhh8791(string fileName, void* collection, IxsazoInterop.hhh8149 insertClass, IxsazoInterop.h_domain_parse_error_routine_t parseError)
+        public unsafe static h_ex_error_t hhh8791(string fileName, void* collection, IxsazoInterop.ClassInsertRoutine insertClass, IxsazoInterop.h_domain_parse_error_routine_t parseError)
         {
             return ((h_ex_error_t)Module1.hhh8791(fileName, collection, insertClass, parseError));
         }

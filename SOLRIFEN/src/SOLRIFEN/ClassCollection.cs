@@ -260,7 +260,7 @@ namespace SOLRIFEN
                 argumentMissing = true;
             }
             ExceptionIxsazo.ThrowArgumentIsNull(argumentMissing);
-            IxsazoInterop.hhh8149 insertCallback;
+            IxsazoInterop.ClassInsertRoutine insertCallback;
             ClassInsertHandler insertHandler;
             // The delegates hold the listener for the length of the native call; they are kept in
             // locals so they stay reachable until the call returns.
@@ -268,7 +268,7 @@ namespace SOLRIFEN
             // The native callback passes a raw collection handle; ClassInsertHandler converts it
             // to a managed ClassCollection before calling the listener.
             insertHandler = new ClassInsertHandler(parseListener);
-            insertCallback = new IxsazoInterop.hhh8149(insertHandler.InsertClass);
+            insertCallback = new IxsazoInterop.ClassInsertRoutine(insertHandler.InsertClass);
             // Parsing runs synchronously, and both callbacks may fire during this call. A
             // non-success result is raised as an exception afterwards.
             ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8791(fileName, GetPointer(), insertCallback, errorCallback));
