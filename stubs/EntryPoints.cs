@@ -22,24 +22,24 @@ internal static unsafe partial class Module1
     private static EngineDomain D(NativeDomain* domain) { Ok(); return EngineObject.From<EngineDomain>(domain); }
     private static EngineNode N(NativeNode* node) { Ok(); return EngineObject.From<EngineNode>(node); }
 
-    internal static h_error_t hhh11909() { return (h_error_t)IxsazoInterop.ObjectStore.LastError; }
+    internal static h_error_t GetErrorCode() { return (h_error_t)IxsazoInterop.ObjectStore.LastError; }
 
     // Registry slots of the wrappers, stored with the engine's objects.
-    internal static void hhh5845(NativeDomain* a, int b) { D(a).Slot = b; }
-    internal static int hhh10425(NativeDomain* a) { return D(a).Slot; }
-    internal static void hhh11155(NativeNode* a, int b) { N(a).Slot = b; }
-    internal static int hhh13452(NativeNode* a) { return N(a).Slot; }
+    internal static void SetDomainSlot(NativeDomain* a, int b) { D(a).Slot = b; }
+    internal static int GetDomainSlot(NativeDomain* a) { return D(a).Slot; }
+    internal static void SetNodeSlot(NativeNode* a, int b) { N(a).Slot = b; }
+    internal static int GetNodeSlot(NativeNode* a) { return N(a).Slot; }
 
-    internal static void* hhh13574(NativeDomain* a, NodeCategory b, NodeKind c, NodeSubtype d, int e)
+    internal static void* CreateNode(NativeDomain* a, NodeCategory b, NodeKind c, NodeSubtype d, int e)
     {
         return D(a).CreateNode((int)b, (int)c, (int)d).Pointer;
     }
 
-    internal static NodeCategory hhh7896(NativeNode* a) { return (NodeCategory)N(a).Category; }
-    internal static NodeKind hhh8367(NativeNode* a) { return (NodeKind)N(a).Kind; }
-    internal static NodeSubtype hhh10336(NativeNode* a) { return (NodeSubtype)N(a).Subtype; }
+    internal static NodeCategory GetNodeCategory(NativeNode* a) { return (NodeCategory)N(a).Category; }
+    internal static NodeKind GetNodeKind(NativeNode* a) { return (NodeKind)N(a).Kind; }
+    internal static NodeSubtype GetNodeSubtype(NativeNode* a) { return (NodeSubtype)N(a).Subtype; }
 
-    internal static h_ex_error_t hhh6984(NativeNode* a, sbyte* b)
+    internal static h_ex_error_t SetNodeName(NativeNode* a, sbyte* b)
     {
         EngineNode node = N(a), other = node.Domain.FindNode(dim(b));
         if (other != null && other != node) return Status(h_error_t.h_error_name);
@@ -47,9 +47,9 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh7466(NativeNode* a, sbyte* b) { N(a).Label = dim(b); return Ok(); }
+    internal static h_ex_error_t SetNodeLabel(NativeNode* a, sbyte* b) { N(a).Label = dim(b); return Ok(); }
 
-    internal static h_ex_error_t hhh12737(NativeNode* a, int b, int c)
+    internal static h_ex_error_t SetNodePosition(NativeNode* a, int b, int c)
     {
         EngineNode node = N(a);
         node.X = b;
@@ -57,7 +57,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh12038(NativeDomain* a, uint b, uint c)
+    internal static h_ex_error_t SetNodeSize(NativeDomain* a, uint b, uint c)
     {
         EngineDomain domain = D(a);
         domain.NodeWidth = b;
@@ -65,7 +65,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh13024(NativeNode* a, uint b)
+    internal static h_ex_error_t SetStateCount(NativeNode* a, uint b)
     {
         EngineNode node = N(a);
         if (node.Category == EngineNode.Utility) return Status(h_error_t.h_error_usage);
@@ -77,7 +77,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh10413(NativeNode* a, uint b, sbyte* c)
+    internal static h_ex_error_t SetStateLabel(NativeNode* a, uint b, sbyte* c)
     {
         EngineNode node = N(a);
         if (b >= node.States.Count) return Status(h_error_t.h_error_usage);
@@ -85,7 +85,7 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh13706(NativeNode* a, uint b)
+    internal static h_ex_error_t SelectState(NativeNode* a, uint b)
     {
         EngineNode node = N(a);
         if (b >= node.States.Count || node.Category == EngineNode.Utility) return Status(h_error_t.h_error_usage);
@@ -93,9 +93,9 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static h_ex_error_t hhh13686(NativeNode* a) { N(a).Evidence = -1; return Ok(); }
+    internal static h_ex_error_t RetractFindings(NativeNode* a) { N(a).Evidence = -1; return Ok(); }
 
-    internal static h_ex_error_t hhh9588(NativeNode* a, NativeNode* b)
+    internal static h_ex_error_t AddParent(NativeNode* a, NativeNode* b)
     {
         EngineNode child = N(a), parent = N(b);
         if (parent.Domain != child.Domain || parent == child || parent.Category == EngineNode.Utility)
@@ -106,9 +106,9 @@ internal static unsafe partial class Module1
         return Ok();
     }
 
-    internal static void* hhh7133(NativeNode* a) { return N(a).Table.Pointer; }
+    internal static void* GetNodeTable(NativeNode* a) { return N(a).Table.Pointer; }
 
-    internal static void* hhh8699(NativeNode* a)
+    internal static void* GetExperienceTable(NativeNode* a)
     {
         EngineNode node = N(a);
         if (node.Category != EngineNode.Chance) { Status(h_error_t.h_error_usage); return null; }
@@ -116,7 +116,7 @@ internal static unsafe partial class Module1
         return node.Experience.Pointer;
     }
 
-    internal static void* hhh6616(NativeNode* a)
+    internal static void* GetFadingTable(NativeNode* a)
     {
         EngineNode node = N(a);
         if (node.Category != EngineNode.Chance) { Status(h_error_t.h_error_usage); return null; }
@@ -124,13 +124,13 @@ internal static unsafe partial class Module1
         return node.Fading.Pointer;
     }
 
-    internal static void* hhh8508(NativeDomain* a, sbyte* b)
+    internal static void* GetNodeByName(NativeDomain* a, sbyte* b)
     {
         EngineNode node = D(a).FindNode(dim(b));
         return node == null ? null : node.Pointer;
     }
 
-    internal static h_ex_error_t hhh9967(NativeDomain* a, sbyte* b)
+    internal static h_ex_error_t SaveDomain(NativeDomain* a, sbyte* b)
     {
         return Status(NetFile.Save(D(a), dim(b)));
     }
@@ -182,7 +182,7 @@ namespace IxsazoNative
 
         internal static int h_domain_delete(void* a) { D(a).Release(); return 0; }
 
-        internal static h_error_t h_error_code() { return Module1.hhh11909(); }
+        internal static h_error_t h_error_code() { return Module1.GetErrorCode(); }
         internal static string h_message(h_error_t a) { return "IXSAZO error " + ((int)a).ToString(CultureInfo.InvariantCulture); }
         internal static string h_error_string(h_error_t a) { return a.ToString(); }
 

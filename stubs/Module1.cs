@@ -8,7 +8,7 @@ using IxsazoInterop.Enums;
 
 internal static unsafe partial class Module1
 {
-    /// <summary>The engine's last error code, read back by hhh11909.</summary>
+    /// <summary>The engine's last error code, read back by GetErrorCode.</summary>
     internal static h_ex_error_t Fail()
     {
         IxsazoInterop.ObjectStore.LastError = (int)h_error_t.h_error_usage;

@@ -246,7 +246,7 @@ internal partial class Module1
                     *(int*)(*(int*)table * 8 + (nint)P - 4) = (int)map;
                     if (map == null)
                     {
-                        return Module1.hhh11909();
+                        return Module1.GetErrorCode();
                     }
                     while (remaining > 0U)
                     {
@@ -353,13 +353,13 @@ internal partial class Module1
         hhh11907* linkToV = Module1.cjm(v, (hhh11907*)(*(int*)((nint)u + 68)));
         if (linkToV == null)
         {
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         hhh11907* linkToU = Module1.cjm(u, (hhh11907*)(*(int*)((nint)v + 68)));
         if (linkToU == null)
         {
             free((void*)linkToV);
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         *(int*)((nint)u + 68) = (int)linkToV;
         *(int*)((nint)v + 68) = (int)linkToU;
@@ -380,7 +380,7 @@ internal partial class Module1
         }
         else
         {
-            h_error_t value = Module1.hhh11909();
+            h_error_t value = Module1.GetErrorCode();
             Module1.hhh10638(domain);
             uint logFile = (uint)(*(int*)((nint)domain + 560));
             if (logFile != 0U)
@@ -439,13 +439,13 @@ internal partial class Module1
                     *(int*)((nint)clique + 20) = (int)utilityTable;
                     if (utilityTable == null)
                     {
-                        return Module1.hhh11909();
+                        return Module1.GetErrorCode();
                     }
                 }
                 return 0;
             }
         }
-        return Module1.hhh11909();
+        return Module1.GetErrorCode();
     }
 
     /// <summary>
@@ -457,7 +457,7 @@ internal partial class Module1
         neighbor_structure* entry = (neighbor_structure*)Module1.hhh10560(Module1.hhh9284(20U, 1U));
         if (entry == null)
         {
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         *(int*)entry = (int)neighbor;
         *(int*)((nint)entry + 4) = (int)control;
@@ -552,7 +552,7 @@ internal partial class Module1
             NativeNode** members = (NativeNode**)Module1.hhh10560(Module1.hhh9284(4U, count + 1U));
             if (members == null)
             {
-                return Module1.hhh11909();
+                return Module1.GetErrorCode();
             }
             NativeNode** front = members;
             NativeNode** back = (NativeNode**)((int)(count * 4U) + (nint)members);
@@ -578,7 +578,7 @@ internal partial class Module1
             free((void*)members);
             if (*(int*)((nint)constraint + 20) == 0)
             {
-                return Module1.hhh11909();
+                return Module1.GetErrorCode();
             }
         }
         return Module1.hhh9075(0);
@@ -623,7 +623,7 @@ internal partial class Module1
             hadInstances = 0;
             if (Module1.hhh6277(domain, (h_triangulation_method_t)18) != 0)
             {
-                return Module1.hhh11909();
+                return Module1.GetErrorCode();
             }
         }
         if (Module1.cko(domain) != 0)
@@ -632,9 +632,9 @@ internal partial class Module1
             // and the error is only returned.
             if (hadInstances != 0)
             {
-                return Module1.hhh11909();
+                return Module1.GetErrorCode();
             }
-            h_error_t value = Module1.hhh11909();
+            h_error_t value = Module1.GetErrorCode();
             Module1.hhh10638(domain);
             uint logFile = (uint)(*(int*)((nint)domain + 560));
             if (logFile != 0U)
@@ -685,7 +685,7 @@ internal partial class Module1
                 Module1.fflush(logFile);
             }
             *(int*)((nint)domain + 652) = 0;
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         return 0;
     }
@@ -696,12 +696,12 @@ internal partial class Module1
         {
             if (*(int*)((nint)table + 16) != 0 && Module1.hhh13660(table) != 0)
             {
-                return Module1.hhh11909();
+                return Module1.GetErrorCode();
             }
         }
         if (*(int*)((nint)domain + 560) != 0 && Module1.ckt(domain) != 0)
         {
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         // Field 44 is set on every instance before hhh7380 runs.
         for (NativeJunctionTree* instance = (NativeJunctionTree*)(*(int*)((nint)domain + 20)); instance != null; instance = (NativeJunctionTree*)(*(int*)((nint)instance + 8)))
@@ -710,11 +710,11 @@ internal partial class Module1
         }
         if (Module1.hhh7380(domain, (Equilibrium)11, (EvidenceMode)20) != 0)
         {
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         if (*(int*)((nint)domain + 560) != 0 && Module1.hhh10124(domain) != 0)
         {
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         uint logFile = (uint)(*(int*)((nint)domain + 560));
         if (logFile != 0U && Module1.fflush(logFile) != 0)
@@ -887,7 +887,7 @@ internal partial class Module1
         }
         if (Module1.cle(domain, copy) != 0)
         {
-            h_error_t value = Module1.hhh11909();
+            h_error_t value = Module1.GetErrorCode();
             Module1.hhh8245(copy);
             Module1.hhh9075(value);
             return null;
@@ -1006,7 +1006,7 @@ internal partial class Module1
         return e;
     }
 
-    internal unsafe static h_error_t hhh11909()
+    internal unsafe static h_error_t GetErrorCode()
     {
         return (h_error_t)IxsazoInterop.ObjectStore.LastError;
     }
@@ -1037,9 +1037,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static h_error_t clr(NativeDomain* domain, sbyte* format, double value)
     {
-        if (Module1.hhh11909() != 0)
+        if (Module1.GetErrorCode() != 0)
         {
-            return Module1.hhh11909();
+            return Module1.GetErrorCode();
         }
         uint logFile = (uint)(*(int*)((nint)domain + 560));
         if (logFile != 0U && Module1.fprintf(logFile, format, value) < 0)
@@ -1215,7 +1215,7 @@ internal partial class Module1
         for (uint index = 0U; index < (uint)(*(int*)((nint)domain + 684)); index++)
         {
             double value = Module1.cly(domain, index);
-            if (Module1.hhh11909() != 0)
+            if (Module1.GetErrorCode() != 0)
             {
                 return 1.0;
             }

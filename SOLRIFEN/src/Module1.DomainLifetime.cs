@@ -40,13 +40,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns hhh7196 minus the cmc sum. When hhh7196 is positive and hhh11909 reports an error,
+    /// Returns hhh7196 minus the cmc sum. When hhh7196 is positive and GetErrorCode reports an error,
     /// 1.0 is returned in place of the difference.
     /// </summary>
     internal static unsafe double hhh12179(NativeDomain* domain)
     {
         double a = hhh7196(domain);
-        if (a > 0.0 && (int)hhh11909() != 0)
+        if (a > 0.0 && (int)GetErrorCode() != 0)
         {
             return 1.0;
         }
@@ -56,7 +56,7 @@ internal partial class Module1
     internal static unsafe double hhh6981(NativeDomain* domain)
     {
         double a = hhh7196(domain);
-        if (a > 0.0 && (int)hhh11909() != 0)
+        if (a > 0.0 && (int)GetErrorCode() != 0)
         {
             return 1.0;
         }
@@ -270,7 +270,7 @@ internal partial class Module1
         hhh6764* a = hhh12603(A, 0, B, 0);
         if (a == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         h_error_t b = cms(a);
         hhh9742(a);
@@ -1110,7 +1110,7 @@ internal partial class Module1
         hhh6725* b = *(int*)((nint)jt + 4) + 632;
         if ((int)hhh13017(jt, b) != 0)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         a = *(int*)b;
         // c points just past the zero terminator of array a, so the region after the list is
@@ -1155,22 +1155,22 @@ internal partial class Module1
         return *(int*)((nint)cc + 12);
     }
 
-    internal static unsafe void hhh5845(NativeDomain* dom, int index)
+    internal static unsafe void SetDomainSlot(NativeDomain* dom, int index)
     {
         *(int*)((nint)dom + 1600) = index;
     }
 
-    internal static unsafe int hhh10425(NativeDomain* dom)
+    internal static unsafe int GetDomainSlot(NativeDomain* dom)
     {
         return *(int*)((nint)dom + 1600);
     }
 
-    internal static unsafe void hhh11155(NativeNode* node, int index)
+    internal static unsafe void SetNodeSlot(NativeNode* node, int index)
     {
         *(int*)((nint)node + 204) = index;
     }
 
-    internal static unsafe int hhh13452(NativeNode* node)
+    internal static unsafe int GetNodeSlot(NativeNode* node)
     {
         return *(int*)((nint)node + 204);
     }
@@ -1667,7 +1667,7 @@ internal partial class Module1
         a = (NativeNode**)hhh7523(*(int*)nodes, hhh9284(4u, b + 2u));
         if (a == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         *(int*)((int)(b * 4u) + (nint)a) = 0;
         *(int*)nodes = (int)a;

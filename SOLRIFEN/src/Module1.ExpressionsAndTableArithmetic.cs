@@ -109,7 +109,7 @@ internal partial class Module1 {
             *(void**)((byte*)partitioned_potential + 616) = pointer;
             if (pointer == null) {
                 *(uint*)((byte*)partitioned_potential + 620) = 0u;
-                return(hhh11909());
+                return(GetErrorCode());
             }
             *(uint*)((byte*)partitioned_potential + 620) = number;
         }
@@ -433,7 +433,7 @@ internal partial class Module1 {
         clique = *(NativeTable**)((byte*)control + 16);
         // ctt must run before hhh11623 so that the scratch area exists when SS is derived from it.
         if ((ctt(clique, 16u)) != ((h_error_t)0))
-        return(hhh11909());
+        return(GetErrorCode());
         hhh11623(control, use_findings);
         // SS points just past the first table-size block of the scratch buffer, which ctt sized to
         // 16 blocks above.
@@ -855,7 +855,7 @@ internal partial class Module1 {
         // Both halves are read in order. The second is skipped if the first fails.
         if (((cvp(P, ((NativeTable* *) T)))==((h_error_t)0))&&((cvp(P, ((NativeTable* *)(((byte*)T) + 4))))==((h_error_t)0)))
         return(hhh9075((h_error_t)0));
-        return(hhh11909());
+        return(GetErrorCode());
     }
     
     /// <summary>
@@ -878,7 +878,7 @@ internal partial class Module1 {
     
     internal static h_error_t cwb() {
         h_error_t error;
-        error = hhh11909();
+        error = GetErrorCode();
         // Generic status 1 is reported as 13.
         return((error == ((h_error_t)1)) ? (hhh9075((h_error_t)13)) : (error));
     }
@@ -895,7 +895,7 @@ internal partial class Module1 {
             return new_partition;
         // The error is saved before cleanup and restored after, so cleanup calls cannot overwrite
         // it.
-        h_error_t old_error = hhh11909();
+        h_error_t old_error = GetErrorCode();
         hhh10638(new_partition);
         hhh8245(new_partition);
         hhh9075(old_error);
@@ -948,11 +948,11 @@ internal partial class Module1 {
                 if ((temp = ((uint)(*(neighbor_structure* *)current))) == ((uint)parent))
                 parents_dest = *(hhh6764* *)((byte*)current + 4);
                 else if ((cwp(((NativeClique*)temp), self, *(hhh6764* *)((byte*)current + 4))) != ((h_error_t)0))
-                return(hhh11909());
+                return(GetErrorCode());
                 current = *(neighbor_structure* *)((byte*)current + 8);
             } while (current != null);
         }
         // The final step runs only when the flag at +24 is 0.
-        return((((*(int*)((byte*)self + 24)) == 0)&&((hhh6553(self, parent, parents_dest, destination, (Equilibrium) 0x0B, (EvidenceMode) 0x14, 1, 1))!=((h_error_t)0)))?(hhh11909()):(hhh9075((h_error_t)0)));
+        return((((*(int*)((byte*)self + 24)) == 0)&&((hhh6553(self, parent, parents_dest, destination, (Equilibrium) 0x0B, (EvidenceMode) 0x14, 1, 1))!=((h_error_t)0)))?(GetErrorCode()):(hhh9075((h_error_t)0)));
     }
 }

@@ -73,7 +73,7 @@ internal unsafe partial class Module1
             {
             return null;
             }
-        instance = hhh13574((NativeDomain*)C1, (NodeCategory)6u, (NodeKind)0u, (NodeSubtype)30u, 0);
+        instance = CreateNode((NativeDomain*)C1, (NodeCategory)6u, (NodeKind)0u, (NodeSubtype)30u, 0);
         if (instance == null)
             {
             return null;
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
                     {
                     // The error is saved before cleanup so that hhh6939 cannot replace it. The
                     // same pattern appears in hhh12788.
-                    h_error_t error = hhh11909();
+                    h_error_t error = GetErrorCode();
                     hhh6939(instance);
                     hhh9075(error);
                     return null;
@@ -387,7 +387,7 @@ internal unsafe partial class Module1
             }
         if ((int)hhh9669(cc, domain) != 0)
             {
-            h_error_t error = hhh11909();
+            h_error_t error = GetErrorCode();
             hhh8245(domain);
             hhh9075(error);
             return null;
@@ -454,7 +454,7 @@ internal unsafe partial class Module1
         }
 
     /// <summary>
-    /// Rewrites each node's name into an identifier and stores it back through hhh6984. One scratch
+    /// Rewrites each node's name into an identifier and stores it back through SetNodeName. One scratch
     /// buffer is reused for every node, starts at 64 bytes and is freed on every exit path.
     /// </summary>
     internal static unsafe h_error_t hhh12091(NativeDomain* domain)
@@ -468,7 +468,7 @@ internal unsafe partial class Module1
         buffer = (sbyte*)hhh10560(hhh9284(1u, 64u));
         if (buffer == null)
             {
-            return hhh11909();
+            return GetErrorCode();
             }
         while (node != null)
             {
@@ -491,7 +491,7 @@ internal unsafe partial class Module1
                     if (grown == null)
                         {
                         free((void*)buffer);
-                        return hhh11909();
+                        return GetErrorCode();
                         }
                     buffer = grown;
                     size = newSize;
@@ -513,10 +513,10 @@ internal unsafe partial class Module1
                         }
                     cursor = (sbyte*)(unchecked((nint)cursor + (nint)1));
                     }
-                // Status 5 from hhh6984 makes the loop append one more '_' and retry until the
+                // Status 5 from SetNodeName makes the loop append one more '_' and retry until the
                 // name is accepted. Each retry lengthens the name by one character, which can
                 // trigger the same growth as above.
-                while (hhh6984(node, buffer) == (h_error_t)5u)
+                while (SetNodeName(node, buffer) == (h_error_t)5u)
                     {
                     length += 1u;
                     if (length >= size)
@@ -531,7 +531,7 @@ internal unsafe partial class Module1
                         if (grown == null)
                             {
                             free((void*)buffer);
-                            return hhh11909();
+                            return GetErrorCode();
                             }
                         buffer = grown;
                         size = newSize;
@@ -541,12 +541,12 @@ internal unsafe partial class Module1
                     buffer[length - 1u] = 95;
                     buffer[length] = 0;
                     }
-                // Any other failure from hhh6984 leaves the loop as a nonzero last error. It is
+                // Any other failure from SetNodeName leaves the loop as a nonzero last error. It is
                 // checked here so that the loop stops at the first node that fails.
-                if ((int)hhh11909() != 0)
+                if ((int)GetErrorCode() != 0)
                     {
                     free((void*)buffer);
-                    return hhh11909();
+                    return GetErrorCode();
                     }
                 }
             node = (NativeNode*)(*(int*)(unchecked((nint)node + (nint)256)));
@@ -599,7 +599,7 @@ internal unsafe partial class Module1
         conditional = (hhh10284*)hhh7523((void*)(*(int*)(unchecked((nint)node + (nint)128))), hhh9284(8u, unchecked(length + 2u)));
         if (conditional == null)
             {
-            return hhh11909();
+            return GetErrorCode();
             }
         *(int*)(unchecked((nint)conditional + unchecked(((nint)(unchecked(length * 8u))))))
         	= 0;
@@ -674,7 +674,7 @@ internal unsafe partial class Module1
             // half-made pair.
             if ((int)ciq(node1) != 0 || (int)ciq(node2) != 0)
                 {
-                return hhh11909();
+                return GetErrorCode();
                 }
             list1 = *(int*)(unchecked((nint)node1 + (nint)128));
             // cip gives the count before growth, which is the index of the new empty slot just

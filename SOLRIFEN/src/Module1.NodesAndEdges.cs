@@ -94,7 +94,7 @@ internal partial class Module1
     {
         if (hhh13482(domain) != 0)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         hhh11937(domain);
         return h_error_t.hhh9828;
@@ -211,7 +211,7 @@ internal partial class Module1
         hhh12027** list = (hhh12027**)hhh7523(*edges, size);
         if (list == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         // Puts a terminator at the old end. Only the old terminator position is written here.
         list[count] = null;
@@ -326,7 +326,7 @@ internal partial class Module1
         sbyte* copy = hhh13489(label);
         if (copy == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         free((void*)*(int*)((int)node + 40));
         *(int*)((int)node + 40) = (int)copy;
@@ -622,7 +622,7 @@ internal partial class Module1
 
     internal unsafe static NativeNode* GetClassNodeByName(NativeClass* w_class, sbyte* name)
     {
-        return hhh8508((NativeDomain*)w_class, name);
+        return GetNodeByName((NativeDomain*)w_class, name);
     }
 
     internal static void InitBaf()
@@ -892,7 +892,7 @@ internal partial class Module1
             NativeNode** items = (NativeNode**)hhh7523((void*)*(int*)array, bytes);
             if (items == null)
             {
-                return hhh11909();
+                return GetErrorCode();
             }
             *(int*)array = (int)items;
             *(int*)((int)array + 4) = (int)size;
@@ -1259,7 +1259,7 @@ internal partial class Module1
     {
         if (PrepareControl(control) != 0)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         if (*(int*)((int)control + 16) == 0)
         {
@@ -1269,7 +1269,7 @@ internal partial class Module1
         {
             return h_error_t.hhh9828;
         }
-        return hhh11909();
+        return GetErrorCode();
     }
 
     internal unsafe static h_error_t ProcessTables(NativeTable* A, NativeTable* B)
@@ -1279,7 +1279,7 @@ internal partial class Module1
         hhh6764* control = (*(int*)((int)A + 12) != 0) ? hhh12603(null, A, null, B) : hhh12603(A, null, B, null);
         if (control == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         // The control is released whether or not the run succeeded.
         h_error_t status = RunControl(control, 0);
@@ -1292,7 +1292,7 @@ internal partial class Module1
         hhh6764* control = hhh12603(A, null, B, null);
         if (control == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         h_error_t status = cte(control);
         hhh9742(control);
@@ -1304,7 +1304,7 @@ internal partial class Module1
         hhh6764* control = hhh6255(c, A, B);
         if (control == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         h_error_t result = RunControl(control, 0);
         hhh8503(control);
@@ -1316,7 +1316,7 @@ internal partial class Module1
         hhh6764* control = hhh6255(c, A, B);
         if (control == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         h_error_t result = cte(control);
         hhh8503(control);

@@ -139,7 +139,7 @@ internal partial class Module1
 		}
 		if (ResizeNodeTables(node, n) != StatusOk)
 		{
-			h_error_t status = hhh11909();
+			h_error_t status = GetErrorCode();
 			// The result of the rollback is ignored; the error from the first attempt is what is
 			// returned.
 			ResizeNodeTables(node, *(uint*)((byte*)node + 208));
@@ -153,7 +153,7 @@ internal partial class Module1
 	{
 		if (dgd(node, node, n) != StatusOk)
 		{
-			return hhh11909();
+			return GetErrorCode();
 		}
 		// The child list is null-terminated and may itself be null; each child's table is resized
 		// for this node's new count.
@@ -164,7 +164,7 @@ internal partial class Module1
 			{
 				if (dgd(*children, node, n) != StatusOk)
 				{
-					return hhh11909();
+					return GetErrorCode();
 				}
 			}
 		}
@@ -178,7 +178,7 @@ internal partial class Module1
 	{
 		if (dge(node, new_count) != StatusOk)
 		{
-			h_error_t status = hhh11909();
+			h_error_t status = GetErrorCode();
 			dge(node, old_count);
 			return hhh9075(status);
 		}
@@ -363,9 +363,9 @@ internal partial class Module1
 		sbyte* locale = hhh11283();
 		// The locale is switched before validation and restored afterward, so character checks do
 		// not depend on the caller's locale.
-		if (hhh11909() != StatusOk)
+		if (GetErrorCode() != StatusOk)
 		{
-			return hhh11909();
+			return GetErrorCode();
 		}
 		int valid = IsValidClassIdentifier(name, 0);
 		hhh10589(locale);
@@ -376,7 +376,7 @@ internal partial class Module1
 		sbyte* copy = hhh13489(name);
 		if (copy == null)
 		{
-			return hhh11909();
+			return GetErrorCode();
 		}
 		// The old name is freed only after the copy succeeds, so a failed copy leaves the old name
 		// in place.
@@ -473,7 +473,7 @@ internal partial class Module1
 		uint length = s == null ? 0u : strlen(s) + 1u;
 		if (dhc(@file, length) != StatusOk)
 		{
-			return hhh11909();
+			return GetErrorCode();
 		}
 		if (length > 1u)
 		{
@@ -488,7 +488,7 @@ internal partial class Module1
 		{
 			if (WriteString(@file, *(sbyte**)attribute) != StatusOk || WriteString(@file, *(sbyte**)((byte*)attribute + 4)) != StatusOk)
 			{
-				return hhh11909();
+				return GetErrorCode();
 			}
 		}
 		// A null string ends the attribute list as a terminator.
@@ -506,7 +506,7 @@ internal partial class Module1
 			case 111:
 				if (hhh10780(*(void**)((byte*)e + 16)) == null)
 				{
-					return hhh11909();
+					return GetErrorCode();
 				}
 				return StatusOk;
 			default:
@@ -516,7 +516,7 @@ internal partial class Module1
 				{
 					if (CheckExpression(*operands) != StatusOk)
 					{
-						return hhh11909();
+						return GetErrorCode();
 					}
 				}
 				break;
@@ -566,7 +566,7 @@ internal partial class Module1
 			double* data = (double*)hhh7523(*(double**)((byte*)table + 44), hhh9284(8u, new_size));
 			if (data == null)
 			{
-				return hhh11909();
+				return GetErrorCode();
 			}
 			*(double**)((byte*)table + 44) = data;
 			if (*(double**)((byte*)table + 48) != null)
@@ -575,7 +575,7 @@ internal partial class Module1
 				if (extra == null)
 				{
 					*(double**)((byte*)table + 44) = (double*)hhh9791(*(double**)((byte*)table + 44), hhh9284(8u, old_size));
-					return hhh11909();
+					return GetErrorCode();
 				}
 				*(double**)((byte*)table + 48) = extra;
 				uint width = *(uint*)((byte*)table + 36);
@@ -696,7 +696,7 @@ internal partial class Module1
 				{
 					if (PrepareNodeTables(*children, incorporate_policies, used) != StatusOk)
 					{
-						return hhh11909();
+						return GetErrorCode();
 					}
 				}
 			}
@@ -714,7 +714,7 @@ internal partial class Module1
 			}
 			if (prepare && hhh13635(*(hhh6764**)((byte*)node + 84), 0) != StatusOk)
 			{
-				return hhh11909();
+				return GetErrorCode();
 			}
 			used[index] = 1;
 		}
@@ -740,7 +740,7 @@ internal partial class Module1
 			{
 				if (hhh13007(tree, 0, 1, 1) != StatusOk && status == StatusOk)
 				{
-					status = hhh11909();
+					status = GetErrorCode();
 				}
 			}
 		}
@@ -763,12 +763,12 @@ internal partial class Module1
 			}
 			else if (CollectTables(neighbor, self, *(hhh6764**)((byte*)link + 4)) != StatusOk)
 			{
-				return hhh11909();
+				return GetErrorCode();
 			}
 		}
 		if (parent != null && TransferTable(parent_table, destination) != StatusOk)
 		{
-			return hhh11909();
+			return GetErrorCode();
 		}
 		return hhh9075(StatusOk);
 	}
@@ -780,7 +780,7 @@ internal partial class Module1
 			hhh12279(*(hhh13198*)((byte*)source + 16), (Equilibrium)11);
 			return hhh13635(destination, 0);
 		}
-		return hhh11909();
+		return GetErrorCode();
 	}
 
 	internal static void InitInfinity12()
@@ -856,7 +856,7 @@ internal partial class Module1
 		sbyte* locale = hhh11283();
 		if (locale == null)
 		{
-			return hhh11909();
+			return GetErrorCode();
 		}
 		h_error_t status = diu(domain, net_file);
 		hhh10589(locale);
@@ -949,13 +949,13 @@ internal partial class Module1
 		hhh11907* to_v = NewLink(v, *(hhh11907**)((byte*)u + 68));
 		if (to_v == null)
 		{
-			return hhh11909();
+			return GetErrorCode();
 		}
 		hhh11907* to_u = NewLink(u, *(hhh11907**)((byte*)v + 68));
 		if (to_u == null)
 		{
 			free(to_v);
-			return hhh11909();
+			return GetErrorCode();
 		}
 		*(hhh11907**)((byte*)u + 68) = to_v;
 		*(hhh11907**)((byte*)v + 68) = to_u;
@@ -983,7 +983,7 @@ internal partial class Module1
 		{
 			if (djw(node) != StatusOk)
 			{
-				return hhh11909();
+				return GetErrorCode();
 			}
 		}
 		for (NativeNode* node = *(NativeNode**)((byte*)domain + 564); node != null; node = *(NativeNode**)((byte*)node + 256))

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     private const NodeSubtype SubtypeNumber = (NodeSubtype)32;
     private const NodeSubtype SubtypeInterval = (NodeSubtype)33;
 
-    internal static NodeKind hhh8367(NativeNode * node)
+    internal static NodeKind GetNodeKind(NativeNode * node)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -341,7 +341,7 @@ internal unsafe partial class Module1
             hhh9236* pair = (hhh9236*)hhh10560(hhh9284(24u, pairCount));
             if (pair == null)
             {
-                return hhh11909();
+                return GetErrorCode();
             }
             *(hhh9236* *)((byte *)domain + 696) = pair;
             *(int *)((byte *)domain + 700) = (int)pairCount;
@@ -383,7 +383,7 @@ internal unsafe partial class Module1
             hhh10979* tests = (hhh10979*)hhh7523(*(hhh10979* *)((byte *)entry + 8), hhh9284(32u, testCount + 1));
             if (tests == null)
             {
-                return hhh11909();
+                return GetErrorCode();
             }
             *(hhh10979* *)((byte *)entry + 8) = tests;
             hhh10979* test = (hhh10979*)((byte*)tests + testCount * 32);
@@ -404,7 +404,7 @@ internal unsafe partial class Module1
                 // test is not counted.
                 if (probability < 0.0)
                 {
-                    return hhh11909();
+                    return GetErrorCode();
                 }
             }
             // The first test on a pair has an empty separator and is stored with a null set
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
                 *(NativeNode** *)test = separator;
                 if (separator == null)
                 {
-                    return hhh11909();
+                    return GetErrorCode();
                 }
             }
             // Independence means the p-value is at least the domain's significance level, which
@@ -472,7 +472,7 @@ internal unsafe partial class Module1
         NativeNode** nodes = (NativeNode**)hhh10560(hhh9284(4u, setSize + 3));
         if (nodes == null)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         nodes[setSize + 2] = null;
         // Both passes run with the same buffer: first with ddr, then with dds. The second pass
@@ -483,7 +483,7 @@ internal unsafe partial class Module1
             return StatusOk;
         }
         free(nodes);
-        return hhh11909();
+        return GetErrorCode();
     }
     /// <summary>
     /// Walks the candidate edges in ddk order, strongest first. For each edge it places the two
@@ -514,7 +514,7 @@ internal unsafe partial class Module1
                         {
                             free(edges);
                             free(candidates);
-                            return hhh11909();
+                            return GetErrorCode();
                         }
                     }
                     // Edge records are 16 bytes: two node pointers, then a double score at offset
@@ -527,7 +527,7 @@ internal unsafe partial class Module1
             }
         }
         free(candidates);
-        return hhh11909();
+        return GetErrorCode();
     }
     internal static edge_t * ddk(NativeDomain * domain)
     {
@@ -708,7 +708,7 @@ internal unsafe partial class Module1
             *cursor = null;
             if ((int)ddy(node_set) != 0)
             {
-                return hhh11909();
+                return GetErrorCode();
             }
         }
         return StatusOk;
@@ -727,7 +727,7 @@ internal unsafe partial class Module1
             {
                 // The table is released on both paths, including when ddv reports an error.
                 hhh7136(table);
-                return hhh11909();
+                return GetErrorCode();
             }
         }
         return hhh9075(StatusOk);

@@ -470,7 +470,7 @@ internal partial class Module1
             }
         }
 
-        return hhh11909();
+        return GetErrorCode();
     }
     internal static unsafe void cfx(NativeNode* node, NativeNode* parent)
     {
@@ -917,7 +917,7 @@ internal partial class Module1
             domains = (NativeClass**)hhh7523(*(void**)cc, hhh9284(4u, (uint)(*(int*)((nint)cc + 4) + 2)));
             if (domains == null)
             {
-                return hhh11909();
+                return GetErrorCode();
             }
 
             *((int*)cc) = (int)(domains);
@@ -942,7 +942,7 @@ internal partial class Module1
     /// Lazily creates the table at +144 on first request, then returns the same one. Only
     /// category-7 nodes with both flags clear are accepted.
     /// </summary>
-    internal static unsafe NativeTable* hhh8699(NativeNode* node)
+    internal static unsafe NativeTable* GetExperienceTable(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -1010,7 +1010,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe NativeTable* hhh6616(NativeNode* node)
+    internal static unsafe NativeTable* GetFadingTable(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -1121,7 +1121,7 @@ internal partial class Module1
             {
                 if ((int)cgr(node) != 0)
                 {
-                    return hhh11909();
+                    return GetErrorCode();
                 }
 
                 node = *(NativeNode**)((nint)node + 256);
@@ -1342,7 +1342,7 @@ internal partial class Module1
         }
         if (factor < 0d)
         {
-            return hhh11909();
+            return GetErrorCode();
         }
         if (factor < 2.22507385850720144E-308)
         {
@@ -1543,7 +1543,7 @@ internal partial class Module1
                 *((int*)table + 11) = (int)(data);
                 if (data == null)
                 {
-                    return hhh11909();
+                    return GetErrorCode();
                 }
 
                 if (extraSize > 0u)
@@ -1573,7 +1573,7 @@ internal partial class Module1
                             *((int*)table + 12) = (int)0;
                         }
 
-                        return hhh11909();
+                        return GetErrorCode();
                     }
                 }
 
@@ -1669,7 +1669,7 @@ internal partial class Module1
 
             if ((int)cho(domain) != 0)
             {
-                h_error_t error = hhh11909();
+                h_error_t error = GetErrorCode();
                 hhh8245(domain);
                 hhh9075(error);
                 return null;

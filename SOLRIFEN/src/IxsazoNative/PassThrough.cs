@@ -15,9 +15,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh11081());
         }
-        public unsafe static IxsazoInterop.Enums.h_error_t hhh11909()
+        public unsafe static IxsazoInterop.Enums.h_error_t GetErrorCode()
         {
-            return (IxsazoInterop.Enums.h_error_t)(Module1.hhh11909());
+            return (IxsazoInterop.Enums.h_error_t)(Module1.GetErrorCode());
         }
         public unsafe static string hhh13273(IxsazoInterop.Enums.h_error_t a)
         {
@@ -55,13 +55,13 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh6939((NativeNode*)a));
         }
-        public unsafe static h_ex_error_t hhh6984(void* a, string b)
+        public unsafe static h_ex_error_t SetNodeName(void* a, string b)
         {
             // Strings are marshalled to a native buffer with dio and released with dip after the
             // call. This only works if the native side does not keep the buffer pointer beyond the
             // call.
             var c = Module1.dio(b);
-            var d = Module1.hhh6984((NativeNode*)a, c);
+            var d = Module1.SetNodeName((NativeNode*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
@@ -71,11 +71,11 @@ namespace IxsazoNative
             // freeing it. The native side keeps ownership of that buffer.
             return (new string(Module1.hhh10780((NativeNode*)(a))));
         }
-        public unsafe static void* hhh13574(void* a, IxsazoInterop.Enums.NodeCategory b, IxsazoInterop.Enums.NodeKind c, IxsazoInterop.Enums.NodeSubtype d, bool e)
+        public unsafe static void* CreateNode(void* a, IxsazoInterop.Enums.NodeCategory b, IxsazoInterop.Enums.NodeKind c, IxsazoInterop.Enums.NodeSubtype d, bool e)
         {
             // The bool is passed as an int, 1 for true and 0 for false, because the native
             // signature takes an int flag.
-            return (Module1.hhh13574((NativeDomain*)a, (NodeCategory)b, (NodeKind)c, (NodeSubtype)d, (int)(e ? 1 : 0)));
+            return (Module1.CreateNode((NativeDomain*)a, (NodeCategory)b, (NodeKind)c, (NodeSubtype)d, (int)(e ? 1 : 0)));
         }
         public unsafe static void* hhh13849(void* a)
         {
@@ -85,17 +85,17 @@ namespace IxsazoNative
         {
             return (Module1.hhh8319((NativeNode*)a));
         }
-        public unsafe static IxsazoInterop.Enums.NodeCategory hhh7896(void* a)
+        public unsafe static IxsazoInterop.Enums.NodeCategory GetNodeCategory(void* a)
         {
-            return ((IxsazoInterop.Enums.NodeCategory)Module1.hhh7896((NativeNode*)a));
+            return ((IxsazoInterop.Enums.NodeCategory)Module1.GetNodeCategory((NativeNode*)a));
         }
-        public unsafe static IxsazoInterop.Enums.NodeKind hhh8367(void* a)
+        public unsafe static IxsazoInterop.Enums.NodeKind GetNodeKind(void* a)
         {
-            return ((IxsazoInterop.Enums.NodeKind)Module1.hhh8367((NativeNode*)a));
+            return ((IxsazoInterop.Enums.NodeKind)Module1.GetNodeKind((NativeNode*)a));
         }
-        public unsafe static IxsazoInterop.Enums.NodeSubtype hhh10336(void* a)
+        public unsafe static IxsazoInterop.Enums.NodeSubtype GetNodeSubtype(void* a)
         {
-            return ((IxsazoInterop.Enums.NodeSubtype)Module1.hhh10336((NativeNode*)a));
+            return ((IxsazoInterop.Enums.NodeSubtype)Module1.GetNodeSubtype((NativeNode*)a));
         }
         public unsafe static h_ex_error_t hhh10964(void* a, void* b)
         {
@@ -121,13 +121,13 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh7724((NativeClass*)a, b));
         }
-        public unsafe static void hhh5845(void* dom, int index)
+        public unsafe static void SetDomainSlot(void* dom, int index)
         {
-            Module1.hhh5845((NativeDomain*)dom, index);
+            Module1.SetDomainSlot((NativeDomain*)dom, index);
         }
-        public unsafe static int hhh10425(void* dom)
+        public unsafe static int GetDomainSlot(void* dom)
         {
-            return (Module1.hhh10425((NativeDomain*)dom));
+            return (Module1.GetDomainSlot((NativeDomain*)dom));
         }
         public unsafe static void hhh13745(void* a, int b)
         {
@@ -137,21 +137,21 @@ namespace IxsazoNative
         {
             return (Module1.hhh10037((NativeClassCollection*)a));
         }
-        public unsafe static void hhh11155(void* a, int b)
+        public unsafe static void SetNodeSlot(void* a, int b)
         {
-            Module1.hhh11155((NativeNode*)a, b);
+            Module1.SetNodeSlot((NativeNode*)a, b);
         }
-        public unsafe static int hhh13452(void* a)
+        public unsafe static int GetNodeSlot(void* a)
         {
-            return (Module1.hhh13452((NativeNode*)a));
+            return (Module1.GetNodeSlot((NativeNode*)a));
         }
         public unsafe static void* hhh7911(void* a, void* b)
         {
             return (Module1.hhh7911((NativeClass*)a, (NativeClass*)b));
         }
-        public unsafe static h_ex_error_t hhh9588(void* child, void* parent)
+        public unsafe static h_ex_error_t AddParent(void* child, void* parent)
         {
-            return ((h_ex_error_t)Module1.hhh9588((NativeNode*)child, (NativeNode*)parent));
+            return ((h_ex_error_t)Module1.AddParent((NativeNode*)child, (NativeNode*)parent));
         }
         public unsafe static h_ex_error_t hhh7402(void* a)
         {
@@ -268,9 +268,9 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh8619((NativeNode*)a, b, c));
         }
-        public unsafe static h_ex_error_t hhh12737(void* a, int b, int c)
+        public unsafe static h_ex_error_t SetNodePosition(void* a, int b, int c)
         {
-            return ((h_ex_error_t)Module1.hhh12737((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.SetNodePosition((NativeNode*)a, b, c));
         }
         public unsafe static void* hhh9092(void* a)
         {
@@ -313,10 +313,10 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh13669((NativeNode*)a, (NativeNode*)b, (Constraint)c));
         }
-        public unsafe static h_ex_error_t hhh7466(void* a, string b)
+        public unsafe static h_ex_error_t SetNodeLabel(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh7466((NativeNode*)a, c);
+            var d = Module1.SetNodeLabel((NativeNode*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
@@ -360,13 +360,13 @@ namespace IxsazoNative
         {
             return (Module1.hhh8897((NativeTable*)table));
         }
-        public unsafe static void* hhh8699(void* a)
+        public unsafe static void* GetExperienceTable(void* a)
         {
-            return (Module1.hhh8699((NativeNode*)a));
+            return (Module1.GetExperienceTable((NativeNode*)a));
         }
-        public unsafe static void* hhh6616(void* a)
+        public unsafe static void* GetFadingTable(void* a)
         {
-            return (Module1.hhh6616((NativeNode*)a));
+            return (Module1.GetFadingTable((NativeNode*)a));
         }
         public unsafe static double hhh11429(void* a, void* b)
         {
@@ -395,9 +395,9 @@ namespace IxsazoNative
         {
             return Module1.dim(Module1.hhh11186((NativeNode*)a, b));
         }
-        public unsafe static void* hhh7133(void* a)
+        public unsafe static void* GetNodeTable(void* a)
         {
-            return (Module1.hhh7133((NativeNode*)a));
+            return (Module1.GetNodeTable((NativeNode*)a));
         }
         public unsafe static bool hhh5620(void* a)
         {
@@ -407,26 +407,26 @@ namespace IxsazoNative
         {
             return ((0 != Module1.hhh10730((NativeNode*)a) ? 1 : 0) != 0);
         }
-        public unsafe static h_ex_error_t hhh13686(void* a)
+        public unsafe static h_ex_error_t RetractFindings(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh13686((NativeNode*)a));
+            return ((h_ex_error_t)Module1.RetractFindings((NativeNode*)a));
         }
-        public unsafe static h_ex_error_t hhh13706(void* a, uint b)
+        public unsafe static h_ex_error_t SelectState(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh13706((NativeNode*)a, b));
+            return ((h_ex_error_t)Module1.SelectState((NativeNode*)a, b));
         }
         public unsafe static h_ex_error_t hhh13167(void* a, uint b, uint c)
         {
             return ((h_ex_error_t)Module1.hhh13167((NativeNode*)a, b, c));
         }
-        public unsafe static h_ex_error_t hhh13024(void* a, uint b)
+        public unsafe static h_ex_error_t SetStateCount(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh13024((NativeNode*)a, b));
+            return ((h_ex_error_t)Module1.SetStateCount((NativeNode*)a, b));
         }
-        public unsafe static h_ex_error_t hhh10413(void* a, uint b, string c)
+        public unsafe static h_ex_error_t SetStateLabel(void* a, uint b, string c)
         {
             var d = Module1.dio(c);
-            var e = Module1.hhh10413((NativeNode*)a, b, d);
+            var e = Module1.SetStateLabel((NativeNode*)a, b, d);
             Module1.dip(d);
             return ((h_ex_error_t)e);
         }
@@ -579,10 +579,10 @@ namespace IxsazoNative
         {
             return Module1.dim(Module1.hhh12161((NativeDomain*)a));
         }
-        public unsafe static void* hhh8508(void* a, string b)
+        public unsafe static void* GetNodeByName(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh8508((NativeDomain*)a, c);
+            var d = Module1.GetNodeByName((NativeDomain*)a, c);
             Module1.dip(c);
             return (d);
         }
@@ -590,9 +590,9 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh13036((NativeDomain*)a, b, c));
         }
-        public unsafe static h_ex_error_t hhh12038(void* a, uint width, uint height)
+        public unsafe static h_ex_error_t SetNodeSize(void* a, uint width, uint height)
         {
-            return ((h_ex_error_t)Module1.hhh12038((NativeDomain*)a, width, height));
+            return ((h_ex_error_t)Module1.SetNodeSize((NativeDomain*)a, width, height));
         }
         /// <summary>
         /// Returns double.MaxValue as a constant, with no call into the native side.
@@ -610,10 +610,10 @@ namespace IxsazoNative
             Module1.dip(d);
             return ((h_ex_error_t)f);
         }
-        public unsafe static h_ex_error_t hhh9967(void* a, string b)
+        public unsafe static h_ex_error_t SaveDomain(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh9967((NativeDomain*)a, c);
+            var d = Module1.SaveDomain((NativeDomain*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }

@@ -19,7 +19,7 @@ namespace SOLRIFEN
             void* pointer = IxsazoNative.PassThrough.hhh12788(cc.GetPointer());
             ExceptionIxsazo.ThrowIfNull(pointer);
             handle = new IxsazoInterop.ObjectHandle(this, pointer);
-            IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+            IxsazoNative.PassThrough.SetDomainSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace SOLRIFEN
         internal unsafe Class(void* pointer)
         {
             handle = new IxsazoInterop.ObjectHandle(this, pointer);
-            IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+            IxsazoNative.PassThrough.SetDomainSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace SOLRIFEN
                 Class existing = null;
                 // Reuses the registered wrapper when there is one and otherwise wraps and
                 // registers the pointer.
-                int index = IxsazoNative.PassThrough.hhh10425(pointer);
+                int index = IxsazoNative.PassThrough.GetDomainSlot(pointer);
                 if (index != -1)
                 {
                     existing = (Class)IxsazoInterop.ObjectStore.Get(index).GetData();

@@ -168,7 +168,7 @@ namespace SOLRIFEN
         public unsafe void RetractFindings()
         {unsafe
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13686(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.RetractFindings(GetPointer()));
         } }
         /** Returns the value of the alpha parameter array for this
         * node. The value of the alpha parameter of each case of the node

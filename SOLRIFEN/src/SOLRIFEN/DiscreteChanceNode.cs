@@ -63,7 +63,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetExperienceTable()
         {
-            return Table.GetTable(IxsazoNative.PassThrough.hhh8699(GetPointer()));
+            return Table.GetTable(IxsazoNative.PassThrough.GetExperienceTable(GetPointer()));
         }
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetFadingTable()
         {
-            return Table.GetTable(IxsazoNative.PassThrough.hhh6616(GetPointer()));
+            return Table.GetTable(IxsazoNative.PassThrough.GetFadingTable(GetPointer()));
         }
 
 		/// <summary>

@@ -168,7 +168,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void RetractFindings()
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13686(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.RetractFindings(GetPointer()));
         }
 
 		/// <summary>
@@ -179,7 +179,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SelectState(uint state)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13706(GetPointer(), state));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SelectState(GetPointer(), state));
         }
 
 		/// <summary>
@@ -190,7 +190,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetNumberOfStates(uint newNumber)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13024(GetPointer(), newNumber));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetStateCount(GetPointer(), newNumber));
         }
 
 		/// <summary>
@@ -203,7 +203,7 @@ namespace SOLRIFEN
 		public unsafe void SetStateLabel(uint state, string newLabel)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(newLabel);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10413(GetPointer(), state, newLabel));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetStateLabel(GetPointer(), state, newLabel));
         }
 
 		/// <summary>

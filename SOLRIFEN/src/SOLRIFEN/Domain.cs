@@ -70,7 +70,7 @@ public class Domain : NetworkModel, ICloneable {
         handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
         // The native domain stores the managed handle as user data so that native callbacks and
         // lookups can get back to this wrapper object.
-        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+        IxsazoNative.PassThrough.SetDomainSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
 
     /// <summary>
@@ -86,7 +86,7 @@ public class Domain : NetworkModel, ICloneable {
         void *domainPtr = h_domain_new_instance(cls.GetPointer());
         ExceptionIxsazo.ThrowIfNull(domainPtr);
         handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
-        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+        IxsazoNative.PassThrough.SetDomainSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
 
     /// <summary>
@@ -105,7 +105,7 @@ public class Domain : NetworkModel, ICloneable {
         void *domainPtr = h_domain_new_kb(hkbFileName, password);
         ExceptionIxsazo.ThrowIfNull(domainPtr);
         handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
-        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+        IxsazoNative.PassThrough.SetDomainSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
     /// <summary>
     /// Constructs a domain from the HKB file specified by the
@@ -133,7 +133,7 @@ public class Domain : NetworkModel, ICloneable {
         void *domainPtr = h_domain_new_net(netFileName, errorRoutine);
         ExceptionIxsazo.ThrowIfNull(domainPtr);
         handle = new IxsazoInterop.ObjectHandle(this, domainPtr);
-        IxsazoNative.PassThrough.hhh5845(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+        IxsazoNative.PassThrough.SetDomainSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
     }
 
     /// <summary>
@@ -173,7 +173,7 @@ public class Domain : NetworkModel, ICloneable {
         result.handle = new IxsazoInterop.ObjectHandle(result, domainPtr);
         // The clone's user data must point at its own handle; otherwise native lookups from the
         // duplicate would resolve to the original wrapper.
-        IxsazoNative.PassThrough.hhh5845(result.GetPointer(), IxsazoInterop.ObjectStore.Add(result.handle));
+        IxsazoNative.PassThrough.SetDomainSlot(result.GetPointer(), IxsazoInterop.ObjectStore.Add(result.handle));
         return result;
     }
 

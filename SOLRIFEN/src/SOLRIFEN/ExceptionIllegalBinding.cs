@@ -1536,7 +1536,7 @@ namespace SOLRIFEN
             this.handle = new IxsazoInterop.ObjectHandle(this, native);
             // Registers this wrapper with the native node, so later lookups of the same node
             // return this object.
-            IxsazoNative.PassThrough.hhh11155(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
+            IxsazoNative.PassThrough.SetNodeSlot(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>

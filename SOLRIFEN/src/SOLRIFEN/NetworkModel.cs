@@ -208,7 +208,7 @@ namespace SOLRIFEN
 		public unsafe Node GetNodeByName(string nodename)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(nodename);
-            return Node.FromPointer(IxsazoNative.PassThrough.hhh8508(GetPointer(), nodename));
+            return Node.FromPointer(IxsazoNative.PassThrough.GetNodeByName(GetPointer(), nodename));
         }
 
 		/// <summary>
@@ -223,7 +223,7 @@ namespace SOLRIFEN
             uint height;
             uint width = (uint)nodesize.Width;
             height = (uint)nodesize.Height;
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12038(GetPointer(), width, height));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeSize(GetPointer(), width, height));
         }
 
 		/// <summary>
@@ -279,7 +279,7 @@ namespace SOLRIFEN
 		public unsafe void SaveAsNet(string filename)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(filename);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh9967(GetPointer(), filename));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SaveDomain(GetPointer(), filename));
         }
 
 		/// <summary>

@@ -86,14 +86,14 @@ namespace SOLRIFEN
             // because GetPointer on a deleted model would throw a less specific exception.
             ExceptionIxsazo.ThrowArgumentIsNull(model);
             ExceptionIxsazo.ThrowArgumentNotAlive(!model.IsAlive());
-            void* pointer = IxsazoNative.PassThrough.hhh13574(model.GetPointer(), category, kind, subtype, false);
+            void* pointer = IxsazoNative.PassThrough.CreateNode(model.GetPointer(), category, kind, subtype, false);
             // A null pointer means the native create failed; ThrowIfNull turns that into an
             // exception before a handle is built around it.
             ExceptionIxsazo.ThrowIfNull(pointer);
             handle = new IxsazoInterop.ObjectHandle(this, pointer);
             // Registration must come after the handle is assigned, since GetPointer reads the
             // handle.
-            IxsazoNative.PassThrough.hhh11155(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+            IxsazoNative.PassThrough.SetNodeSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace SOLRIFEN
         internal unsafe Node(void* pointer)
         {
             handle = new IxsazoInterop.ObjectHandle(this, pointer);
-            IxsazoNative.PassThrough.hhh11155(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
+            IxsazoNative.PassThrough.SetNodeSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
         }
 
 		/// <summary>
@@ -139,7 +139,7 @@ namespace SOLRIFEN
 
                 // An index of -1 means no wrapper is registered yet, so one is created below by
                 // category, kind and subtype.
-                index = IxsazoNative.PassThrough.hhh13452(pointer);
+                index = IxsazoNative.PassThrough.GetNodeSlot(pointer);
 
                 // Reusing the registered wrapper keeps user data and identity the same for each
                 // native node.
@@ -149,7 +149,7 @@ namespace SOLRIFEN
                     return result;
                 }
 
-                IxsazoInterop.Enums.NodeCategory CategoryKind = IxsazoNative.PassThrough.hhh7896(pointer);
+                IxsazoInterop.Enums.NodeCategory CategoryKind = IxsazoNative.PassThrough.GetNodeCategory(pointer);
                 switch (CategoryKind)
                 {
                     case IxsazoInterop.Enums.NodeCategory.Instance:
@@ -158,14 +158,14 @@ namespace SOLRIFEN
                     case IxsazoInterop.Enums.NodeCategory.Chance:
                         // Chance nodes can be discrete or continuous, and discrete ones are split
                         // further by subtype.
-                        IxsazoInterop.Enums.NodeKind NodeKind = IxsazoNative.PassThrough.hhh8367(pointer);
+                        IxsazoInterop.Enums.NodeKind NodeKind = IxsazoNative.PassThrough.GetNodeKind(pointer);
 
                         switch (NodeKind)
                         {
                             case IxsazoInterop.Enums.NodeKind.Discrete:
                                 IxsazoInterop.Enums.NodeSubtype VariableType;
 
-                                VariableType = IxsazoNative.PassThrough.hhh10336(pointer);
+                                VariableType = IxsazoNative.PassThrough.GetNodeSubtype(pointer);
 
                                 switch (VariableType)
                                 {
@@ -198,7 +198,7 @@ namespace SOLRIFEN
                         }
                         break;
                     case IxsazoInterop.Enums.NodeCategory.Decision:
-                        IxsazoInterop.Enums.NodeKind decisionKind = IxsazoNative.PassThrough.hhh8367(pointer);
+                        IxsazoInterop.Enums.NodeKind decisionKind = IxsazoNative.PassThrough.GetNodeKind(pointer);
                         // Only discrete decision nodes are supported; any other kind is an error.
                         if (decisionKind != IxsazoInterop.Enums.NodeKind.Discrete)
                         {
@@ -206,7 +206,7 @@ namespace SOLRIFEN
                             throw new ExceptionError();
                         }
 
-                        IxsazoInterop.Enums.NodeSubtype decisionType = IxsazoNative.PassThrough.hhh10336(pointer);
+                        IxsazoInterop.Enums.NodeSubtype decisionType = IxsazoNative.PassThrough.GetNodeSubtype(pointer);
 
                         switch (decisionType)
                         {
@@ -246,7 +246,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetName(string name)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6984(GetPointer(), name));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeName(GetPointer(), name));
         }
 
 		/// <summary>
@@ -276,7 +276,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!newParent.IsAlive());
             // As with the other edge methods, the native status of this call is passed to
             // ThrowException.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh9588(GetPointer(), newParent.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.AddParent(GetPointer(), newParent.GetPointer()));
         }
 
 		/// <summary>
@@ -315,7 +315,7 @@ namespace SOLRIFEN
             newNode.handle = new IxsazoInterop.ObjectHandle(newNode, pointer);
             // The clone is registered with the native copy so that FromPointer returns the clone
             // for it.
-            IxsazoNative.PassThrough.hhh11155(newNode.GetPointer(), IxsazoInterop.ObjectStore.Add(newNode.handle));
+            IxsazoNative.PassThrough.SetNodeSlot(newNode.GetPointer(), IxsazoInterop.ObjectStore.Add(newNode.handle));
             return newNode;
         }
 
@@ -432,14 +432,14 @@ namespace SOLRIFEN
             {
                 // The wrapper is looked up through its registry index, which assumes the class was
                 // already wrapped and registered.
-                result = (NetworkModel)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
+                result = (NetworkModel)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetDomainSlot(pointer)).GetData();
             }
             else
             {
                 pointer = IxsazoNative.PassThrough.hhh9120(GetPointer());
                 if (pointer != null)
                 {
-                    result = (NetworkModel)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
+                    result = (NetworkModel)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetDomainSlot(pointer)).GetData();
                 }
                 else
                 {
@@ -461,7 +461,7 @@ namespace SOLRIFEN
             void* pointer = IxsazoNative.PassThrough.hhh10593(GetPointer());
             if (pointer != null)
             {
-                result = (Class)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
+                result = (Class)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetDomainSlot(pointer)).GetData();
             }
             else
             {
@@ -482,7 +482,7 @@ namespace SOLRIFEN
             void* pointer = IxsazoNative.PassThrough.hhh9120(GetPointer());
             if (pointer != null)
             {
-                result = (Domain)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10425(pointer)).GetData();
+                result = (Domain)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetDomainSlot(pointer)).GetData();
             }
             else
             {
@@ -575,7 +575,7 @@ namespace SOLRIFEN
         {
             // Point is a struct, so this null check never fails.
             ExceptionIxsazo.ThrowArgumentIsNull(position);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12737(GetPointer(), position.X, position.Y));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodePosition(GetPointer(), position.X, position.Y));
         }
 
         /// <summary>
@@ -721,7 +721,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetLabel(string label)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh7466(GetPointer(), label));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeLabel(GetPointer(), label));
         }
 
 		/// <summary>
@@ -771,7 +771,7 @@ namespace SOLRIFEN
 		///
 		public unsafe Table GetTable()
         {
-            return Table.GetTable(IxsazoNative.PassThrough.hhh7133(GetPointer()));
+            return Table.GetTable(IxsazoNative.PassThrough.GetNodeTable(GetPointer()));
         }
 	}
 }
