@@ -47,7 +47,7 @@ internal static unsafe partial class Module1
     internal static void* hhh5977(NativeTable* a) { Fail(); return null; }
     internal static double hhh5992(NativeNode* a, uint b) { Fail(); return -1; }
     internal static h_ex_error_t hhh6012(NativeNode* a, double b, uint c) { return Fail(); }
-    internal static int hhh6054(NativeNode* a) { Fail(); return -1; }
+    internal static int GetNodeStateCount(NativeNode* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh6076(NativeDomain* a, sbyte* b, sbyte* c) { return Fail(); }
     internal static double hhh6078(NativeDomain* a, double b, double c) { Fail(); return -1; }
     internal static double hhh6145(NativeDomain* a) { Fail(); return -1; }
@@ -93,7 +93,7 @@ internal static unsafe partial class Module1
     internal static double hhh7196(NativeDomain* a) { Fail(); return -1; }
     internal static void hhh7211(NativeJunctionTree* a, int b) { Fail(); }
     internal static void* hhh7232(NativeNode* a, NativeNode* b) { Fail(); return null; }
-    internal static h_error_t hhh7268(NativeDomain* a, sbyte* b, sbyte* c) { return (h_error_t)Fail(); }
+    internal static h_error_t SaveDomainWithPassword(NativeDomain* a, sbyte* b, sbyte* c) { return (h_error_t)Fail(); }
     internal static h_ex_error_t hhh7380(NativeDomain* a, Equilibrium b, EvidenceMode c) { return Fail(); }
     internal static h_ex_error_t hhh7402(NativeNode* a) { return Fail(); }
     internal static void* hhh7451(NativeDomain* a, NativeNode** b) { Fail(); return null; }
@@ -115,7 +115,7 @@ internal static unsafe partial class Module1
     internal static int hhh8050(NativeJunctionTree* a, EvidenceMode b) { Fail(); return -1; }
     internal static int hhh8169(NativeNode* a) { Fail(); return -1; }
     internal static h_ex_error_t hhh8195(NativeNode* a) { return Fail(); }
-    internal static double* hhh8196(NativeTable* a) { Fail(); return null; }
+    internal static double* GetTableData(NativeTable* a) { Fail(); return null; }
     internal static void hhh8213(NativeTable* a, int b) { Fail(); }
     internal static void* hhh8238(NativeNode* a) { Fail(); return null; }
     internal static h_ex_error_t hhh8245(NativeDomain* a) { return Fail(); }
@@ -129,7 +129,7 @@ internal static unsafe partial class Module1
     internal static h_ex_error_t hhh8518(NativeDomain* a) { return Fail(); }
     internal static int hhh8594(NativeJunctionTree* a) { Fail(); return -1; }
     internal static void hhh8614(NativeModel* a, int b) { Fail(); }
-    internal static h_ex_error_t hhh8619(NativeNode* a, int* b, int* c) { return Fail(); }
+    internal static h_ex_error_t GetNodePosition(NativeNode* a, int* b, int* c) { return Fail(); }
     internal static void* hhh8628(NativeClique* a) { Fail(); return null; }
     internal static double hhh8716(NativeDomain* a) { Fail(); return -1; }
     internal static double hhh8754(NativeDomain* a) { Fail(); return -1; }
@@ -226,7 +226,7 @@ internal static unsafe partial class Module1
     internal static h_ex_error_t hhh12122(NativeDomain* a) { return Fail(); }
     internal static h_ex_error_t hhh12136(NativeNode* a) { return Fail(); }
     internal static double hhh12150(NativeDomain* a, double b) { Fail(); return -1; }
-    internal static sbyte* hhh12161(NativeDomain* a) { Fail(); return null; }
+    internal static sbyte* GetDomainName(NativeDomain* a) { Fail(); return null; }
     internal static double hhh12179(NativeDomain* a) { Fail(); return -1; }
     internal static void* hhh12315(sbyte* a, sbyte* b) { Fail(); return null; }
     internal static void* hhh12324() { Fail(); return null; }
@@ -237,7 +237,7 @@ internal static unsafe partial class Module1
     internal static void* hhh12543(NativeClassCollection* a) { Fail(); return null; }
     internal static h_ex_error_t hhh12558(NativeNode* a) { return Fail(); }
     internal static h_ex_error_t hhh12597(NativeNode* a, uint b) { return Fail(); }
-    internal static h_ex_error_t hhh12625(NativeNode* a, uint b, double* c, double* d, double* e, double* f) { return Fail(); }
+    internal static h_ex_error_t GetNodeParameters(NativeNode* a, uint b, double* c, double* d, double* e, double* f) { return Fail(); }
     internal static void* hhh12648(NativeJunctionTree* a) { Fail(); return null; }
     internal static double hhh12667(NativeNode* a) { Fail(); return -1; }
     internal static double hhh12755(NativeNode* a, uint b) { Fail(); return -1; }
@@ -249,7 +249,7 @@ internal static unsafe partial class Module1
     internal static void* hhh12956(NativeNode* a) { Fail(); return null; }
     internal static double hhh12985(NativeNode* a, uint b) { Fail(); return -1; }
     internal static void* hhh13011(NativeClassCollection* a) { Fail(); return null; }
-    internal static h_ex_error_t hhh13036(NativeDomain* a, uint* b, uint* c) { return Fail(); }
+    internal static h_ex_error_t GetNodeSize(NativeDomain* a, uint* b, uint* c) { return Fail(); }
     internal static void* hhh13157(NativeNode* a) { Fail(); return null; }
     internal static h_ex_error_t hhh13167(NativeNode* a, uint b, uint c) { return Fail(); }
     internal static void* hhh13174(NativeDomain* a) { Fail(); return null; }

@@ -264,9 +264,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh12956((NativeNode*)a));
         }
-        public unsafe static h_ex_error_t hhh8619(void* a, int* b, int* c)
+        public unsafe static h_ex_error_t GetNodePosition(void* a, int* b, int* c)
         {
-            return ((h_ex_error_t)Module1.hhh8619((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.GetNodePosition((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t SetNodePosition(void* a, int b, int c)
         {
@@ -372,9 +372,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh11429((NativeNode*)a, (NativeNode*)b));
         }
-        public unsafe static int hhh6054(void* a)
+        public unsafe static int GetNodeStateCount(void* a)
         {
-            return (Module1.hhh6054((NativeNode*)a));
+            return (Module1.GetNodeStateCount((NativeNode*)a));
         }
         public unsafe static double hhh10366(void* a, uint b)
         {
@@ -575,9 +575,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh12841((NativeDomain*)a));
         }
-        public unsafe static string hhh12161(void* a)
+        public unsafe static string GetDomainName(void* a)
         {
-            return Module1.dim(Module1.hhh12161((NativeDomain*)a));
+            return Module1.dim(Module1.GetDomainName((NativeDomain*)a));
         }
         public unsafe static void* GetNodeByName(void* a, string b)
         {
@@ -586,9 +586,9 @@ namespace IxsazoNative
             Module1.dip(c);
             return (d);
         }
-        public unsafe static h_ex_error_t hhh13036(void* a, uint* b, uint* c)
+        public unsafe static h_ex_error_t GetNodeSize(void* a, uint* b, uint* c)
         {
-            return ((h_ex_error_t)Module1.hhh13036((NativeDomain*)a, b, c));
+            return ((h_ex_error_t)Module1.GetNodeSize((NativeDomain*)a, b, c));
         }
         public unsafe static h_ex_error_t SetNodeSize(void* a, uint width, uint height)
         {
@@ -847,7 +847,7 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh11937((NativeDomain*)a));
         }
-        public unsafe static h_ex_error_t hhh7268(void* a, string b, string c, bool d)
+        public unsafe static h_ex_error_t SaveDomainWithPassword(void* a, string b, string c, bool d)
         {
             const bool _true = true;
             var e = Module1.dio(b);
@@ -855,11 +855,11 @@ namespace IxsazoNative
             h_error_t g;
             if (d == _true)
             {
-                g = Module1.hhh7268((NativeDomain*)a, e, f);
+                g = Module1.SaveDomainWithPassword((NativeDomain*)a, e, f);
             }
             else
             {
-                g = Module1.hhh7268((NativeDomain*)a, e, null);
+                g = Module1.SaveDomainWithPassword((NativeDomain*)a, e, null);
             }
             Module1.dip(f);
             Module1.dip(e);
@@ -1024,9 +1024,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh9908((NativeTable*)a, b, (NativeNode*)c, (NativeNode*)d));
         }
-        public unsafe static double* hhh8196(void* a)
+        public unsafe static double* GetTableData(void* a)
         {
-            return (Module1.hhh8196((NativeTable*)a));
+            return (Module1.GetTableData((NativeTable*)a));
         }
         public unsafe static uint hhh10339(void* a)
         {
@@ -1230,10 +1230,10 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh12597((NativeNode*)a, b));
         }
-        public unsafe static h_ex_error_t hhh12625(void* a, uint b, double* c, double* d, double* e, double* f)
+        public unsafe static h_ex_error_t GetNodeParameters(void* a, uint b, double* c, double* d, double* e, double* f)
         {
             // The four double pointers point to caller-owned storage that receives output values.
-            return ((h_ex_error_t)Module1.hhh12625((NativeNode*)a, b, c, d, e, f));
+            return ((h_ex_error_t)Module1.GetNodeParameters((NativeNode*)a, b, c, d, e, f));
         }
         public unsafe static void* hhh10881(void* a)
         {

@@ -92,7 +92,7 @@ namespace SOLRIFEN
         {
             // The native count is signed; a negative value signals an error and is rejected before
             // the cast to uint.
-            int count = IxsazoNative.PassThrough.hhh6054(GetPointer());
+            int count = IxsazoNative.PassThrough.GetNodeStateCount(GetPointer());
             ExceptionIxsazo.ThrowIfUnderZero(count);
             return (uint)count;
         }

@@ -154,7 +154,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetFileName()
         {
-            return IxsazoNative.PassThrough.hhh12161(GetPointer());
+            return IxsazoNative.PassThrough.GetDomainName(GetPointer());
         }
 
 		/// <summary>
