@@ -773,10 +773,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Nodes of kind 6 are cloned through hhh7911 with their own copy of the state array at 192,
+    /// Nodes of kind 6 are cloned through NewInstanceNode with their own copy of the state array at 192,
     /// which holds field 196 entries.
     /// </summary>
-    internal unsafe static NativeNode* hhh7805(NativeNode* node)
+    internal unsafe static NativeNode* CloneNode(NativeNode* node)
     {
         h_error_t status;
         if (node == null)
@@ -803,7 +803,7 @@ internal partial class Module1
                 }
                 memcpy((void*)states, (void*)(*(int*)((nint)node + 192)), (uint)(*(int*)((nint)node + 196) << 2));
             }
-            NativeNode* clone = Module1.hhh7911(*(int*)node, *(int*)((nint)node + 176));
+            NativeNode* clone = Module1.NewInstanceNode(*(int*)node, *(int*)((nint)node + 176));
             if (clone == null)
             {
                 free((void*)states);

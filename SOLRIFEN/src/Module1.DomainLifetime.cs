@@ -386,7 +386,7 @@ internal partial class Module1
         arg = are;
     }
 
-    internal static unsafe h_error_t hhh6939(NativeNode* node)
+    internal static unsafe h_error_t DeleteNode(NativeNode* node)
     {
         h_error_t a;
         // The node is accepted only when the fields at +180 and +56 are both zero; otherwise error
@@ -449,7 +449,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe h_error_t hhh13232(NativeModel* model)
+    internal static unsafe h_error_t DeleteModel(NativeModel* model)
     {
         int b;
         if ((nint)model == 0)
@@ -555,7 +555,7 @@ internal partial class Module1
         aro = arm;
     }
 
-    internal static unsafe h_error_t hhh6494(NativeExpression* expr)
+    internal static unsafe h_error_t DeleteExpression(NativeExpression* expr)
     {
         int b;
         if ((nint)expr == 0)
@@ -1134,7 +1134,7 @@ internal partial class Module1
     /// The field is cleared before fclose, so even if closing fails the domain never holds a closed
     /// handle.
     /// </summary>
-    internal static unsafe void hhh13404(NativeDomain* dom)
+    internal static unsafe void CloseDomainLogFile(NativeDomain* dom)
     {
         uint a = *(uint*)((nint)dom + 560);
         if (a != 0u)
@@ -1145,12 +1145,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hhh13745(NativeClassCollection* cc, int index)
+    internal static unsafe void SetClassCollectionSlot(NativeClassCollection* cc, int index)
     {
         *(int*)((nint)cc + 12) = index;
     }
 
-    internal static unsafe int hhh10037(NativeClassCollection* cc)
+    internal static unsafe int GetClassCollectionSlot(NativeClassCollection* cc)
     {
         return *(int*)((nint)cc + 12);
     }
@@ -1175,42 +1175,42 @@ internal partial class Module1
         return *(int*)((nint)node + 204);
     }
 
-    internal static unsafe void hhh7211(NativeJunctionTree* jt, int index)
+    internal static unsafe void SetJunctionTreeSlot(NativeJunctionTree* jt, int index)
     {
         *(int*)((nint)jt + 124) = index;
     }
 
-    internal static unsafe int hhh11315(NativeJunctionTree* jt)
+    internal static unsafe int GetJunctionTreeSlot(NativeJunctionTree* jt)
     {
         return *(int*)((nint)jt + 124);
     }
 
-    internal static unsafe void hhh8213(NativeTable* table, int index)
+    internal static unsafe void SetTableSlot(NativeTable* table, int index)
     {
         *(int*)((nint)table + 60) = index;
     }
 
-    internal static unsafe int hhh8897(NativeTable* table)
+    internal static unsafe int GetTableSlot(NativeTable* table)
     {
         return *(int*)((nint)table + 60);
     }
 
-    internal static unsafe void hhh9396(NativeClique* clique, int index)
+    internal static unsafe void SetCliqueSlot(NativeClique* clique, int index)
     {
         *(int*)((nint)clique + 52) = index;
     }
 
-    internal static unsafe int hhh10023(NativeClique* clique)
+    internal static unsafe int GetCliqueSlot(NativeClique* clique)
     {
         return *(int*)((nint)clique + 52);
     }
 
-    internal static unsafe void hhh8614(NativeModel* model, int index)
+    internal static unsafe void SetModelSlot(NativeModel* model, int index)
     {
         *(int*)((nint)model + 28) = index;
     }
 
-    internal static unsafe int hhh13868(NativeModel* model)
+    internal static unsafe int GetModelSlot(NativeModel* model)
     {
         return *(int*)((nint)model + 28);
     }
@@ -1297,7 +1297,7 @@ internal partial class Module1
         atg = ate;
     }
 
-    internal static unsafe NativeJunctionTree* hhh8628(NativeClique* clique)
+    internal static unsafe NativeJunctionTree* GetCliqueJunctionTree(NativeClique* clique)
     {
         int b;
         if ((nint)clique == 0)
@@ -1336,7 +1336,7 @@ internal partial class Module1
         ato = atm;
     }
 
-    internal static unsafe NativeNode** hhh8347(NativeClass* w_class)
+    internal static unsafe NativeNode** GetClassOutputs(NativeClass* w_class)
     {
         int d;
         if ((nint)w_class == 0)
@@ -1386,7 +1386,7 @@ internal partial class Module1
         atx = atv;
     }
 
-    internal static unsafe NativeNode** hhh9881(NativeClass* w_class)
+    internal static unsafe NativeNode** GetClassInstances(NativeClass* w_class)
     {
         int d;
         if ((nint)w_class == 0)
@@ -1424,7 +1424,7 @@ internal partial class Module1
         aub = atz;
     }
 
-    internal static unsafe NativeNode** hhh8393(NativeClass* w_class)
+    internal static unsafe NativeNode** GetClassInputs(NativeClass* w_class)
     {
         int d;
         if ((nint)w_class == 0)
@@ -1462,7 +1462,7 @@ internal partial class Module1
         auf = aud;
     }
 
-    internal static unsafe NativeClassCollection* hhh9672(NativeClass* w_class)
+    internal static unsafe NativeClassCollection* GetClassCollection(NativeClass* w_class)
     {
         int b;
         if ((nint)w_class == 0)
@@ -1501,7 +1501,7 @@ internal partial class Module1
         aun = aul;
     }
 
-    internal static unsafe NativeClass* hhh11961(NativeNode* instance)
+    internal static unsafe NativeClass* GetNodeInstanceClass(NativeNode* instance)
     {
         h_error_t a;
         // Only nodes of kind 6 carry a class pointer at +176; for other nodes an error is raised
@@ -1531,7 +1531,7 @@ internal partial class Module1
         aur = aup;
     }
 
-    internal static unsafe NativeNode** hhh13157(NativeNode* node)
+    internal static unsafe NativeNode** GetNodeChildren(NativeNode* node)
     {
         int d;
         if ((nint)node == 0)
@@ -1569,7 +1569,7 @@ internal partial class Module1
         auv = aut;
     }
 
-    internal static unsafe NativeClass** hhh12543(NativeClassCollection* cc)
+    internal static unsafe NativeClass** GetClassCollectionMembers(NativeClassCollection* cc)
     {
         int c;
         if ((nint)cc == 0)

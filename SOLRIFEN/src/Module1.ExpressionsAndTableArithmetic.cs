@@ -575,7 +575,7 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static NativeExpression* hhh11781(int bool_val) {
+    internal unsafe static NativeExpression* NewBooleanExpression(int bool_val) {
         NativeExpression* expr = (NativeExpression*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
         *(int*)((byte*)expr + 8) = 0;
@@ -585,7 +585,7 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static NativeExpression* hhh12847(sbyte* label) {
+    internal unsafe static NativeExpression* NewLabelExpression(sbyte* label) {
         if (hhh9075((h_error_t)((label == null) ? 1 : 0)) != 0) return null;
         NativeExpression* expr = (NativeExpression*) hhh10560(hhh9284(24u, 1u));
         if (expr == null) return null;
@@ -614,7 +614,7 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static NativeExpression* hhh9986(Operator op, NativeExpression* *arg_list) {
+    internal unsafe static NativeExpression* NewCompositeExpression(Operator op, NativeExpression* *arg_list) {
         if (hhh9075((h_error_t)((arg_list == null) ? 1 : 0)) != 0) return null;
         uint _size = hhh10100(arg_list);
         // Room is made for the terminator, and memcpy copies it too. Only the pointer array is
@@ -630,40 +630,40 @@ internal partial class Module1 {
         return expr;
     }
     
-    internal unsafe static int hhh6501(NativeExpression* e) {
+    internal unsafe static int IsCompositeExpression(NativeExpression* e) {
         if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return -1;
         // Kinds below 109 are operators and 109..112 are leaves. A null input gives -1.
         return (*(int*)(e) < 109) ? 1 : 0;
     }
     
-    internal unsafe static Operator hhh13212(NativeExpression* e) {
+    internal unsafe static Operator GetExpressionOperator(NativeExpression* e) {
         // 113 is returned for a null expression.
         if (hhh9075((h_error_t)((e == null) ? 1 : 0)) != 0) return (Operator) 113;
         return (Operator) (*(int*)(e));
     }
     
-    internal unsafe static NativeExpression* *hhh6915(NativeExpression* e) {
+    internal unsafe static NativeExpression* *GetExpressionOperands(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) > 108)) ? 1 : 0)) != 0) return null;
         return *(NativeExpression* **)(((byte*)e) + 16);
     }
     
-    internal unsafe static NativeNode* hhh6249(NativeExpression* e) {
+    internal unsafe static NativeNode* GetExpressionNode(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 111)) ? 1 : 0)) != 0) return null;
         return *(NativeNode* *)(((byte*)e) + 16);
     }
     
-    internal unsafe static double hhh12817(NativeExpression* e) {
+    internal unsafe static double GetExpressionNumber(NativeExpression* e) {
         // -1.0 is also a legal stored number, so callers cannot use it alone to detect an error.
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 109)) ? 1 : 0)) != 0) return -1.0;
         return *(double*)(((byte*)e) + 16);
     }
     
-    internal unsafe static sbyte* hhh7590(NativeExpression* e) {
+    internal unsafe static sbyte* GetExpressionLabel(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 110)) ? 1 : 0)) != 0) return null;
         return *(sbyte* *)(((byte*)e) + 16);
     }
     
-    internal unsafe static int hhh10154(NativeExpression* e) {
+    internal unsafe static int GetExpressionBoolean(NativeExpression* e) {
         if (hhh9075((h_error_t)(((e == null)||(*(int*)(e) != 112)) ? 1 : 0)) != 0) return -1;
         return *(int*)(((byte*)e) + 16);
     }
@@ -676,9 +676,9 @@ internal partial class Module1 {
         NativeExpression* new_expr;
         switch(*(int*)expr) {
             case 0x6D: return hhh9717(*(double*)((byte*)expr + 16));
-            case 0x6E: return hhh12847(*(sbyte**)((byte*)expr + 16));
+            case 0x6E: return NewLabelExpression(*(sbyte**)((byte*)expr + 16));
             case 0x6F: return hhh13712(*(NativeNode**)((byte*)expr + 16));
-            case 0x70: return hhh11781(*(int*)((byte*)expr + 16));
+            case 0x70: return NewBooleanExpression(*(int*)((byte*)expr + 16));
             default: {
                 NativeExpression**      arg_list      = *(NativeExpression* **)((byte*)expr + 16);
                 NativeExpression*       *new_arg_list = (NativeExpression* *) hhh10560(hhh9284(4u, hhh10100(arg_list) + 1));

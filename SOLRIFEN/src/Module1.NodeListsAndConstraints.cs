@@ -43,7 +43,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// C1 and C2 must both be non-null and carry the same word at offset 1576.
     /// </summary>
-    internal static unsafe NativeNode* hhh7911(NativeClass* C1, NativeClass* C2)
+    internal static unsafe NativeNode* NewInstanceNode(NativeClass* C1, NativeClass* C2)
         {
         NativeNode* instance;
         NativeNode** inputs;
@@ -80,7 +80,7 @@ internal unsafe partial class Module1
             }
         *(int*)(unchecked((nint)instance + (nint)176)) = (int)C2;
         // The new instance is registered in C2's list before its inputs are added. A failure later
-        // on disposes of it through hhh6939.
+        // on disposes of it through DeleteNode.
         hhh6434(*(int*)listSlot, instance);
         inputs = (NativeNode**)(*(int*)(unchecked((nint)C2 + (nint)1588)));
         if (inputs != null)
@@ -91,10 +91,10 @@ internal unsafe partial class Module1
                 {
                 if (hhh9513(instance, input) == null)
                     {
-                    // The error is saved before cleanup so that hhh6939 cannot replace it. The
-                    // same pattern appears in hhh12788.
+                    // The error is saved before cleanup so that DeleteNode cannot replace it. The
+                    // same pattern appears in NewClass.
                     h_error_t error = GetErrorCode();
-                    hhh6939(instance);
+                    DeleteNode(instance);
                     hhh9075(error);
                     return null;
                     }
@@ -364,7 +364,7 @@ internal unsafe partial class Module1
     /// A null cc is rejected by the status check. A failure in hhh9669 deletes the domain and
     /// restores the earlier error.
     /// </summary>
-    internal static unsafe NativeClass* hhh12788(NativeClassCollection* cc)
+    internal static unsafe NativeClass* NewClass(NativeClassCollection* cc)
         {
         NativeDomain* domain;
         h_error_t status;
@@ -408,7 +408,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Fields start at zero except the last, which is -1.
     /// </summary>
-    internal static unsafe NativeClassCollection* hhh12324()
+    internal static unsafe NativeClassCollection* NewClassCollection()
         {
         NativeClassCollection* conditional;
         conditional = (NativeClassCollection*)hhh10560(hhh9284(16u, 1u));
@@ -640,7 +640,7 @@ internal unsafe partial class Module1
     /// Entries are always written in pairs, one in each node's list, so a missing forward entry
     /// means the reverse one is missing too.
     /// </summary>
-    internal static unsafe h_error_t hhh13669(NativeNode* node1, NativeNode* node2, Constraint constraint)
+    internal static unsafe h_error_t SetNodeEdgeConstraint(NativeNode* node1, NativeNode* node2, Constraint constraint)
         {
         hhh10284* reverse;
         hhh10284* forward;
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
     /// Returns 107 for invalid arguments and 100 when the two nodes have no entry. Otherwise it
     /// returns the stored constraint as seen from node1.
     /// </summary>
-    internal static unsafe Constraint hhh13752(NativeNode* node1, NativeNode* node2)
+    internal static unsafe Constraint GetNodeEdgeConstraint(NativeNode* node1, NativeNode* node2)
         {
         hhh10284* entry;
         Constraint result;

@@ -37,9 +37,9 @@ internal unsafe partial class Module1 {
 	
 	internal static void cwx() { beb = bdz; }
 	
-	internal static unsafe NativeClique* hhh12648(NativeJunctionTree* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (NativeClique*)(*(int*)((ulong)jt + 12UL)); }
+	internal static unsafe NativeClique* GetJunctionTreeRoot(NativeJunctionTree* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (NativeClique*)(*(int*)((ulong)jt + 12UL)); }
 	
-	internal static unsafe NativeClique** hhh9644(NativeJunctionTree* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (NativeClique**)(*(int*)((ulong)jt + 16UL)); }
+	internal static unsafe NativeClique** GetJunctionTreeCliques(NativeJunctionTree* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (NativeClique**)(*(int*)((ulong)jt + 16UL)); }
 	
 	/// <summary>
 	/// Each tree is processed and finished in turn. The domain-wide step runs only after all trees
@@ -70,7 +70,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static unsafe NativeJunctionTree* hhh6585(NativeDomain* domain) { if (hhh9075((domain != null && *(int*)((ulong)domain + 20UL) != 0) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return null; } return (NativeJunctionTree*)(*(int*)((ulong)domain + 20UL)); }
 	
-	internal static unsafe NativeJunctionTree* hhh5710(NativeJunctionTree* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (NativeJunctionTree*)(*(int*)((ulong)jt + 8UL)); }
+	internal static unsafe NativeJunctionTree* GetNextJunctionTree(NativeJunctionTree* jt) { if (hhh9075((h_error_t)((jt == null) ? 1 : 0)) != (h_error_t)0) { return null; } return (NativeJunctionTree*)(*(int*)((ulong)jt + 8UL)); }
 	
 	internal static void cxk() { bfd = double.PositiveInfinity; }
 	
@@ -80,7 +80,7 @@ internal unsafe partial class Module1 {
 	
 	internal static void cxo() { bfj = bfh; }
 	
-	internal static unsafe h_error_t hhh10825(NativeNode* node, NativeNode* parent) { if (hhh9075((node != null && hhh9692(parent, (NativeNode**)(*(int*)((ulong)node + 20UL))) != 0) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return (h_error_t)1; } return cxp(node, parent, 0u); }
+	internal static unsafe h_error_t RemoveNodeParent(NativeNode* node, NativeNode* parent) { if (hhh9075((node != null && hhh9692(parent, (NativeNode**)(*(int*)((ulong)node + 20UL))) != 0) ? (h_error_t)0 : (h_error_t)1) != (h_error_t)0) { return (h_error_t)1; } return cxp(node, parent, 0u); }
 	
 	internal static void cxq() { bfl = double.PositiveInfinity; }
 	
@@ -226,7 +226,7 @@ internal unsafe partial class Module1 {
 	/// An existing node with this name is reused. Otherwise the record holds the current line from
 	/// +28, and if naming fails, both allocations are released while the first error is kept.
 	/// </summary>
-	internal static unsafe NativeNode* czz(sbyte* name, hhh13048* P) { NativeNode* ptr = GetNodeByName((void*)(*(int*)((ulong)P + 44UL)), name); if (ptr != null) { return ptr; } hhh6978* ptr2 = (hhh6978*)hhh10560(hhh9284(12u, 1u)); if (ptr2 == null) { return null; } *(int*)((ulong)ptr2 + 0UL) = *(int*)((ulong)P + 28UL); *(int*)((ulong)ptr2 + 4UL) = 0; *(int*)((ulong)ptr2 + 8UL) = 0; ptr = hhh6044((void*)(*(int*)((ulong)P + 44UL)), (NodeCategory)7, (NodeKind)0); if (ptr == null) { free((void*)ptr2); return null; } if (hhh13086(ptr, name) != (h_error_t)0) { h_error_t self = GetErrorCode(); hhh6939(ptr); free((void*)ptr2); hhh9075(self); return null; } *(int*)((ulong)ptr + 152UL) = (int)ptr2; *(int*)((ulong)ptr + 208UL) = 0; return ptr; }
+	internal static unsafe NativeNode* czz(sbyte* name, hhh13048* P) { NativeNode* ptr = GetNodeByName((void*)(*(int*)((ulong)P + 44UL)), name); if (ptr != null) { return ptr; } hhh6978* ptr2 = (hhh6978*)hhh10560(hhh9284(12u, 1u)); if (ptr2 == null) { return null; } *(int*)((ulong)ptr2 + 0UL) = *(int*)((ulong)P + 28UL); *(int*)((ulong)ptr2 + 4UL) = 0; *(int*)((ulong)ptr2 + 8UL) = 0; ptr = hhh6044((void*)(*(int*)((ulong)P + 44UL)), (NodeCategory)7, (NodeKind)0); if (ptr == null) { free((void*)ptr2); return null; } if (hhh13086(ptr, name) != (h_error_t)0) { h_error_t self = GetErrorCode(); DeleteNode(ptr); free((void*)ptr2); hhh9075(self); return null; } *(int*)((ulong)ptr + 152UL) = (int)ptr2; *(int*)((ulong)ptr + 208UL) = 0; return ptr; }
 	
 	/// <summary>
 	/// A negative result from cze means the input could not be classified, so null is returned.
@@ -236,7 +236,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// A negative case index selects the non-case variant.
 	/// </summary>
-	internal static unsafe h_error_t dad(NativeNode* node, int case_index, uint state_index) { return (case_index >= 0) ? hhh13167(node, (uint)case_index, state_index) : SelectState(node, state_index); }
+	internal static unsafe h_error_t dad(NativeNode* node, int case_index, uint state_index) { return (case_index >= 0) ? SetNodeCaseState(node, (uint)case_index, state_index) : SelectState(node, state_index); }
 	
 	/// <summary>
 	/// Interval nodes (kind 33) use num + 1 bounds. A value outside the finite outer bounds gives

@@ -351,7 +351,7 @@ internal partial class Module1
 			return StatusUsageError;
 		}
 		// Looking up a name that the same class already holds counts as success, with no change.
-		NativeClass* existing = hhh9602(*(void**)((byte*)w_class + 1576), name);
+		NativeClass* existing = GetClassByName(*(void**)((byte*)w_class + 1576), name);
 		if (existing != null)
 		{
 			if (existing != w_class)
@@ -504,7 +504,7 @@ internal partial class Module1
 			case 112:
 				break;
 			case 111:
-				if (hhh10780(*(void**)((byte*)e + 16)) == null)
+				if (GetNodeName(*(void**)((byte*)e + 16)) == null)
 				{
 					return GetErrorCode();
 				}

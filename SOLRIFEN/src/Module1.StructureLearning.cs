@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     {
         bor = bop;
     }
-    internal static NativeNode * hhh13849(NativeDomain * domain)
+    internal static NativeNode * GetFirstNode(NativeDomain * domain)
     {
         h_error_t status;
         if (domain == null)
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
         }
         return *(NativeNode **)((byte *)domain + 564);
     }
-    internal static NativeNode * hhh8319(NativeNode * node)
+    internal static NativeNode * GetNextNode(NativeNode * node)
     {
         h_error_t status;
         if (node == null)
@@ -877,7 +877,7 @@ internal unsafe partial class Module1
         }
         return 0;
     }
-    internal static double hhh12985(NativeNode * node, uint s)
+    internal static double GetNodeStateValue(NativeNode * node, uint s)
     {
         h_error_t status;
         if (dfb(node, s) != 0)
@@ -928,7 +928,7 @@ internal unsafe partial class Module1
     {
         bqx = bqv;
     }
-    internal static sbyte* hhh11186(NativeNode * node, uint s)
+    internal static sbyte* GetNodeStateLabel(NativeNode * node, uint s)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -966,7 +966,7 @@ internal unsafe partial class Module1
         }
         return result;
     }
-    internal static int hhh7812(NativeNode * node, sbyte * label)
+    internal static int GetNodeStateIndex(NativeNode * node, sbyte * label)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -986,7 +986,7 @@ internal unsafe partial class Module1
         }
         return hhh9257(node, label);
     }
-    internal static int hhh11271(NativeNode * node, double value)
+    internal static int GetNodeStateIndexFromValue(NativeNode * node, double value)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -1142,7 +1142,7 @@ internal unsafe partial class Module1
         }
         return dfl(domain, mean, variance);
     }
-    internal static int hhh8169(NativeNode * node)
+    internal static int GetNodeSampledState(NativeNode * node)
     {
         h_error_t status = StatusError;
         if (node != null)
@@ -1163,7 +1163,7 @@ internal unsafe partial class Module1
         }
         return *(int *)((byte *)node + 244);
     }
-    internal static double hhh12667(NativeNode * node)
+    internal static double GetNodeSampledValue(NativeNode * node)
     {
         h_error_t status = StatusError;
         if (node != null)

@@ -191,7 +191,7 @@ internal partial class Module1
             return 0;
         }
     }
-    internal static unsafe h_error_t hhh6076(NativeDomain* domain, sbyte* key, sbyte* value)
+    internal static unsafe h_error_t SetDomainAttribute(NativeDomain* domain, sbyte* key, sbyte* value)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -213,7 +213,7 @@ internal partial class Module1
             return hhh8995((NativeAttribute**)((nint)domain + 1572), key, value, 1);
         }
     }
-    internal static unsafe sbyte* hhh5907(NativeDomain* domain, sbyte* key)
+    internal static unsafe sbyte* GetDomainAttribute(NativeDomain* domain, sbyte* key)
     {
         NativeAttribute* attribute;
         h_error_t check;
@@ -248,7 +248,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe h_error_t hhh13472(NativeNode* node, sbyte* key, sbyte* value)
+    internal static unsafe h_error_t SetNodeAttribute(NativeNode* node, sbyte* key, sbyte* value)
     {
         int invalid;
         if ((nint)node == 0)
@@ -270,7 +270,7 @@ internal partial class Module1
             return hhh8995((NativeAttribute**)((nint)node + 156), key, value, 1);
         }
     }
-    internal static unsafe sbyte* hhh10167(NativeNode* node, sbyte* key)
+    internal static unsafe sbyte* GetNodeAttribute(NativeNode* node, sbyte* key)
     {
         NativeAttribute* attribute;
         h_error_t check;
@@ -305,7 +305,7 @@ internal partial class Module1
             return result;
         }
     }
-    internal static unsafe NativeAttribute* hhh12841(NativeDomain* domain)
+    internal static unsafe NativeAttribute* GetDomainAttributes(NativeDomain* domain)
     {
         int invalid;
         if ((nint)domain == 0)
@@ -327,7 +327,7 @@ internal partial class Module1
             return *(NativeAttribute**)((nint)domain + 1572);
         }
     }
-    internal static unsafe NativeAttribute* hhh11498(NativeNode* node)
+    internal static unsafe NativeAttribute* GetNodeAttributes(NativeNode* node)
     {
         int invalid;
         if ((nint)node == 0)
@@ -349,7 +349,7 @@ internal partial class Module1
             return *(NativeAttribute**)((nint)node + 156);
         }
     }
-    internal static unsafe NativeAttribute* hhh9138(NativeAttribute* attribute)
+    internal static unsafe NativeAttribute* GetNextAttribute(NativeAttribute* attribute)
     {
         int invalid;
         if ((nint)attribute == 0)
@@ -371,7 +371,7 @@ internal partial class Module1
             return *(NativeAttribute**)((nint)attribute + 8);
         }
     }
-    internal static unsafe sbyte* hhh7532(NativeAttribute* attribute)
+    internal static unsafe sbyte* GetAttributeKey(NativeAttribute* attribute)
     {
         int invalid;
         if ((nint)attribute == 0)
@@ -393,7 +393,7 @@ internal partial class Module1
             return *(sbyte**)attribute;
         }
     }
-    internal static unsafe sbyte* hhh6887(NativeAttribute* attribute)
+    internal static unsafe sbyte* GetAttributeValue(NativeAttribute* attribute)
     {
         int invalid;
         if ((nint)attribute == 0)
@@ -976,7 +976,7 @@ internal partial class Module1
     /// Reports whether the table at +144 exists without creating it; returns -1 for an unsuitable
     /// node.
     /// </summary>
-    internal static unsafe int hhh5620(NativeNode* node)
+    internal static unsafe int NodeHasExperienceTable(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -1040,7 +1040,7 @@ internal partial class Module1
             return *(NativeTable**)((nint)node + 148);
         }
     }
-    internal static unsafe int hhh10730(NativeNode* node)
+    internal static unsafe int NodeHasFadingTable(NativeNode* node)
     {
         h_error_t check;
         unsafe
@@ -1691,7 +1691,7 @@ internal partial class Module1
             cursor = source_list;
             while (*cursor != null)
             {
-                sbyte* name = hhh10780(*cursor);
+                sbyte* name = GetNodeName(*cursor);
                 if (name == null)
                 {
                     return 0u;
@@ -1716,7 +1716,7 @@ internal partial class Module1
     /// The new table replaces the old one at +160 only after it has been built, so a failure leaves
     /// the node unchanged.
     /// </summary>
-    internal static unsafe NativeModel* hhh10755(NativeNode* node, NativeNode** tab_nodes)
+    internal static unsafe NativeModel* NewModel(NativeNode* node, NativeNode** tab_nodes)
     {
         NativeModel* table;
         int category;

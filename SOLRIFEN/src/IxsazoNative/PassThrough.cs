@@ -31,29 +31,29 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh8245((NativeDomain*)a));
         }
-        public unsafe static void* hhh12324()
+        public unsafe static void* NewClassCollection()
         {
-            return (Module1.hhh12324());
+            return (Module1.NewClassCollection());
         }
-        public unsafe static h_ex_error_t hhh10128(void* a)
+        public unsafe static h_ex_error_t DeleteClassCollection(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh10128((NativeClassCollection*)a));
+            return ((h_ex_error_t)Module1.DeleteClassCollection((NativeClassCollection*)a));
         }
-        public unsafe static void* hhh12788(void* a)
+        public unsafe static void* NewClass(void* a)
         {
-            return (Module1.hhh12788((NativeClassCollection*)a));
+            return (Module1.NewClass((NativeClassCollection*)a));
         }
-        public unsafe static h_ex_error_t hhh8002(void* a)
+        public unsafe static h_ex_error_t DeleteClass(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh8002((NativeClass*)a));
+            return ((h_ex_error_t)Module1.DeleteClass((NativeClass*)a));
         }
         public unsafe static void* hhh6996(void* a)
         {
             return (Module1.hhh6996((NativeClass*)a));
         }
-        public unsafe static h_ex_error_t hhh6939(void* a)
+        public unsafe static h_ex_error_t DeleteNode(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh6939((NativeNode*)a));
+            return ((h_ex_error_t)Module1.DeleteNode((NativeNode*)a));
         }
         public unsafe static h_ex_error_t SetNodeName(void* a, string b)
         {
@@ -65,11 +65,11 @@ namespace IxsazoNative
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
-        public unsafe static string hhh10780(void* a)
+        public unsafe static string GetNodeName(void* a)
         {
             // Builds a managed string straight from the returned char pointer without using dim or
             // freeing it. The native side keeps ownership of that buffer.
-            return (new string(Module1.hhh10780((NativeNode*)(a))));
+            return (new string(Module1.GetNodeName((NativeNode*)(a))));
         }
         public unsafe static void* CreateNode(void* a, IxsazoInterop.Enums.NodeCategory b, IxsazoInterop.Enums.NodeKind c, IxsazoInterop.Enums.NodeSubtype d, bool e)
         {
@@ -77,13 +77,13 @@ namespace IxsazoNative
             // signature takes an int flag.
             return (Module1.CreateNode((NativeDomain*)a, (NodeCategory)b, (NodeKind)c, (NodeSubtype)d, (int)(e ? 1 : 0)));
         }
-        public unsafe static void* hhh13849(void* a)
+        public unsafe static void* GetFirstNode(void* a)
         {
-            return (Module1.hhh13849((NativeDomain*)a));
+            return (Module1.GetFirstNode((NativeDomain*)a));
         }
-        public unsafe static void* hhh8319(void* a)
+        public unsafe static void* GetNextNode(void* a)
         {
-            return (Module1.hhh8319((NativeNode*)a));
+            return (Module1.GetNextNode((NativeNode*)a));
         }
         public unsafe static IxsazoInterop.Enums.NodeCategory GetNodeCategory(void* a)
         {
@@ -129,13 +129,13 @@ namespace IxsazoNative
         {
             return (Module1.GetDomainSlot((NativeDomain*)dom));
         }
-        public unsafe static void hhh13745(void* a, int b)
+        public unsafe static void SetClassCollectionSlot(void* a, int b)
         {
-            Module1.hhh13745((NativeClassCollection*)a, b);
+            Module1.SetClassCollectionSlot((NativeClassCollection*)a, b);
         }
-        public unsafe static int hhh10037(void* a)
+        public unsafe static int GetClassCollectionSlot(void* a)
         {
-            return (Module1.hhh10037((NativeClassCollection*)a));
+            return (Module1.GetClassCollectionSlot((NativeClassCollection*)a));
         }
         public unsafe static void SetNodeSlot(void* a, int b)
         {
@@ -145,73 +145,73 @@ namespace IxsazoNative
         {
             return (Module1.GetNodeSlot((NativeNode*)a));
         }
-        public unsafe static void* hhh7911(void* a, void* b)
+        public unsafe static void* NewInstanceNode(void* a, void* b)
         {
-            return (Module1.hhh7911((NativeClass*)a, (NativeClass*)b));
+            return (Module1.NewInstanceNode((NativeClass*)a, (NativeClass*)b));
         }
         public unsafe static h_ex_error_t AddParent(void* child, void* parent)
         {
             return ((h_ex_error_t)Module1.AddParent((NativeNode*)child, (NativeNode*)parent));
         }
-        public unsafe static h_ex_error_t hhh7402(void* a)
+        public unsafe static h_ex_error_t AddNodeToInputs(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh7402((NativeNode*)a));
+            return ((h_ex_error_t)Module1.AddNodeToInputs((NativeNode*)a));
         }
-        public unsafe static h_ex_error_t hhh8195(void* a)
+        public unsafe static h_ex_error_t AddNodeToOutputs(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh8195((NativeNode*)a));
+            return ((h_ex_error_t)Module1.AddNodeToOutputs((NativeNode*)a));
         }
-        public unsafe static void* hhh7805(void* node)
+        public unsafe static void* CloneNode(void* node)
         {
-            return (Module1.hhh7805((NativeNode*)node));
+            return (Module1.CloneNode((NativeNode*)node));
         }
-        public unsafe static bool hhh11176(void* a)
+        public unsafe static bool NodeEvidenceIsEntered(void* a)
         {
             // A nonzero native int maps to true and zero maps to false. All the bool wrappers in
             // this class convert results the same way.
-            return ((0 != Module1.hhh11176((NativeNode*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeEvidenceIsEntered((NativeNode*)a) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh12385(void* a)
+        public unsafe static bool NodeEvidenceIsPropagated(void* a)
         {
-            return ((0 != Module1.hhh12385((NativeNode*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeEvidenceIsPropagated((NativeNode*)a) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh10307(void* node)
+        public unsafe static bool NodeEvidenceToPropagate(void* node)
         {
-            return ((0 != Module1.hhh10307((NativeNode*)node) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeEvidenceToPropagate((NativeNode*)node) ? 1 : 0) != 0);
         }
-        public unsafe static string hhh7532(void* attribute)
+        public unsafe static string GetAttributeKey(void* attribute)
         {
-            return Module1.dim(Module1.hhh7532((NativeAttribute*)attribute));
+            return Module1.dim(Module1.GetAttributeKey((NativeAttribute*)attribute));
         }
-        public unsafe static string hhh6887(void* attribute)
+        public unsafe static string GetAttributeValue(void* attribute)
         {
-            return Module1.dim(Module1.hhh6887((NativeAttribute*)attribute));
+            return Module1.dim(Module1.GetAttributeValue((NativeAttribute*)attribute));
         }
-        public unsafe static void* hhh9138(void* attribute)
+        public unsafe static void* GetNextAttribute(void* attribute)
         {
-            return (Module1.hhh9138((NativeAttribute*)attribute));
+            return (Module1.GetNextAttribute((NativeAttribute*)attribute));
         }
-        public unsafe static void* hhh11498(void* node)
+        public unsafe static void* GetNodeAttributes(void* node)
         {
-            return (Module1.hhh11498((NativeNode*)node));
+            return (Module1.GetNodeAttributes((NativeNode*)node));
         }
-        public unsafe static string hhh10167(void* node, string key)
+        public unsafe static string GetNodeAttribute(void* node, string key)
         {
             var a = Module1.dio(key);
-            var b = Module1.hhh10167((NativeNode*)node, a);
+            var b = Module1.GetNodeAttribute((NativeNode*)node, a);
             Module1.dip(a);
             return Module1.dim(b);
         }
-        public unsafe static string hhh5907(void* node, string key)
+        public unsafe static string GetDomainAttribute(void* node, string key)
         {
             var a = Module1.dio(key);
-            var b = Module1.hhh5907((NativeDomain*)node, a);
+            var b = Module1.GetDomainAttribute((NativeDomain*)node, a);
             Module1.dip(a);
             return Module1.dim(b);
         }
-        public unsafe static void* hhh13157(void* a)
+        public unsafe static void* GetNodeChildren(void* a)
         {
-            return (Module1.hhh13157((NativeNode*)a));
+            return (Module1.GetNodeChildren((NativeNode*)a));
         }
         public unsafe static void* hhh8277(void* a, int b)
         {
@@ -219,50 +219,50 @@ namespace IxsazoNative
             // count, so b must be below the length reported for that array.
             return ((void**)a)[b];
         }
-        public unsafe static void* hhh8008(void* a, int b)
+        public unsafe static void* GetClassListItem(void* a, int b)
         {
             // Same unchecked indexed read as hhh8277; b must stay below the array's length.
             return ((void**)a)[b];
         }
-        public unsafe static IxsazoInterop.Enums.Constraint hhh13752(void* node_a, void* node_b)
+        public unsafe static IxsazoInterop.Enums.Constraint GetNodeEdgeConstraint(void* node_a, void* node_b)
         {
-            return ((IxsazoInterop.Enums.Constraint)Module1.hhh13752((NativeNode*)node_a, (NativeNode*)node_b));
+            return ((IxsazoInterop.Enums.Constraint)Module1.GetNodeEdgeConstraint((NativeNode*)node_a, (NativeNode*)node_b));
         }
-        public unsafe static void* hhh9120(void* a)
+        public unsafe static void* GetNodeHomeDomain(void* a)
         {
-            return (Module1.hhh9120((NativeNode*)a));
+            return (Module1.GetNodeHomeDomain((NativeNode*)a));
         }
-        public unsafe static void* hhh10593(void* node)
+        public unsafe static void* GetNodeHomeClass(void* node)
         {
-            return (Module1.hhh10593((NativeNode*)node));
+            return (Module1.GetNodeHomeClass((NativeNode*)node));
         }
-        public unsafe static void* hhh5862(void* a)
+        public unsafe static void* GetNodeInstance(void* a)
         {
-            return (Module1.hhh5862((NativeNode*)a));
+            return (Module1.GetNodeInstance((NativeNode*)a));
         }
-        public unsafe static void hhh7211(void* dom, int index)
+        public unsafe static void SetJunctionTreeSlot(void* dom, int index)
         {
-            Module1.hhh7211((NativeJunctionTree*)dom, index);
+            Module1.SetJunctionTreeSlot((NativeJunctionTree*)dom, index);
         }
-        public unsafe static int hhh11315(void* dom)
+        public unsafe static int GetJunctionTreeSlot(void* dom)
         {
-            return (Module1.hhh11315((NativeJunctionTree*)dom));
+            return (Module1.GetJunctionTreeSlot((NativeJunctionTree*)dom));
         }
-        public unsafe static void* hhh10653(void* node)
+        public unsafe static void* GetNodeJunctionTree(void* node)
         {
-            return (Module1.hhh10653((NativeNode*)node));
+            return (Module1.GetNodeJunctionTree((NativeNode*)node));
         }
-        public unsafe static string hhh11554(void* node)
+        public unsafe static string GetNodeLabel(void* node)
         {
-            return Module1.dim(Module1.hhh11554((NativeNode*)node));
+            return Module1.dim(Module1.GetNodeLabel((NativeNode*)node));
         }
-        public unsafe static void* hhh8975(void* node)
+        public unsafe static void* GetNodeMaster(void* node)
         {
-            return (Module1.hhh8975((NativeNode*)node));
+            return (Module1.GetNodeMaster((NativeNode*)node));
         }
-        public unsafe static void* hhh12956(void* a)
+        public unsafe static void* GetNodeParents(void* a)
         {
-            return (Module1.hhh12956((NativeNode*)a));
+            return (Module1.GetNodeParents((NativeNode*)a));
         }
         public unsafe static h_ex_error_t GetNodePosition(void* a, int* b, int* c)
         {
@@ -272,46 +272,46 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.SetNodePosition((NativeNode*)a, b, c));
         }
-        public unsafe static void* hhh9092(void* a)
+        public unsafe static void* GetNodeSource(void* a)
         {
-            return (Module1.hhh9092((NativeNode*)a));
+            return (Module1.GetNodeSource((NativeNode*)a));
         }
-        public unsafe static bool hhh11993(void* a)
+        public unsafe static bool NodeLikelihoodIsEntered(void* a)
         {
-            return ((0 != Module1.hhh11993((NativeNode*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeLikelihoodIsEntered((NativeNode*)a) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh13461(void* a)
+        public unsafe static bool NodeLikelihoodIsPropagated(void* a)
         {
-            return ((0 != Module1.hhh13461((NativeNode*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeLikelihoodIsPropagated((NativeNode*)a) ? 1 : 0) != 0);
         }
-        public unsafe static h_ex_error_t hhh12136(void* a)
+        public unsafe static h_ex_error_t RemoveNodeFromInputs(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh12136((NativeNode*)a));
+            return ((h_ex_error_t)Module1.RemoveNodeFromInputs((NativeNode*)a));
         }
-        public unsafe static h_ex_error_t hhh5696(void* a)
+        public unsafe static h_ex_error_t RemoveNodeFromOutputs(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh5696((NativeNode*)a));
+            return ((h_ex_error_t)Module1.RemoveNodeFromOutputs((NativeNode*)a));
         }
-        public unsafe static h_ex_error_t hhh10825(void* a, void* b)
+        public unsafe static h_ex_error_t RemoveNodeParent(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh10825((NativeNode*)a, (NativeNode*)b));
+            return ((h_ex_error_t)Module1.RemoveNodeParent((NativeNode*)a, (NativeNode*)b));
         }
-        public unsafe static h_ex_error_t hhh8341(void* a, void* b)
+        public unsafe static h_ex_error_t ReverseNodeEdge(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh8341((NativeNode*)a, (NativeNode*)b));
+            return ((h_ex_error_t)Module1.ReverseNodeEdge((NativeNode*)a, (NativeNode*)b));
         }
-        public unsafe static h_ex_error_t hhh13472(void* a, string b, string c)
+        public unsafe static h_ex_error_t SetNodeAttribute(void* a, string b, string c)
         {
             var d = Module1.dio(b);
             var e = Module1.dio(c);
-            var f = Module1.hhh13472((NativeNode*)a, d, e);
+            var f = Module1.SetNodeAttribute((NativeNode*)a, d, e);
             Module1.dip(e);
             Module1.dip(d);
             return ((h_ex_error_t)f);
         }
-        public unsafe static h_ex_error_t hhh13669(void* a, void* b, IxsazoInterop.Enums.Constraint c)
+        public unsafe static h_ex_error_t SetNodeEdgeConstraint(void* a, void* b, IxsazoInterop.Enums.Constraint c)
         {
-            return ((h_ex_error_t)Module1.hhh13669((NativeNode*)a, (NativeNode*)b, (Constraint)c));
+            return ((h_ex_error_t)Module1.SetNodeEdgeConstraint((NativeNode*)a, (NativeNode*)b, (Constraint)c));
         }
         public unsafe static h_ex_error_t SetNodeLabel(void* a, string b)
         {
@@ -320,45 +320,45 @@ namespace IxsazoNative
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
-        public unsafe static h_ex_error_t hhh6691(void* a, void* b, void* c)
+        public unsafe static h_ex_error_t SwitchNodeParent(void* a, void* b, void* c)
         {
-            return ((h_ex_error_t)Module1.hhh6691((NativeNode*)a, (NativeNode*)b, (NativeNode*)c));
+            return ((h_ex_error_t)Module1.SwitchNodeParent((NativeNode*)a, (NativeNode*)b, (NativeNode*)c));
         }
-        public unsafe static bool hhh7781(void* a, uint b)
+        public unsafe static bool NodeCaseIsSet(void* a, uint b)
         {
-            return ((0 != Module1.hhh7781((NativeNode*)a, b) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeCaseIsSet((NativeNode*)a, b) ? 1 : 0) != 0);
         }
-        public unsafe static h_ex_error_t hhh10369(void* a, uint b, double c)
+        public unsafe static h_ex_error_t EnterNodeFinding(void* a, uint b, double c)
         {
-            return ((h_ex_error_t)Module1.hhh10369((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.EnterNodeFinding((NativeNode*)a, b, c));
         }
-        public unsafe static h_ex_error_t hhh12558(void* a)
+        public unsafe static h_ex_error_t GenerateNodeTable(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh12558((NativeNode*)a));
+            return ((h_ex_error_t)Module1.GenerateNodeTable((NativeNode*)a));
         }
-        public unsafe static double hhh10451(void* a, uint b)
+        public unsafe static double GetNodeBelief(void* a, uint b)
         {
-            return (Module1.hhh10451((NativeNode*)a, b));
+            return (Module1.GetNodeBelief((NativeNode*)a, b));
         }
-        public unsafe static int hhh11259(void* a, uint b)
+        public unsafe static int GetNodeCaseState(void* a, uint b)
         {
-            return (Module1.hhh11259((NativeNode*)a, b));
+            return (Module1.GetNodeCaseState((NativeNode*)a, b));
         }
-        public unsafe static double hhh11939(void* a, uint b)
+        public unsafe static double GetNodeEnteredFinding(void* a, uint b)
         {
-            return (Module1.hhh11939((NativeNode*)a, b));
+            return (Module1.GetNodeEnteredFinding((NativeNode*)a, b));
         }
-        public unsafe static double hhh6240(void* a)
+        public unsafe static double GetNodeEntropy(void* a)
         {
-            return (Module1.hhh6240((NativeNode*)a));
+            return (Module1.GetNodeEntropy((NativeNode*)a));
         }
-        public unsafe static void hhh8213(void* table, int index)
+        public unsafe static void SetTableSlot(void* table, int index)
         {
-            Module1.hhh8213((NativeTable*)table, index);
+            Module1.SetTableSlot((NativeTable*)table, index);
         }
-        public unsafe static int hhh8897(void* table)
+        public unsafe static int GetTableSlot(void* table)
         {
-            return (Module1.hhh8897((NativeTable*)table));
+            return (Module1.GetTableSlot((NativeTable*)table));
         }
         public unsafe static void* GetExperienceTable(void* a)
         {
@@ -368,44 +368,44 @@ namespace IxsazoNative
         {
             return (Module1.GetFadingTable((NativeNode*)a));
         }
-        public unsafe static double hhh11429(void* a, void* b)
+        public unsafe static double GetNodeMutualInformation(void* a, void* b)
         {
-            return (Module1.hhh11429((NativeNode*)a, (NativeNode*)b));
+            return (Module1.GetNodeMutualInformation((NativeNode*)a, (NativeNode*)b));
         }
         public unsafe static int GetNodeStateCount(void* a)
         {
             return (Module1.GetNodeStateCount((NativeNode*)a));
         }
-        public unsafe static double hhh10366(void* a, uint b)
+        public unsafe static double GetNodePropagatedFinding(void* a, uint b)
         {
-            return (Module1.hhh10366((NativeNode*)a, b));
+            return (Module1.GetNodePropagatedFinding((NativeNode*)a, b));
         }
-        public unsafe static int hhh8169(void* node)
+        public unsafe static int GetNodeSampledState(void* node)
         {
-            return Module1.hhh8169((NativeNode*)node);
+            return Module1.GetNodeSampledState((NativeNode*)node);
         }
-        public unsafe static int hhh7812(void* a, string b)
+        public unsafe static int GetNodeStateIndex(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh7812((NativeNode*)a, c);
+            var d = Module1.GetNodeStateIndex((NativeNode*)a, c);
             Module1.dip(c);
             return d;
         }
-        public unsafe static string hhh11186(void* a, uint b)
+        public unsafe static string GetNodeStateLabel(void* a, uint b)
         {
-            return Module1.dim(Module1.hhh11186((NativeNode*)a, b));
+            return Module1.dim(Module1.GetNodeStateLabel((NativeNode*)a, b));
         }
         public unsafe static void* GetNodeTable(void* a)
         {
             return (Module1.GetNodeTable((NativeNode*)a));
         }
-        public unsafe static bool hhh5620(void* a)
+        public unsafe static bool NodeHasExperienceTable(void* a)
         {
-            return ((0 != Module1.hhh5620((NativeNode*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeHasExperienceTable((NativeNode*)a) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh10730(void* a)
+        public unsafe static bool NodeHasFadingTable(void* a)
         {
-            return ((0 != Module1.hhh10730((NativeNode*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.NodeHasFadingTable((NativeNode*)a) ? 1 : 0) != 0);
         }
         public unsafe static h_ex_error_t RetractFindings(void* a)
         {
@@ -415,9 +415,9 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.SelectState((NativeNode*)a, b));
         }
-        public unsafe static h_ex_error_t hhh13167(void* a, uint b, uint c)
+        public unsafe static h_ex_error_t SetNodeCaseState(void* a, uint b, uint c)
         {
-            return ((h_ex_error_t)Module1.hhh13167((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.SetNodeCaseState((NativeNode*)a, b, c));
         }
         public unsafe static h_ex_error_t SetStateCount(void* a, uint b)
         {
@@ -430,150 +430,150 @@ namespace IxsazoNative
             Module1.dip(d);
             return ((h_ex_error_t)e);
         }
-        public unsafe static h_ex_error_t hhh13877(void* a, uint b)
+        public unsafe static h_ex_error_t UnsetNodeCase(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh13877((NativeNode*)a, b));
+            return ((h_ex_error_t)Module1.UnsetNodeCase((NativeNode*)a, b));
         }
-        public unsafe static double hhh9696(void* a, uint b)
+        public unsafe static double GetNodeExpectedUtility(void* a, uint b)
         {
-            return (Module1.hhh9696((NativeNode*)a, b));
+            return (Module1.GetNodeExpectedUtility((NativeNode*)a, b));
         }
-        public unsafe static double hhh12985(void* a, uint b)
+        public unsafe static double GetNodeStateValue(void* a, uint b)
         {
-            return (Module1.hhh12985((NativeNode*)a, b));
+            return (Module1.GetNodeStateValue((NativeNode*)a, b));
         }
-        public unsafe static int hhh11271(void* a, double b)
+        public unsafe static int GetNodeStateIndexFromValue(void* a, double b)
         {
-            return (Module1.hhh11271((NativeNode*)a, b));
+            return (Module1.GetNodeStateIndexFromValue((NativeNode*)a, b));
         }
-        public unsafe static h_ex_error_t hhh10549(void* a, uint b, double c)
+        public unsafe static h_ex_error_t SetNodeStateValue(void* a, uint b, double c)
         {
-            return ((h_ex_error_t)Module1.hhh10549((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.SetNodeStateValue((NativeNode*)a, b, c));
         }
-        public unsafe static h_ex_error_t hhh8859(void* a, double b)
+        public unsafe static h_ex_error_t EnterNodeValue(void* a, double b)
         {
-            return ((h_ex_error_t)Module1.hhh8859((NativeNode*)a, b));
+            return ((h_ex_error_t)Module1.EnterNodeValue((NativeNode*)a, b));
         }
-        public unsafe static double hhh10527(void* a, uint b)
+        public unsafe static double GetNodeAlpha(void* a, uint b)
         {
-            return (Module1.hhh10527((NativeNode*)a, b));
+            return (Module1.GetNodeAlpha((NativeNode*)a, b));
         }
-        public unsafe static double hhh11984(void* a, void* b, uint c)
+        public unsafe static double GetNodeBeta(void* a, void* b, uint c)
         {
-            return (Module1.hhh11984((NativeNode*)a, (NativeNode*)b, c));
+            return (Module1.GetNodeBeta((NativeNode*)a, (NativeNode*)b, c));
         }
-        public unsafe static double hhh5992(void* a, uint b)
+        public unsafe static double GetNodeGamma(void* a, uint b)
         {
-            return (Module1.hhh5992((NativeNode*)a, b));
+            return (Module1.GetNodeGamma((NativeNode*)a, b));
         }
-        public unsafe static double hhh5922(void* a)
+        public unsafe static double GetNodeMean(void* a)
         {
-            return (Module1.hhh5922((NativeNode*)a));
+            return (Module1.GetNodeMean((NativeNode*)a));
         }
-        public unsafe static double hhh12755(void* a, uint b)
+        public unsafe static double GetNodeCaseValue(void* a, uint b)
         {
-            return (Module1.hhh12755((NativeNode*)a, b));
+            return (Module1.GetNodeCaseValue((NativeNode*)a, b));
         }
-        public unsafe static h_ex_error_t hhh10526(void* a, uint b, double c)
+        public unsafe static h_ex_error_t SetNodeCaseValue(void* a, uint b, double c)
         {
-            return ((h_ex_error_t)Module1.hhh10526((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.SetNodeCaseValue((NativeNode*)a, b, c));
         }
-        public unsafe static h_ex_error_t hhh6012(void* a, double b, uint c)
+        public unsafe static h_ex_error_t SetNodeAlpha(void* a, double b, uint c)
         {
-            return ((h_ex_error_t)Module1.hhh6012((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.SetNodeAlpha((NativeNode*)a, b, c));
         }
-        public unsafe static h_ex_error_t hhh12382(void* a, double b, void* c, uint d)
+        public unsafe static h_ex_error_t SetNodeBeta(void* a, double b, void* c, uint d)
         {
-            return ((h_ex_error_t)Module1.hhh12382((NativeNode*)a, b, (NativeNode*)c, d));
+            return ((h_ex_error_t)Module1.SetNodeBeta((NativeNode*)a, b, (NativeNode*)c, d));
         }
-        public unsafe static h_ex_error_t hhh10897(void* a, double b, uint c)
+        public unsafe static h_ex_error_t SetNodeGamma(void* a, double b, uint c)
         {
-            return ((h_ex_error_t)Module1.hhh10897((NativeNode*)a, b, c));
+            return ((h_ex_error_t)Module1.SetNodeGamma((NativeNode*)a, b, c));
         }
-        public unsafe static void* hhh6312(void* a)
+        public unsafe static void* GetNodeDistribution(void* a)
         {
-            return (Module1.hhh6312((NativeNode*)a));
+            return (Module1.GetNodeDistribution((NativeNode*)a));
         }
-        public unsafe static double hhh11922(void* a)
+        public unsafe static double GetNodeEnteredValue(void* a)
         {
-            return (Module1.hhh11922((NativeNode*)a));
+            return (Module1.GetNodeEnteredValue((NativeNode*)a));
         }
-        public unsafe static double hhh9159(void* a)
+        public unsafe static double GetNodePropagatedValue(void* a)
         {
-            return (Module1.hhh9159((NativeNode*)a));
+            return (Module1.GetNodePropagatedValue((NativeNode*)a));
         }
-        public unsafe static double hhh12667(void* a)
+        public unsafe static double GetNodeSampledValue(void* a)
         {
-            return (Module1.hhh12667((NativeNode*)a));
+            return (Module1.GetNodeSampledValue((NativeNode*)a));
         }
-        public unsafe static double hhh13209(void* a)
+        public unsafe static double GetNodeVariance(void* a)
         {
-            return (Module1.hhh13209((NativeNode*)a));
+            return (Module1.GetNodeVariance((NativeNode*)a));
         }
-        public unsafe static void* hhh7232(void* instance, void* input)
+        public unsafe static void* GetNodeInput(void* instance, void* input)
         {
-            return (Module1.hhh7232((NativeNode*)instance, (NativeNode*)input));
+            return (Module1.GetNodeInput((NativeNode*)instance, (NativeNode*)input));
         }
-        public unsafe static void* hhh11961(void* instance)
+        public unsafe static void* GetNodeInstanceClass(void* instance)
         {
-            return (Module1.hhh11961((NativeNode*)instance));
+            return (Module1.GetNodeInstanceClass((NativeNode*)instance));
         }
-        public unsafe static void* hhh6944(void* a, void* b)
+        public unsafe static void* GetNodeOutput(void* a, void* b)
         {
-            return (Module1.hhh6944((NativeNode*)a, (NativeNode*)b));
+            return (Module1.GetNodeOutput((NativeNode*)a, (NativeNode*)b));
         }
-        public unsafe static void* hhh8347(void* a)
+        public unsafe static void* GetClassOutputs(void* a)
         {
-            return (Module1.hhh8347((NativeClass*)a));
+            return (Module1.GetClassOutputs((NativeClass*)a));
         }
-        public unsafe static h_ex_error_t hhh11756(void* a, void* b, void* c)
+        public unsafe static h_ex_error_t SetNodeInput(void* a, void* b, void* c)
         {
-            return ((h_ex_error_t)Module1.hhh11756((NativeNode*)a, (NativeNode*)b, (NativeNode*)c));
+            return ((h_ex_error_t)Module1.SetNodeInput((NativeNode*)a, (NativeNode*)b, (NativeNode*)c));
         }
-        public unsafe static h_ex_error_t hhh10424(void* a, void* b)
+        public unsafe static h_ex_error_t SubstituteNodeClass(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh10424((NativeNode*)a, (NativeClass*)b));
+            return ((h_ex_error_t)Module1.SubstituteNodeClass((NativeNode*)a, (NativeClass*)b));
         }
-        public unsafe static h_ex_error_t hhh12496(void* a, void* b)
+        public unsafe static h_ex_error_t UnsetNodeInput(void* a, void* b)
         {
-            return ((h_ex_error_t)Module1.hhh12496((NativeNode*)a, (NativeNode*)b));
+            return ((h_ex_error_t)Module1.UnsetNodeInput((NativeNode*)a, (NativeNode*)b));
         }
-        public unsafe static void* hhh9672(void* a)
+        public unsafe static void* GetClassCollection(void* a)
         {
-            return (Module1.hhh9672((NativeClass*)a));
+            return (Module1.GetClassCollection((NativeClass*)a));
         }
-        public unsafe static void* hhh8393(void* a)
+        public unsafe static void* GetClassInputs(void* a)
         {
-            return (Module1.hhh8393((NativeClass*)a));
+            return (Module1.GetClassInputs((NativeClass*)a));
         }
-        public unsafe static void* hhh9881(void* a)
+        public unsafe static void* GetClassInstances(void* a)
         {
-            return (Module1.hhh9881((NativeClass*)a));
+            return (Module1.GetClassInstances((NativeClass*)a));
         }
-        public unsafe static string hhh6349(void* a)
+        public unsafe static string GetClassName(void* a)
         {
             // Copies from a native char pointer that stays owned by the native side; nothing is
             // freed here.
-            return (new string(Module1.hhh6349((NativeClass*)(a))));
+            return (new string(Module1.GetClassName((NativeClass*)(a))));
         }
-        public unsafe static h_ex_error_t hhh5701(void* a, string b)
+        public unsafe static h_ex_error_t SetClassName(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh5701((NativeClass*)a, c);
+            var d = Module1.SetClassName((NativeClass*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
-        public unsafe static void hhh13404(void* a)
+        public unsafe static void CloseDomainLogFile(void* a)
         {
-            Module1.hhh13404((NativeDomain*)a);
+            Module1.CloseDomainLogFile((NativeDomain*)a);
         }
-        public unsafe static h_ex_error_t hhh6507(void* a)
+        public unsafe static h_ex_error_t GenerateDomainTables(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh6507((NativeDomain*)a));
+            return ((h_ex_error_t)Module1.GenerateDomainTables((NativeDomain*)a));
         }
-        public unsafe static void* hhh12841(void* a)
+        public unsafe static void* GetDomainAttributes(void* a)
         {
-            return (Module1.hhh12841((NativeDomain*)a));
+            return (Module1.GetDomainAttributes((NativeDomain*)a));
         }
         public unsafe static string GetDomainName(void* a)
         {
@@ -597,15 +597,15 @@ namespace IxsazoNative
         /// <summary>
         /// Returns double.MaxValue as a constant, with no call into the native side.
         /// </summary>
-        public static double hhh10581()
+        public static double GetInfinity()
         {
             return (double.MaxValue);
         }
-        public unsafe static h_ex_error_t hhh6076(void* a, string b, string c)
+        public unsafe static h_ex_error_t SetDomainAttribute(void* a, string b, string c)
         {
             var d = Module1.dio(b);
             var e = Module1.dio(c);
-            var f = Module1.hhh6076((NativeDomain*)a, d, e);
+            var f = Module1.SetDomainAttribute((NativeDomain*)a, d, e);
             Module1.dip(e);
             Module1.dip(d);
             return ((h_ex_error_t)f);
@@ -617,21 +617,21 @@ namespace IxsazoNative
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
-        public unsafe static void* hhh9602(void* a, string b)
+        public unsafe static void* GetClassByName(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh9602((NativeClassCollection*)a, c);
+            var d = Module1.GetClassByName((NativeClassCollection*)a, c);
             Module1.dip(c);
             return (d);
         }
-        public unsafe static void* hhh12543(void* a)
+        public unsafe static void* GetClassCollectionMembers(void* a)
         {
-            return (Module1.hhh12543((NativeClassCollection*)a));
+            return (Module1.GetClassCollectionMembers((NativeClassCollection*)a));
         }
-        public unsafe static h_ex_error_t hhh8301(void* a, string b)
+        public unsafe static h_ex_error_t SaveClassCollectionAsNet(void* a, string b)
         {
             var c = Module1.dio(b);
-            var d = Module1.hhh8301((NativeClassCollection*)a, c);
+            var d = Module1.SaveClassCollectionAsNet((NativeClassCollection*)a, c);
             Module1.dip(c);
             return ((h_ex_error_t)d);
         }
@@ -751,9 +751,9 @@ namespace IxsazoNative
         {
             return (Module1.hhh6585((NativeDomain*)a));
         }
-        public unsafe static void* hhh5710(void* a)
+        public unsafe static void* GetNextJunctionTree(void* a)
         {
-            return (Module1.hhh5710((NativeJunctionTree*)a));
+            return (Module1.GetNextJunctionTree((NativeJunctionTree*)a));
         }
         public unsafe static double hhh7196(void* a)
         {
@@ -937,75 +937,75 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh9856((NativeDomain*)a));
         }
-        public unsafe static bool hhh9762(void* a)
+        public unsafe static bool JunctionTreeCgEvidenceIsPropagated(void* a)
         {
-            return ((0 != Module1.hhh9762((NativeJunctionTree*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.JunctionTreeCgEvidenceIsPropagated((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh9870(void* a, int b)
+        public unsafe static bool JunctionTreeEquilibriumIs(void* a, int b)
         {
-            return ((0 != Module1.hhh9870((NativeJunctionTree*)a, (Equilibrium)b) ? 1 : 0) != 0);
+            return ((0 != Module1.JunctionTreeEquilibriumIs((NativeJunctionTree*)a, (Equilibrium)b) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh11567(void* a)
+        public unsafe static bool JunctionTreeEvidenceIsPropagated(void* a)
         {
-            return ((0 != Module1.hhh11567((NativeJunctionTree*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.JunctionTreeEvidenceIsPropagated((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh8050(void* a, int b)
+        public unsafe static bool JunctionTreeEvidenceModeIs(void* a, int b)
         {
-            return ((0 != Module1.hhh8050((NativeJunctionTree*)a, (EvidenceMode)b) ? 1 : 0) != 0);
+            return ((0 != Module1.JunctionTreeEvidenceModeIs((NativeJunctionTree*)a, (EvidenceMode)b) ? 1 : 0) != 0);
         }
-        public unsafe static bool hhh6430(void* a)
+        public unsafe static bool JunctionTreeEvidenceToPropagate(void* a)
         {
-            return ((0 != Module1.hhh6430((NativeJunctionTree*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.JunctionTreeEvidenceToPropagate((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
-        public unsafe static void hhh9396(void* clique, int index)
+        public unsafe static void SetCliqueSlot(void* clique, int index)
         {
-            Module1.hhh9396((NativeClique*)clique, index);
+            Module1.SetCliqueSlot((NativeClique*)clique, index);
         }
-        public unsafe static int hhh10023(void* clique)
+        public unsafe static int GetCliqueSlot(void* clique)
         {
-            return (Module1.hhh10023((NativeClique*)clique));
+            return (Module1.GetCliqueSlot((NativeClique*)clique));
         }
-        public unsafe static void* hhh8628(void* a)
+        public unsafe static void* GetCliqueJunctionTree(void* a)
         {
-            return (Module1.hhh8628((NativeClique*)a));
+            return (Module1.GetCliqueJunctionTree((NativeClique*)a));
         }
-        public unsafe static void* hhh6242(void* a)
+        public unsafe static void* GetCliqueMembers(void* a)
         {
-            return (Module1.hhh6242((NativeClique*)a));
+            return (Module1.GetCliqueMembers((NativeClique*)a));
         }
-        public unsafe static void* hhh11279(void* a, int b)
+        public unsafe static void* GetCliqueListItem(void* a, int b)
         {
             // Unchecked read of pointer slot b; the caller keeps b within the array's size.
             return ((void**)a)[b];
         }
-        public unsafe static void* hhh6216(void* a)
+        public unsafe static void* GetCliqueNeighbors(void* a)
         {
-            return (Module1.hhh6216((NativeClique*)a));
+            return (Module1.GetCliqueNeighbors((NativeClique*)a));
         }
-        public unsafe static void* hhh9644(void* a)
+        public unsafe static void* GetJunctionTreeCliques(void* a)
         {
-            return (Module1.hhh9644((NativeJunctionTree*)a));
+            return (Module1.GetJunctionTreeCliques((NativeJunctionTree*)a));
         }
-        public unsafe static double hhh5726(void* a)
+        public unsafe static double GetJunctionTreeConflict(void* a)
         {
-            return (Module1.hhh5726((NativeJunctionTree*)a));
+            return (Module1.GetJunctionTreeConflict((NativeJunctionTree*)a));
         }
-        public unsafe static void* hhh12648(void* a)
+        public unsafe static void* GetJunctionTreeRoot(void* a)
         {
-            return (Module1.hhh12648((NativeJunctionTree*)a));
+            return (Module1.GetJunctionTreeRoot((NativeJunctionTree*)a));
         }
-        public unsafe static bool hhh11211(void* a)
+        public unsafe static bool JunctionTreeLikelihoodIsPropagated(void* a)
         {
-            return ((0 != Module1.hhh11211((NativeJunctionTree*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.JunctionTreeLikelihoodIsPropagated((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
-        public unsafe static h_ex_error_t hhh11169(void* a, int b, int c)
+        public unsafe static h_ex_error_t PropagateJunctionTree(void* a, int b, int c)
         {
             // Both ints are cast to native enums unchecked and must match defined members.
-            return ((h_ex_error_t)Module1.hhh11169((NativeJunctionTree*)a, (Equilibrium)b, (EvidenceMode)c));
+            return ((h_ex_error_t)Module1.PropagateJunctionTree((NativeJunctionTree*)a, (Equilibrium)b, (EvidenceMode)c));
         }
-        public unsafe static bool hhh8594(void* a)
+        public unsafe static bool JunctionTreeTablesToPropagate(void* a)
         {
-            return ((0 != Module1.hhh8594((NativeJunctionTree*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.JunctionTreeTablesToPropagate((NativeJunctionTree*)a) ? 1 : 0) != 0);
         }
         public unsafe static void* hhh12315(string a, string b)
         {
@@ -1051,51 +1051,51 @@ namespace IxsazoNative
             Module1.free(c);
             return ((h_ex_error_t)d);
         }
-        public unsafe static void hhh8614(void* a, int b)
+        public unsafe static void SetModelSlot(void* a, int b)
         {
-            Module1.hhh8614((NativeModel*)a, b);
+            Module1.SetModelSlot((NativeModel*)a, b);
         }
-        public unsafe static int hhh13868(void* a)
+        public unsafe static int GetModelSlot(void* a)
         {
-            return (Module1.hhh13868((NativeModel*)a));
+            return (Module1.GetModelSlot((NativeModel*)a));
         }
-        public unsafe static void* hhh10755(void* a, List<IxsazoInterop.ObjectHandle> b)
+        public unsafe static void* NewModel(void* a, List<IxsazoInterop.ObjectHandle> b)
         {
             var c = Module1.din(b);
-            var d = Module1.hhh10755((NativeNode*)a, c);
+            var d = Module1.NewModel((NativeNode*)a, c);
             Module1.free(c);
             return (d);
         }
-        public unsafe static h_ex_error_t hhh13232(void* a)
+        public unsafe static h_ex_error_t DeleteModel(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh13232((NativeModel*)a));
+            return ((h_ex_error_t)Module1.DeleteModel((NativeModel*)a));
         }
-        public unsafe static void* hhh11889(void* a)
+        public unsafe static void* GetModelNodes(void* a)
         {
-            return (Module1.hhh11889((NativeModel*)a));
+            return (Module1.GetModelNodes((NativeModel*)a));
         }
-        public unsafe static void* hhh8238(void* a)
+        public unsafe static void* GetNodeModel(void* a)
         {
-            return (Module1.hhh8238((NativeNode*)a));
+            return (Module1.GetNodeModel((NativeNode*)a));
         }
-        public unsafe static uint hhh7850(void* a)
+        public unsafe static uint GetModelSize(void* a)
         {
-            return (Module1.hhh7850((NativeModel*)a));
+            return (Module1.GetModelSize((NativeModel*)a));
         }
-        public unsafe static h_ex_error_t hhh6710(void* a, uint b)
+        public unsafe static h_ex_error_t SetModelNumberOfSamplesPerInterval(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh6710((NativeModel*)a, b));
+            return ((h_ex_error_t)Module1.SetModelNumberOfSamplesPerInterval((NativeModel*)a, b));
         }
-        public unsafe static int hhh7744(void* a)
+        public unsafe static int GetModelNumberOfSamplesPerInterval(void* a)
         {
-            return Module1.hhh7744((NativeModel*)a);
+            return Module1.GetModelNumberOfSamplesPerInterval((NativeModel*)a);
         }
-        public unsafe static string hhh13434(void* a)
+        public unsafe static string ExpressionToString(void* a)
         {
             // The native string comes back as an owned allocation. It is copied into a managed
             // string first and only then freed, because freeing first would leave dim reading
             // released memory.
-            var b = Module1.hhh13434((NativeExpression*)a);
+            var b = Module1.ExpressionToString((NativeExpression*)a);
             var c = Module1.dim(b);
             Module1.free(b);
             return (c);
@@ -1104,39 +1104,39 @@ namespace IxsazoNative
         {
             return (Module1.hhh13712((NativeNode*)a));
         }
-        public unsafe static IxsazoInterop.Enums.Operator hhh13212(void* a)
+        public unsafe static IxsazoInterop.Enums.Operator GetExpressionOperator(void* a)
         {
-            return ((IxsazoInterop.Enums.Operator)Module1.hhh13212((NativeExpression*)a));
+            return ((IxsazoInterop.Enums.Operator)Module1.GetExpressionOperator((NativeExpression*)a));
         }
-        public unsafe static bool hhh6501(void* a)
+        public unsafe static bool IsCompositeExpression(void* a)
         {
-            return ((0 != Module1.hhh6501((NativeExpression*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.IsCompositeExpression((NativeExpression*)a) ? 1 : 0) != 0);
         }
-        public unsafe static void* hhh6915(void* a)
+        public unsafe static void* GetExpressionOperands(void* a)
         {
-            return (Module1.hhh6915((NativeExpression*)a));
+            return (Module1.GetExpressionOperands((NativeExpression*)a));
         }
-        public unsafe static void* hhh11405(void* a, int b)
+        public unsafe static void* GetExpressionListItem(void* a, int b)
         {
             // Unchecked read of pointer slot b; the caller keeps b within the array's size.
             return ((void**)a)[b];
         }
-        public unsafe static void* hhh6249(void* a)
+        public unsafe static void* GetExpressionNode(void* a)
         {
-            return (Module1.hhh6249((NativeExpression*)a));
+            return (Module1.GetExpressionNode((NativeExpression*)a));
         }
-        public unsafe static void* hhh11781(bool a)
+        public unsafe static void* NewBooleanExpression(bool a)
         {
-            return (Module1.hhh11781((int)(a ? 1 : 0)));
+            return (Module1.NewBooleanExpression((int)(a ? 1 : 0)));
         }
-        public unsafe static bool hhh10154(void* a)
+        public unsafe static bool GetExpressionBoolean(void* a)
         {
-            return ((0 != Module1.hhh10154((NativeExpression*)a) ? 1 : 0) != 0);
+            return ((0 != Module1.GetExpressionBoolean((NativeExpression*)a) ? 1 : 0) != 0);
         }
-        public unsafe static void* hhh12847(string a)
+        public unsafe static void* NewLabelExpression(string a)
         {
             var b = Module1.dio(a);
-            var c = Module1.hhh12847(b);
+            var c = Module1.NewLabelExpression(b);
             Module1.dip(b);
             return (c);
         }
@@ -1144,7 +1144,7 @@ namespace IxsazoNative
         {
             return (Module1.hhh9717((double)a));
         }
-        public unsafe static void* hhh11009(int a)
+        public unsafe static void* NewExpressionList(int a)
         {
             // Allocates room for a elements of 4 bytes each; for example, a = 10 asks for 40
             // bytes. A negative a turns into a huge uint before the size is computed, so callers
@@ -1153,9 +1153,9 @@ namespace IxsazoNative
         }
         /// <summary>
         /// Releases a block with Module1.free, so it must only be handed memory that came from the
-        /// matching allocator, such as the array returned by hhh11009.
+        /// matching allocator, such as the array returned by NewExpressionList.
         /// </summary>
-        public unsafe static void hhh13234(void* a)
+        public unsafe static void DeleteExpressionList(void* a)
         {
             Module1.free(a);
         }
@@ -1163,35 +1163,35 @@ namespace IxsazoNative
         /// Writes slot b of a pointer array with no bounds check; b must be below the length the
         /// array was allocated with.
         /// </summary>
-        public unsafe static void hhh12457(void* a, int b, void* c)
+        public unsafe static void SetExpressionListItem(void* a, int b, void* c)
         {
             ((void**)a)[b] = c;
         }
-        public unsafe static void* hhh9986(IxsazoInterop.Enums.Operator a, void* b)
+        public unsafe static void* NewCompositeExpression(IxsazoInterop.Enums.Operator a, void* b)
         {
             // b must point to a native array of NativeExpression pointers, because it is reinterpreted as
             // NativeExpression**.
-            return (Module1.hhh9986((Operator)a, (NativeExpression**)b));
+            return (Module1.NewCompositeExpression((Operator)a, (NativeExpression**)b));
         }
-        public unsafe static h_ex_error_t hhh6494(void* a)
+        public unsafe static h_ex_error_t DeleteExpression(void* a)
         {
-            return ((h_ex_error_t)Module1.hhh6494((NativeExpression*)a));
+            return ((h_ex_error_t)Module1.DeleteExpression((NativeExpression*)a));
         }
-        public unsafe static void* hhh8344(void* a, uint b)
+        public unsafe static void* GetModelExpression(void* a, uint b)
         {
-            return (Module1.hhh8344((NativeModel*)a, b));
+            return (Module1.GetModelExpression((NativeModel*)a, b));
         }
-        public unsafe static h_ex_error_t hhh13717(void* a, uint b, void* c)
+        public unsafe static h_ex_error_t SetModelExpression(void* a, uint b, void* c)
         {
-            return ((h_ex_error_t)Module1.hhh13717((NativeModel*)a, b, (NativeExpression*)c));
+            return ((h_ex_error_t)Module1.SetModelExpression((NativeModel*)a, b, (NativeExpression*)c));
         }
-        public unsafe static string hhh7590(void* a)
+        public unsafe static string GetExpressionLabel(void* a)
         {
-            return Module1.dim(Module1.hhh7590((NativeExpression*)a));
+            return Module1.dim(Module1.GetExpressionLabel((NativeExpression*)a));
         }
-        public unsafe static double hhh12817(void* a)
+        public unsafe static double GetExpressionNumber(void* a)
         {
-            return (Module1.hhh12817((NativeExpression*)a));
+            return (Module1.GetExpressionNumber((NativeExpression*)a));
         }
         public unsafe static h_ex_error_t hhh12412(void* a, uint* b, uint index)
         {
@@ -1214,21 +1214,21 @@ namespace IxsazoNative
         {
             return ((0 != Module1.hhh5929((NativeDomain*)a) ? 1 : 0) != 0);
         }
-        public unsafe static uint hhh11673(void* a)
+        public unsafe static uint GetJunctionTreeTotalCGSize(void* a)
         {
-            return (Module1.hhh11673((NativeJunctionTree*)a));
+            return (Module1.GetJunctionTreeTotalCGSize((NativeJunctionTree*)a));
         }
-        public unsafe static uint hhh6598(void* a)
+        public unsafe static uint GetJunctionTreeTotalSize(void* a)
         {
-            return (Module1.hhh6598((NativeJunctionTree*)a));
+            return (Module1.GetJunctionTreeTotalSize((NativeJunctionTree*)a));
         }
         public unsafe static uint hhh7545(void* a)
         {
             return (Module1.hhh7545((NativeTable*)a));
         }
-        public unsafe static h_ex_error_t hhh12597(void* a, uint b)
+        public unsafe static h_ex_error_t ComputeNodeSensitivityData(void* a, uint b)
         {
-            return ((h_ex_error_t)Module1.hhh12597((NativeNode*)a, b));
+            return ((h_ex_error_t)Module1.ComputeNodeSensitivityData((NativeNode*)a, b));
         }
         public unsafe static h_ex_error_t GetNodeParameters(void* a, uint b, double* c, double* d, double* e, double* f)
         {
@@ -1264,21 +1264,21 @@ namespace IxsazoNative
         {
             return ((h_ex_error_t)Module1.hhh8518((NativeDomain*)a));
         }
-        public unsafe static h_ex_error_t hhh6635(void* model, string fileName, bool append)
+        public unsafe static h_ex_error_t OpenDomainLogFile(void* model, string fileName, bool append)
         {
-            return ((h_ex_error_t)Module1.hhh6635(model, fileName, append));
+            return ((h_ex_error_t)Module1.OpenDomainLogFile(model, fileName, append));
         }
-        public unsafe static h_ex_error_t hhh8791(string fileName, void* collection, IxsazoInterop.ClassInsertRoutine insertClass, IxsazoInterop.h_domain_parse_error_routine_t parseError)
+        public unsafe static h_ex_error_t ParseClasses(string fileName, void* collection, IxsazoInterop.ClassInsertRoutine insertClass, IxsazoInterop.h_domain_parse_error_routine_t parseError)
         {
-            return ((h_ex_error_t)Module1.hhh8791(fileName, collection, insertClass, parseError));
+            return ((h_ex_error_t)Module1.ParseClasses(fileName, collection, insertClass, parseError));
         }
-        public unsafe static void* hhh11905(void* model, string fileName, IxsazoInterop.h_domain_parse_error_routine_t parseError)
+        public unsafe static void* ParseNodes(void* model, string fileName, IxsazoInterop.h_domain_parse_error_routine_t parseError)
         {
-            return (Module1.hhh11905(model, fileName, parseError));
+            return (Module1.ParseNodes(model, fileName, parseError));
         }
-        public unsafe static void* hhh11037(string expression, void* model, IxsazoInterop.h_domain_parse_error_routine_t parseError)
+        public unsafe static void* StringToExpression(string expression, void* model, IxsazoInterop.h_domain_parse_error_routine_t parseError)
         {
-            return (Module1.hhh11037(expression, model, parseError));
+            return (Module1.StringToExpression(expression, model, parseError));
         }
     }
 } // namespace IxsazoNative

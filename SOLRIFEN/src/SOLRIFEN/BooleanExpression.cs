@@ -43,7 +43,7 @@ namespace SOLRIFEN
         {
             // Each call builds a new native expression from the stored value; a null result
             // throws.
-            void* pointer = IxsazoNative.PassThrough.hhh11781(value);
+            void* pointer = IxsazoNative.PassThrough.NewBooleanExpression(value);
             ExceptionIxsazo.ThrowIfNull(pointer);
             return pointer;
         }

@@ -16,7 +16,7 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(cc);
             // Creates the native class inside the collection and registers this wrapper with it.
-            void* pointer = IxsazoNative.PassThrough.hhh12788(cc.GetPointer());
+            void* pointer = IxsazoNative.PassThrough.NewClass(cc.GetPointer());
             ExceptionIxsazo.ThrowIfNull(pointer);
             handle = new IxsazoInterop.ObjectHandle(this, pointer);
             IxsazoNative.PassThrough.SetDomainSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(handle));
@@ -65,7 +65,7 @@ namespace SOLRIFEN
             bool notAlive = !IsAlive();
             if (!notAlive)
             {
-                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8002(GetPointer()));
+                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.DeleteClass(GetPointer()));
             }
             else
             {
@@ -115,11 +115,11 @@ namespace SOLRIFEN
 		///
 		public unsafe ClassCollection GetClassCollection()
         {
-            void* pointer = IxsazoNative.PassThrough.hhh9672(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.GetClassCollection(GetPointer());
             ExceptionIxsazo.ThrowIfNull(pointer);
             // The collection is assumed to be registered already; the lookup does not create a
             // wrapper.
-            return (ClassCollection)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.hhh10037(pointer)).GetData();
+            return (ClassCollection)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetClassCollectionSlot(pointer)).GetData();
         }
 
 		/// <summary>
@@ -129,7 +129,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetInputs()
         {
-            return new NodeList(IxsazoNative.PassThrough.hhh8393(GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetClassInputs(GetPointer()));
         }
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetInstances()
         {
-            return new NodeList(IxsazoNative.PassThrough.hhh9881(GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetClassInstances(GetPointer()));
         }
 
 		/// <summary>
@@ -148,7 +148,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetOutputs()
         {
-            return new NodeList(IxsazoNative.PassThrough.hhh8347(GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetClassOutputs(GetPointer()));
         }
 
 		/// <summary>
@@ -157,7 +157,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetName()
         {
-            string result = IxsazoNative.PassThrough.hhh6349(GetPointer());
+            string result = IxsazoNative.PassThrough.GetClassName(GetPointer());
             ExceptionIxsazo.ThrowException();
             return result;
         }
@@ -170,7 +170,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetName(string name)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh5701(GetPointer(), name));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetClassName(GetPointer(), name));
         }
 
         /// <summary>

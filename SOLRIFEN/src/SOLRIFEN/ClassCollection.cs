@@ -75,14 +75,14 @@ namespace SOLRIFEN
             {
                 // The native engine creates the collection; a null handle means creation failed
                 // and is turned into an exception before any wrapper state is set.
-                void* handle = IxsazoNative.PassThrough.hhh12324();
+                void* handle = IxsazoNative.PassThrough.NewClassCollection();
                 ExceptionIxsazo.ThrowIfNull(handle);
                 // The reference object is built before registration because GetPointer reads it
                 // while registering.
                 this.handle = new IxsazoInterop.ObjectHandle(this, handle);
                 // Registers this wrapper with the native object so Convert can later map the same
                 // handle back to this instance instead of creating a duplicate.
-                IxsazoNative.PassThrough.hhh13745(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
+                IxsazoNative.PassThrough.SetClassCollectionSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
             }
         }
         /// <summary>
@@ -97,7 +97,7 @@ namespace SOLRIFEN
                 this.handle = new IxsazoInterop.ObjectHandle(this, handle);
                 // Same registration as in the public constructor, so a later lookup of this handle
                 // finds this wrapper.
-                IxsazoNative.PassThrough.hhh13745(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
+                IxsazoNative.PassThrough.SetClassCollectionSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
             }
         }
         /** Deletes the class collection. The class collection can no longer be used if this method is called.
@@ -114,7 +114,7 @@ namespace SOLRIFEN
                 notAlive = !this.IsAlive();
                 if (!notAlive)
                 {
-                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10128(GetPointer()));
+                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.DeleteClassCollection(GetPointer()));
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace SOLRIFEN
                 {
                     collection = null;
                     // An index of -1 means no wrapper is registered for this handle yet.
-                    int index = IxsazoNative.PassThrough.hhh10037(handle);
+                    int index = IxsazoNative.PassThrough.GetClassCollectionSlot(handle);
                     bool notRegistered = index == -1;
                     if (!notRegistered)
                     {
@@ -176,7 +176,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(name);
             // The native lookup returns null when no class has that name; the Class conversion is
             // relied on to map that null to a null result.
-            return Class.FromPointer(IxsazoNative.PassThrough.hhh9602(GetPointer(), name));
+            return Class.FromPointer(IxsazoNative.PassThrough.GetClassByName(GetPointer(), name));
         }
         /** Returns the members of this class collection.
         *
@@ -188,7 +188,7 @@ namespace SOLRIFEN
         {
             // The member list is copied into a new managed list on every call, so later changes to
             // the collection do not show up in a list already returned.
-            return new ClassList(IxsazoNative.PassThrough.hhh12543(GetPointer()));
+            return new ClassList(IxsazoNative.PassThrough.GetClassCollectionMembers(GetPointer()));
         }
         /** Calls {@link #ParseClasses(String,
         * ClassParseListener) ParseClasses(String,
@@ -271,7 +271,7 @@ namespace SOLRIFEN
             insertCallback = new IxsazoInterop.ClassInsertRoutine(insertHandler.InsertClass);
             // Parsing runs synchronously, and both callbacks may fire during this call. A
             // non-success result is raised as an exception afterwards.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8791(fileName, GetPointer(), insertCallback, errorCallback));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.ParseClasses(fileName, GetPointer(), insertCallback, errorCallback));
         }
         /** Get a string representation of the class collection.
         *
@@ -299,7 +299,7 @@ namespace SOLRIFEN
             // The name is checked before the handle, so a null name reports
             // ExceptionArgumentIsNull even when the collection is dead.
             ExceptionIxsazo.ThrowArgumentIsNull(fileName);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8301(GetPointer(), fileName));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SaveClassCollectionAsNet(GetPointer(), fileName));
         }
     }
 }

@@ -25,12 +25,12 @@ namespace SOLRIFEN
                 int index;
                 // The first element is fetched before the loop, so the index starts at 1 for the
                 // next fetch.
-                void* element = IxsazoNative.PassThrough.hhh8008(listHandle, 0);
+                void* element = IxsazoNative.PassThrough.GetClassListItem(listHandle, 0);
                 index = 1;
                 while (element != (void*)0)
                 {
                     base.Add(Class.FromPointer(element));
-                    element = IxsazoNative.PassThrough.hhh8008(listHandle, index);
+                    element = IxsazoNative.PassThrough.GetClassListItem(listHandle, index);
                     index++;
                 }
             }

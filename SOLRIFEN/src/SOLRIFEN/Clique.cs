@@ -54,7 +54,7 @@ namespace SOLRIFEN
             {
                 this.handle = new IxsazoInterop.ObjectHandle(this, handle);
                 // Registers the wrapper so FromPointer returns this same instance for the same handle.
-                IxsazoNative.PassThrough.hhh9396(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
+                IxsazoNative.PassThrough.SetCliqueSlot(GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
             }
         }
         /// <summary>
@@ -77,7 +77,7 @@ namespace SOLRIFEN
                     clique = null;
                     // An index of -1 means no wrapper exists yet, and a new one is created and
                     // registered.
-                    int index = IxsazoNative.PassThrough.hhh10023(handle);
+                    int index = IxsazoNative.PassThrough.GetCliqueSlot(handle);
                     bool registered = index != -1;
                     if (!registered)
                     {
@@ -98,7 +98,7 @@ namespace SOLRIFEN
         */
         public unsafe JunctionTree GetJunctionTree()
         {
-            return JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh8628(GetPointer()));
+            return JunctionTree.FromPointer(IxsazoNative.PassThrough.GetCliqueJunctionTree(GetPointer()));
         }
         /** Returns the members of this clique.
         *
@@ -109,7 +109,7 @@ namespace SOLRIFEN
         public unsafe NodeList GetMembers()
         {
             // A fresh copy of the member nodes is made on each call.
-            return new NodeList(IxsazoNative.PassThrough.hhh6242(GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetCliqueMembers(GetPointer()));
         }
         /** Returns the neighbors of this clique in the junction tree.
         *
@@ -121,7 +121,7 @@ namespace SOLRIFEN
         {
             // A fresh copy is made on each call, and each neighbor goes through the shared wrapper
             // lookup.
-            return new CliqueList(IxsazoNative.PassThrough.hhh6216(GetPointer()));
+            return new CliqueList(IxsazoNative.PassThrough.GetCliqueNeighbors(GetPointer()));
         }
     }
 }

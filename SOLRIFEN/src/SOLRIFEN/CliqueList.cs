@@ -25,12 +25,12 @@ namespace SOLRIFEN
             {
                 ExceptionIxsazo.ThrowIfNull(listHandle);
                 int index;
-                void* element = IxsazoNative.PassThrough.hhh11279(listHandle, 0);
+                void* element = IxsazoNative.PassThrough.GetCliqueListItem(listHandle, 0);
                 index = 1;
                 while (element != (void*)0)
                 {
                     base.Add(Clique.FromPointer(element));
-                    element = IxsazoNative.PassThrough.hhh11279(listHandle, index);
+                    element = IxsazoNative.PassThrough.GetCliqueListItem(listHandle, index);
                     index++;
                 }
             }

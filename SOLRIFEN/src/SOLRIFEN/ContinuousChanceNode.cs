@@ -91,7 +91,7 @@ namespace SOLRIFEN
         {
             // An index outside the node's cases is reported by the native layer as
             // ExceptionIllegalIndex.
-            return IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
+            return IxsazoNative.PassThrough.NodeCaseIsSet(GetPointer(), c);
         }
         /** Enters a value for the node.
         *
@@ -124,7 +124,7 @@ namespace SOLRIFEN
             // Every native call in this class returns a status that ThrowException turns into the
             // matching exception. A nonzero status must be checked this way, or errors are lost
             // silently.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8859(GetPointer(), value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.EnterNodeValue(GetPointer(), value));
         } }
         /** Unsets a case.
         *
@@ -136,7 +136,7 @@ namespace SOLRIFEN
         public unsafe void UnsetCase(uint c)
         {unsafe
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13877(GetPointer(), c));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.UnsetNodeCase(GetPointer(), c));
         } }
         /** Retracts findings from the node.
         *
@@ -189,7 +189,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = IxsazoNative.PassThrough.hhh10527(GetPointer(), i);
+                double value = IxsazoNative.PassThrough.GetNodeAlpha(GetPointer(), i);
                 // A negative value signals a native error, so negative alpha values can never be
                 // read through this method.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
@@ -235,7 +235,7 @@ namespace SOLRIFEN
                 // the parent take precedence.
                 ExceptionIxsazo.ThrowArgumentIsNull(parent);
                 ExceptionIxsazo.ThrowArgumentNotAlive(!parent.IsAlive());
-                double value = IxsazoNative.PassThrough.hhh11984(GetPointer(), parent.GetPointer(), i);
+                double value = IxsazoNative.PassThrough.GetNodeBeta(GetPointer(), parent.GetPointer(), i);
                 // A negative beta is treated as an error, so negative slopes are not returned.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
@@ -254,7 +254,7 @@ namespace SOLRIFEN
             unsafe
             {
                 double result;
-                double value = IxsazoNative.PassThrough.hhh12755(GetPointer(), c);
+                double value = IxsazoNative.PassThrough.GetNodeCaseValue(GetPointer(), c);
                 // Raises any pending engine error, because the returned double alone cannot signal
                 // failure.
                 ExceptionIxsazo.ThrowException();
@@ -320,7 +320,7 @@ namespace SOLRIFEN
         {
             // The table handle is wrapped through the shared lookup, so repeated calls may return
             // the same Table object.
-            return Table.GetTable(IxsazoNative.PassThrough.hhh6312(GetPointer()));
+            return Table.GetTable(IxsazoNative.PassThrough.GetNodeDistribution(GetPointer()));
         }
         /** Returns the entered value of the node.
         *
@@ -337,7 +337,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = IxsazoNative.PassThrough.hhh11922(GetPointer());
+                double value = IxsazoNative.PassThrough.GetNodeEnteredValue(GetPointer());
                 // A negative result is treated as an error code, so negative entered values cannot
                 // be read back through this method.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
@@ -362,7 +362,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = IxsazoNative.PassThrough.hhh5992(GetPointer(), i);
+                double value = IxsazoNative.PassThrough.GetNodeGamma(GetPointer(), i);
                 // A negative gamma is treated as an error, which is consistent with SetGamma
                 // rejecting negative variances.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
@@ -383,7 +383,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = IxsazoNative.PassThrough.hhh5922(GetPointer());
+                double value = IxsazoNative.PassThrough.GetNodeMean(GetPointer());
                 // A negative result is treated as an error, so negative means cannot be returned.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
@@ -401,7 +401,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = IxsazoNative.PassThrough.hhh9159(GetPointer());
+                double value = IxsazoNative.PassThrough.GetNodePropagatedValue(GetPointer());
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
             }
@@ -418,7 +418,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = IxsazoNative.PassThrough.hhh12667(GetPointer());
+                double value = IxsazoNative.PassThrough.GetNodeSampledValue(GetPointer());
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
             }
@@ -437,7 +437,7 @@ namespace SOLRIFEN
         {
             unsafe
             {
-                double value = IxsazoNative.PassThrough.hhh13209(GetPointer());
+                double value = IxsazoNative.PassThrough.GetNodeVariance(GetPointer());
                 // Variance is never negative, so a negative return value can only mean an error.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
@@ -459,7 +459,7 @@ namespace SOLRIFEN
         public unsafe void SetAlpha(double alpha, uint i)
         {unsafe
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6012(GetPointer(), alpha, i));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeAlpha(GetPointer(), alpha, i));
         } }
         /** Sets the value of a given element in the beta parameter matrix for
         * the node and given parent. The element given in the argument
@@ -492,7 +492,7 @@ namespace SOLRIFEN
         {
             // Unlike GetBeta, a null parent is not checked here and fails when its handle is
             // dereferenced.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12382(GetPointer(), beta, parent.GetPointer(), i));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeBeta(GetPointer(), beta, parent.GetPointer(), i));
         } }
         /** Sets the nominal value of a given case of the node.
         *
@@ -508,7 +508,7 @@ namespace SOLRIFEN
         public unsafe void SetCaseValue(uint c, double value){unsafe
         {
             // Changing case values is rejected while the domain is in run mode.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10526(GetPointer(), c, value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeCaseValue(GetPointer(), c, value));
         } }
         /** Sets the value for the i'th element in the gamma parameter array
         * for the node. The gamma parameter of each case of the node denotes
@@ -531,7 +531,7 @@ namespace SOLRIFEN
         {
             // Negative gamma values are rejected by the native layer with
             // ExceptionParameterOutOfRange.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10897(GetPointer(), gamma, i));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeGamma(GetPointer(), gamma, i));
         } }
     }
 }

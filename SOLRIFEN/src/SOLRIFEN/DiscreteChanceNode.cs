@@ -38,7 +38,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool CaseIsSet(uint c)
         {
-            return IxsazoNative.PassThrough.hhh7781(GetPointer(), c);
+            return IxsazoNative.PassThrough.NodeCaseIsSet(GetPointer(), c);
         }
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace SOLRIFEN
         {
             // A negative value means the case is unset or an error, so it is rejected before the
             // cast to uint.
-            int state = IxsazoNative.PassThrough.hhh11259(GetPointer(), c);
+            int state = IxsazoNative.PassThrough.GetNodeCaseState(GetPointer(), c);
             ExceptionIxsazo.ThrowIfUnderZero(state);
             return (uint)state;
         }
@@ -82,7 +82,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool HasExperienceTable()
         {
-            return IxsazoNative.PassThrough.hhh5620(GetPointer());
+            return IxsazoNative.PassThrough.NodeHasExperienceTable(GetPointer());
         }
 
 		/// <summary>
@@ -91,7 +91,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool HasFadingTable()
         {
-            return IxsazoNative.PassThrough.hhh10730(GetPointer());
+            return IxsazoNative.PassThrough.NodeHasFadingTable(GetPointer());
         }
 
 		/// <summary>
@@ -103,7 +103,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void SetCaseState(uint c, uint state)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13167(GetPointer(), c, state));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeCaseState(GetPointer(), c, state));
         }
 
 		/// <summary>
@@ -114,7 +114,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void UnsetCase(uint c)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13877(GetPointer(), c));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.UnsetNodeCase(GetPointer(), c));
         }
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void ComputeSensitivityData(uint state)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12597(GetPointer(), state));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.ComputeNodeSensitivityData(GetPointer(), state));
         }
         #endregion // Parameter learning
     }

@@ -62,7 +62,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void EnterFinding(uint state, double finding)
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10369(GetPointer(), state, finding));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.EnterNodeFinding(GetPointer(), state, finding));
         }
 
 		/// <summary>
@@ -75,7 +75,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetEnteredFinding(uint state)
         {
-            double finding = IxsazoNative.PassThrough.hhh11939(GetPointer(), state);
+            double finding = IxsazoNative.PassThrough.GetNodeEnteredFinding(GetPointer(), state);
             // Findings are never negative, so a negative return value is taken as the native error
             // signal.
             ExceptionIxsazo.ThrowIfUnderZero(finding);
@@ -106,7 +106,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetPropagatedFinding(uint state)
         {
-            double finding = IxsazoNative.PassThrough.hhh10366(GetPointer(), state);
+            double finding = IxsazoNative.PassThrough.GetNodePropagatedFinding(GetPointer(), state);
             ExceptionIxsazo.ThrowIfUnderZero(finding);
             return finding;
         }
@@ -118,7 +118,7 @@ namespace SOLRIFEN
 		///
 		public unsafe uint GetSampledState()
         {
-            int state = IxsazoNative.PassThrough.hhh8169(GetPointer());
+            int state = IxsazoNative.PassThrough.GetNodeSampledState(GetPointer());
             // A negative state means no sample or an error, so it is rejected before the cast to
             // uint.
             ExceptionIxsazo.ThrowIfUnderZero(state);
@@ -136,7 +136,7 @@ namespace SOLRIFEN
 		public unsafe int GetStateIndex(string label)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(label);
-            int index = IxsazoNative.PassThrough.hhh7812(GetPointer(), label);
+            int index = IxsazoNative.PassThrough.GetNodeStateIndex(GetPointer(), label);
             // An unknown label returns a negative index and throws here; the result is therefore
             // always 0 or more.
             ExceptionIxsazo.ThrowIfUnderZero(index);
@@ -154,7 +154,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetStateLabel(uint state)
         {
-            string label = IxsazoNative.PassThrough.hhh11186(GetPointer(), state);
+            string label = IxsazoNative.PassThrough.GetNodeStateLabel(GetPointer(), state);
             // A null label is not treated as failure by itself; only a pending native error
             // throws.
             ExceptionIxsazo.ThrowException();
@@ -215,7 +215,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetBelief(uint state)
         {
-            double belief = IxsazoNative.PassThrough.hhh10451(GetPointer(), state);
+            double belief = IxsazoNative.PassThrough.GetNodeBelief(GetPointer(), state);
             // Beliefs are probabilities in the range 0 to 1, so a negative value signals an error.
             ExceptionIxsazo.ThrowIfUnderZero(belief);
             return belief;
@@ -230,7 +230,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetExpectedUtility(uint state)
         {
-            double utility = IxsazoNative.PassThrough.hhh9696(GetPointer(), state);
+            double utility = IxsazoNative.PassThrough.GetNodeExpectedUtility(GetPointer(), state);
             // Expected utilities may be negative, so only a pending native error throws.
             ExceptionIxsazo.ThrowException();
             return utility;
@@ -244,7 +244,7 @@ namespace SOLRIFEN
 		///
 		public unsafe double GetEntropy()
         {
-            double entropy = IxsazoNative.PassThrough.hhh6240(GetPointer());
+            double entropy = IxsazoNative.PassThrough.GetNodeEntropy(GetPointer());
             // Entropy is never negative, so a negative value means the native call failed.
             ExceptionIxsazo.ThrowIfUnderZero(entropy);
             return entropy;
@@ -262,7 +262,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(node);
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // Mutual information is never negative, so a negative value signals failure.
-            double information = IxsazoNative.PassThrough.hhh11429(GetPointer(), node.GetPointer());
+            double information = IxsazoNative.PassThrough.GetNodeMutualInformation(GetPointer(), node.GetPointer());
             ExceptionIxsazo.ThrowIfUnderZero(information);
             return information;
         }
@@ -274,7 +274,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void GenerateTable()
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12558(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.GenerateNodeTable(GetPointer()));
         }
         #endregion // Evidence inserting and retracting
 

@@ -825,7 +825,7 @@ namespace SOLRIFEN
             this.handle = new IxsazoInterop.ObjectHandle(this, native);
             // Registers this wrapper's handle with the native model. A later lookup through
             // FromPointer then returns this same managed object instead of a second wrapper.
-            IxsazoNative.PassThrough.hhh8614(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
+            IxsazoNative.PassThrough.SetModelSlot(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>
@@ -861,14 +861,14 @@ namespace SOLRIFEN
             // The native model is built from belongsTo's pointer and a native form of the node
             // list. That node order fixes the expression indices used by GetExpression and
             // SetExpression.
-            void* native = IxsazoNative.PassThrough.hhh10755(belongsTo.GetPointer(), modelNodes.FillHBehavior());
+            void* native = IxsazoNative.PassThrough.NewModel(belongsTo.GetPointer(), modelNodes.FillHBehavior());
             // A null result means the native side failed. The wrapper is never built around a null
             // pointer.
             ExceptionIxsazo.ThrowIfNull(native);
             this.handle = new IxsazoInterop.ObjectHandle(this, native);
             // Same registration as in the native-pointer constructor, so both ways of getting a
             // Model end up findable by FromPointer.
-            IxsazoNative.PassThrough.hhh8614(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
+            IxsazoNative.PassThrough.SetModelSlot(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>
@@ -888,10 +888,10 @@ namespace SOLRIFEN
             // keeps a double Delete visible to the caller.
             if (this.IsAlive())
             {
-                int @int = IxsazoNative.PassThrough.hhh8897(this.GetPointer());
+                int @int = IxsazoNative.PassThrough.GetTableSlot(this.GetPointer());
                 // The native status is checked right after the delete, so any engine error
                 // surfaces as an ExceptionIxsazo subclass.
-                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13232(this.GetPointer()));
+                ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.DeleteModel(this.GetPointer()));
                 return;
             }
             throw new ExceptionObjectNotAlive();
@@ -912,7 +912,7 @@ namespace SOLRIFEN
           
             // The returned NodeList is built from a fresh native list. Its order matches the
             // expression indices of this model.
-            return new NodeList(IxsazoNative.PassThrough.hhh11889(this.GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetModelNodes(this.GetPointer()));
         }
 
         /// <summary>
@@ -937,7 +937,7 @@ namespace SOLRIFEN
             {
                 Model = null;
                 // -1 means no managed wrapper has been registered for this native model yet.
-                int slot = IxsazoNative.PassThrough.hhh13868(native);
+                int slot = IxsazoNative.PassThrough.GetModelSlot(native);
                 flag = !(slot == -1);
                 if (!flag)
                 {
@@ -972,7 +972,7 @@ namespace SOLRIFEN
         {
             // A uint return value cannot carry an error code, so the pending native error is
             // checked separately on the next line.
-            uint size = IxsazoNative.PassThrough.hhh7850(this.GetPointer());
+            uint size = IxsazoNative.PassThrough.GetModelSize(this.GetPointer());
             // Called with no argument, this checks the engine's pending error state. It must run
             // before the value is trusted.
             ExceptionIxsazo.ThrowException();
@@ -1005,7 +1005,7 @@ namespace SOLRIFEN
         {
               // The native status code is turned into an exception. This is where an invalid count
               // comes back as ExceptionInappropriateArguments.
-              ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6710(this.GetPointer(), count));
+              ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetModelNumberOfSamplesPerInterval(this.GetPointer(), count));
         }
 
         /// <summary>
@@ -1022,7 +1022,7 @@ namespace SOLRIFEN
         public unsafe uint GetNumberOfSamplesPerInterval()
         {
             // The native call uses a negative result to signal an error.
-            int samples = IxsazoNative.PassThrough.hhh7744(this.GetPointer());
+            int samples = IxsazoNative.PassThrough.GetModelNumberOfSamplesPerInterval(this.GetPointer());
             // This check comes before the cast below. Casting a negative int to uint would
             // otherwise wrap to a large count, for example -1 becoming 4294967295.
             ExceptionIxsazo.ThrowIfUnderZero(samples);
@@ -1048,7 +1048,7 @@ namespace SOLRIFEN
         {
               // index is not range-checked here. Bounds are left to the native side, which returns
               // null when the index is invalid.
-              void* native = IxsazoNative.PassThrough.hhh8344(this.GetPointer(), index);
+              void* native = IxsazoNative.PassThrough.GetModelExpression(this.GetPointer(), index);
               ExceptionIxsazo.ThrowIfNull(native);
               // Goes through Expression.FromNative so the native expression is turned into the
               // matching managed Expression subclass.
@@ -1083,13 +1083,13 @@ namespace SOLRIFEN
               {
                     // On success the native expression is not released here; from this point it
                     // belongs to the model.
-                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13717(this.GetPointer(), index, native));
+                    ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetModelExpression(this.GetPointer(), index, native));
               }
               catch (ExceptionIxsazo e)
               {
                     // Attaching failed, so the model never took the native expression. It is
                     // released here before the exception is rethrown, so it is not left behind.
-                    IxsazoNative.PassThrough.hhh6494(native);
+                    IxsazoNative.PassThrough.DeleteExpression(native);
                     throw e;
               }
 
@@ -1530,7 +1530,7 @@ namespace SOLRIFEN
 
             // The native instance node is created inside home as an instance of instanceOf. A null
             // result means the engine rejected the combination.
-            native = IxsazoNative.PassThrough.hhh7911(home.GetPointer(), instanceOf.GetPointer());
+            native = IxsazoNative.PassThrough.NewInstanceNode(home.GetPointer(), instanceOf.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             // The handle is assigned before GetPointer is called on the next line.
             this.handle = new IxsazoInterop.ObjectHandle(this, native);
@@ -1596,7 +1596,7 @@ namespace SOLRIFEN
             void* native;
             // A null result means formalInput has no connected actual node in this instance, or
             // the call failed.
-            native = IxsazoNative.PassThrough.hhh7232(this.GetPointer(), formalInput.GetPointer());
+            native = IxsazoNative.PassThrough.GetNodeInput(this.GetPointer(), formalInput.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             // Goes through the registry lookup, so an existing wrapper for the actual node is
             // reused.
@@ -1618,7 +1618,7 @@ namespace SOLRIFEN
 
             // The instance class is read from the native node. A null result raises the pending
             // error.
-            native = IxsazoNative.PassThrough.hhh11961(this.GetPointer());
+            native = IxsazoNative.PassThrough.GetNodeInstanceClass(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
             return Class.FromPointer(native);
         }
@@ -1641,7 +1641,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!output.IsAlive());
             // The result is wrapped through the registry lookup, so a node that already has a
             // wrapper keeps the same managed object.
-            node = Node.FromPointer(IxsazoNative.PassThrough.hhh6944(this.GetPointer(), output.GetPointer()));
+            node = Node.FromPointer(IxsazoNative.PassThrough.GetNodeOutput(this.GetPointer(), output.GetPointer()));
             return node;
         }
 
@@ -1660,9 +1660,9 @@ namespace SOLRIFEN
             NodeList list;
             // The outputs are taken from the instance class, not from the node directly, so this
             // also fails if the class cannot be retrieved.
-            native = IxsazoNative.PassThrough.hhh11961(this.GetPointer());
+            native = IxsazoNative.PassThrough.GetNodeInstanceClass(this.GetPointer());
             ExceptionIxsazo.ThrowIfNull(native);
-            outputs = IxsazoNative.PassThrough.hhh8347(native);
+            outputs = IxsazoNative.PassThrough.GetClassOutputs(native);
             // The list is built from the native output list of the instance class.
             list = new NodeList(outputs);
             return list;
@@ -1721,7 +1721,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(anyNotAlive);
             // The engine performs the kind, output and cycle checks listed in the summary. A
             // rejection comes back as a status code and is thrown here.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh11756(this.GetPointer(), formalInput.GetPointer(), actualInput.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeInput(this.GetPointer(), formalInput.GetPointer(), actualInput.GetPointer()));
         }
 
         /// <summary>
@@ -1749,7 +1749,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentIsNull(newClass);
             // The engine checks the subclass requirement and replaces the instance class. A
             // failure status becomes an exception.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10424(this.GetPointer(), newClass.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SubstituteNodeClass(this.GetPointer(), newClass.GetPointer()));
         }
 
         /// <summary>
@@ -1778,7 +1778,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!formalInput.IsAlive());
             // If formalInput has no connection the engine does nothing, and its status is still
             // checked.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12496(this.GetPointer(), formalInput.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.UnsetNodeInput(this.GetPointer(), formalInput.GetPointer()));
         }
     }
 
@@ -1821,7 +1821,7 @@ namespace SOLRIFEN
         {
             // The native call returns a negative value when value falls in no state or the call
             // fails.
-            int state = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
+            int state = IxsazoNative.PassThrough.GetNodeStateIndexFromValue(this.GetPointer(), value);
             // This check comes before the cast, so an error result is not turned into a very large
             // uint index.
             ExceptionIxsazo.ThrowIfUnderZero(state);
@@ -1846,7 +1846,7 @@ namespace SOLRIFEN
         {
             // The state value is read from the native node. A missing value is reported through
             // the check on the next line.
-            double value = IxsazoNative.PassThrough.hhh12985(this.GetPointer(), s);
+            double value = IxsazoNative.PassThrough.GetNodeStateValue(this.GetPointer(), s);
             ExceptionIxsazo.ThrowIfUnderZero(value);
             return value;
         }
@@ -1872,7 +1872,7 @@ namespace SOLRIFEN
            
             // The engine validates that v is in the required range relative to the neighbouring
             // states. A rejection comes back as a status code and becomes an exception.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10549(this.GetPointer(), s, v));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeStateValue(this.GetPointer(), s, v));
         }
     }
 
@@ -1912,7 +1912,7 @@ namespace SOLRIFEN
         {
             // A negative result means no matching state or an error. It is checked before the cast
             // to uint.
-            int state = IxsazoNative.PassThrough.hhh11271(this.GetPointer(), value);
+            int state = IxsazoNative.PassThrough.GetNodeStateIndexFromValue(this.GetPointer(), value);
             ExceptionIxsazo.ThrowIfUnderZero(state);
             return (uint)state;
         }
@@ -1933,7 +1933,7 @@ namespace SOLRIFEN
         /// </exception>
         public unsafe double GetStateValue(uint s)
         {
-            double value = IxsazoNative.PassThrough.hhh12985(this.GetPointer(), s);
+            double value = IxsazoNative.PassThrough.GetNodeStateValue(this.GetPointer(), s);
             // A negative value is turned into an exception by this check.
             ExceptionIxsazo.ThrowIfUnderZero(value);
             return value;
@@ -1955,7 +1955,7 @@ namespace SOLRIFEN
         {
             // The engine validates the state index and the range. A failure status becomes an
             // exception.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10549(this.GetPointer(), s, v));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeStateValue(this.GetPointer(), s, v));
         }
     }
 
@@ -2028,7 +2028,7 @@ namespace SOLRIFEN
             this.handle = new IxsazoInterop.ObjectHandle(this, native);
               // Registers this wrapper, so repeated lookups of the same native tree return one
               // managed object.
-              IxsazoNative.PassThrough.hhh7211(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
+              IxsazoNative.PassThrough.SetJunctionTreeSlot(this.GetPointer(), IxsazoInterop.ObjectStore.Add(this.handle));
         }
 
         /// <summary>
@@ -2049,7 +2049,7 @@ namespace SOLRIFEN
             {
                 JunctionTree = null;
                 // A value of -1 means this native tree has never been wrapped.
-                int slot = IxsazoNative.PassThrough.hhh11315(native);
+                int slot = IxsazoNative.PassThrough.GetJunctionTreeSlot(native);
                 flag = !(slot == -1);
                 if (!flag)
                 {
@@ -2084,7 +2084,7 @@ namespace SOLRIFEN
             bool result;
             // A bool result cannot signal failure by itself, so the pending error is checked on
             // the next line.
-            bool value = IxsazoNative.PassThrough.hhh9762(this.GetPointer());
+            bool value = IxsazoNative.PassThrough.JunctionTreeCgEvidenceIsPropagated(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2110,7 +2110,7 @@ namespace SOLRIFEN
             bool result;
             // The enum is passed to native code as its integer value, so the managed enum values
             // must match the engine's codes.
-            bool value = IxsazoNative.PassThrough.hhh9870(this.GetPointer(), (int)equilibrium);
+            bool value = IxsazoNative.PassThrough.JunctionTreeEquilibriumIs(this.GetPointer(), (int)equilibrium);
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2131,7 +2131,7 @@ namespace SOLRIFEN
         public unsafe bool EvidenceIsPropagated()
         {
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh11567(this.GetPointer());
+            bool value = IxsazoNative.PassThrough.JunctionTreeEvidenceIsPropagated(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2156,7 +2156,7 @@ namespace SOLRIFEN
             bool result;
             // The mode is passed as its integer value, so the managed enum values must match the
             // engine's codes.
-            bool value = IxsazoNative.PassThrough.hhh8050(this.GetPointer(), (int)mode);
+            bool value = IxsazoNative.PassThrough.JunctionTreeEvidenceModeIs(this.GetPointer(), (int)mode);
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2178,7 +2178,7 @@ namespace SOLRIFEN
         public unsafe bool EvidenceToPropagate()
         {
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh6430(this.GetPointer());
+            bool value = IxsazoNative.PassThrough.JunctionTreeEvidenceToPropagate(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2197,7 +2197,7 @@ namespace SOLRIFEN
         {
             CliqueList result;
             // The native clique list is turned into a managed CliqueList.
-            void* native = IxsazoNative.PassThrough.hhh9644(this.GetPointer());
+            void* native = IxsazoNative.PassThrough.GetJunctionTreeCliques(this.GetPointer());
             result = new CliqueList(native);
             return result;
         }
@@ -2217,7 +2217,7 @@ namespace SOLRIFEN
         {
             // The conflict is never negative, so the native call uses a negative value to signal
             // an error.
-            double value = IxsazoNative.PassThrough.hhh5726(this.GetPointer());
+            double value = IxsazoNative.PassThrough.GetJunctionTreeConflict(this.GetPointer());
             // Turns a negative conflict value into the pending exception.
             ExceptionIxsazo.ThrowIfUnderZero(value);
             return value;
@@ -2239,7 +2239,7 @@ namespace SOLRIFEN
         {
             // The native root pointer is mapped through the clique registry, so the same Clique
             // object is returned on repeated calls.
-            return Clique.FromPointer(IxsazoNative.PassThrough.hhh12648(this.GetPointer()));
+            return Clique.FromPointer(IxsazoNative.PassThrough.GetJunctionTreeRoot(this.GetPointer()));
         }
         /// <summary>
         /// Determine if likelihood has been propagated in this tree.
@@ -2257,7 +2257,7 @@ namespace SOLRIFEN
         {
             
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh11211(this.GetPointer());
+            bool value = IxsazoNative.PassThrough.JunctionTreeLikelihoodIsPropagated(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2310,7 +2310,7 @@ namespace SOLRIFEN
              // Both enums are passed as their integer codes. Any propagation failure, such as zero
              // variance, memory, rounding or normalization, comes back as a status code and is
              // thrown as the matching exception.
-             ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh11169(this.GetPointer(), (int)equilibrium, (int)evidenceMode));
+             ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.PropagateJunctionTree(this.GetPointer(), (int)equilibrium, (int)evidenceMode));
         }
 
         /// <summary>
@@ -2328,7 +2328,7 @@ namespace SOLRIFEN
         public unsafe bool TablesToPropagate()
         {
             bool result;
-            bool value = IxsazoNative.PassThrough.hhh8594(this.GetPointer());
+            bool value = IxsazoNative.PassThrough.JunctionTreeTablesToPropagate(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = value;
             return result;
@@ -2358,7 +2358,7 @@ namespace SOLRIFEN
             uint result;
             // A uint result cannot carry an error, so the pending native error is checked right
             // after.
-            uint uInt = IxsazoNative.PassThrough.hhh11673(this.GetPointer());
+            uint uInt = IxsazoNative.PassThrough.GetJunctionTreeTotalCGSize(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = uInt;
             return result;
@@ -2384,7 +2384,7 @@ namespace SOLRIFEN
         {
             uint result;
             // The same pattern as GetTotalCGSize: read the value, then check for a pending error.
-            uint uInt = IxsazoNative.PassThrough.hhh6598(this.GetPointer());
+            uint uInt = IxsazoNative.PassThrough.GetJunctionTreeTotalSize(this.GetPointer());
             ExceptionIxsazo.ThrowException();
             result = uInt;
             return result;
@@ -2420,7 +2420,7 @@ namespace SOLRIFEN
                 // same objects.
                 base.Add(JunctionTree.FromPointer(ptr));
                 // Moves to the next tree in the native chain.
-                ptr = IxsazoNative.PassThrough.hhh5710(ptr);
+                ptr = IxsazoNative.PassThrough.GetNextJunctionTree(ptr);
             }
         }
 
@@ -2509,7 +2509,7 @@ namespace SOLRIFEN
             void* native;
 
             // The native call copies the label from the managed string.
-            native = IxsazoNative.PassThrough.hhh12847(this.value);
+            native = IxsazoNative.PassThrough.NewLabelExpression(this.value);
             // A null result means the native side could not create the label expression, and the
             // pending error is raised.
             ExceptionIxsazo.ThrowIfNull(native);

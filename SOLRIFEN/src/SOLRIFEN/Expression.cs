@@ -139,7 +139,7 @@ namespace SOLRIFEN
                 return null;
             }
 
-            Operator op = (Operator)IxsazoNative.PassThrough.hhh13212(nativeExpression);
+            Operator op = (Operator)IxsazoNative.PassThrough.GetExpressionOperator(nativeExpression);
             // The native side reports failure as an error operator, so its pending error is raised
             // here before any type is chosen.
             if (op == Operator.H_OPERATOR_ERROR)
@@ -149,17 +149,17 @@ namespace SOLRIFEN
 
             // Composite nodes (distributions, math, logic and arithmetic) carry an operand list.
             // Leaf nodes (number, label, node, boolean) carry a single value instead.
-            bool isDistribution = IxsazoNative.PassThrough.hhh6501(nativeExpression);
+            bool isDistribution = IxsazoNative.PassThrough.IsCompositeExpression(nativeExpression);
             ExceptionIxsazo.ThrowException();
 
             if (isDistribution)
             {
                 // This is a distribution. Handle all operands in operand list.
-                void* nativeOperands = IxsazoNative.PassThrough.hhh6915(nativeExpression);
+                void* nativeOperands = IxsazoNative.PassThrough.GetExpressionOperands(nativeExpression);
                 ExceptionIxsazo.ThrowIfNull(nativeOperands);
                 // Operands are converted recursively, so a whole native tree becomes a managed
                 // tree sharing no native memory with it.
-                ExpressionList operands = hhh8059(nativeOperands);
+                ExpressionList operands = FromNativeList(nativeOperands);
 
                 switch (op)
                 {
@@ -322,22 +322,22 @@ namespace SOLRIFEN
                 switch (op)
                 {
                     case Operator.H_OPERATOR_NUMBER:
-                        double number = IxsazoNative.PassThrough.hhh12817(nativeExpression);
+                        double number = IxsazoNative.PassThrough.GetExpressionNumber(nativeExpression);
                         ExceptionIxsazo.ThrowException();
                         return new NumberExpression(number);
 
                     case Operator.H_OPERATOR_LABEL:
-                        string label = IxsazoNative.PassThrough.hhh7590(nativeExpression);
+                        string label = IxsazoNative.PassThrough.GetExpressionLabel(nativeExpression);
                         ExceptionIxsazo.ThrowException();
                         return new LabelExpression(label);
 
                     case Operator.H_OPERATOR_NODE:
                         // Node.FromPointer maps the native node to its managed wrapper. No error check
                         // follows here, unlike the other leaf cases.
-                        return new NodeExpression(Node.FromPointer(IxsazoNative.PassThrough.hhh6249(nativeExpression)));
+                        return new NodeExpression(Node.FromPointer(IxsazoNative.PassThrough.GetExpressionNode(nativeExpression)));
 
                     case Operator.H_OPERATOR_BOOLEAN:
-                        bool booleanValue = IxsazoNative.PassThrough.hhh10154(nativeExpression);
+                        bool booleanValue = IxsazoNative.PassThrough.GetExpressionBoolean(nativeExpression);
                         ExceptionIxsazo.ThrowException();
                         return new BooleanExpression(booleanValue);
 
@@ -352,21 +352,21 @@ namespace SOLRIFEN
         /// Does not handle native memory.
         /// </summary>
         /// <param name="nativeList">Native object</param>
-        internal static unsafe ExpressionList hhh8059(void* nativeList)
+        internal static unsafe ExpressionList FromNativeList(void* nativeList)
         {
             // The native list ends at its first null item. A list whose first item is null gives
             // an empty ExpressionList.
             ExpressionList list = new ExpressionList();
 
             int index = 0;
-            void* item = IxsazoNative.PassThrough.hhh11405(nativeList, index);
+            void* item = IxsazoNative.PassThrough.GetExpressionListItem(nativeList, index);
             while (item != null)
             {
                 // FromNative can throw partway through the list, and then no partial list is
                 // returned.
                 list.Add(FromNative(item));
                 index = index + 1;
-                item = IxsazoNative.PassThrough.hhh11405(nativeList, index);
+                item = IxsazoNative.PassThrough.GetExpressionListItem(nativeList, index);
             }
 
             return list;
@@ -389,14 +389,14 @@ namespace SOLRIFEN
             void* nativeExpression = ToNative();
             try
             {
-                string text = IxsazoNative.PassThrough.hhh13434(nativeExpression);
+                string text = IxsazoNative.PassThrough.ExpressionToString(nativeExpression);
                 ExceptionIxsazo.ThrowException();
                 return text;
             }
             finally
             {
                 // Delete native object.
-                IxsazoNative.PassThrough.hhh6494(nativeExpression);
+                IxsazoNative.PassThrough.DeleteExpression(nativeExpression);
             }
         }
 
@@ -427,7 +427,7 @@ namespace SOLRIFEN
             // parse runs.
             h_domain_parse_error_routine_t m_ParseError = new h_domain_parse_error_routine_t(parseListener.ParseError);
 
-            void* nativeExpression = IxsazoNative.PassThrough.hhh11037(expression, model.GetPointer(), m_ParseError);
+            void* nativeExpression = IxsazoNative.PassThrough.StringToExpression(expression, model.GetPointer(), m_ParseError);
             // A null result means parsing failed. Errors already reported to the listener are then
             // followed by this exception.
             ExceptionIxsazo.ThrowIfNull(nativeExpression);
@@ -441,7 +441,7 @@ namespace SOLRIFEN
             finally
             {
                 // Always destroy native object.
-                IxsazoNative.PassThrough.hhh6494(nativeExpression);
+                IxsazoNative.PassThrough.DeleteExpression(nativeExpression);
             }
         }
 
@@ -458,7 +458,7 @@ namespace SOLRIFEN
     public abstract class CompositeExpression : Expression
     {
         // Private copy of C# operands.
-        internal ExpressionList hhh9845 = null;
+        internal ExpressionList operands = null;
 
         /// <summary>
         /// This constructor rejects a null list and any null element. The list is stored as given,
@@ -473,7 +473,7 @@ namespace SOLRIFEN
                 ExceptionIxsazo.ThrowArgumentIsNull(true);
             }
 
-            hhh9845 = operands;
+            this.operands = operands;
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ namespace SOLRIFEN
         public ExpressionList GetOperands()
         {
             // A copy is returned so callers cannot change this expression's operands.
-            return new ExpressionList(hhh9845);
+            return new ExpressionList(operands);
         }
 
         internal override unsafe void* ToNative()
@@ -492,7 +492,7 @@ namespace SOLRIFEN
 
             // One extra slot holds the terminating null. For example, two operands need three
             // slots, laid out as a, b, null.
-            void* nativeOperands = IxsazoNative.PassThrough.hhh11009(hhh9845.Count + 1);
+            void* nativeOperands = IxsazoNative.PassThrough.NewExpressionList(operands.Count + 1);
             ExceptionIxsazo.ThrowIfNull(nativeOperands);
 
             try
@@ -501,16 +501,16 @@ namespace SOLRIFEN
                 // The list is terminated from the start, and a null is written after each operand.
                 // As a result, if conversion fails partway, the cleanup loop stops right after the
                 // last converted operand.
-                IxsazoNative.PassThrough.hhh12457(nativeOperands, index, null);
+                IxsazoNative.PassThrough.SetExpressionListItem(nativeOperands, index, null);
 
-                foreach (Expression operand in hhh9845)
+                foreach (Expression operand in operands)
                 {
                     // ToNative is recursive, so each operand builds its whole native subtree here.
-                    IxsazoNative.PassThrough.hhh12457(nativeOperands, index++, operand.ToNative());
-                    IxsazoNative.PassThrough.hhh12457(nativeOperands, index, null);
+                    IxsazoNative.PassThrough.SetExpressionListItem(nativeOperands, index++, operand.ToNative());
+                    IxsazoNative.PassThrough.SetExpressionListItem(nativeOperands, index, null);
                 }
 
-                void* nativeExpression = IxsazoNative.PassThrough.hhh9986((IxsazoInterop.Enums.Operator)GetOperator(), nativeOperands);
+                void* nativeExpression = IxsazoNative.PassThrough.NewCompositeExpression((IxsazoInterop.Enums.Operator)GetOperator(), nativeOperands);
                 ExceptionIxsazo.ThrowIfNull(nativeExpression);
 
                 return nativeExpression;
@@ -522,9 +522,9 @@ namespace SOLRIFEN
                 void* nativeOperand;
 
                 index = 0;
-                while ((nativeOperand = IxsazoNative.PassThrough.hhh11405(nativeOperands, index++)) != null)
+                while ((nativeOperand = IxsazoNative.PassThrough.GetExpressionListItem(nativeOperands, index++)) != null)
                 {
-                    IxsazoNative.PassThrough.hhh6494(nativeOperand);
+                    IxsazoNative.PassThrough.DeleteExpression(nativeOperand);
                 }
 
                 throw exception;
@@ -533,7 +533,7 @@ namespace SOLRIFEN
             {
                 // Only the operand array is freed here. The operands in it are deleted only in the
                 // catch block above.
-                IxsazoNative.PassThrough.hhh13234(nativeOperands);
+                IxsazoNative.PassThrough.DeleteExpressionList(nativeOperands);
             }
         }
     }
@@ -630,8 +630,8 @@ namespace SOLRIFEN
 
         private unsafe Attribute(void* nativeAttribute)
         {
-            attributeKey = IxsazoNative.PassThrough.hhh7532(nativeAttribute);  // Attribute key
-            attributeValue = IxsazoNative.PassThrough.hhh6887(nativeAttribute);  // Attribute value
+            attributeKey = IxsazoNative.PassThrough.GetAttributeKey(nativeAttribute);  // Attribute key
+            attributeValue = IxsazoNative.PassThrough.GetAttributeValue(nativeAttribute);  // Attribute value
             // An empty key or value is treated as a sign that the native read failed, and the
             // pending native error is raised.
             if (attributeKey.Length == 0 || attributeValue.Length == 0)
@@ -662,13 +662,13 @@ namespace SOLRIFEN
         /// Walks a native attribute chain from its head until the next pointer is null. A null head
         /// gives an empty list.
         /// </summary>
-        internal static unsafe List<Attribute> hhh9912(void* nativeAttribute)
+        internal static unsafe List<Attribute> FromNativeList(void* nativeAttribute)
         {
             List<Attribute> attributes = new List<Attribute>();
             while (nativeAttribute != null)
             {
                 attributes.Add(new Attribute(nativeAttribute));
-                nativeAttribute = IxsazoNative.PassThrough.hhh9138(nativeAttribute);
+                nativeAttribute = IxsazoNative.PassThrough.GetNextAttribute(nativeAttribute);
             }
             // This checks for an error left by the final step to the next attribute, which ended
             // the loop.

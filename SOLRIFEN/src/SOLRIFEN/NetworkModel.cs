@@ -76,10 +76,10 @@ namespace SOLRIFEN
 		public unsafe NodeList GetNodes()
         {
             NodeList nodes = new NodeList();
-            void* pointer = IxsazoNative.PassThrough.hhh13849(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.GetFirstNode(GetPointer());
             // Walks the native node chain from the first node to the next until null, wrapping
             // each node through FromPointer so existing wrappers are reused.
-            for (; pointer != null; pointer = IxsazoNative.PassThrough.hhh8319(pointer))
+            for (; pointer != null; pointer = IxsazoNative.PassThrough.GetNextNode(pointer))
             {
                 nodes.Add(Node.FromPointer(pointer));
             }
@@ -97,7 +97,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void CloseLogFile()
         {
-            IxsazoNative.PassThrough.hhh13404(GetPointer());
+            IxsazoNative.PassThrough.CloseDomainLogFile(GetPointer());
             // The managed file record is cleared whatever the native close did, so GetLogFile
             // returns null afterwards.
             logFile = null;
@@ -110,7 +110,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void GenerateTables()
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6507(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.GenerateDomainTables(GetPointer()));
         }
 
 		/// <summary>
@@ -121,9 +121,9 @@ namespace SOLRIFEN
         {
             List<Attribute> result;
 
-            void* cPtr = IxsazoNative.PassThrough.hhh12841(GetPointer());
+            void* cPtr = IxsazoNative.PassThrough.GetDomainAttributes(GetPointer());
 
-            result = Attribute.hhh9912(cPtr);
+            result = Attribute.FromNativeList(cPtr);
 
             return result;
         }
@@ -139,7 +139,7 @@ namespace SOLRIFEN
 		public unsafe string GetAttribute(string key)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(key);
-            string value = IxsazoNative.PassThrough.hhh5907(GetPointer(), key);
+            string value = IxsazoNative.PassThrough.GetDomainAttribute(GetPointer(), key);
             if (value == null || value.Length == 0)
             {
                 ExceptionIxsazo.ThrowException();
@@ -165,7 +165,7 @@ namespace SOLRIFEN
 		public unsafe void OpenLogFile(string filename)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(filename);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6635(GetPointer(), filename, false));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.OpenDomainLogFile(GetPointer(), filename, false));
             // logFile is only set after the native open succeeds, so a failed open leaves the
             // earlier value in place.
             logFile = new FileInfo(filename);
@@ -179,7 +179,7 @@ namespace SOLRIFEN
 		public unsafe void OpenLogFile(string filename, bool append)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(filename);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6635(GetPointer(), filename, append));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.OpenDomainLogFile(GetPointer(), filename, append));
             logFile = new FileInfo(filename);
         }
 
@@ -254,7 +254,7 @@ namespace SOLRIFEN
 		///
 		public static double INFINITY()
         {
-            return IxsazoNative.PassThrough.hhh10581();
+            return IxsazoNative.PassThrough.GetInfinity();
         }
 
 		/// <summary>
@@ -268,7 +268,7 @@ namespace SOLRIFEN
 		public unsafe void SetAttribute(string key, string value)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(key == null || value == null);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6076(GetPointer(), key, value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetDomainAttribute(GetPointer(), key, value));
         }
 
 		/// <summary>
@@ -298,7 +298,7 @@ namespace SOLRIFEN
                 errorHandler = new IxsazoInterop.h_domain_parse_error_routine_t(parseListener.ParseError);
             }
 
-            return new NodeList(IxsazoNative.PassThrough.hhh11905(GetPointer(), fileName, errorHandler));
+            return new NodeList(IxsazoNative.PassThrough.ParseNodes(GetPointer(), fileName, errorHandler));
         }
 
         /// <summary>

@@ -116,7 +116,7 @@ namespace SOLRIFEN
 		/// </summary>
 		public unsafe void Delete()
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6939(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.DeleteNode(GetPointer()));
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace SOLRIFEN
         {
             // Errors from the native getter are picked up by the ThrowException call that follows,
             // not from the returned value.
-            string name = IxsazoNative.PassThrough.hhh10780(GetPointer());
+            string name = IxsazoNative.PassThrough.GetNodeName(GetPointer());
             ExceptionIxsazo.ThrowException();
             return name;
         }
@@ -286,7 +286,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void AddToInputs()
         {
-            IxsazoNative.PassThrough.hhh7402(GetPointer());
+            IxsazoNative.PassThrough.AddNodeToInputs(GetPointer());
         }
 
 		/// <summary>
@@ -296,7 +296,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void AddToOutputs()
         {
-            IxsazoNative.PassThrough.hhh8195(GetPointer());
+            IxsazoNative.PassThrough.AddNodeToOutputs(GetPointer());
         }
 
 		/// <summary>
@@ -310,7 +310,7 @@ namespace SOLRIFEN
             // MemberwiseClone copies the old handle, so the clone must get its own handle for the
             // copied native node. Without that, both wrappers would point at one node.
             Node newNode = (Node)MemberwiseClone();
-            void* pointer = IxsazoNative.PassThrough.hhh7805(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.CloneNode(GetPointer());
             ExceptionIxsazo.ThrowIfNull(pointer);
             newNode.handle = new IxsazoInterop.ObjectHandle(newNode, pointer);
             // The clone is registered with the native copy so that FromPointer returns the clone
@@ -325,7 +325,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceIsEntered()
         {
-            return IxsazoNative.PassThrough.hhh11176(GetPointer());
+            return IxsazoNative.PassThrough.NodeEvidenceIsEntered(GetPointer());
         }
 
 		/// <summary>
@@ -335,7 +335,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceIsPropagated()
         {
-            return IxsazoNative.PassThrough.hhh12385(GetPointer());
+            return IxsazoNative.PassThrough.NodeEvidenceIsPropagated(GetPointer());
         }
 
 		/// <summary>
@@ -344,7 +344,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool EvidenceToPropagate()
         {
-            return IxsazoNative.PassThrough.hhh10307(GetPointer());
+            return IxsazoNative.PassThrough.NodeEvidenceToPropagate(GetPointer());
         }
 
 		/// <summary>
@@ -358,7 +358,7 @@ namespace SOLRIFEN
 		public unsafe string GetAttribute(string key)
         {
             ExceptionIxsazo.ThrowArgumentIsNull(key);
-            string value = IxsazoNative.PassThrough.hhh10167(GetPointer(), key);
+            string value = IxsazoNative.PassThrough.GetNodeAttribute(GetPointer(), key);
             // A null or empty value counts as failure and is checked against the native error
             // state, so an attribute stored as an empty string cannot be told apart from a missing
             // one.
@@ -379,10 +379,10 @@ namespace SOLRIFEN
         {
             List<Attribute> result;
 
-            void* cPtr = IxsazoNative.PassThrough.hhh11498(GetPointer());
+            void* cPtr = IxsazoNative.PassThrough.GetNodeAttributes(GetPointer());
 
             // Converts the native attribute list into managed Attribute objects.
-            result = Attribute.hhh9912(cPtr);
+            result = Attribute.FromNativeList(cPtr);
 
             return result;
         }
@@ -398,7 +398,7 @@ namespace SOLRIFEN
         {
             // The list wraps native child pointers; the doc comment leaves deleting each wrapper
             // to the caller.
-            return new NodeList(IxsazoNative.PassThrough.hhh13157(GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetNodeChildren(GetPointer()));
         }
 
 		/// <summary>
@@ -413,7 +413,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // The native value is cast straight to NetworkModel.Constraint, so the two enums must
             // keep the same numbers (100 to 107).
-            return (NetworkModel.Constraint)IxsazoNative.PassThrough.hhh13752(GetPointer(), node.GetPointer());
+            return (NetworkModel.Constraint)IxsazoNative.PassThrough.GetNodeEdgeConstraint(GetPointer(), node.GetPointer());
         }
 
 		/// <summary>
@@ -427,7 +427,7 @@ namespace SOLRIFEN
 
             // The home class is tried first and the home domain second. A node with neither makes
             // this throw ExceptionError.
-            void* pointer = IxsazoNative.PassThrough.hhh10593(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.GetNodeHomeClass(GetPointer());
             if (pointer != null)
             {
                 // The wrapper is looked up through its registry index, which assumes the class was
@@ -436,7 +436,7 @@ namespace SOLRIFEN
             }
             else
             {
-                pointer = IxsazoNative.PassThrough.hhh9120(GetPointer());
+                pointer = IxsazoNative.PassThrough.GetNodeHomeDomain(GetPointer());
                 if (pointer != null)
                 {
                     result = (NetworkModel)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetDomainSlot(pointer)).GetData();
@@ -458,7 +458,7 @@ namespace SOLRIFEN
         {
             Class result;
 
-            void* pointer = IxsazoNative.PassThrough.hhh10593(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.GetNodeHomeClass(GetPointer());
             if (pointer != null)
             {
                 result = (Class)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetDomainSlot(pointer)).GetData();
@@ -479,7 +479,7 @@ namespace SOLRIFEN
         {
             Domain result;
 
-            void* pointer = IxsazoNative.PassThrough.hhh9120(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.GetNodeHomeDomain(GetPointer());
             if (pointer != null)
             {
                 result = (Domain)IxsazoInterop.ObjectStore.Get(IxsazoNative.PassThrough.GetDomainSlot(pointer)).GetData();
@@ -500,7 +500,7 @@ namespace SOLRIFEN
         {
             // FromPointer raises the native error for a null pointer and returns null only if no
             // error is pending.
-            return FromPointer(IxsazoNative.PassThrough.hhh5862(GetPointer()));
+            return FromPointer(IxsazoNative.PassThrough.GetNodeInstance(GetPointer()));
         }
 
 		/// <summary>
@@ -510,7 +510,7 @@ namespace SOLRIFEN
 		///
 		public unsafe JunctionTree GetJunctionTree()
         {
-            return JunctionTree.FromPointer(IxsazoNative.PassThrough.hhh10653(GetPointer()));
+            return JunctionTree.FromPointer(IxsazoNative.PassThrough.GetNodeJunctionTree(GetPointer()));
         }
 
 		/// <summary>
@@ -521,7 +521,7 @@ namespace SOLRIFEN
 		///
 		public unsafe string GetLabel()
         {
-            return IxsazoNative.PassThrough.hhh11554(GetPointer());
+            return IxsazoNative.PassThrough.GetNodeLabel(GetPointer());
         }
 
 		/// <summary>
@@ -533,7 +533,7 @@ namespace SOLRIFEN
         {
             Node result;
 
-            void* pointer = IxsazoNative.PassThrough.hhh8975(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.GetNodeMaster(GetPointer());
             // A null master is checked here so that FromPointer never sees it and never raises the
             // pending native error.
             if (pointer == null)
@@ -562,7 +562,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetParents()
         {
-            return new NodeList(IxsazoNative.PassThrough.hhh12956(GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetNodeParents(GetPointer()));
         }
 
 		/// <summary>
@@ -609,7 +609,7 @@ namespace SOLRIFEN
 		///
 		public unsafe NodeList GetSource()
         {
-            return new NodeList(IxsazoNative.PassThrough.hhh9092(GetPointer()));
+            return new NodeList(IxsazoNative.PassThrough.GetNodeSource(GetPointer()));
         }
 
 		/// <summary>
@@ -618,7 +618,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool LikelihoodIsEntered()
         {
-            return IxsazoNative.PassThrough.hhh11993(GetPointer());
+            return IxsazoNative.PassThrough.NodeLikelihoodIsEntered(GetPointer());
         }
 
 		/// <summary>
@@ -629,7 +629,7 @@ namespace SOLRIFEN
 		///
 		public unsafe bool LikelihoodIsPropagated()
         {
-            return IxsazoNative.PassThrough.hhh13461(GetPointer());
+            return IxsazoNative.PassThrough.NodeLikelihoodIsPropagated(GetPointer());
         }
 
 		/// <summary>
@@ -640,7 +640,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void RemoveFromInputs()
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh12136(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.RemoveNodeFromInputs(GetPointer()));
         }
 
 		/// <summary>
@@ -650,7 +650,7 @@ namespace SOLRIFEN
 		///
 		public unsafe void RemoveFromOutputs()
         {
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh5696(GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.RemoveNodeFromOutputs(GetPointer()));
         }
 
 		/// <summary>
@@ -664,7 +664,7 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(parent);
             ExceptionIxsazo.ThrowArgumentNotAlive(!parent.IsAlive());
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10825(GetPointer(), parent.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.RemoveNodeParent(GetPointer(), parent.GetPointer()));
         }
 
 		/// <summary>
@@ -678,7 +678,7 @@ namespace SOLRIFEN
         {
             ExceptionIxsazo.ThrowArgumentIsNull(node);
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh8341(GetPointer(), node.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.ReverseNodeEdge(GetPointer(), node.GetPointer()));
         }
 
 		/// <summary>
@@ -694,7 +694,7 @@ namespace SOLRIFEN
             // The combined check rejects either argument being null before anything reaches native
             // code.
             ExceptionIxsazo.ThrowArgumentIsNull(key == null || value == null);
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13472(GetPointer(), key, value));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeAttribute(GetPointer(), key, value));
         }
 
 		/// <summary>
@@ -709,7 +709,7 @@ namespace SOLRIFEN
             ExceptionIxsazo.ThrowArgumentNotAlive(!node.IsAlive());
             // The managed constraint is cast to the native enum, which relies on both having the
             // same numeric values.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh13669(GetPointer(), node.GetPointer(), (IxsazoInterop.Enums.Constraint)constraint));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeEdgeConstraint(GetPointer(), node.GetPointer(), (IxsazoInterop.Enums.Constraint)constraint));
         }
 
 		/// <summary>
@@ -738,7 +738,7 @@ namespace SOLRIFEN
             // dereference null.
             ExceptionIxsazo.ThrowArgumentIsNull(oldParent == null || newParent == null);
             ExceptionIxsazo.ThrowArgumentNotAlive(!oldParent.IsAlive() || !newParent.IsAlive());
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh6691(GetPointer(), oldParent.GetPointer(), newParent.GetPointer()));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SwitchNodeParent(GetPointer(), oldParent.GetPointer(), newParent.GetPointer()));
         }
 
 		/// <summary>
@@ -750,7 +750,7 @@ namespace SOLRIFEN
         {
             Model result;
 
-            void* pointer = IxsazoNative.PassThrough.hhh8238(GetPointer());
+            void* pointer = IxsazoNative.PassThrough.GetNodeModel(GetPointer());
             // The native error state is checked before the pointer is used, so a failed lookup
             // throws instead of returning null.
             ExceptionIxsazo.ThrowException();

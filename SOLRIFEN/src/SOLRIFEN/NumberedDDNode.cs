@@ -23,7 +23,7 @@ namespace SOLRIFEN {
         public unsafe uint GetStateIndex(double value) {
             // A negative native result signals failure and becomes an exception, so the cast to
             // uint never receives a negative value.
-            int output = IxsazoNative.PassThrough.hhh11271(GetPointer(), value);
+            int output = IxsazoNative.PassThrough.GetNodeStateIndexFromValue(GetPointer(), value);
 
             ExceptionIxsazo.ThrowIfUnderZero(output);
 
@@ -39,7 +39,7 @@ namespace SOLRIFEN {
         /// <returns>The state value</returns>
         /// <seealso cref = "SetStateValue"/>
         public unsafe double GetStateValue(uint s) {
-            double output = IxsazoNative.PassThrough.hhh12985(GetPointer(), s);
+            double output = IxsazoNative.PassThrough.GetNodeStateValue(GetPointer(), s);
 
             // Every negative state value is treated as an error, so a state whose value is
             // legitimately negative also throws here.
@@ -58,7 +58,7 @@ namespace SOLRIFEN {
         /// <seealso cref = "GetStateValue"/>
         public unsafe void SetStateValue(uint s, double v) {
             // The native status code is checked and raises an exception when it reports an error.
-            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.hhh10549(GetPointer(), s, v));
+            ExceptionIxsazo.ThrowException(IxsazoNative.PassThrough.SetNodeStateValue(GetPointer(), s, v));
         }
     }
 }
