@@ -39,7 +39,7 @@ namespace SOLRIFEN
         /// Collects the reference objects of all the cliques, in list order, one entry per element,
         /// duplicates included.
         /// </summary>
-        internal List<IxsazoInterop.ObjectHandle> hhh9954()
+        internal List<IxsazoInterop.ObjectHandle> GetHandles()
         {
             List<IxsazoInterop.ObjectHandle> references = new List<IxsazoInterop.ObjectHandle>();
             foreach (Clique clique in this)

@@ -196,7 +196,7 @@ public class ExceptionIxsazo: Exception {
         if (throwException) {
             // A null argument is reported as a usage error, so callers catch it with the same type
             // that wrong-argument failures raise.
-            throw new ExceptionUsage(hhh11475.hhh13217);
+            throw new ExceptionUsage(ExceptionMessages.ArgumentIsNull);
         }
     }
 
@@ -258,7 +258,7 @@ public class ExceptionArgumentNotAlive : ExceptionIxsazo {
     /// Constructs an exception object.
     /// </summary>
     internal ExceptionArgumentNotAlive()
-            : base(hhh11475.hhh8888) {
+            : base(ExceptionMessages.ArgumentNotAlive) {
     }
 
     /// <summary>

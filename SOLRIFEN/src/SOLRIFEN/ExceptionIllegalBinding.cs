@@ -481,7 +481,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Constructs an exception of type 'Object Not Alive'.
         /// </summary>
-        internal ExceptionObjectNotAlive() : base(hhh11475.hhh11613)
+        internal ExceptionObjectNotAlive() : base(ExceptionMessages.ObjectNotAlive)
         {
         }
 
@@ -1423,9 +1423,9 @@ namespace SOLRIFEN
     /// Holds fixed message texts used when an exception is raised on the managed side rather than
     /// coming from the engine.
     /// </summary>
-    internal class hhh11475
+    internal class ExceptionMessages
     {
-        public hhh11475()
+        public ExceptionMessages()
         {
         }
 
@@ -1433,14 +1433,14 @@ namespace SOLRIFEN
         /// Used by the parameterless ExceptionObjectNotAlive constructor, which GetPointer throws for
         /// a deleted object.
         /// </summary>
-        public static string hhh11613 = "Object Not Alive Exception";
-        public static string hhh8888 = "Argument Not Alive Exception";
-        public static string hhh13217 = "Argument is 'null'";
-        public static string hhh8062 = "An element in the array is negative";
-        public static string hhh13052 = "Index out of bounds";
-        public static string hhh6799 = "size mismatch";
-        public static string hhh7619 = "Array exceeds table bounds";
-        public static string hhh12672 = "String is empty";
+        public static string ObjectNotAlive = "Object Not Alive Exception";
+        public static string ArgumentNotAlive = "Argument Not Alive Exception";
+        public static string ArgumentIsNull = "Argument is 'null'";
+        public static string NegativeElement = "An element in the array is negative";
+        public static string IndexOutOfBounds = "Index out of bounds";
+        public static string SizeMismatch = "size mismatch";
+        public static string ArrayExceedsTableBounds = "Array exceeds table bounds";
+        public static string EmptyString = "String is empty";
     }
 
     /// <summary>
@@ -2427,7 +2427,7 @@ namespace SOLRIFEN
         /// <summary>
         /// Collects the native handles of the listed trees, in list order.
         /// </summary>
-        internal System.Collections.Generic.List<IxsazoInterop.ObjectHandle> hhh7262()
+        internal System.Collections.Generic.List<IxsazoInterop.ObjectHandle> GetHandles()
         {
             System.Collections.Generic.List<IxsazoInterop.ObjectHandle> list = new System.Collections.Generic.List<IxsazoInterop.ObjectHandle>();
             System.Collections.Generic.List<JunctionTree>.Enumerator enumerator = this.GetEnumerator();

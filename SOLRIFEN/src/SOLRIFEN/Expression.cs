@@ -420,7 +420,7 @@ namespace SOLRIFEN
             // An empty string is rejected here instead of being passed to the native parser.
             if (expression.Length < 1)
             {
-                throw new ExceptionUsage(hhh11475.hhh12672);
+                throw new ExceptionUsage(ExceptionMessages.EmptyString);
             }
 
             // Parse errors are reported through this callback into the listener while the native

@@ -132,7 +132,7 @@ namespace SOLRIFEN {
 
             bool test = index < size;
 
-            if (!test) throw new ExceptionUsage(hhh11475.hhh13052);
+            if (!test) throw new ExceptionUsage(ExceptionMessages.IndexOutOfBounds);
 
             double* tableData = Ixsazo.h_table_get_data(Ctor());
 
@@ -169,7 +169,7 @@ namespace SOLRIFEN {
             ExceptionIxsazo.ThrowArgumentIsNull(data);
             uint size = GetSize();
 
-            if (data.Length != size) throw new ExceptionUsage(hhh11475.hhh6799);
+            if (data.Length != size) throw new ExceptionUsage(ExceptionMessages.SizeMismatch);
 
             double* tableData = Ixsazo.h_table_get_data(Ctor());
 
@@ -259,7 +259,7 @@ namespace SOLRIFEN {
             uint size = GetSize();
             bool test = index < size;
 
-            if (!test) throw new ExceptionUsage(hhh11475.hhh13052);
+            if (!test) throw new ExceptionUsage(ExceptionMessages.IndexOutOfBounds);
 
             double* tableData = Ixsazo.h_table_get_data(Ctor());
 
