@@ -133,8 +133,8 @@ public static partial class LIMIDUtilities
                     }
                     else
                     {
-                        // num_oa counts configurations but is compared against 5 * 3, so values 0
-                        // to 14 force state 2.
+                        // num_oa is the state of BS7, whose states 0 to 14 are the histories in
+                        // which the hand is already over, so they force state 2 (Hand Over).
                         if (num_oa < 5 * 3)
                         {
                             // No action taken on screen
