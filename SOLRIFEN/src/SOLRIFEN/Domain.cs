@@ -221,9 +221,8 @@ public class Domain : NetworkModel, ICloneable {
     /// </summary>
     /// <param name="method">The triangulation method to be used.</param>
     public void Compile(TriangulationMethod method) {
-        // This overload only triangulates; unlike the parameterless Compile, it does not call
-        // h_domain_compile.
         Triangulate(method);
+        Compile();
     }
 
     /// <summary>
