@@ -775,8 +775,9 @@ using SOLRIFEN;
 
     	    double[] pcw10Data = ((Node) winner).GetTable().GetData();
             for (int pcwi = 0; pcwi < pcw10Data.Length; pcwi++) { pcw10Data[pcwi] = 0; }
-	        // The BH index is playerHand*27 + opponentHand*3 + outcome. A larger hand index wins,
-	        // because the state order ranks the hands. Equal indices give Neither.
+	        // OH2 was added to BH last, so it varies slowest: the index is OH2*27 + PH2*3 + outcome,
+	        // and playerHand below walks OH2. A lower hand index is the stronger hand. Equal
+	        // indices give Neither.
 	        for (int playerHand = 0; playerHand < 9; playerHand++) {
 	            for (int opponentHand = 0; opponentHand < 9; opponentHand++) {
 	                bool possible;

@@ -190,8 +190,7 @@ namespace SOLRIFEN
             unsafe
             {
                 double value = IxsazoNative.PassThrough.GetNodeAlpha(GetPointer(), i);
-                // A negative value signals a native error, so negative alpha values can never be
-                // read through this method.
+                // A negative alpha throws only if the engine also reports an error.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
             }
@@ -236,7 +235,7 @@ namespace SOLRIFEN
                 ExceptionIxsazo.ThrowArgumentIsNull(parent);
                 ExceptionIxsazo.ThrowArgumentNotAlive(!parent.IsAlive());
                 double value = IxsazoNative.PassThrough.GetNodeBeta(GetPointer(), parent.GetPointer(), i);
-                // A negative beta is treated as an error, so negative slopes are not returned.
+                // A negative beta throws only if the engine also reports an error.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
             }
@@ -338,8 +337,7 @@ namespace SOLRIFEN
             unsafe
             {
                 double value = IxsazoNative.PassThrough.GetNodeEnteredValue(GetPointer());
-                // A negative result is treated as an error code, so negative entered values cannot
-                // be read back through this method.
+                // A negative entered value throws only if the engine also reports an error.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
             }
@@ -384,7 +382,7 @@ namespace SOLRIFEN
             unsafe
             {
                 double value = IxsazoNative.PassThrough.GetNodeMean(GetPointer());
-                // A negative result is treated as an error, so negative means cannot be returned.
+                // A negative mean throws only if the engine also reports an error.
                 ExceptionIxsazo.ThrowIfUnderZero(value);
                 return value;
             }

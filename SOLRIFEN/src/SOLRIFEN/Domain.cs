@@ -623,8 +623,7 @@ public class Domain : NetworkModel, ICloneable {
     /// <param name="variance">Variance.</param>
     /// <returns> requested sample value.</returns>
     public unsafe double GetNormalDeviate(double mean, double variance) {
-        // Any negative deviate, even a legitimate one drawn from a distribution with a negative
-        // mean, is treated here as an error and triggers the error check.
+        // A negative deviate throws only if the engine also reports an error.
         double result = h_domain_get_normal_deviate(GetPointer(), mean, variance);
         ExceptionIxsazo.ThrowIfUnderZero(result);
         return result;

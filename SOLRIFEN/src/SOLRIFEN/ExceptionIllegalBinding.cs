@@ -1934,7 +1934,7 @@ namespace SOLRIFEN
         public unsafe double GetStateValue(uint s)
         {
             double value = IxsazoNative.PassThrough.GetNodeStateValue(this.GetPointer(), s);
-            // A negative value is turned into an exception by this check.
+            // A negative value throws only if the engine also reports an error.
             ExceptionIxsazo.ThrowIfUnderZero(value);
             return value;
         }

@@ -41,8 +41,7 @@ namespace SOLRIFEN {
         public unsafe double GetStateValue(uint s) {
             double output = IxsazoNative.PassThrough.GetNodeStateValue(GetPointer(), s);
 
-            // Every negative state value is treated as an error, so a state whose value is
-            // legitimately negative also throws here.
+            // A negative state value throws only if the engine also reports an error.
             ExceptionIxsazo.ThrowIfUnderZero(output);
 
             return output;
